@@ -1,0 +1,186 @@
+using System;
+using System.Data.Linq.Mapping;
+using DbLinq.Data.Linq;
+using DbLinq.Vendor;
+using System.ComponentModel;
+
+namespace belbebex.pos.model.cashierdb.table
+{
+	/// <summary>
+	/// Maps printer_parallel. Each row holds parallel-port settings for the printer named by
+	/// printer_id.
+	/// </summary>
+	[Table(Name = "main.printer_parallel")]
+	public class PrinterParallel : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		
+		/// <summary>
+		/// Shared empty-named args, so listeners learn that the object is about to change but not
+		/// which field.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _id;
+
+        private int _printerid;
+
+        private string _parallelport;
+
+        private int _paperwidth;
+
+        private int _leftmargin;
+
+        private int _bottomblankline;
+
+    public PrinterParallel()
+		{
+		}
+		
+		/// <summary>
+		/// Database-generated key that is not synced back on insert, because AutoSync is Never.
+		/// </summary>
+		[Column(Storage="_id", Name="id", DbType="integer", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int id
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("id");
+				}
+			}
+		}
+		
+		[Column(Storage="_printerid", Name="printer_id", DbType="integer", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int printer_id
+		{
+			get
+			{
+				return this._printerid;
+			}
+			set
+			{
+				if ((this._printerid != value))
+				{
+					this.SendPropertyChanging();
+					this._printerid = value;
+					this.SendPropertyChanged("printer_id");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The port is stored as text up to 255 characters, with no format check here.
+		/// </summary>
+		[Column(Storage="_parallelport", Name="parallel_port", DbType="VARCHAR (255)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string parallel_port
+		{
+			get
+			{
+				return this._parallelport;
+			}
+			set
+			{
+				if ((this._parallelport != value))
+				{
+					this.SendPropertyChanging();
+					this._parallelport = value;
+					this.SendPropertyChanged("parallel_port");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Layout integers have no bounds check. Zero and negative values are saved unchanged.
+		/// </summary>
+		[Column(Storage="_paperwidth", Name="paper_width", DbType="integer", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int paper_width
+		{
+			get
+			{
+				return this._paperwidth;
+			}
+			set
+			{
+				if ((this._paperwidth != value))
+				{
+					this.SendPropertyChanging();
+					this._paperwidth = value;
+					this.SendPropertyChanged("paper_width");
+				}
+			}
+		}
+		
+		[Column(Storage="_leftmargin", Name="left_margin", DbType="integer", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int left_margin
+		{
+			get
+			{
+				return this._leftmargin;
+			}
+			set
+			{
+				if ((this._leftmargin != value))
+				{
+					this.SendPropertyChanging();
+					this._leftmargin = value;
+					this.SendPropertyChanged("left_margin");
+				}
+			}
+		}
+		
+		[Column(Storage="_bottomblankline", Name="bottom_blank_line", DbType="integer", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int bottom_blank_line
+		{
+			get
+			{
+				return this._bottomblankline;
+			}
+			set
+			{
+				if ((this._bottomblankline != value))
+				{
+					this.SendPropertyChanging();
+					this._bottomblankline = value;
+					this.SendPropertyChanged("bottom_blank_line");
+				}
+			}
+		}
+
+        public event PropertyChangingEventHandler PropertyChanging;
+        public event PropertyChangedEventHandler PropertyChanged;
+				
+		/// <summary>
+		/// Raised before the write so the original value can still be captured; skipped when there
+		/// are no subscribers.
+		/// </summary>
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

@@ -1,0 +1,1202 @@
+namespace belbebex.pos.model.cashierdb.table
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data.Linq;
+    using System.Data.Linq.Mapping;
+#pragma warning disable 1591
+
+	/// <summary>
+	/// Each mapped type raises changing and changed notifications from every column setter, which
+	/// lets a LINQ to SQL style data context track edits without keeping a full copy of every
+	/// loaded row.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="main.TraceOutGoodsInfo")]
+	public class TraceOutGoodsInfo : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		/// <summary>
+		/// Shared by every instance and every property of this type; it is read-only and carries no
+		/// per-change data, so sharing it is harmless.
+		/// </summary>
+		private static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs("");
+
+		private string _barCode;
+		private string _category;
+		private string _code;
+		private System.DateTime _createdAt;
+		private string _createdBy;
+		private int _goodsID;
+		private int _id;
+		private bool _isDeleted;
+		private string _localid;
+		private int _marketID;
+		private string _name;
+		private string _origin;
+		private decimal _price;
+		private string _productID;
+		private string _qrCode;
+		private int _stallID;
+		private int _tenantID;
+		private string _unit;
+		private System.DateTime _updatedAt;
+		private string _updatedBy;
+
+		public TraceOutGoodsInfo()
+		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_barCode", Name="barCode", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string barCode
+		{
+			get
+			{
+				return this._barCode;
+			}
+			set
+			{
+				// The inequality guard means assigning the current value raises no events and does
+				// not mark the row as changed, so repeated identical writes cost nothing at save
+				// time. For strings this is ordinal value comparison, not reference comparison.
+				if ((this._barCode != value))
+				{
+					this.SendPropertyChanging();
+					this._barCode = value;
+					this.SendPropertyChanged("barCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_category", Name="category", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string category
+		{
+			get
+			{
+				return this._category;
+			}
+			set
+			{
+				if ((this._category != value))
+				{
+					this.SendPropertyChanging();
+					this._category = value;
+					this.SendPropertyChanged("category");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_code", Name="code", DbType="VARCHAR(50)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string code
+		{
+			get
+			{
+				return this._code;
+			}
+			set
+			{
+				if ((this._code != value))
+				{
+					this.SendPropertyChanging();
+					this._code = value;
+					this.SendPropertyChanged("code");
+				}
+			}
+		}
+
+		/// <summary>
+		/// CanBeNull=false on a DateTime only documents the column; a value type cannot hold null,
+		/// so an unset field is saved as DateTime.MinValue rather than failing.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_createdAt", Name="createdAt", DbType="DATETIME", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.DateTime createdAt
+		{
+			get
+			{
+				return this._createdAt;
+			}
+			set
+			{
+				if ((this._createdAt != value))
+				{
+					this.SendPropertyChanging();
+					this._createdAt = value;
+					this.SendPropertyChanged("createdAt");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The VARCHAR lengths describe the intended schema; SQLite does not enforce declared
+		/// lengths, so longer strings may still be stored.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_createdBy", Name="createdBy", DbType="VARCHAR(29)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string createdBy
+		{
+			get
+			{
+				return this._createdBy;
+			}
+			set
+			{
+				if ((this._createdBy != value))
+				{
+					this.SendPropertyChanging();
+					this._createdBy = value;
+					this.SendPropertyChanged("createdBy");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_goodsID", Name="goodsId", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int goodsId
+		{
+			get
+			{
+				return this._goodsID;
+			}
+			set
+			{
+				if ((this._goodsID != value))
+				{
+					this.SendPropertyChanging();
+					this._goodsID = value;
+					this.SendPropertyChanged("goodsId");
+				}
+			}
+		}
+
+		/// <summary>
+		/// id is an ordinary integer column here, not the key and not generated by the database, so
+		/// the caller must supply its value.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int id
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("id");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The boolean is stored as tinyint(1), so true and false persist as 1 and 0.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isDeleted", Name="isDeleted", DbType="tinyint(1)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool isDeleted
+		{
+			get
+			{
+				return this._isDeleted;
+			}
+			set
+			{
+				if ((this._isDeleted != value))
+				{
+					this.SendPropertyChanging();
+					this._isDeleted = value;
+					this.SendPropertyChanged("isDeleted");
+				}
+			}
+		}
+
+		/// <summary>
+		/// local_id is the primary key, so it is the identity the data context uses to match this
+		/// object to its row. It should be set before the object is attached and not altered
+		/// afterwards, because changing a tracked key is not an ordinary column update.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_localid", Name="local_id", DbType="VARCHAR(36)", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string localid
+		{
+			get
+			{
+				return this._localid;
+			}
+			set
+			{
+				if ((this._localid != value))
+				{
+					this.SendPropertyChanging();
+					this._localid = value;
+					this.SendPropertyChanged("localid");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_marketID", Name="marketId", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int marketId
+		{
+			get
+			{
+				return this._marketID;
+			}
+			set
+			{
+				if ((this._marketID != value))
+				{
+					this.SendPropertyChanging();
+					this._marketID = value;
+					this.SendPropertyChanged("marketId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_name", Name="name", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string name
+		{
+			get
+			{
+				return this._name;
+			}
+			set
+			{
+				if ((this._name != value))
+				{
+					this.SendPropertyChanging();
+					this._name = value;
+					this.SendPropertyChanged("name");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_origin", Name="origin", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string origin
+		{
+			get
+			{
+				return this._origin;
+			}
+			set
+			{
+				if ((this._origin != value))
+				{
+					this.SendPropertyChanging();
+					this._origin = value;
+					this.SendPropertyChanged("origin");
+				}
+			}
+		}
+
+		/// <summary>
+		/// DECIMAL(11,3) allows eight digits before the point and three after, so 12345678.999 fits
+		/// while a fourth decimal place may be rounded or rejected depending on the provider.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_price", Name="price", DbType="DECIMAL(11,3)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal price
+		{
+			get
+			{
+				return this._price;
+			}
+			set
+			{
+				if ((this._price != value))
+				{
+					this.SendPropertyChanging();
+					this._price = value;
+					this.SendPropertyChanged("price");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_productID", Name="productId", DbType="VARCHAR(50)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string productId
+		{
+			get
+			{
+				return this._productID;
+			}
+			set
+			{
+				if ((this._productID != value))
+				{
+					this.SendPropertyChanging();
+					this._productID = value;
+					this.SendPropertyChanged("productId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_qrCode", Name="qrCode", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string qrCode
+		{
+			get
+			{
+				return this._qrCode;
+			}
+			set
+			{
+				if ((this._qrCode != value))
+				{
+					this.SendPropertyChanging();
+					this._qrCode = value;
+					this.SendPropertyChanged("qrCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_stallID", Name="stallId", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int stallId
+		{
+			get
+			{
+				return this._stallID;
+			}
+			set
+			{
+				if ((this._stallID != value))
+				{
+					this.SendPropertyChanging();
+					this._stallID = value;
+					this.SendPropertyChanged("stallId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_tenantID", Name="tenantId", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int tenantId
+		{
+			get
+			{
+				return this._tenantID;
+			}
+			set
+			{
+				if ((this._tenantID != value))
+				{
+					this.SendPropertyChanging();
+					this._tenantID = value;
+					this.SendPropertyChanged("tenantId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_unit", Name="unit", DbType="VARCHAR(255)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string unit
+		{
+			get
+			{
+				return this._unit;
+			}
+			set
+			{
+				if ((this._unit != value))
+				{
+					this.SendPropertyChanging();
+					this._unit = value;
+					this.SendPropertyChanged("unit");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_updatedAt", Name="updatedAt", DbType="datetime", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.DateTime updatedAt
+		{
+			get
+			{
+				return this._updatedAt;
+			}
+			set
+			{
+				if ((this._updatedAt != value))
+				{
+					this.SendPropertyChanging();
+					this._updatedAt = value;
+					this.SendPropertyChanged("updatedAt");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_updatedBy", Name="updatedBy", DbType="VARCHAR(20)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string updatedBy
+		{
+			get
+			{
+				return this._updatedBy;
+			}
+			set
+			{
+				if ((this._updatedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._updatedBy = value;
+					this.SendPropertyChanged("updatedBy");
+				}
+			}
+		}
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+		/// <summary>
+		/// Called before a field is overwritten so a listening data context can copy the original
+		/// values while they are still intact; raising it after the assignment would record the new
+		/// value as the original and lose the change.
+		/// </summary>
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				// The shared empty-name args object avoids allocating one per setter call; callers
+				// that need the exact property name must read PropertyChanged instead, which
+				// always carries it.
+				this.PropertyChanging(this, TraceOutGoodsInfo.emptyChangingEventArgs);
+			}
+		}
+
+		/// <summary>
+		/// Raised only after the field holds its new value, so handlers that read the property see
+		/// the updated state.
+		/// </summary>
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Holds stall traceability settings. Unlike TraceOutGoodsInfo, tenantId here is a string
+	/// column, so values do not convert between the two types without parsing.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="main.trace_stall_info")]
+	public class tracestallinfo : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs("");
+
+		private string _createby;
+		private System.DateTime _createdAt;
+		private int _id;
+		private bool _isdeleted;
+		private bool _isPrintTranscode;
+		private string _localid;
+		private int _marketID;
+		private string _platCode;
+		private string _platName;
+		private int _printTransCodeParam;
+		private string _salerCode;
+		private string _salerName;
+		private string _salerStallCode;
+		private string _salerStallName;
+		private int _stallID;
+		private int _state;
+		private string _tenantID;
+		private System.DateTime _updatedAt;
+		private string _updatedBy;
+
+		public tracestallinfo()
+		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_createby", Name="create_by", DbType="VARCHAR(29)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string createby
+		{
+			get
+			{
+				return this._createby;
+			}
+			set
+			{
+				if ((this._createby != value))
+				{
+					this.SendPropertyChanging();
+					this._createby = value;
+					this.SendPropertyChanged("createby");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_createdAt", Name="createdAt", DbType="DATETIME", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.DateTime createdAt
+		{
+			get
+			{
+				return this._createdAt;
+			}
+			set
+			{
+				if ((this._createdAt != value))
+				{
+					this.SendPropertyChanging();
+					this._createdAt = value;
+					this.SendPropertyChanged("createdAt");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int id
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("id");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isdeleted", Name="is_deleted", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool isdeleted
+		{
+			get
+			{
+				return this._isdeleted;
+			}
+			set
+			{
+				if ((this._isdeleted != value))
+				{
+					this.SendPropertyChanging();
+					this._isdeleted = value;
+					this.SendPropertyChanged("isdeleted");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isPrintTranscode", Name="is_PrintTranscode", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool isPrintTranscode
+		{
+			get
+			{
+				return this._isPrintTranscode;
+			}
+			set
+			{
+				if ((this._isPrintTranscode != value))
+				{
+					this.SendPropertyChanging();
+					this._isPrintTranscode = value;
+					this.SendPropertyChanged("isPrintTranscode");
+				}
+			}
+		}
+
+		/// <summary>
+		/// local_id is again the primary key; id below is a plain required column.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_localid", Name="local_id", DbType="VARCHAR(36)", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string localid
+		{
+			get
+			{
+				return this._localid;
+			}
+			set
+			{
+				if ((this._localid != value))
+				{
+					this.SendPropertyChanging();
+					this._localid = value;
+					this.SendPropertyChanged("localid");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_marketID", Name="marketId", DbType="int", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int marketId
+		{
+			get
+			{
+				return this._marketID;
+			}
+			set
+			{
+				if ((this._marketID != value))
+				{
+					this.SendPropertyChanging();
+					this._marketID = value;
+					this.SendPropertyChanged("marketId");
+				}
+			}
+		}
+
+		/// <summary>
+		/// platCode and platName omit CanBeNull=false, so they accept null, whereas every other
+		/// string column in this type is declared non-null.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_platCode", Name="platCode", DbType="varchar(255)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string platCode
+		{
+			get
+			{
+				return this._platCode;
+			}
+			set
+			{
+				if ((this._platCode != value))
+				{
+					this.SendPropertyChanging();
+					this._platCode = value;
+					this.SendPropertyChanged("platCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_platName", Name="platName", DbType="varchar(255)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string platName
+		{
+			get
+			{
+				return this._platName;
+			}
+			set
+			{
+				if ((this._platName != value))
+				{
+					this.SendPropertyChanging();
+					this._platName = value;
+					this.SendPropertyChanged("platName");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Stored as a plain int; the allowed range is not restricted here.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_printTransCodeParam", Name="printTransCodeParam", DbType="int", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int printTransCodeParam
+		{
+			get
+			{
+				return this._printTransCodeParam;
+			}
+			set
+			{
+				if ((this._printTransCodeParam != value))
+				{
+					this.SendPropertyChanging();
+					this._printTransCodeParam = value;
+					this.SendPropertyChanged("printTransCodeParam");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_salerCode", Name="salerCode", DbType="VARCHAR(36)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string salerCode
+		{
+			get
+			{
+				return this._salerCode;
+			}
+			set
+			{
+				if ((this._salerCode != value))
+				{
+					this.SendPropertyChanging();
+					this._salerCode = value;
+					this.SendPropertyChanged("salerCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_salerName", Name="salerName", DbType="VARCHAR(36)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string salerName
+		{
+			get
+			{
+				return this._salerName;
+			}
+			set
+			{
+				if ((this._salerName != value))
+				{
+					this.SendPropertyChanging();
+					this._salerName = value;
+					this.SendPropertyChanged("salerName");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_salerStallCode", Name="salerStallCode", DbType="VARCHAR(36)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string salerStallCode
+		{
+			get
+			{
+				return this._salerStallCode;
+			}
+			set
+			{
+				if ((this._salerStallCode != value))
+				{
+					this.SendPropertyChanging();
+					this._salerStallCode = value;
+					this.SendPropertyChanged("salerStallCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_salerStallName", Name="salerStallName", DbType="VARCHAR(36)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string salerStallName
+		{
+			get
+			{
+				return this._salerStallName;
+			}
+			set
+			{
+				if ((this._salerStallName != value))
+				{
+					this.SendPropertyChanging();
+					this._salerStallName = value;
+					this.SendPropertyChanged("salerStallName");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_stallID", Name="stallId", DbType="integer", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int stallId
+		{
+			get
+			{
+				return this._stallID;
+			}
+			set
+			{
+				if ((this._stallID != value))
+				{
+					this.SendPropertyChanging();
+					this._stallID = value;
+					this.SendPropertyChanged("stallId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_state", Name="state", DbType="int", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int state
+		{
+			get
+			{
+				return this._state;
+			}
+			set
+			{
+				if ((this._state != value))
+				{
+					this.SendPropertyChanging();
+					this._state = value;
+					this.SendPropertyChanged("state");
+				}
+			}
+		}
+
+		/// <summary>
+		/// tenantId is stored as VARCHAR(36) here, while TraceOutGoodsInfo stores it as an integer.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_tenantID", Name="tenantId", DbType="VARCHAR(36)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string tenantId
+		{
+			get
+			{
+				return this._tenantID;
+			}
+			set
+			{
+				if ((this._tenantID != value))
+				{
+					this.SendPropertyChanging();
+					this._tenantID = value;
+					this.SendPropertyChanged("tenantId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_updatedAt", Name="updatedAt", DbType="datetime", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.DateTime updatedAt
+		{
+			get
+			{
+				return this._updatedAt;
+			}
+			set
+			{
+				if ((this._updatedAt != value))
+				{
+					this.SendPropertyChanging();
+					this._updatedAt = value;
+					this.SendPropertyChanged("updatedAt");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_updatedBy", Name="updatedBy", DbType="VARCHAR(20)", AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string updatedBy
+		{
+			get
+			{
+				return this._updatedBy;
+			}
+			set
+			{
+				if ((this._updatedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._updatedBy = value;
+					this.SendPropertyChanged("updatedBy");
+				}
+			}
+		}
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, tracestallinfo.emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// FuncCode is the only key, so two entries with the same code map to the same row in the data
+	/// context's identity cache.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="main.tsysfunc")]
+	public class tsysfunc : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs("");
+
+		private string _desprice;
+		private string _funcCode;
+		private string _funcFlag;
+		private string _funcName;
+		private string _iNodeCode;
+		private System.Nullable<int> _serialNo;
+		private string _tradeType;
+
+		public tsysfunc()
+		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_desprice", Name="Desprice", DbType="Varchar(100)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string Desprice
+		{
+			get
+			{
+				return this._desprice;
+			}
+			set
+			{
+				if ((this._desprice != value))
+				{
+					this.SendPropertyChanging();
+					this._desprice = value;
+					this.SendPropertyChanged("Desprice");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Char(7) declares a fixed width; SQLite does not pad or trim, so codes are compared
+		/// exactly as stored, and keys differing only in trailing spaces count as different rows.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_funcCode", Name="FuncCode", DbType="Char(7)", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string FuncCode
+		{
+			get
+			{
+				return this._funcCode;
+			}
+			set
+			{
+				if ((this._funcCode != value))
+				{
+					this.SendPropertyChanging();
+					this._funcCode = value;
+					this.SendPropertyChanged("FuncCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_funcFlag", Name="FuncFlag", DbType="Char(1)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string FuncFlag
+		{
+			get
+			{
+				return this._funcFlag;
+			}
+			set
+			{
+				if ((this._funcFlag != value))
+				{
+					this.SendPropertyChanging();
+					this._funcFlag = value;
+					this.SendPropertyChanged("FuncFlag");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_funcName", Name="FuncName", DbType="VarChar(40)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string FuncName
+		{
+			get
+			{
+				return this._funcName;
+			}
+			set
+			{
+				if ((this._funcName != value))
+				{
+					this.SendPropertyChanging();
+					this._funcName = value;
+					this.SendPropertyChanged("FuncName");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_iNodeCode", Name="iNodeCode", DbType="Char(6)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string iNodeCode
+		{
+			get
+			{
+				return this._iNodeCode;
+			}
+			set
+			{
+				if ((this._iNodeCode != value))
+				{
+					this.SendPropertyChanging();
+					this._iNodeCode = value;
+					this.SendPropertyChanged("iNodeCode");
+				}
+			}
+		}
+
+		/// <summary>
+		/// SerialNo is nullable; the Nullable inequality treats null and any number as different,
+		/// so going from null to 0 raises change events.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_serialNo", Name="SerialNo", DbType="int", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.Nullable<int> SerialNo
+		{
+			get
+			{
+				return this._serialNo;
+			}
+			set
+			{
+				if ((this._serialNo != value))
+				{
+					this.SendPropertyChanging();
+					this._serialNo = value;
+					this.SendPropertyChanged("SerialNo");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_tradeType", Name="TradeType", DbType="Char(10)", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string TradeType
+		{
+			get
+			{
+				return this._tradeType;
+			}
+			set
+			{
+				if ((this._tradeType != value))
+				{
+					this.SendPropertyChanging();
+					this._tradeType = value;
+					this.SendPropertyChanged("TradeType");
+				}
+			}
+		}
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				// Every change reuses one cached args object with an empty property name; under
+				// INotifyPropertyChanging an empty name means the whole object may change, so the
+				// data context takes its original snapshot on the first change of any column
+				// rather than per property.
+				this.PropertyChanging(this, tsysfunc.emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Links users to organizations. Both sides are nullable, so a row may exist with either link
+	/// missing.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="main.UserOrgan")]
+	public class UserOrgan : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs("");
+
+		private int _id;
+		private System.Nullable<int> _organID;
+		private System.Nullable<int> _userID;
+
+		public UserOrgan()
+		{
+		}
+
+		/// <summary>
+		/// IsDbGenerated means the database assigns ID when the row is inserted; a value set
+		/// beforehand is not meant to be the stored key.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="ID", DbType="INT", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int ID
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_organID", Name="OrganID", DbType="INT", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.Nullable<int> OrganID
+		{
+			get
+			{
+				return this._organID;
+			}
+			set
+			{
+				// For nullable ints the guard is false only when both values are null or both hold
+				// the same number, so clearing a set value does raise events.
+				if ((this._organID != value))
+				{
+					this.SendPropertyChanging();
+					this._organID = value;
+					this.SendPropertyChanged("OrganID");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_userID", Name="UserID", DbType="INT", AutoSync=AutoSync.Never)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.Nullable<int> UserID
+		{
+			get
+			{
+				return this._userID;
+			}
+			set
+			{
+				if ((this._userID != value))
+				{
+					this.SendPropertyChanging();
+					this._userID = value;
+					this.SendPropertyChanged("UserID");
+				}
+			}
+		}
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, UserOrgan.emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+#pragma warning restore 1591
+}

@@ -1,0 +1,15 @@
+using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product;
+
+namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Factory
+{
+    /// <summary>
+    /// Factory that always yields a new YouSheng scale model, taking no configuration.
+    /// </summary>
+    public class YouShengFactory : IBarcodeScaleFactory
+    {
+        public BaseBarCodeScale GetBarcodeScale()
+        {
+            return new YouSheng();
+        }
+    }
+}

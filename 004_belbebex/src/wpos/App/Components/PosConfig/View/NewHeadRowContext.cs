@@ -1,0 +1,24 @@
+using belbebex.pos.cds.commons.dal.db.tables;
+using belbebex.pos.cds.commons.dal.model.orderdb.tables;
+using belbebex.pos.commons.dal.model.cashierdb;
+using belbebex.pos.commons.logic.process;
+using belbebex.wpos.App.Components.Member.Views;
+using belbebex.wpos.App.Components.Scan;
+using System.Windows.Forms;
+
+namespace belbebex.wpos.App.Components.PosConfig.View
+{
+    public partial class NewHeadRowContext : UserControl
+    {
+        /// <summary>
+        /// Exposes txtFirst and textSecond publicly so the host reads both lines directly.
+        /// </summary>
+        public NewHeadRowContext()
+        {
+            InitializeComponent();
+            // Makes any access to this control from a non-UI thread throw, so callers must marshal
+            // through Invoke.
+            CheckForIllegalCrossThreadCalls = true;
+        }
+    }
+}

@@ -1,0 +1,260 @@
+using belbebex.pos.ui;
+using belbebex.pos.ui.themes;
+using belbebex.ui.metro.Controls;
+using belbebex.wpos.App.Components.PosKeyBoard;
+using belbebex.wpos.App.Components.PosWeb;
+using System;
+using System.Windows.Forms;
+
+namespace belbebex.wpos.App.Components.PosMain
+{
+    public class NewFrmCheckPwd : Form
+    {
+        private int i = 0;
+
+        private SampleInputDialogTheme themeInfo;
+
+        private string _cashierPwd = "";
+
+        public NewFrmCheckPwd(string cashierPwd)
+        {
+            InitializeComponent();
+            CheckForIllegalCrossThreadCalls = true;
+            _cashierPwd = cashierPwd;
+            this.moveFormLabel1.MoveLoactionEvent += (x) => {
+                this.Location = x;
+            };
+            this.BackColor = System.Drawing.Color.FromArgb(35, 41, 57);
+            themeInfo = ThemeHelper.GetSampleInputDialogTheme(Theme.CurrentTheme);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            themeInfo = Theme.SampleInputDialogThemeInfoOf(this);
+            SetTheme();
+            base.OnLoad(e);
+        }
+
+        private void SetTheme()
+        {
+            if (themeInfo != null && !themeInfo.IsDefaultTheme)
+            {
+                this.BackgroundImage = themeInfo.BackImg;
+                this.BackColor = themeInfo.BackColor;
+                txt.Top -= 5;
+                txt.ForeColor = themeInfo.ForeColorInput;
+            }
+        }
+
+        private void NewFrmCheckPwd_Shown(object sender, EventArgs e)
+        {
+            txt.Focus();
+        }
+
+        private void txtShowPwd_TextChanged(object sender, EventArgs e)
+        {
+            if (this.i == 0)
+            {
+                this.i++;
+            }
+            else
+            {
+                this.txt.PasswordChar = System.Convert.ToChar("*");
+            }
+        }
+
+        private void FrmNumPutIn_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                keyBoardWidget1_CancelButtonClicked(this, EventArgs.Empty);
+            }
+        }
+
+        private void keyBoardWidget1_CancelButtonClicked(object sender, EventArgs e)
+        {
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.Close();
+        }
+
+        private void txt_TextBoxKeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.Return:
+                    if (UseMD5.EncryMd5(txt.Text.Trim()).Equals(_cashierPwd))
+                    {
+                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    }
+                    else
+                    {
+                        this.txt.Text = "";
+                    }
+                    break;
+            }
+        }
+
+
+        #region Form代码
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.newBackGroundPanel1 = new belbebex.pos.ui.Controls.NewBackGroundPanel();
+            this.lbltitile = new belbebex.ui.metro.Controls.MetroLabel();
+            this.moveFormLabel1 = new belbebex.pos.ui.Controls.MoveFormLabel();
+            this.txt = new belbebex.pos.ui.UserControls.RadiusTextBoxEx();
+            this.keyBoardWidget1 = new belbebex.wpos.App.Components.PosKeyBoard.KeyBoardWidget();
+            this.newBackGroundPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // newBackGroundPanel1
+            // 
+            this.newBackGroundPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.newBackGroundPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.newBackGroundPanel1.Controls.Add(this.lbltitile);
+            this.newBackGroundPanel1.Controls.Add(this.moveFormLabel1);
+            this.newBackGroundPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.newBackGroundPanel1.Location = new System.Drawing.Point(0, 0);
+            this.newBackGroundPanel1.Name = "newBackGroundPanel1";
+            this.newBackGroundPanel1.Size = new System.Drawing.Size(388, 52);
+            this.newBackGroundPanel1.TabIndex = 5;
+            // 
+            // lbltitile
+            // 
+            this.lbltitile.AutoSize = true;
+            this.lbltitile.BackColor = System.Drawing.Color.Transparent;
+            this.lbltitile.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.lbltitile.FontShape = belbebex.ui.metro.LabelFontShape.Value2;
+            this.lbltitile.ForeColor = System.Drawing.Color.White;
+            this.lbltitile.Location = new System.Drawing.Point(15, 18);
+            this.lbltitile.Name = "lbltitile";
+            this.lbltitile.Size = new System.Drawing.Size(126, 25);
+            this.lbltitile.TabIndex = 3;
+            this.lbltitile.Text = "登录密码验证";
+            this.lbltitile.UseCustomBackColor = true;
+            this.lbltitile.UseCustomForeColor = true;
+            //
+            // moveFormLabel1
+            //
+            this.moveFormLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.moveFormLabel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.moveFormLabel1.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.moveFormLabel1.ForeColor = System.Drawing.Color.White;
+            this.moveFormLabel1.Location = new System.Drawing.Point(0, 0);
+            this.moveFormLabel1.Name = "moveFormLabel1";
+            this.moveFormLabel1.Size = new System.Drawing.Size(388, 52);
+            this.moveFormLabel1.TabIndex = 4;
+            this.moveFormLabel1.Tag = "2";
+            this.moveFormLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            //
+            // txt
+            //
+            this.txt.BackColor = System.Drawing.Color.Transparent;
+            this.txt.ConerRadius = 10;
+            this.txt.DecimalPlaces = 2;
+            this.txt.FillColor = System.Drawing.Color.FromArgb(51, 61, 75);
+            this.txt.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.txt.IconFont = new System.Drawing.Font("微软雅黑", 10F);
+            this.txt.IconForeColor = System.Drawing.Color.FromArgb(2, 190, 187);
+            this.txt.IconText = null;
+            this.txt.IsAllowShowRect = true;
+            this.txt.IsNegatice = false;
+            this.txt.IsRadius = true;
+            this.txt.IsShowIcon = false;
+            this.txt.IsShowRect = true;
+            this.txt.IsThemeTxt = true;
+            this.txt.Location = new System.Drawing.Point(21, 59);
+            this.txt.Margin = new System.Windows.Forms.Padding(4);
+            this.txt.MaxLength = 32767;
+            this.txt.MaxValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txt.MinValue = new decimal(new int[] {
+            -1,
+            -1,
+            -1,
+            -2147483648});
+            this.txt.Name = "txt";
+            this.txt.Padding = new System.Windows.Forms.Padding(7);
+            this.txt.PasswordChar = '\0';
+            this.txt.PromptColor = System.Drawing.Color.Gray;
+            this.txt.PromptFont = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txt.PromptText = "";
+            this.txt.ReadOnly = false;
+            this.txt.RectColor = System.Drawing.Color.FromArgb(68, 80, 95);
+            this.txt.RectWidth = 1;
+            this.txt.SelectionStart = 0;
+            this.txt.Size = new System.Drawing.Size(350, 46);
+            this.txt.TabIndex = 119;
+            this.txt.Tag = "0";
+            this.txt.ThemeColor = belbebex.pos.ui.ThemeColorEnum.Zise;
+            this.txt.TxtContent = "";
+            this.txt.TxtFillColor = System.Drawing.Color.FromArgb(61, 67, 71);
+            this.txt.TxtFont = new System.Drawing.Font("微软雅黑", 12F);
+            this.txt.TxtType = belbebex.pos.ui.Controls.TxtInputType.Normal;
+            this.txt.TextBoxExChanged += txtShowPwd_TextChanged;
+            this.txt.TextBoxKeyDown += txt_TextBoxKeyDown;
+            //
+            // keyBoardWidget1
+            //
+            this.keyBoardWidget1.BackColor = System.Drawing.Color.Transparent;
+            this.keyBoardWidget1.EnabledCancelAndOKButton = true;
+            this.keyBoardWidget1.EnabledDecimalPoint = true;
+            this.keyBoardWidget1.EnterButtonText = "确定";
+            this.keyBoardWidget1.Location = new System.Drawing.Point(19, 112);
+            this.keyBoardWidget1.Name = "keyBoardWidget1";
+            this.keyBoardWidget1.Size = new System.Drawing.Size(352, 291);
+            this.keyBoardWidget1.TabIndex = 120;
+            this.keyBoardWidget1.TabStop = false;
+            this.keyBoardWidget1.CancelButtonClicked += keyBoardWidget1_CancelButtonClicked;
+            // 
+            // NewFrmCheckPwd
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版系统弹窗背景图;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.ClientSize = new System.Drawing.Size(388, 422);
+            this.Controls.Add(this.keyBoardWidget1);
+            this.Controls.Add(this.txt);
+            this.Controls.Add(this.newBackGroundPanel1);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "NewFrmCheckPwd";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "FrmNewNumPutIn";
+            this.Shown += NewFrmCheckPwd_Shown;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmNumPutIn_KeyDown);
+            this.newBackGroundPanel1.ResumeLayout(false);
+            this.newBackGroundPanel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        #region Components
+
+        /// <summary>
+        /// Runtime变量容器
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private belbebex.pos.ui.Controls.NewBackGroundPanel newBackGroundPanel1;
+        private belbebex.pos.ui.Controls.MoveFormLabel moveFormLabel1;
+        public MetroLabel lbltitile;
+        public belbebex.pos.ui.UserControls.RadiusTextBoxEx txt;
+        private belbebex.wpos.App.Components.PosKeyBoard.KeyBoardWidget keyBoardWidget1;
+
+        #endregion
+    }
+}

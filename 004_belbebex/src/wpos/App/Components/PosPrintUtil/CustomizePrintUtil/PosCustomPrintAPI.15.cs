@@ -1,0 +1,6 @@
+namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
+{
+    public partial class PosCustomPrintAPI
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace belbebex.wpos.App.Components.PosReport
+{
+    public partial class PosReportBC
+    {
+    }
+}

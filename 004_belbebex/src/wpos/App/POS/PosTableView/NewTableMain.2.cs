@@ -1,0 +1,389 @@
+using belbebex.wpos.App.Components.PosTableView;
+using belbebex.wpos.App.Components.PosTableView.PosTableModel;
+using belbebex.wpos.App.Components.PosTableView.SetTable;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Controller;
+using log4net;
+using log4net.Core;
+using belbebex.core.@extension;
+using belbebex.pos.commons;
+using belbebex.pos.commons.Configer;
+using belbebex.pos.commons.Model.Common;
+using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.ui.Forms;
+using belbebex.pos.ui.pos.Controls;
+using belbebex.pos.ui.pos.Forms;
+using belbebex.pos.ui.pos.Model;
+using belbebex.pos.ui.themes;
+using belbebex.pos.utils;
+using belbebex.pos.utils.ConstantsCore;
+using belbebex.pos.utils.Language;
+using belbebex.ui.metro.Controls;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using belbebex.pos.utils.enums;
+using belbebex.wpos.App.Components.PosTrade.View;
+using Newtonsoft.Json.Linq;
+
+namespace belbebex.wpos.App.POS.PosTableView
+{
+	public partial class NewTableMain : UserControl
+	{
+		private void InitPageBodyDate()
+		{
+			try
+			{
+				// Usable width and height of the body panel after margins; the pager's height is
+				// reserved below the buttons.
+				int num = pBody.Width - 8;
+				int num2 = pBody.Height - 10 - numberUpDownPages1.Height;
+				// Column count grows with panel width. For example, width 1500 gives 8 columns and
+				// a button width of 1500 / 8 = 187.
+				int num3 = 5;
+				if (num > 1900)
+				{
+					num3 = 10;
+				}
+				else if (num > 1300)
+				{
+					num3 = 8;
+				}
+				else if (num > 1200)
+				{
+					num3 = 6;
+				}
+				_bodyBtnW = num / num3;
+				int num4 = 0;
+				_log.Debug("bodyHLen = " + num2);
+				// Row count uses integer division. A panel shorter than BodyBtnH gives 0 rows, so
+				// body_pageSize is 0 and no buttons are drawn.
+				num4 = num2 / BodyBtnH;
+				body_pageSize = num3 * num4;
+				if (_posTables != null)
+				{
+					body_nMax = _posTables.Count;
+				}
+				else
+				{
+					body_nMax = 0;
+				}
+				if (body_pageSize == 0)
+				{
+					_log.Debug("bodyWCount 为： " + num3 + ",bodyHCount 为： " + num4);
+					_log.Debug("body_pageSize 为 0,函数直接返回。 ");
+				}
+				else
+				{
+					// Ceiling division. For example, 25 tables at 12 per page gives 2 pages with 1
+					// left over, so 3 pages.
+					body_pageCount = body_nMax / body_pageSize;
+					if (body_nMax % body_pageSize > 0)
+					{
+						body_pageCount++;
+					}
+					body_pageCurrent = 1;
+					// body_nCurrent is the index of the first table on the page being drawn. It is
+					// reset here and advanced by InitBtnbody for each table it places.
+					body_nCurrent = 0;
+					InitBtnbody(num3, num4, body_pageCurrent);
+				}
+			}
+			catch (Exception ex)
+			{
+				_log.Error("InitPageBodyDate 出现异常", ex);
+				_log.Error("InitPageBodyDate 出现异常" + ex.StackTrace);
+			}
+		}
+
+		private void InitBtnbody(int bodyWCount, int bodyHCount, int pageCurrent)
+		{
+			int num;
+			int num2;
+			foreach (TableBtn item in (from c in pBody.Controls.OfType<TableBtn>()
+				select c).ToList())
+			{
+				pBody.Controls.Remove(item);
+			}
+			num = 0;
+			num2 = 0;
+			List<PosTableControl> list = new List<PosTableControl>();
+			// The last page ends at the total table count, and every other page ends at pageSize *
+			// page. For example, page 2 of 12 per page covers indexes 12 to 23.
+			if (body_pageCurrent == body_pageCount)
+			{
+				num2 = body_nMax;
+			}
+			else
+			{
+				num2 = body_pageSize * body_pageCurrent;
+			}
+			num = body_nCurrent;
+			if (_posTables.Count == 0)
+			{
+				return;
+			}
+			for (int i = num; i < num2; i++)
+			{
+				list.Add(_posTables[i]);
+				body_nCurrent++;
+			}
+			int num3 = 0;
+			TableBtn[,] array = new TableBtn[bodyHCount + 1, bodyWCount + 1];
+			// The rows run one past bodyHCount so that, once the page's tables are placed, the
+			// loop reaches the pager handling. A single page hides the pager and returns.
+			for (int j = 0; j < bodyHCount + 1; j++)
+			{
+				for (int k = 0; k < bodyWCount; k++)
+				{
+					if (num3 == list.Count)
+					{
+						if (body_pageCount != 1)
+						{
+							if (!pBody.Controls.Contains(numberUpDownPages1))
+							{
+								pBody.Controls.Add(numberUpDownPages1);
+							}
+							numberUpDownPages1.Visible = true;
+							numberUpDownPages1.CurrPage = pageCurrent;
+							numberUpDownPages1.TotalPage = body_pageCount;
+							continue;
+						}
+						numberUpDownPages1.Visible = false;
+						return;
+					}
+					array[j, k] = new TableBtn();
+					string text;
+					int num4;
+					try
+					{
+						num4 = list[num3].Name.Trim().Length;
+					}
+					catch (Exception)
+					{
+						num4 = 0;
+					}
+					// Names longer than FontCount keep only their last FontCount characters plus
+					// "*". For example, with FontCount 4, "Garden12" shows as "en12*".
+					if (num4 > FontCount)
+					{
+						text = list[num3].Name.Substring(num4 - FontCount, FontCount) + "*";
+					}
+					else
+					{
+						text = list[num3].Name;
+					}
+					array[j, k].ThemeColor = ThemeHelper.Str2ThemeColorEnum<string>(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect);
+					array[j, k].TableName = text;
+					array[j, k].TableCode = list[num3].Code;
+					array[j, k].Tag = list[num3];
+					array[j, k].IsShowPinTai = list[num3].IsOrderTogether;
+					array[j, k].NumberOfpeole = list[num3].Num.ToString();
+					// Statuses 0 and 3 both show as an unopened table that can be opened.
+					if (list[num3].TableStatus == 0 || list[num3].TableStatus == 3)
+					{
+						array[j, k].ShowMode = TableShowModeEnum.Unopened_table;
+						array[j, k].BtnOpenTableClick += NewTableMain_BtnOpenTableClick;
+					}
+					else if (list[num3].TableStatus == 1)
+					{
+						array[j, k].ShowMode = TableShowModeEnum.Opened_table;
+						array[j, k].OpeningTime = list[num3].OpenTableAt;
+						array[j, k].TableAmount = Convert.ToDecimal(list[num3].total.ToString("0.##"));
+						array[j, k].NumberOfpeole = list[num3].TableAmount + "/" + list[num3].Num;
+						array[j, k].BtnOrderMealClick += NewTableMain_BtnOrderMealClick;
+						array[j, k].BtnSettlementClick += NewTableMain_BtnSettlementClick;
+						_posSaleOrders = new List<PosSaleOrder>();
+						// Unpaid, undeleted orders from the cached sale list that belong to this
+						// table.
+						List<PosSaleOrder> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder p) => p.tableid == Convert.ToInt32(list[num3].Id) && p.status == 0 && !p.isdeleted);
+						List<PosSaleOrder> waitingAllOrders = _posTableBc.GetWaitingAllOrders(list[num3]);
+						List<PosSaleOrder> emptyPosSaleOrders = _posTableBc.GetEmptyPosSaleOrders(list[num3], isTable: true);
+						if ((emptyPosSaleOrders != null && emptyPosSaleOrders.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0))
+						{
+							// An empty order with orderstatus 1 switches the button to waiting
+							// mode. The meal and settlement handlers are replaced by the
+							// waiting-orders handler.
+							if (emptyPosSaleOrders.FindAll((PosSaleOrder x) => x.orderstatus == 1).FirstOrDefault() != null)
+							{
+								array[j, k].OpenTableStatus = 1;
+								array[j, k].BtnOrderMealClick -= NewTableMain_BtnOrderMealClick;
+								array[j, k].BtnSettlementClick -= NewTableMain_BtnSettlementClick;
+								array[j, k].BtnWaitingOrdersClick += NewTableMain_BtnWaitingOrdersClick;
+							}
+							else
+							{
+								array[j, k].OpenTableStatus = 2;
+							}
+							if (emptyPosSaleOrders != null && emptyPosSaleOrders.Count > 0)
+							{
+								_posSaleOrders.AddRange(emptyPosSaleOrders);
+							}
+							if (waitingAllOrders != null && waitingAllOrders.Count > 0)
+							{
+								_posSaleOrders.AddRange(waitingAllOrders);
+								// Waiting orders are already added above, so they are removed from
+								// list2 to avoid counting them twice.
+								list2.RemoveAll((PosSaleOrder x) => waitingAllOrders.Select((PosSaleOrder y) => y.id).Contains(x.id));
+							}
+						}
+						if (list2 != null && list2.Count > 0)
+						{
+							// Status 3 is set only when the table has ordinary orders but no empty
+							// or waiting ones.
+							if (_posSaleOrders == null || _posSaleOrders.Count == 0)
+							{
+								array[j, k].OpenTableStatus = 3;
+							}
+							_posSaleOrders.AddRange(list2);
+						}
+						// With more than one order, the button offers an order list and shows the
+						// summed guests of all orders over the seat count.
+						if (_posSaleOrders != null && _posSaleOrders.Count > 1)
+						{
+							array[j, k].BtnViewOrdersClick += BodyButtonViewOrdersClick;
+							array[j, k].PlatterQuantity = _posSaleOrders.Count;
+							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + list[num3].Num;
+						}
+					}
+					else if (list[num3].TableStatus == 2)
+					{
+						array[j, k].ShowMode = TableShowModeEnum.WaitClean_table;
+						array[j, k].NumberOfpeole = list[num3].TableAmount + "/" + list[num3].Num;
+						array[j, k].BtnClearTableClick += NewTableMain_BtnClearTableClick;
+						_posSaleOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Where((PosSaleOrder p) => p.tableid == Convert.ToInt32(list[num3].Id) && p.status == 0 && !p.isdeleted).ToList();
+						if (_posSaleOrders != null && _posSaleOrders.Count > 1)
+						{
+							array[j, k].BtnViewOrdersClick += BodyButtonViewOrdersClick;
+							array[j, k].PlatterQuantity = _posSaleOrders.Count;
+							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + list[num3].Num;
+						}
+					}
+					array[j, k].Size = new Size(_bodyBtnW - TextSpaceW, BodyBtnH - TextSpaceH);
+					array[j, k].Location = new Point(k * _bodyBtnW + TextSpaceW, j * BodyBtnH + TextSpaceH);
+					array[j, k].BtnClick += BodyButtonClick;
+					// A table whose Status is 0 is drawn but cannot be clicked.
+					if (list[num3].Status == 0)
+					{
+						array[j, k].Enabled = false;
+					}
+					// The button is added on the panel's UI thread.
+					pBody.InvokeAndClose(new MethodInvoker(delegate
+					{
+						pBody.SuspendLayout();
+						pBody.Controls.Add(array[j, k]);
+						pBody.ResumeLayout();
+					}));
+					num3++;
+				}
+			}
+		}
+
+		private void NewTableMain_BtnClearTableClick(object sender, EventArgs e)
+		{
+			TableBtn tpbtn = sender as TableBtn;
+			if (tpbtn == null)
+			{
+				return;
+			}
+			try
+			{
+				_log.Debug("点击了【清台】按钮:" + tpbtn.TableName);
+				PosTableControl posTableControl = tpbtn.Tag as PosTableControl;
+				_posSaleOrders = _posTableBc.FindPosSaleOrderNotPayByTableId(Convert.ToInt32(posTableControl.Id), isFindNotPayTakeAway: false);
+				// If no unpaid dine-in order is found, the user is told to handle it online and
+				// the button is refreshed.
+				if (_posSaleOrders != null && _posSaleOrders.Count == 0)
+				{
+					WindowsControl.ShowTextWindows(FindForm(), "当前桌台不存在此订单，请线上操作");
+					RefreshSelectionTableBtn(tpbtn);
+					return;
+				}
+				PosSaleOrder posSaleOrder = new PosSaleOrder();
+				// With several orders on the table, the user picks which one to clear. Cancelling
+				// the dialog leaves the table unchanged.
+				if (_posSaleOrders.Count > 1)
+				{
+					FrmNewJionTables instance = FrmNewJionTables.GetInstance();
+					instance.SetInit(_posSaleOrders, 0);
+					if (instance.ShowDialog(FindForm()) != DialogResult.OK)
+					{
+						RefreshSelectionTableBtn(tpbtn);
+						return;
+					}
+					posSaleOrder = instance.posSaleOrder;
+				}
+				else
+				{
+					posSaleOrder = _posSaleOrders.FirstOrDefault();
+				}
+				if (posSaleOrder != null)
+				{
+					using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowCleanScreen: true, isShowOpenJine: true, isShowCloseJine: false))
+					{
+						string text = ((posTableControl == null) ? "" : posTableControl.Name);
+						string salecode = posSaleOrder.salecode;
+						// With several orders, the prompt names the chosen one by the last two
+						// characters of its salecode, for example "-07".
+						string text2 = ((_posSaleOrders.Count <= 1) ? "" : ("-" + ((salecode.Length >= 2) ? salecode.Substring(salecode.Length - 2) : salecode)));
+						frmNewConfirmDialog.SetInit($"桌台{text}{text2}确认清台？", "提示", "确定", "取消", showDialogflag: true, showPrintBillflag: false, isForeverClone: false, showTestButton: false);
+						if (frmNewConfirmDialog.ShowDialog(FindForm()) != DialogResult.OK)
+						{
+							return;
+						}
+					}
+					// If ScanJudgement returns false, clearing stops before any status change.
+					if (!FrmNewMainController.ScanJudgement(FindForm(), posSaleOrder.posOrderid))
+					{
+						return;
+					}
+					// Online path: used only when table launching and scan ordering are both on
+					// and the order has a POS order id. It marks the remote order as delivered,
+					// with retry.
+					if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && ReadAllOpt.isScanOrder && !string.IsNullOrEmpty(posSaleOrder.posOrderid))
+					{
+						bool resultFlag;
+						JObject jObject = JsonUtil.JsonToJObject(_posTableBc.ChangeOrderStatusRetry(posSaleOrder.posOrderid, "ORDERSTATUS_YIPAISONG", out resultFlag));
+						// Clearing stops only when both the result flag is false and the
+						// response's success field is not "true". The server message is shown, or
+						// a network hint if the message is empty.
+						if (!resultFlag && !"true".Equals((string)jObject["success"]))
+						{
+							string text3 = (string)jObject["msg"];
+							if (string.IsNullOrEmpty(text3))
+							{
+								text3 = "清台失败，请检测网络";
+							}
+							WindowsControl.ShowTextWindows(FindForm(), text3);
+							RefreshTableShow(new List<PosTableControl> { posTableControl });
+							return;
+						}
+						string text4 = (string)jObject["msg"];
+						_log.Debug(text4);
+					}
+					else
+					{
+						// Local path: the order is detached from the table as cancelled.
+						_log.Debug("本地订单:" + posSaleOrder.salecode + "关台");
+						_posTableBc.ChangeTableOrderId("", posSaleOrder.posOrderid, posSaleOrder.salecode, isCancelOrder: true, "");
+					}
+					// The current trade is pointed at this order before its table record is
+					// cleared and the button is redrawn.
+					CurrUserLogin.CurrSaleTradeInfo.PosOrderId = posSaleOrder.posOrderid;
+					_posTableBc.ClearTableSaleOrder(new List<PosSaleOrder> { posSaleOrder });
+					RefreshTable(new List<PosTableControl> { posTableControl });
+				}
+				else
+				{
+					RefreshTableShow(new List<PosTableControl> { posTableControl });
+				}
+			}
+			catch (Exception ex)
+			{
+				_log.Error("点击了【清台】发生异常", ex);
+			}
+		}
+	}
+}

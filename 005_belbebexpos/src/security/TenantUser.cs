@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using belbebex.core.security.authority;
+using belbebex.core.security.user;
+
+namespace belbebex.pos.security
+{
+    /// <summary>
+    /// 负责人
+    /// </summary>
+    [Serializable]
+    public class TenantUser : PosUser
+    {
+        /// <summary>
+        /// Like the other overloads except the optional-argument and copy ones, this one leaves
+        /// UserType at its default.
+        /// </summary>
+        public TenantUser()
+            : base(default(string),
+                null,
+                UserState.active,
+                (ICollection<IGrantedAuthority>)null)
+        {
+        }
+
+        public TenantUser(string username,
+            string password,
+            ICollection<IGrantedAuthority> authorities = null)
+            : base(username,
+                password,
+                UserState.active,
+                authorities)
+        {
+        }
+
+        public TenantUser(string username,
+            string password,
+            UserState state,
+            ICollection<string> roles,
+            ICollection<string> permissions = null)
+            : base(username,
+                password,
+                state,
+                roles,
+                permissions)
+        {
+        }
+
+        /// <summary>
+        /// Sole path apart from the copy that marks the user as Tenant.
+        /// </summary>
+        public TenantUser(string username,
+            string password = null,
+            UserState state = UserState.active,
+            ICollection<IGrantedAuthority> authorities = null)
+            : base(username,
+                password,
+                state,
+                authorities)
+        {
+            UserType = UserType.Tenant;
+        }
+
+        public TenantUser(TenantUser that)
+            : base(that)
+        {
+            // The copy keeps the source's type, even when that type was never set.
+            UserType = that.UserType;
+        }
+
+        /// <summary>
+        /// Read-only after construction.
+        /// </summary>
+        public override UserType UserType { get; }
+    }
+}

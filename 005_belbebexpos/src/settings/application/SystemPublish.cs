@@ -1,0 +1,20 @@
+namespace belbebex.pos.settings.application
+{
+    /// <summary>
+    /// 系统发布类别
+    /// </summary>
+    public enum SystemPublish
+    {
+        /// <summary>
+        /// 内部测试
+        /// </summary>
+        Dev = 0,
+        /// <summary>
+        /// Each edition has a fixed number; stored values depend on it.
+        /// </summary>
+        BribeBex = 1,
+        SOLVENIX = 2,
+        BraviVan = 3,
+        Melnolia = 4,
+    }
+}

@@ -1,0 +1,18 @@
+namespace belbebex.pos.settings.@global
+{
+    /// <summary>
+    /// 小票尾
+    /// </summary>
+    public class EndTitleInfo
+    {
+        /// <summary>
+        /// 样式
+        /// </summary>
+        public StyleInfo Style { get; set; }
+
+        /// <summary>
+        /// 文本
+        /// </summary>
+        public string Text { get; set; }
+    }
+}

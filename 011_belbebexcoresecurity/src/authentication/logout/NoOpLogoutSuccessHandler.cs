@@ -1,0 +1,13 @@
+namespace belbebex.core.security.authentication.logout
+{
+	/// <summary>
+	/// Does nothing after logout.
+	/// </summary>
+	public class NoOpLogoutSuccessHandler : ILogoutSuccessHandler
+    {
+		public void OnLogoutSuccess(IAuthentication authentication)
+		{
+			// no-op
+		}
+	}
+}
