@@ -18,7 +18,7 @@ namespace belbebex.pos.security
         public CashierUser()
             : base(default(string),
                 null,
-                UserState.active,
+                UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
         }
@@ -32,7 +32,7 @@ namespace belbebex.pos.security
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,
-                UserState.active,
+                UserState.Enabled,
                 authorities)
         {
         }
@@ -49,7 +49,7 @@ namespace belbebex.pos.security
         /// </summary>
         public CashierUser(string username,
             string password = null,
-            UserState state = UserState.active,
+            UserState state = UserState.Enabled,
             ICollection<IGrantedAuthority> authorities = null)
             : base(username, password, state, authorities)
         {

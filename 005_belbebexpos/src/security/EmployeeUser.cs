@@ -18,7 +18,7 @@ namespace belbebex.pos.security
         public EmployeeUser()
             : base(default(string),
                 null,
-                UserState.active,
+                UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
         }
@@ -31,7 +31,7 @@ namespace belbebex.pos.security
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,
-                UserState.active,
+                UserState.Enabled,
                 authorities)
         {
         }
@@ -57,7 +57,7 @@ namespace belbebex.pos.security
         /// </summary>
         public EmployeeUser(string username,
             string password = null,
-            UserState state = UserState.active,
+            UserState state = UserState.Enabled,
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,

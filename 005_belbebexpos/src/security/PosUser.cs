@@ -14,7 +14,7 @@ namespace belbebex.pos.security
         protected PosUser()
             : base(default(string),
                 null,
-                UserState.active,
+                UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
         }
@@ -24,7 +24,7 @@ namespace belbebex.pos.security
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,
-                UserState.active,
+                UserState.Enabled,
                 authorities)
         {
         }
@@ -44,7 +44,7 @@ namespace belbebex.pos.security
 
         protected PosUser(string username,
             string password = null,
-            UserState state = UserState.active,
+            UserState state = UserState.Enabled,
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,

@@ -18,7 +18,7 @@ namespace belbebex.pos.security
         public TenantUser()
             : base(default(string),
                 null,
-                UserState.active,
+                UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
         }
@@ -28,7 +28,7 @@ namespace belbebex.pos.security
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,
-                UserState.active,
+                UserState.Enabled,
                 authorities)
         {
         }
@@ -51,7 +51,7 @@ namespace belbebex.pos.security
         /// </summary>
         public TenantUser(string username,
             string password = null,
-            UserState state = UserState.active,
+            UserState state = UserState.Enabled,
             ICollection<IGrantedAuthority> authorities = null)
             : base(username,
                 password,

@@ -2,7 +2,7 @@ using System;
 using System.Data.SQLite;
 using belbebex.core.db.constant;
 using belbebex.core.db.sqlite;
-using belbebex.core.db.utils;
+using belbebex.core.exception;
 
 namespace belbebex.core.db.sqlite
 {
@@ -83,7 +83,7 @@ namespace belbebex.core.db.sqlite
 
         public static string BuildConnectionString(string dbPath)
         {
-            ThrowHelper.ThrowIfNull(nameof(dbPath), "nameof(dbPath)");
+            ThrowHelper.ThrowIfNull(dbPath, nameof(dbPath));
 
             // FailIfMissing = false creates the database file when it does not exist. Pooling lets
             // disposed connections be reused for the same string.

@@ -16,5 +16,11 @@ namespace belbebex.pos.settings.application
         SOLVENIX = 2,
         BraviVan = 3,
         Melnolia = 4,
+        /// <summary>
+        /// 服务器发布标记 it、common、yunji 对应的发布类别
+        /// </summary>
+        CDIT = 5,
+        CDBus = 6,
+        YunJi = 7,
     }
 }

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using belbebex.core.Xml;
 using belbebex.pos.constant;
 
 namespace belbebex.pos.settings.system

@@ -6,9 +6,9 @@ namespace belbebex.pos.ui.UserControls
         private System.ComponentModel.IContainer components = null;
         protected System.Windows.Forms.Panel pnlTop;
         protected System.Windows.Forms.Panel pnlBody;
-        protected belbebex.pos.ui.ControlBase cbBody;
-        protected belbebex.pos.ui.SplitLine_V splitLine_V1;
-        protected belbebex.pos.ui.ControlBase cbRight;
+        protected belbebex.pos.ui.UserControls.ControlBase cbBody;
+        protected belbebex.pos.ui.UserControls.SplitLine_V splitLine_V1;
+        protected belbebex.pos.ui.UserControls.ControlBase cbRight;
 
         protected override void Dispose(bool disposing)
         {
@@ -32,9 +32,9 @@ namespace belbebex.pos.ui.UserControls
         {
             pnlTop = new System.Windows.Forms.Panel();
             pnlBody = new System.Windows.Forms.Panel();
-            cbBody = new belbebex.pos.ui.ControlBase();
-            splitLine_V1 = new belbebex.pos.ui.SplitLine_V();
-            cbRight = new belbebex.pos.ui.ControlBase();
+            cbBody = new belbebex.pos.ui.UserControls.ControlBase();
+            splitLine_V1 = new belbebex.pos.ui.UserControls.SplitLine_V();
+            cbRight = new belbebex.pos.ui.UserControls.ControlBase();
             pnlBody.SuspendLayout();
             this.SuspendLayout();
             // 

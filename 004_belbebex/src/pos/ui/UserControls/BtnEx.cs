@@ -1,7 +1,7 @@
 namespace belbebex.pos.ui.UserControls
 {
     [System.ComponentModel.DefaultEvent("BtnClick")]
-    public class BtnEx : belbebex.pos.ui.ControlBase
+    public class BtnEx : belbebex.pos.ui.UserControls.ControlBase
     {
         public belbebex.pos.ui.themes.ButtonTheme themeInfo;
 

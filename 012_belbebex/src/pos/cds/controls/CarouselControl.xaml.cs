@@ -256,7 +256,7 @@ namespace belbebex.pos.cds.controls
 										// Sets a neutral tag first so the outgoing host never
 										// pairs the new data with an old tag while it switches
 										// over.
-										OutControl.Tag = CarouselDataType.UnKnow;
+										OutControl.Tag = CarouselDataType.Unknown;
 									}
 
 									OutControl.DataContext = InControl.DataContext;
@@ -281,7 +281,7 @@ namespace belbebex.pos.cds.controls
 
 								// Picture and video items whose file is missing end the tick with
 								// an empty screen instead of showing a broken slide.
-								if (CurrentItem.DataType == CarouselDataType.Picture)
+								if (CurrentItem.DataType == CarouselDataType.Image)
 								{
 									// 处理图片文件的逻辑
 									// 检查图片文件是否存在
@@ -354,7 +354,7 @@ namespace belbebex.pos.cds.controls
 								// 验证当前轮播数据类型和页面展示的数据是否一致
 								if (this.DataType != CurrentItem.DataType)
 								{
-									this.DataType = CarouselDataType.UnKnow;
+									this.DataType = CarouselDataType.Unknown;
 								}
 
 								InControl.DataContext = CurrentItem.Data;

@@ -1,7 +1,6 @@
 using log4net;
 using belbebex.core.socket;
 using belbebex.core.socket.client;
-using belbebex.pos.cds.commons.exception;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;

@@ -1,6 +1,4 @@
 using log4net;
-using belbebex.pos.cds.commons.enums;
-using belbebex.pos.cds.commons.exception;
 using System;
 using System.Linq;
 using System.Management;

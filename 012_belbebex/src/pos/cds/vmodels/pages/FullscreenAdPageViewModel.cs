@@ -127,7 +127,7 @@ namespace belbebex.pos.cds.vmodels.pages
 
 				switch (screenUpdateType) {
 					// 销售结算
-					case ScreenUpdateType.SettleSale:
+					case ScreenUpdateType.OnlyRaisePropertyChanged:
 					// 订阅同样的属性时OemBackground会不生效，手动强制刷新一次。
 					this.RaisePropertyChanged("ImagePath");
 						break;
@@ -151,14 +151,14 @@ namespace belbebex.pos.cds.vmodels.pages
 
 				switch (goodsInfo.UpdateType) {
 					// 新增
-					case GoodsUpdateType.Create:
+					case GoodsUpdateType.Add:
 						// Remembers which item the picture belongs to so a later delete only
 						// clears it for that same item.
 						this._goodsId = goodsInfo.GoodsId;
 						this.ImagePath = goodsInfo.GoodsImagePath;
 						break;
 					// 删除
-					case GoodsUpdateType.Delete: {
+					case GoodsUpdateType.ClearChoose: {
 						// Deleting any other item leaves the current picture in place.
 						if (this._goodsId == goodsInfo.GoodsId)
 						{
@@ -168,7 +168,7 @@ namespace belbebex.pos.cds.vmodels.pages
 						break;
 					}
 					// 清空
-					case GoodsUpdateType.Empty:
+					case GoodsUpdateType.ClearAll:
 						this._goodsId = null;
 						this.ImagePath = null;
 						break;

@@ -50,7 +50,7 @@ namespace belbebex.pos.cds.vmodels.pages
         private decimal _packageCount;
         private string _customImage1Uri;
         private string _customImage2Uri;
-        private CarouselDataType _mainCarouselDataType = CarouselDataType.ImageFromLocalPath;
+        private CarouselDataType _mainCarouselDataType = CarouselDataType.Image;
         private bool _displaySubtotal = true;
         private readonly DispatcherTimer _dispatcherTimer;
 
@@ -329,8 +329,8 @@ namespace belbebex.pos.cds.vmodels.pages
                 RaisePropertyChanged("Rating");
 
                 // The custom images, health certificate and business license are shown only for
-                // the WithPicture style. Any other style clears both custom images.
-                if (screenConfig.Style == ScreenStyle.WithPicture &&
+                // the SecondStyle style. Any other style clears both custom images.
+                if (screenConfig.Style == ScreenStyle.SecondStyle &&
                     !string.IsNullOrWhiteSpace(screenConfig.CustomImage1Path))
                 {
                     CustomImage1Uri = screenConfig.CustomImage1Path;
@@ -340,7 +340,7 @@ namespace belbebex.pos.cds.vmodels.pages
                     CustomImage1Uri = null;
                 }
 
-                if (screenConfig.Style == ScreenStyle.WithPicture &&
+                if (screenConfig.Style == ScreenStyle.SecondStyle &&
                     !string.IsNullOrWhiteSpace(screenConfig.CustomImage2Path))
                 {
                     CustomImage2Uri = screenConfig.CustomImage2Path;
@@ -369,23 +369,23 @@ namespace belbebex.pos.cds.vmodels.pages
                     ShoppingCartAreaCarouselSource.Clear();
                 });
 
-                if (screenConfig.Style == ScreenStyle.WithPicture &&
+                if (screenConfig.Style == ScreenStyle.SecondStyle &&
                     !string.IsNullOrWhiteSpace(screenConfig.HealthCertificatePath))
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
-                        var slide = new CarouselSlide(CarouselDataType.ImageFromLocalPath,
+                        var slide = new CarouselSlide(CarouselDataType.Image,
                             screenConfig.HealthCertificatePath, true);
                         ShoppingCartAreaCarouselSource.Add(slide);
                     });
                 }
 
-                if (screenConfig.Style == ScreenStyle.WithPicture &&
+                if (screenConfig.Style == ScreenStyle.SecondStyle &&
                     !string.IsNullOrWhiteSpace(screenConfig.BusinessLicensePath))
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {
-                        var slide = new CarouselSlide(CarouselDataType.ImageFromLocalPath,
+                        var slide = new CarouselSlide(CarouselDataType.Image,
                             screenConfig.BusinessLicensePath, true);
                         ShoppingCartAreaCarouselSource.Add(slide);
                     });
@@ -632,7 +632,7 @@ namespace belbebex.pos.cds.vmodels.pages
 
         /// <summary>
         /// A ScreenUpdate message applies one handler per non-null property, found by reflection.
-        /// UpdateType None drops the whole message. The Tile flag re-raises the image and carousel
+        /// UpdateType None drops the whole message. The OnlyRaisePropertyChanged flag re-raises the image and carousel
         /// bindings.
         /// </summary>
         private void OnScreenUpdateReceivedAsync(JObject data)
@@ -659,7 +659,7 @@ namespace belbebex.pos.cds.vmodels.pages
                     return;
                 }
 
-                if (screenUpdate.UpdateType.HasFlag(ScreenUpdateType.Tile))
+                if (screenUpdate.UpdateType.HasFlag(ScreenUpdateType.OnlyRaisePropertyChanged))
                 {
                     RaisePropertyChanged();
                 }
@@ -695,14 +695,14 @@ namespace belbebex.pos.cds.vmodels.pages
 
                                 if (!string.IsNullOrWhiteSpace(screenUpdate.HealthCertificatePath))
                                 {
-                                    var slide = new CarouselSlide(CarouselDataType.ImageFromLocalPath,
+                                    var slide = new CarouselSlide(CarouselDataType.Image,
                                         screenUpdate.HealthCertificatePath, true);
                                     ShoppingCartAreaCarouselSource.Add(slide);
                                 }
 
                                 if (!string.IsNullOrWhiteSpace(screenUpdate.BusinessLicensePath))
                                 {
-                                    var slide = new CarouselSlide(CarouselDataType.ImageFromLocalPath,
+                                    var slide = new CarouselSlide(CarouselDataType.Image,
                                         screenUpdate.BusinessLicensePath, true);
                                     ShoppingCartAreaCarouselSource.Add(slide);
                                 }
@@ -758,18 +758,18 @@ namespace belbebex.pos.cds.vmodels.pages
 
                 switch (goodsInfo.UpdateType)
                 {
-                    case GoodsUpdateType.Append:
+                    case GoodsUpdateType.Add:
                         _goodsId = goodsInfo.GoodsId;
                         GoodsImagePath = goodsInfo.GoodsImagePath;
                         break;
-                    case GoodsUpdateType.Remove:
+                    case GoodsUpdateType.ClearChoose:
                         if (_goodsId == goodsInfo.GoodsId)
                         {
                             _goodsId = null;
                             GoodsImagePath = null;
                         }
                         break;
-                    case GoodsUpdateType.Clear:
+                    case GoodsUpdateType.ClearAll:
                         _goodsId = null;
                         GoodsImagePath = null;
                         break;

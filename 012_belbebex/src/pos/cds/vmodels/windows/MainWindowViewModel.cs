@@ -130,11 +130,11 @@ namespace belbebex.pos.cds.vmodels.windows
 		private Pages DeterminePage(ScreenStyle style) 
 		{
 			switch (style) {
-				case ScreenStyle.FullscreenAd:
+				case ScreenStyle.FullscreenAdStyle:
 					return Pages.FullscreenAdPage;
-				case ScreenStyle.SaleInfoStyle2:
+				case ScreenStyle.SecondStyle:
 					return Pages.SaleInfoStyle2Page;
-				case ScreenStyle.SaleInfoStyle1:
+				case ScreenStyle.FirstStyle:
 				// 无屏显样式，使用默认销售信息样式一
 				default:
 					// Both an explicit style one and any unrecognised style land here.

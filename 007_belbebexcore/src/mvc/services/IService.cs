@@ -1,0 +1,9 @@
+namespace belbebex.core.mvc.services
+{
+    /// <summary>
+    /// 服务标记接口
+    /// </summary>
+    public interface IService
+    {
+    }
+}
