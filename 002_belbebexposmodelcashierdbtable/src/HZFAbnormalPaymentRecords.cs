@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using DbLinq.Data;
 
 namespace belbebex.pos.model.cashierdb.table
 {

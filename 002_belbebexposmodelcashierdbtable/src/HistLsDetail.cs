@@ -4,10 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Diagnostics;
-using DbLinq;
-using DbLinq.Data.Linq;
-using DbLinq.Data.Linq.Mapping;
-using DbLinq.Vendor;
 
 namespace belbebex.pos.model.cashierdb.table {
 	/// <summary>

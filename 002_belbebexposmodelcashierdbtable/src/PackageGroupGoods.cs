@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Linq;
+using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Diagnostics;
 

@@ -1,7 +1,4 @@
 using System;
-using DbLinq;
-using DbLinq.Data.Linq;
-using DbLinq.Vendor;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Linq;

@@ -1,4 +1,3 @@
-using DbLinq.Vendor;
 using System;
 using System.ComponentModel;
 using System.Data.SqlTypes;

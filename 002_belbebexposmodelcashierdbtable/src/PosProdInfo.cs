@@ -4,8 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Diagnostics;
-using DbLinq.Data.Linq;
-using DbLinq.Sqlite;
 
 namespace belbebex.pos.model.cashierdb.table
 {

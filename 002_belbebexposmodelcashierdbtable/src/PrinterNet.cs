@@ -1,7 +1,5 @@
 using System;
 using System.Data.Linq.Mapping;
-using DbLinq.Data.Linq;
-using DbLinq.Vendor;
 using System.ComponentModel;
 
 namespace belbebex.pos.model.cashierdb.table

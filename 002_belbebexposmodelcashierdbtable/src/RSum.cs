@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Linq.Expressions;
-using DbLinq.Data.Linq;
 using System.Data.Linq.Mapping;
 
 

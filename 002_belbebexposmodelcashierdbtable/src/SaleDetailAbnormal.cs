@@ -1,6 +1,4 @@
 using System;
-using DbLinq.Data.Linq;
-using DbLinq.Data.Linq.Mapping;
 using System.Data;
 using System.ComponentModel;
 

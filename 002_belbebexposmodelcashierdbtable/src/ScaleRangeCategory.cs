@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Linq;
-using DbLinq.Data.Linq;
-using DbLinq.Vendor;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -20,8 +20,14 @@ namespace belbebex.core.mqtt.client
         /// </summary>
         public string ClientId { get; set; }
 
+        /// <summary>
+        /// 用户名
+        /// </summary>
         public string Username { get; set; }
 
+        /// <summary>
+        /// 密码
+        /// </summary>
         public string Password { get; set; }
 
         /// <summary>

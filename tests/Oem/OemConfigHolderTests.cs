@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using belbebex.core.oem;
+using belbebex.core.oem.constant;
 using belbebex.core.oem.plugin;
 using Xunit;
 
@@ -56,11 +57,15 @@ namespace belbebex.tests.Oem
         [Fact]
         public void LoaderRefusesMissingPluginsAndUnknownPartners()
         {
+            Assert.Equal("belbebex-pos-oem-sylalix.dll", DllPluginLoader.FindPlugin(OemConstants.OEM_PLUGIN_PREFIX));
+            Assert.Null(DllPluginLoader.FindPlugin("belbebex-pos-oem-none"));
             Assert.Throws<MissingAssemblyException>(() => DllPluginLoader.LoadPlugin(" "));
             var e = Assert.Throws<MissingAssemblyException>(() => DllPluginLoader.LoadPlugin("belbebex-pos-oem-none.dll"));
             Assert.IsAssignableFrom<IOException>(e.InnerException);
-            Assert.Throws<MissingAssemblyException>(() => new OemConfigProxy(OemConfigHolder.PluginAssembly, "acme"));
-            Assert.Equal("示例", new OemConfigProxy(OemConfigHolder.PluginAssembly, "SYLALIX").AppName);
+
+            var plugin = DllPluginLoader.LoadPlugin("belbebex-pos-oem-sylalix.dll");
+            Assert.Null(DllPluginLoader.GetObject<AbstractOemConfig>(plugin, "acme"));
+            Assert.Equal("sylalix", DllPluginLoader.GetObject<AbstractOemConfig>(plugin, "SYLALIX").PartnerId);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace belbebex.pos.utils
         /// of the ISO round-trip form.
         /// </summary>
         public static string ObjectToJson(
-            object obj,
+            this object obj,
             string dateTimeFormat = "yyyy-MM-dd HH:mm:ss")
         {
             var timeConverter = new Newtonsoft.Json.Converters.IsoDateTimeConverter()
@@ -35,7 +35,7 @@ namespace belbebex.pos.utils
         /// <typeparam name="T">类型</typeparam>
         /// <param name="jsonString">JSON文本</param>
         /// <returns>指定类型的对象</returns>
-        public static T JsonToObject<T>(string jsonString)
+        public static T JsonToObject<T>(this string jsonString)
         {
             //在转换对象之前,先检查json字符串的规范性,根据需要替换掉一些不合适的字符\
             try
@@ -56,7 +56,7 @@ namespace belbebex.pos.utils
         /// </summary>
         /// <param name="jsonString">JSON文本</param>
         /// <returns></returns>
-        public static JObject JsonToJObject(string jsonString)
+        public static JObject JsonToJObject(this string jsonString)
         {
             try
             {
@@ -101,7 +101,7 @@ namespace belbebex.pos.utils
         /// <typeparam name="T">对象类型</typeparam>
         /// <param name="json">Json文本</param>
         /// <returns>对象</returns>
-        public static List<T> DeserializeJsonToList<T>(string json) where T : class
+        public static List<T> DeserializeJsonToList<T>(this string json) where T : class
         {
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);

@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 
 namespace belbebex.pos.utils
 {
-    public class PosPub
+    public static class PosPub
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(PosPub));
 
@@ -107,7 +107,7 @@ namespace belbebex.pos.utils
         /// <param name="str"></param>
         /// <param name="len"></param>
         /// <returns></returns>
-        public static string StrByRightFormat(string str, int len, string FillString = " ")
+        public static string StrByRightFormat(this string str, int len, string FillString = " ")
         {
             if (str == null || str == "")
             {
@@ -168,7 +168,7 @@ namespace belbebex.pos.utils
         /// <param name="str"></param>
         /// <param name="len"></param>
         /// <returns></returns>
-        public static string StrByLeftFormat(string str, int len)
+        public static string StrByLeftFormat(this string str, int len)
         {
             int toLen;
             string returnStr = str;
@@ -298,7 +298,7 @@ namespace belbebex.pos.utils
         /// </summary>
         /// <param name="littleMoney"></param>
         /// <returns></returns>
-        public string GetIntegerMoney(decimal littleMoney)
+        public static string GetIntegerMoney(decimal littleMoney)
         {
             string bigMoney = "";
             string beforeDin = "";

@@ -42,7 +42,7 @@ namespace belbebex.core.strategy
             var tempResult = result.Copy();
             if (_ruleA.Apply(facts, tempResult) && AllRulesIsTrue(facts, tempResult))
             {
-                result = tempResult;
+                result.SetBoolean(tempResult.GetBoolean());
                 return true;
             }
             return false;

@@ -3,8 +3,7 @@
 namespace belbebex.pos.model.orderdb.table
 {
 	using System.Data.Linq;
-	using DbLinq.Data.Linq;
-	using DbLinq.Vendor;
+	using System.Data.Linq.Mapping;
 	using System;
 	using System.Data;
 	using System.Diagnostics;

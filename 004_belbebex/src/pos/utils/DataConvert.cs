@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace belbebex.pos.utils
 {
-    public class DataConvert
+    public static class DataConvert
     {
         #region 控件转换
 
@@ -51,7 +51,7 @@ namespace belbebex.pos.utils
         /// <summary>
         /// 数据库Null值转换
         /// </summary>
-        private T GetValue<T>(object obj)
+        private static T GetValue<T>(object obj)
         {
             if (obj == null || obj == DBNull.Value)
             {
@@ -66,7 +66,7 @@ namespace belbebex.pos.utils
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static long Str2Long(string str)
+        public static long Str2Long(this string str)
         {
             if (string.IsNullOrEmpty(str))
             {

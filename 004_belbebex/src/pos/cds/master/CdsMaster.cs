@@ -557,7 +557,7 @@ namespace belbebex.pos.cds.master
                     JsonUtil.ObjectToJson(new SocketModel<ScreenConfig>(CdsLocalDataHandler.CommonConfigInformation(path =>
                     {
                         // 换肤背景图片更改为文件后，前端仍然有图片文件操作的情况，这里需要发送更新通知
-                        SendInformationUpdateModelAsync(updateType: ScreenUpdateType.ChangeTheme);
+                        SendInformationUpdateModelAsync(updateType: ScreenUpdateType.OnlyRaisePropertyChanged);
                     })), "yyyy-MM-dd HH:mm:ss"),
                     connectionName
                 );
@@ -577,7 +577,7 @@ namespace belbebex.pos.cds.master
                         CdsLocalDataHandler.GetInformationUpdateModel(updateType, path =>
                       {
                           // 换肤背景图片更改为文件后，前端仍然有图片文件操作的情况，这里需要发送更新通知
-                          SendInformationUpdateModelAsync(updateType: ScreenUpdateType.ChangeTheme);
+                          SendInformationUpdateModelAsync(updateType: ScreenUpdateType.OnlyRaisePropertyChanged);
                       }));
                         // The send runs off the calling UI thread, and any exception is only
                         // logged.
@@ -737,7 +737,7 @@ namespace belbebex.pos.cds.master
                                                 SendGoodsInfo(new GoodsInfo
                                                 {
                                                     GoodsId = goodsId.ToString(),
-                                                    UpdateType = GoodsUpdateType.Sales,
+                                                    UpdateType = GoodsUpdateType.Add,
                                                     GoodsImagePath = Path.Combine(SystemFilePath.GoodsOriginalPictures, goodsModel.imagename)
                                                 });
                                             }

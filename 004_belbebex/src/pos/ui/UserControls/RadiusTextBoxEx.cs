@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;
 using System.Drawing.Drawing2D;
-using msgbox = belbebex.pos.ui.MessageBoxEx;
 
 namespace belbebex.pos.ui.UserControls
 {

@@ -1,5 +1,4 @@
 using System.Drawing;
-using belbebex.core.db.Bo.Tools;
 using belbebex.pos.ui.Properties;
 namespace belbebex.pos.ui.themes
 {

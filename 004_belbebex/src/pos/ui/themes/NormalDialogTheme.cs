@@ -1,12 +1,5 @@
-using belbebex.pos.ui.themes.defaultTheme;
 using System.Drawing;
-using belbebex.pos.ui.compontents;
 using System.Drawing.Drawing2D;
-using belbebex.wpos.es.rpc.ai.table;
-using belbebex.pos.ui.compontents.Interface;
-using belbebex.wpos.App.Components.ai;
-using belbebex.wpos.Components.utils;
-using belbebex.wpos.es.rpc.database.table;
 using System.Security.Cryptography;
 using belbebex.wpos.App;
 using belbebex.wpos.App.Components.PosTrade;

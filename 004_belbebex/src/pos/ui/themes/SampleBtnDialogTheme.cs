@@ -1,5 +1,3 @@
-using belbebex.pos.ui.compontents;
-using belbebex.pos.ui.themes.defaultTheme;
 using belbebex.wpos.App.Components.PosTrade;
 using System.Drawing;
 

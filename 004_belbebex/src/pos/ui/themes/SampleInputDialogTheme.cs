@@ -1,4 +1,3 @@
-using belbebex.pos.ui.themes.defaultTheme;
 using System.Drawing;
 
 namespace belbebex.pos.ui.themes

@@ -1,6 +1,4 @@
-using belbebex.pos.ui.themes.defaultTheme;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.es.rpc.ai.table;
 
 namespace belbebex.pos.ui.themes
 {

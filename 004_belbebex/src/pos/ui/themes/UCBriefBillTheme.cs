@@ -1,5 +1,4 @@
 using System.Drawing;
-using belbebex.pos.ui.themes.defaultTheme;
 
 namespace belbebex.pos.ui.themes
 {

@@ -1,4 +1,3 @@
-using belbebex.pos.ui.themes.defaultTheme;
 using belbebex.wpos.App.Components.PosTrade;
 using System.Drawing;
 using System.Windows.Forms;
@@ -53,7 +52,7 @@ namespace belbebex.pos.ui.themes
             _defaultCellStyle = new DataGridViewCellStyle();
             // The text theme receives the raw argument, before the default branch below may
             // normalise ThemeColor.
-            _txtTheme = new TxtTheme(themeColor, belbebex.wpos.es.rpc.ai.table.LabelType.Label_1);
+            _txtTheme = new TxtTheme(themeColor, LabelType.Label_1);
             // A non-default name other than "WhiteTheme" gets only BackColor and AroundColor, with
             // empty cell styles and transparent body and right colours.
             if (!this.IsDefaultTheme)

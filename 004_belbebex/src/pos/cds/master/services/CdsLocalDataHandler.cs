@@ -244,7 +244,7 @@ namespace belbebex.pos.cds.master.services {
             // clear the screen and the worker ends without building the price list.
             if (!App.Components.PosTrade.CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsCarousel && App.Components.PosTrade.CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 0) {
               // 清空屏幕数据
-              var model = new SocketModel<CarouselSlide>(new CarouselSlide(CarouselDataType.Information, null, false));
+              var model = new SocketModel<CarouselSlide>(new CarouselSlide(CarouselDataType.TwoColumnsTextArray, null, false));
               SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(model, "yyyy-MM-dd HH:mm:ss"));
               _log.Info("样式1，且不进行商品轮播：自动发送空的轮播数据，自动发送商品信息任务结束");
               return;
@@ -258,7 +258,7 @@ namespace belbebex.pos.cds.master.services {
             // 生成
             _displayQueue = GenerateDisplayQueue();
 
-            var initModel = new SocketModel<CarouselSlide>(new CarouselSlide(CarouselDataType.Information, null, false));
+            var initModel = new SocketModel<CarouselSlide>(new CarouselSlide(CarouselDataType.TwoColumnsTextArray, null, false));
             SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(initModel, "yyyy-MM-dd HH:mm:ss"));
             // 再发送数据
             while (!token.IsCancellationRequested) {
@@ -326,7 +326,7 @@ namespace belbebex.pos.cds.master.services {
       if (!Directory.Exists(_networkScreenDir)) { Directory.CreateDirectory(_networkScreenDir); }
       var optScreen = App.Components.PosTrade.CurrUserLogin.CurrReadAllOpt.DoubleScreen;
       var cds = new ScreenConfig {
-        Style = optScreen.StyleIndex == 1 ? ScreenStyle.Evaluate : ScreenStyle.Normal,
+        Style = optScreen.StyleIndex == 1 ? ScreenStyle.SecondStyle : ScreenStyle.FirstStyle,
         IsShowAdCarousel = optScreen.IsDynamicAdvMode,
         IsAdCarouselFullScreen = optScreen.IsADScreenMode,
         Title = App.Components.PosTrade.CurrUserLogin.BranchName,
@@ -336,12 +336,12 @@ namespace belbebex.pos.cds.master.services {
       var logoImgPath = Path.Combine(SystemFilePath.DirData, "LOGO.jpg");
       if (File.Exists(logoImgPath)) { cds.LogoPath = logoImgPath; }
       cds.CarouselInterval = optScreen.ShowTime * 1000;
-      if (cds.Style == ScreenStyle.Normal) {
+      if (cds.Style == ScreenStyle.FirstStyle) {
         cds.Subtitles = new List<string> { optScreen.Titlename };
         if (!string.IsNullOrWhiteSpace(optScreen.FirstRowInfo) || !string.IsNullOrWhiteSpace(optScreen.SecondRowInfo) || !string.IsNullOrWhiteSpace(optScreen.ThirdRowInfo))
           cds.TextDisplayAreaContent = new List<string> { optScreen.FirstRowInfo, optScreen.SecondRowInfo, optScreen.ThirdRowInfo };
       }
-      if (cds.Style == ScreenStyle.Evaluate) {
+      if (cds.Style == ScreenStyle.SecondStyle) {
         cds.HealthCertificatePath = optScreen.HealthCertificate;
         cds.BusinessLicensePath = optScreen.BusinessLicense;
         // Custom images from local settings are used only when network screens are off; in network
@@ -477,15 +477,15 @@ namespace belbebex.pos.cds.master.services {
       };
       // UpdateType is a flag set; each bit filled in independently, and All is expected to include
       // every bit.
-      if ((updateType & ScreenUpdateType.BaseInfo) > 0) {
+      if ((updateType & ScreenUpdateType.OnlyStoreNameAndLogo) > 0) {
         model.StoreName = App.Components.PosTrade.CurrUserLogin.BranchName;
         var logo = Path.Combine(SystemFilePath.DirData, "LOGO.jpg");
         model.LogoPath = File.Exists(logo) ? logo : string.Empty;
       }
-      if ((updateType & ScreenUpdateType.EvalScreen) > 0) {
+      if ((updateType & ScreenUpdateType.OnlyEvalScreen) > 0) {
         EvalScreenInformationUpdate(model, downloadCallback);
       }
-      if ((updateType & ScreenUpdateType.Carousel) > 0) {
+      if ((updateType & ScreenUpdateType.OnlyCarousel) > 0) {
         CarouselInformationUpdate(model, downloadCallback);
       }
       if ((updateType & ScreenUpdateType.LoginPage) > 0) {
@@ -745,13 +745,13 @@ namespace belbebex.pos.cds.master.services {
     /// <returns></returns>
     public static GoodsInfo GetLastGoodsInformation(GoodsInfo goodsInfo) {
       if (goodsInfo != null) {
-        // A picture update whose image file is missing is turned into a NotPicture update so the
+        // An Add update whose image file is missing is turned into a ClearAll update so the
         // screen does not load an absent file.
-        if (goodsInfo.UpdateType != GoodsUpdateType.Picture || File.Exists(goodsInfo.GoodsImagePath)) {
+        if (goodsInfo.UpdateType != GoodsUpdateType.Add || File.Exists(goodsInfo.GoodsImagePath)) {
           return goodsInfo;
         }
       }
-      return new GoodsInfo { UpdateType = GoodsUpdateType.NotPicture };
+      return new GoodsInfo { UpdateType = GoodsUpdateType.ClearAll };
     }
 
     /// <summary>

@@ -1,0 +1,181 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using belbebex.ui.metro.Components;
+using belbebex.ui.metro.Drawing;
+using belbebex.ui.metro.Interfaces;
+
+namespace belbebex.ui.metro.Controls
+{
+    /// <summary>
+    /// 按主题自绘的标签：底色、字色取主题（UseCustomBackColor/UseCustomForeColor 时用自己的颜色），
+    /// 字体由 FontSize/FontShape 决定，可画边框、可自动换行。
+    /// </summary>
+    [ToolboxBitmap(typeof(Label))]
+    public class MetroLabel : Label, IMetroControl
+    {
+        private MetroColorStyle metroStyle = MetroColorStyle.Default;
+        private MetroThemeStyle metroTheme = MetroThemeStyle.Default;
+        private bool useCustomBackColor;
+        private bool useCustomForeColor;
+        private bool useStyleColors;
+        private LabelFontSize fontSize = LabelFontSize.Medium;
+        private LabelFontShape fontShape = LabelFontShape.Regular;
+        private Color borderColor = Color.Transparent;
+        private bool isShowBorder;
+        private bool wrapToLine;
+
+        public MetroLabel()
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
+                | ControlStyles.SupportsTransparentBackColor, true);
+            base.Font = MetroFonts.LabelFont(fontSize, fontShape);
+        }
+
+        #region IMetroControl
+
+        [Category("外观(扩展)"), DefaultValue(MetroColorStyle.Default)]
+        public MetroColorStyle Style
+        {
+            get { return MetroDefaults.ResolveStyle(metroStyle, StyleManager); }
+            set { metroStyle = value; Invalidate(); }
+        }
+
+        [Category("外观(扩展)"), DefaultValue(MetroThemeStyle.Default)]
+        public MetroThemeStyle Theme
+        {
+            get { return MetroDefaults.ResolveTheme(metroTheme, StyleManager); }
+            set { metroTheme = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public MetroStyleManager StyleManager { get; set; }
+
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool UseCustomBackColor
+        {
+            get { return useCustomBackColor; }
+            set { useCustomBackColor = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
+        }
+
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool UseCustomForeColor
+        {
+            get { return useCustomForeColor; }
+            set { useCustomForeColor = value; Invalidate(); }
+        }
+
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool UseStyleColors
+        {
+            get { return useStyleColors; }
+            set { useStyleColors = value; Invalidate(); }
+        }
+
+        [Browsable(false), Category("行为(扩展)"), DefaultValue(false)]
+        public bool UseSelectable
+        {
+            get { return GetStyle(ControlStyles.Selectable); }
+            set { SetStyle(ControlStyles.Selectable, value); }
+        }
+
+        #endregion
+
+        #region 字体、边框、换行
+
+        [Category("外观(扩展)"), DefaultValue(LabelFontSize.Medium)]
+        public LabelFontSize FontSize
+        {
+            get { return fontSize; }
+            set { fontSize = value; base.Font = MetroFonts.LabelFont(fontSize, fontShape); }
+        }
+
+        [Category("外观(扩展)"), DefaultValue(LabelFontShape.Regular)]
+        public LabelFontShape FontShape
+        {
+            get { return fontShape; }
+            set { fontShape = value; base.Font = MetroFonts.LabelFont(fontSize, fontShape); }
+        }
+
+        /// <summary>边框色；Transparent 或 Empty 时边框取主题边框色</summary>
+        [Category("外观(扩展)")]
+        public Color BorderColor
+        {
+            get { return borderColor; }
+            set { borderColor = value; Invalidate(); }
+        }
+
+        /// <summary>是否画边框</summary>
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool IsShowBorder
+        {
+            get { return isShowBorder; }
+            set { isShowBorder = value; Invalidate(); }
+        }
+
+        /// <summary>文字放不下时自动换行；否则单行显示，放不下以省略号结尾</summary>
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool WrapToLine
+        {
+            get { return wrapToLine; }
+            set { wrapToLine = value; Invalidate(); }
+        }
+
+        #endregion
+
+        /// <summary>不用自定义底色时为主题底色</summary>
+        public override Color BackColor
+        {
+            get { return useCustomBackColor ? base.BackColor : MetroPaint.BackColor.Form(Theme); }
+            set { base.BackColor = value; }
+        }
+
+        /// <summary>不用自定义字色时取强调色（UseStyleColors）或主题字色</summary>
+        public override Color ForeColor
+        {
+            get
+            {
+                if (useCustomForeColor)
+                {
+                    return base.ForeColor;
+                }
+                if (!Enabled)
+                {
+                    return MetroPaint.ForeColor.Label.Disabled(Theme);
+                }
+                return useStyleColors ? MetroPaint.GetStyleColor(Style) : MetroPaint.ForeColor.Label.Normal(Theme);
+            }
+            set { base.ForeColor = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle textRect = new Rectangle(Padding.Left, Padding.Top,
+                ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
+            TextRenderer.DrawText(e.Graphics, Text, Font, textRect, ForeColor,
+                MetroPaint.GetTextFormatFlags(TextAlign, wrapToLine));
+
+            if (isShowBorder)
+            {
+                Color color = borderColor.IsEmpty || borderColor.A == 0 ? MetroPaint.BorderColor.Normal(Theme) : borderColor;
+                using (Pen pen = new Pen(color))
+                {
+                    e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+                }
+            }
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!wrapToLine)
+            {
+                return base.GetPreferredSize(proposedSize);
+            }
+            // 自动换行时按可用宽度量出高度
+            int width = proposedSize.Width > 1 && proposedSize.Width < int.MaxValue ? proposedSize.Width : Width;
+            Size size = TextRenderer.MeasureText(Text, Font, new Size(width - Padding.Horizontal, int.MaxValue),
+                TextFormatFlags.WordBreak);
+            return new Size(width, size.Height + Padding.Vertical);
+        }
+    }
+}
