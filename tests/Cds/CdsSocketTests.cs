@@ -124,5 +124,33 @@ namespace belbebex.tests.Cds
             Assert.True(replied.Wait(5000), "副屏未收到回复");
             Assert.Equal("{\"Token\":\"StoreInfo\"}", reply);
         }
+
+        [Fact]
+        public void DisplayRestartedAfterADroppedConnectionStillGetsMessages()
+        {
+            // 副屏进程退出：服务端的连接随之关闭，之后的发送不影响服务
+            _client.StopClient();
+            SocketServerHelper.SendMessageAsync("{\"Token\":\"PaymentInfo\"}", null);
+            Assert.True(SocketServerHelper.IsStarted);
+
+            // 副屏重新启动后连接同一端口，收到之后发送的消息
+            _connected.Reset();
+            var restarted = new Client("127.0.0.1", SocketServerHelper.Port);
+            string received = null;
+            var arrived = new ManualResetEventSlim();
+            restarted.MessageReceived += (s, e) => { received = e.Message.MessageBody; arrived.Set(); };
+            restarted.StartClient();
+            try
+            {
+                Assert.True(_connected.Wait(5000), "服务端未收到新连接");
+                SocketServerHelper.SendMessageAsync("{\"Token\":\"StoreInfo\"}", null);
+                Assert.True(arrived.Wait(5000), "重启后的副屏未收到消息");
+                Assert.Equal("{\"Token\":\"StoreInfo\"}", received);
+            }
+            finally
+            {
+                restarted.StopClient();
+            }
+        }
     }
 }

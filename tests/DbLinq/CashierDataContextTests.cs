@@ -69,16 +69,17 @@ namespace belbebex.tests.DbLinq
         [Fact]
         public void QueryReturnsTheRowsThatMatch()
         {
+            Sql("insert into bill_type (code, name, enabled) values ('B', null, '1')");
             using (IDbConnection conn = Open())
             using (var db = new CashierDataContext(conn))
             {
-                // code == "B" goes to SQL; Contains is checked on the rows read
+                // code == "B" goes to SQL; Contains is checked on the rows read, false on a NULL name as in SQL
                 var found = db.BillSchemeType.Where(t => t.code == "B" && t.name.Contains("默认方案")).ToList();
 
                 Assert.Equal(new[] { "默认方案二" }, found.Select(t => t.name));
                 Assert.Equal(2, found[0].id);
                 Assert.Equal(1, found[0].enabled);
-                Assert.Equal(2, db.BillSchemeType.Count(t => t.id > 1));
+                Assert.Equal(3, db.BillSchemeType.Count(t => t.id > 1));
                 Assert.Same(found[0], db.BillSchemeType.First(t => t.id == 2));
             }
         }

@@ -70,6 +70,19 @@ namespace belbebex.pos.utils
         }
 
         /// <summary>
+        /// 取 JObject 中 key 的文本值，对象或值为空时返回 defaultValue
+        /// </summary>
+        public static string GetValue(JObject obj, string key, string defaultValue)
+        {
+            JToken token = obj?[key];
+            if (token == null || token.Type == JTokenType.Null)
+            {
+                return defaultValue;
+            }
+            return token.ToString();
+        }
+
+        /// <summary>
         /// 反序列化对象
         /// </summary>
         /// <typeparam name="T">对象类型</typeparam>

@@ -20,6 +20,21 @@ namespace belbebex.pos.utils
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(PosPub));
 
+        /// <summary>
+        /// 交易标志：交易
+        /// </summary>
+        public const string TRADE_FLAG_TRAN = "T";
+
+        /// <summary>
+        /// 交易标志：预包装
+        /// </summary>
+        public const string TRADE_FLAG_YUSHEN = "Y";
+
+        /// <summary>
+        /// 交易标志：取消
+        /// </summary>
+        public const string TRADE_FLAG_CANCEL = "C";
+
         [DllImport("user32.dll", EntryPoint = "keybd_event")]
         public static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,11 +15,6 @@ namespace belbebex.ui.metro.Controls
     [ToolboxBitmap(typeof(Label))]
     public class MetroLabel : Label, IMetroControl
     {
-        private MetroColorStyle metroStyle = MetroColorStyle.Default;
-        private MetroThemeStyle metroTheme = MetroThemeStyle.Default;
-        private bool useCustomBackColor;
-        private bool useCustomForeColor;
-        private bool useStyleColors;
         private LabelFontSize fontSize = LabelFontSize.Medium;
         private LabelFontShape fontShape = LabelFontShape.Regular;
         private Color borderColor = Color.Transparent;
@@ -34,50 +30,42 @@ namespace belbebex.ui.metro.Controls
 
         #region IMetroControl
 
+        private readonly MetroControlState metro = new MetroControlState();
+
         [Category("外观(扩展)"), DefaultValue(MetroColorStyle.Default)]
-        public MetroColorStyle Style
-        {
-            get { return MetroDefaults.ResolveStyle(metroStyle, StyleManager); }
-            set { metroStyle = value; Invalidate(); }
-        }
+        public MetroColorStyle Style { get => metro.Style; set { metro.OwnStyle = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(MetroThemeStyle.Default)]
-        public MetroThemeStyle Theme
-        {
-            get { return MetroDefaults.ResolveTheme(metroTheme, StyleManager); }
-            set { metroTheme = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
-        }
+        public MetroThemeStyle Theme { get => metro.Theme; set { metro.OwnTheme = value; MetroChanged(); } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public MetroStyleManager StyleManager { get; set; }
+        public MetroStyleManager StyleManager { get => metro.StyleManager; set { metro.StyleManager = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseCustomBackColor
-        {
-            get { return useCustomBackColor; }
-            set { useCustomBackColor = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
-        }
+        public bool UseCustomBackColor { get => metro.UseCustomBackColor; set { metro.UseCustomBackColor = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseCustomForeColor
-        {
-            get { return useCustomForeColor; }
-            set { useCustomForeColor = value; Invalidate(); }
-        }
+        public bool UseCustomForeColor { get => metro.UseCustomForeColor; set { metro.UseCustomForeColor = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseStyleColors
-        {
-            get { return useStyleColors; }
-            set { useStyleColors = value; Invalidate(); }
-        }
+        public bool UseStyleColors { get => metro.UseStyleColors; set { metro.UseStyleColors = value; MetroChanged(); } }
 
         [Browsable(false), Category("行为(扩展)"), DefaultValue(false)]
-        public bool UseSelectable
+        public bool UseSelectable { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+
+        /// <summary>主题或颜色设置变了：通知子控件并重画</summary>
+        private void MetroChanged()
         {
-            get { return GetStyle(ControlStyles.Selectable); }
-            set { SetStyle(ControlStyles.Selectable, value); }
+            OnBackColorChanged(EventArgs.Empty);
+            OnForeColorChanged(EventArgs.Empty);
+            Invalidate();
         }
+
+        /// <summary>自定义底色时为自己的底色，否则为主题底色</summary>
+        public override Color BackColor { get => metro.BackColor(base.BackColor); set => base.BackColor = value; }
+
+        /// <summary>自定义字色时为自己的字色，否则为主题字色或强调色</summary>
+        public override Color ForeColor { get => metro.ForeColor(base.ForeColor, Enabled); set => base.ForeColor = value; }
 
         #endregion
 
@@ -97,7 +85,7 @@ namespace belbebex.ui.metro.Controls
             set { fontShape = value; base.Font = MetroFonts.LabelFont(fontSize, fontShape); }
         }
 
-        /// <summary>边框色；Transparent 或 Empty 时边框取主题边框色</summary>
+        /// <summary>边框色；Empty 时取主题边框色，Transparent 时边框看不见</summary>
         [Category("外观(扩展)")]
         public Color BorderColor
         {
@@ -123,31 +111,6 @@ namespace belbebex.ui.metro.Controls
 
         #endregion
 
-        /// <summary>不用自定义底色时为主题底色</summary>
-        public override Color BackColor
-        {
-            get { return useCustomBackColor ? base.BackColor : MetroPaint.BackColor.Form(Theme); }
-            set { base.BackColor = value; }
-        }
-
-        /// <summary>不用自定义字色时取强调色（UseStyleColors）或主题字色</summary>
-        public override Color ForeColor
-        {
-            get
-            {
-                if (useCustomForeColor)
-                {
-                    return base.ForeColor;
-                }
-                if (!Enabled)
-                {
-                    return MetroPaint.ForeColor.Label.Disabled(Theme);
-                }
-                return useStyleColors ? MetroPaint.GetStyleColor(Style) : MetroPaint.ForeColor.Label.Normal(Theme);
-            }
-            set { base.ForeColor = value; }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle textRect = new Rectangle(Padding.Left, Padding.Top,
@@ -157,7 +120,7 @@ namespace belbebex.ui.metro.Controls
 
             if (isShowBorder)
             {
-                Color color = borderColor.IsEmpty || borderColor.A == 0 ? MetroPaint.BorderColor.Normal(Theme) : borderColor;
+                Color color = borderColor.IsEmpty ? MetroPaint.BorderColor.Normal(Theme) : borderColor;
                 using (Pen pen = new Pen(color))
                 {
                     e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,10 +15,6 @@ namespace belbebex.ui.metro.Controls
     [ToolboxBitmap(typeof(Panel))]
     public class MetroPanel : Panel, IMetroControl
     {
-        private MetroColorStyle metroStyle = MetroColorStyle.Default;
-        private MetroThemeStyle metroTheme = MetroThemeStyle.Default;
-        private bool useCustomBackColor;
-        private bool useCustomForeColor;
         private bool verticalScrollbar;
         private bool horizontalScrollbar;
 
@@ -29,47 +26,42 @@ namespace belbebex.ui.metro.Controls
 
         #region IMetroControl
 
+        private readonly MetroControlState metro = new MetroControlState();
+
         [Category("外观(扩展)"), DefaultValue(MetroColorStyle.Default)]
-        public MetroColorStyle Style
-        {
-            get { return MetroDefaults.ResolveStyle(metroStyle, StyleManager); }
-            set { metroStyle = value; Invalidate(); }
-        }
+        public MetroColorStyle Style { get => metro.Style; set { metro.OwnStyle = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(MetroThemeStyle.Default)]
-        public MetroThemeStyle Theme
-        {
-            get { return MetroDefaults.ResolveTheme(metroTheme, StyleManager); }
-            set { metroTheme = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
-        }
+        public MetroThemeStyle Theme { get => metro.Theme; set { metro.OwnTheme = value; MetroChanged(); } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public MetroStyleManager StyleManager { get; set; }
+        public MetroStyleManager StyleManager { get => metro.StyleManager; set { metro.StyleManager = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseCustomBackColor
-        {
-            get { return useCustomBackColor; }
-            set { useCustomBackColor = value; OnBackColorChanged(System.EventArgs.Empty); Invalidate(); }
-        }
+        public bool UseCustomBackColor { get => metro.UseCustomBackColor; set { metro.UseCustomBackColor = value; MetroChanged(); } }
 
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseCustomForeColor
-        {
-            get { return useCustomForeColor; }
-            set { useCustomForeColor = value; OnForeColorChanged(System.EventArgs.Empty); }
-        }
+        public bool UseCustomForeColor { get => metro.UseCustomForeColor; set { metro.UseCustomForeColor = value; MetroChanged(); } }
 
-        /// <summary>面板没有字，强调色只影响子控件自己的设置</summary>
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool UseStyleColors { get; set; }
+        public bool UseStyleColors { get => metro.UseStyleColors; set { metro.UseStyleColors = value; MetroChanged(); } }
 
         [Browsable(false), Category("行为(扩展)"), DefaultValue(false)]
-        public bool UseSelectable
+        public bool UseSelectable { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+
+        /// <summary>主题或颜色设置变了：通知子控件并重画</summary>
+        private void MetroChanged()
         {
-            get { return GetStyle(ControlStyles.Selectable); }
-            set { SetStyle(ControlStyles.Selectable, value); }
+            OnBackColorChanged(EventArgs.Empty);
+            OnForeColorChanged(EventArgs.Empty);
+            Invalidate();
         }
+
+        /// <summary>自定义底色时为自己的底色，否则为主题底色</summary>
+        public override Color BackColor { get => metro.BackColor(base.BackColor); set => base.BackColor = value; }
+
+        /// <summary>自定义字色时为自己的字色，否则为主题字色或强调色</summary>
+        public override Color ForeColor { get => metro.ForeColor(base.ForeColor, Enabled); set => base.ForeColor = value; }
 
         #endregion
 
@@ -113,18 +105,6 @@ namespace belbebex.ui.metro.Controls
         public bool HorizontalScrollbarHighlightOnWheel { get; set; }
 
         #endregion
-
-        public override Color BackColor
-        {
-            get { return useCustomBackColor ? base.BackColor : MetroPaint.BackColor.Form(Theme); }
-            set { base.BackColor = value; }
-        }
-
-        public override Color ForeColor
-        {
-            get { return useCustomForeColor ? base.ForeColor : MetroPaint.ForeColor.Label.Normal(Theme); }
-            set { base.ForeColor = value; }
-        }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {

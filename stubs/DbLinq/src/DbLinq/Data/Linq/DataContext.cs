@@ -21,6 +21,9 @@ namespace DbLinq.Data.Linq
     /// </summary>
     public class DataContext : IDisposable
     {
+        /// <summary>未给映射时共用的特性映射（模型按上下文类型缓存）。</summary>
+        private static readonly MappingSource DefaultMapping = new DbLinq.Data.Linq.Mapping.AttributeMappingSource();
+
         private readonly bool _ownsConnection;
         private readonly Dictionary<Type, object> _tables = new Dictionary<Type, object>();
         private readonly Dictionary<Type, EntityTable> _entityTables = new Dictionary<Type, EntityTable>();
@@ -30,7 +33,7 @@ namespace DbLinq.Data.Linq
         private readonly List<object> _deletes = new List<object>();
 
         public DataContext(string connectionString)
-            : this(connectionString, new AttributeMappingSource())
+            : this(connectionString, DefaultMapping)
         {
         }
 
@@ -49,7 +52,7 @@ namespace DbLinq.Data.Linq
         }
 
         public DataContext(IDbConnection connection, IVendor vendor)
-            : this(connection, new AttributeMappingSource(), vendor)
+            : this(connection, DefaultMapping, vendor)
         {
         }
 

@@ -143,7 +143,8 @@ namespace DbLinq.Data.Linq
         }
 
         /// <summary>
-        /// INSERT 一行。数据库生成的列未赋值时不写，由数据库生成后回填（rowid 即 last_insert_rowid()）。
+        /// INSERT 一行。由数据库生成的单列主键未赋值时不写，插入后按 last_insert_rowid() 读回填入实体；
+        /// 组合主键中标为数据库生成的列照常写入。
         /// </summary>
         public void Insert(DataContext context, DbTransaction tran, object entity)
         {
@@ -151,12 +152,12 @@ namespace DbLinq.Data.Linq
             var names = new List<string>();
             var parameters = new List<string>();
             var args = new List<object>();
-            var generated = new List<int>();
+            MetaDataMember generated = null;
             for (int i = 0; i < _columns.Length; i++)
             {
-                if (_columns[i].IsDbGenerated && IsDefault(values[i]))
+                if (_columns[i].IsDbGenerated && IsDefault(values[i]) && _keys.Length == 1 && _keys[0] == i)
                 {
-                    generated.Add(i);
+                    generated = _columns[i];
                     continue;
                 }
                 names.Add(QuoteName(_columns[i].MappedName));
@@ -169,22 +170,14 @@ namespace DbLinq.Data.Linq
             {
                 cmd.ExecuteNonQuery();
             }
-            if (generated.Count == 0)
+            if (generated == null)
             {
                 return;
             }
-            string select = "SELECT " + string.Join(", ", generated.Select(i => QuoteName(_columns[i].MappedName))) + " FROM " + TableName + " WHERE rowid = last_insert_rowid()";
+            string select = "SELECT " + QuoteName(generated.MappedName) + " FROM " + TableName + " WHERE rowid = last_insert_rowid()";
             using (DbCommand cmd = context.CreateCommand(select, new List<object>(), tran))
-            using (DbDataReader reader = cmd.ExecuteReader())
             {
-                if (reader.Read())
-                {
-                    for (int j = 0; j < generated.Count; j++)
-                    {
-                        MetaDataMember column = _columns[generated[j]];
-                        column.StorageAccessor.SetBoxedValue(ref entity, FromDbValue(reader.GetValue(j), column.Type));
-                    }
-                }
+                generated.StorageAccessor.SetBoxedValue(ref entity, FromDbValue(cmd.ExecuteScalar(), generated.Type));
             }
         }
 

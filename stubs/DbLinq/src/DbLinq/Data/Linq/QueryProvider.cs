@@ -1,6 +1,7 @@
 // DbLinq 替身（DbLinq 无包可取）：Table<T> 的查询提供者。查询执行时，表达式里的每张表换成
 // 从数据库读出的实体列表，再交给 LINQ to Objects 求值；直接作用在表上的条件（Where、
 // FirstOrDefault、Count、Any 等）中能译成 SQL 的部分先在数据库里过滤，读出的行仍按原条件再筛一遍。
+// 行上的 NULL 按 SQL 的意思处理：在 NULL 上调方法、取成员得默认值，不抛空引用异常。
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,7 +85,32 @@ namespace DbLinq.Data.Linq
                         }
                     }
                 }
-                return base.VisitMethodCall(node);
+                Expression visited = base.VisitMethodCall(node);
+                var call = visited as MethodCallExpression;
+                return call == null ? visited : NullSafe(call.Object, call);
+            }
+
+            protected override Expression VisitMember(MemberExpression node)
+            {
+                Expression visited = base.VisitMember(node);
+                var member = visited as MemberExpression;
+                return member == null ? visited : NullSafe(member.Expression, member);
+            }
+
+            /// <summary>
+            /// 行上取出的对象（如某列的字符串）为 NULL 时，在它上面调方法、取成员得默认值而不抛异常，
+            /// 与 SQL 里 NULL 参与运算得 NULL 一致，例如 name.Contains("x") 在 name 为 NULL 的行上为假。
+            /// </summary>
+            private static Expression NullSafe(Expression target, Expression access)
+            {
+                if (target == null || target.Type.IsValueType || target is ParameterExpression || access.Type == typeof(void) || !ParameterFinder.Uses(target))
+                {
+                    return access;
+                }
+                return Expression.Condition(
+                    Expression.ReferenceEqual(target, Expression.Constant(null, target.Type)),
+                    Expression.Default(access.Type),
+                    access);
             }
 
             private static Expression Loaded(ITableSource table, string where, List<object> values)

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using belbebex.pos.model.cashierdb.table;
 using System.Data.SQLite;
-using belbebex.wpos.App.Components.PosCashierDesk;
 using log4net;
 using QRCoder;
 

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using log4net;
 
-namespace belbebex.core.diagnostics
+namespace belbebex.core.utils
 {
     /// <summary>
     /// 程序（进程）工具类
