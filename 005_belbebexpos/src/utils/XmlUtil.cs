@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -11,11 +13,22 @@ namespace belbebex.pos.utils
     public static class XmlUtil
     {
         /// <summary>
+        /// 指定根节点的 XmlSerializer 每次创建都会生成新的程序集，按类型和根节点缓存复用
+        /// </summary>
+        private static readonly ConcurrentDictionary<Tuple<Type, string>, XmlSerializer> _serializers =
+            new ConcurrentDictionary<Tuple<Type, string>, XmlSerializer>();
+
+        private static XmlSerializer GetSerializer(Type type, string rootName)
+        {
+            return _serializers.GetOrAdd(Tuple.Create(type, rootName), key => new XmlSerializer(key.Item1, new XmlRootAttribute(key.Item2)));
+        }
+
+        /// <summary>
         /// XML 反序列化，根节点须为 rootName
         /// </summary>
         public static T XmlDeserialize<T>(string xml, string rootName)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(rootName));
+            XmlSerializer serializer = GetSerializer(typeof(T), rootName);
             using (StringReader reader = new StringReader(xml))
             {
                 return (T)serializer.Deserialize(reader);
@@ -27,7 +40,7 @@ namespace belbebex.pos.utils
         /// </summary>
         public static string XmlSerialize<T>(T obj, string rootName)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(rootName));
+            XmlSerializer serializer = GetSerializer(typeof(T), rootName);
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add(string.Empty, string.Empty);
             XmlWriterSettings settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true };

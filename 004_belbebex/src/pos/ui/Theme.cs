@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using belbebex.ui.metro;
 using belbebex.pos.ui.Controls;
 using belbebex.wpos.App.Components;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.ui.themes;
 
 namespace belbebex.pos.ui

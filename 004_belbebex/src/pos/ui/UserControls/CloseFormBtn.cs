@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using belbebex.pos.constant;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
 
 
 namespace belbebex.pos.ui.UserControls

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.ui.themes;
 using belbebex.pos.ui;
 

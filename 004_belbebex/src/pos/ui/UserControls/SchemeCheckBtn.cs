@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using belbebex.pos.ui;
 using belbebex.pos.ui.themes;
 using belbebex.wpos;
+using App = belbebex.wpos.App;
 
 namespace belbebex.pos.ui.UserControls
 {

@@ -98,7 +98,7 @@ namespace belbebex.pos.ui.themes
         /// theme; null, an empty string or any other text falls back to the enum value 0. The image
         /// type is always Default here.
         /// </summary>
-        public ButtonTheme(string themeColor, BtnType btnType = BtnType.Normal)
+        public ButtonTheme(string themeColor = "DefaultTheme", BtnType btnType = BtnType.Normal)
         {
             // Holds the enum value 0 until the string check below changes it.
             ThemeColorEnum e = 0;

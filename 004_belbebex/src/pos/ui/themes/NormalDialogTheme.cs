@@ -63,7 +63,7 @@ namespace belbebex.pos.ui.themes
 
         }
 
-        public NormalDialogTheme(string themeColor = "DefaultTheme")
+        public NormalDialogTheme(string themeColor)
         {
             SetTheme(themeColor);
         }

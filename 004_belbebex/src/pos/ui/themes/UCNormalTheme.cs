@@ -38,7 +38,7 @@ namespace belbebex.pos.ui.themes
             }
         }
 
-        public UCNormalTheme(string themeColor = "DefaultTheme")
+        public UCNormalTheme(string themeColor)
         {
             SetTheme(themeColor);
         }

@@ -1,4 +1,3 @@
-using belbebex.libUsbContorl;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Extension;
 using belbebex.pos.ui.Forms;
