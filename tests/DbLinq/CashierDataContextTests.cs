@@ -85,6 +85,24 @@ namespace belbebex.tests.DbLinq
         }
 
         [Fact]
+        public void DateColumnsHoldingNoDateReadAsNull()
+        {
+            // the table as the till's own upgrade step creates it; rows written by plain SQL
+            Sql("CREATE TABLE Pos_Area (local_id varchar(36) primary key, id int, code CHAR(20),  name VARCHAR(50), memo VARCHAR(255),create_by VARCHAR(20),create_at datetime,last_update_by VARCHAR(20),last_update_at datetime,isdeleted TINYINT(1))",
+                "insert into Pos_Area (local_id, name, create_at, last_update_at, isdeleted) values ('a1', '大厅', 0, '2024-05-06 07:08:09', 0)",
+                "insert into Pos_Area (local_id, name, create_at, isdeleted) values ('a2', '包间', '', 1)");
+            using (IDbConnection conn = Open())
+            using (var db = new CashierDataContext(conn))
+            {
+                var areas = db.PosArea.OrderBy(a => a.localid).ToList();
+
+                Assert.Equal(new DateTime?[] { null, null }, areas.Select(a => a.createat));
+                Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), areas[0].lastupdateat);
+                Assert.Equal(new bool?[] { false, true }, areas.Select(a => a.isdeleted));
+            }
+        }
+
+        [Fact]
         public void InsertOnSubmitWritesTheRowAndFillsTheGeneratedKey()
         {
             using (IDbConnection conn = Open())
@@ -134,19 +152,24 @@ namespace belbebex.tests.DbLinq
         {
             using (IDbConnection conn = Open())
             using (var db = new CashierDataContext(conn))
-            using (var tran = db.Transaction = db.Connection.BeginTransaction())
             {
-                db.PosOpt.InsertOnSubmit(new PosOpt { Ftype = "1", OptName = "printer", OptValue = "58" });
-                db.BillSchemeType.First(t => t.id == 1).name = "事务中";
-                db.SubmitChanges(ConflictMode.ContinueOnConflict);
-                if (commit)
+                using (var tran = db.Transaction = db.Connection.BeginTransaction())
                 {
-                    db.Transaction.Commit();
+                    db.PosOpt.InsertOnSubmit(new PosOpt { Ftype = "1", OptName = "printer", OptValue = "58" });
+                    db.BillSchemeType.First(t => t.id == 1).name = "事务中";
+                    db.SubmitChanges(ConflictMode.ContinueOnConflict);
+                    if (commit)
+                    {
+                        db.Transaction.Commit();
+                    }
+                    else
+                    {
+                        db.Transaction.Rollback();
+                    }
                 }
-                else
-                {
-                    db.Transaction.Rollback();
-                }
+
+                // the context is still used after the caller's transaction has ended
+                Assert.Equal(commit ? 1 : 0, db.PosOpt.Count());
             }
             Assert.Equal(commit ? 1L : 0L, Scalar("select count(*) from PosOpt where Ftype = '1' and OptName = 'printer' and OptValue = '58'"));
             Assert.Equal(commit ? "事务中" : "默认方案一", Scalar("select name from bill_type where id = 1"));

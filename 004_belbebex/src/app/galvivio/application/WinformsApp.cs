@@ -16,7 +16,6 @@ using belbebex.pos.cds.master;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
 using belbebex.pos.context;
-using belbebex.pos.intf.Enum;
 using belbebex.pos.log;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
@@ -192,6 +191,9 @@ namespace belbebex.app.galvivio.application
         {
             var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.db");
             var pathOrder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInforForOrder.db");
+            // 首次启动时按 Database 下的建表脚本建库
+            DatabaseCreator.CreateIfMissing(path);
+            DatabaseCreator.CreateIfMissing(pathOrder);
 
             IDataSource<SQLiteConnection> ds = new SqliteDataSource(path);
             DataSourcesManager.AddDataSource("basic", ds);

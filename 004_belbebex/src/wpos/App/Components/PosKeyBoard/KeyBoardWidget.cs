@@ -19,6 +19,51 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
     }
 
     /// <summary>
+    /// 屏幕键盘的按键：不抢焦点的图片按钮，Tag 为按下时送出的键(SendKeys 的写法)
+    /// </summary>
+    internal static class KeyButtons
+    {
+        /// <summary>
+        /// 创建一个按键；keys 为 null 时只是普通按钮(由调用方处理点击)
+        /// </summary>
+        public static ImageButton Create(string text, string keys)
+        {
+            ImageButton btn = new ImageButton();
+            btn.Dock = DockStyle.Fill;
+            btn.Margin = new Padding(3);
+            btn.Text = text;
+            btn.Tag = keys;
+            btn.UseSelectable = false;
+            btn.TabStop = false;
+            btn.IsNewButton = true;
+            btn.IsShowBorder = true;
+            btn.IsShowBorderColor = Color.FromArgb(56, 206, 203);
+            btn.BackColor = Color.FromArgb(68, 77, 88);
+            btn.ForeColor = Color.White;
+            btn.UseCustomBackColor = true;
+            btn.UseCustomForeColor = true;
+            btn.FontSize = belbebex.ui.metro.ButtonFontSize.Large;
+            if (keys != null)
+            {
+                btn.Click += Key_Click;
+            }
+            return btn;
+        }
+
+        /// <summary>
+        /// 把按键的键送给当前有焦点的控件
+        /// </summary>
+        private static void Key_Click(object sender, EventArgs e)
+        {
+            string keys = (sender as Control)?.Tag as string;
+            if (!string.IsNullOrEmpty(keys))
+            {
+                SendKeys.Send(keys);
+            }
+        }
+    }
+
+    /// <summary>
     /// 屏幕数字小键盘：按键不抢焦点，按下时把对应的键送给当前有焦点的输入框；
     /// “确定”送回车键，“取消”触发 CancelButtonClicked 由窗体处理
     /// </summary>
@@ -57,57 +102,21 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             string[] digits = { "7", "8", "9", "4", "5", "6", "1", "2", "3" };
             for (int i = 0; i < digits.Length; i++)
             {
-                _table.Controls.Add(CreateKey(digits[i], digits[i]), i % 3, i / 3);
+                _table.Controls.Add(KeyButtons.Create(digits[i], digits[i]), i % 3, i / 3);
             }
-            _table.Controls.Add(CreateKey("←", "{BACKSPACE}"), 3, 0);
-            _btnCancel = CreateKey("取消", null);
+            _table.Controls.Add(KeyButtons.Create("←", "{BACKSPACE}"), 3, 0);
+            _btnCancel = KeyButtons.Create("取消", null);
             _btnCancel.Click += (s, e) => CancelButtonClicked?.Invoke(this, EventArgs.Empty);
             _table.Controls.Add(_btnCancel, 3, 1);
-            _btnEnter = CreateKey("确定", "{ENTER}");
+            _btnEnter = KeyButtons.Create("确定", "{ENTER}");
             _table.Controls.Add(_btnEnter, 3, 2);
             _table.SetRowSpan(_btnEnter, 2);
-            ImageButton btn0 = CreateKey("0", "0");
+            ImageButton btn0 = KeyButtons.Create("0", "0");
             _table.Controls.Add(btn0, 0, 3);
             _table.SetColumnSpan(btn0, 2);
-            _btnPoint = CreateKey(".", ".");
+            _btnPoint = KeyButtons.Create(".", ".");
             _table.Controls.Add(_btnPoint, 2, 3);
             this.Controls.Add(_table);
-        }
-
-        /// <summary>
-        /// 创建一个按键；keys 为要送出的键(SendKeys 的写法)，为 null 时不送键
-        /// </summary>
-        private ImageButton CreateKey(string text, string keys)
-        {
-            ImageButton btn = new ImageButton();
-            btn.Dock = DockStyle.Fill;
-            btn.Margin = new Padding(3);
-            btn.Text = text;
-            btn.Tag = keys;
-            btn.UseSelectable = false;
-            btn.TabStop = false;
-            btn.IsNewButton = true;
-            btn.IsShowBorder = true;
-            btn.IsShowBorderColor = Color.FromArgb(56, 206, 203);
-            btn.BackColor = Color.FromArgb(68, 77, 88);
-            btn.ForeColor = Color.White;
-            btn.UseCustomBackColor = true;
-            btn.UseCustomForeColor = true;
-            btn.FontSize = belbebex.ui.metro.ButtonFontSize.Large;
-            if (keys != null)
-            {
-                btn.Click += Key_Click;
-            }
-            return btn;
-        }
-
-        private void Key_Click(object sender, EventArgs e)
-        {
-            string keys = (sender as Control)?.Tag as string;
-            if (!string.IsNullOrEmpty(keys))
-            {
-                SendKeys.Send(keys);
-            }
         }
 
         [Description("是否可输入小数点")]

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using libUsbContorl;
-using belbebex.core.util;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil
 {

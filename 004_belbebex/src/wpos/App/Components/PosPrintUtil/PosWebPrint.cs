@@ -1,5 +1,4 @@
 using log4net;
-using belbebex.core.util;
 using System;
 using System.Drawing;
 using System.Net;
@@ -10,7 +9,7 @@ using belbebex.wpos;
 using belbebex.core.extension;
 using System.Threading;
 using belbebex.pos.ui.Forms;
-using static belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
+using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil
 {

@@ -72,6 +72,24 @@ namespace DbLinq.Data.Linq
         /// </summary>
         public DbTransaction Transaction { get; set; }
 
+        /// <summary>
+        /// 调用方的事务，尚未提交、回滚或释放时；已结束的事务不再用于后续命令。
+        /// </summary>
+        internal DbTransaction ActiveTransaction
+        {
+            get
+            {
+                try
+                {
+                    return Transaction != null && Transaction.Connection != null ? Transaction : null;
+                }
+                catch (ObjectDisposedException)
+                {
+                    return null;
+                }
+            }
+        }
+
         public MetaModel Mapping { get; private set; }
 
         public Table<TEntity> GetTable<TEntity>() where TEntity : class
@@ -140,7 +158,7 @@ namespace DbLinq.Data.Linq
             }
             return Run(() =>
             {
-                using (var cmd = CreateCommand(sql, values, Transaction))
+                using (var cmd = CreateCommand(sql, values, ActiveTransaction))
                 {
                     return cmd.ExecuteNonQuery();
                 }
@@ -178,40 +196,17 @@ namespace DbLinq.Data.Linq
             }
             Run(() =>
             {
-                DbTransaction tran = Transaction ?? Connection.BeginTransaction();
-                try
+                DbTransaction callers = ActiveTransaction;
+                if (callers != null)
                 {
-                    foreach (var entity in changes.Inserts)
-                    {
-                        GetEntityTable(entity.GetType()).Insert(this, tran, entity);
-                    }
-                    foreach (var entity in changes.Updates)
-                    {
-                        GetEntityTable(entity.GetType()).Update(this, tran, entity);
-                    }
-                    foreach (var entity in changes.Deletes)
-                    {
-                        GetEntityTable(entity.GetType()).Delete(this, tran, entity);
-                    }
-                    if (tran != Transaction)
-                    {
-                        tran.Commit();
-                    }
+                    Write(changes, callers);
+                    return 0;
                 }
-                catch
+                // 自开的事务未提交就释放即回滚
+                using (DbTransaction own = Connection.BeginTransaction())
                 {
-                    if (tran != Transaction)
-                    {
-                        tran.Rollback();
-                    }
-                    throw;
-                }
-                finally
-                {
-                    if (tran != Transaction)
-                    {
-                        tran.Dispose();
-                    }
+                    Write(changes, own);
+                    own.Commit();
                 }
                 return 0;
             });
@@ -231,6 +226,22 @@ namespace DbLinq.Data.Linq
             }
             _inserts.Clear();
             _deletes.Clear();
+        }
+
+        private void Write(ChangeSet changes, DbTransaction tran)
+        {
+            foreach (var entity in changes.Inserts)
+            {
+                GetEntityTable(entity.GetType()).Insert(this, tran, entity);
+            }
+            foreach (var entity in changes.Updates)
+            {
+                GetEntityTable(entity.GetType()).Update(this, tran, entity);
+            }
+            foreach (var entity in changes.Deletes)
+            {
+                GetEntityTable(entity.GetType()).Delete(this, tran, entity);
+            }
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Linq.Mapping;
+using System.Data.SQLite;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -52,7 +53,7 @@ namespace DbLinq.Data.Linq
             return context.Run(() =>
             {
                 var result = new List<object>();
-                using (DbCommand cmd = context.CreateCommand(sql, values, context.Transaction))
+                using (DbCommand cmd = context.CreateCommand(sql, values, context.ActiveTransaction))
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -60,7 +61,7 @@ namespace DbLinq.Data.Linq
                         var row = new object[_columns.Length];
                         for (int i = 0; i < row.Length; i++)
                         {
-                            row[i] = FromDbValue(reader.GetValue(i), _columns[i].Type);
+                            row[i] = FromDbValue(ReadValue(reader, i, _columns[i].Type), _columns[i].Type);
                         }
                         result.Add(Materialize(row));
                     }
@@ -248,11 +249,48 @@ namespace DbLinq.Data.Linq
         }
 
         /// <summary>
-        /// 把数据库读出的值转成成员的类型；NULL 读到不可空的值类型时取默认值。
+        /// 读出一列的值。字符串成员读文本原样；System.Data.SQLite 按列的声明类型转不了的值
+        /// （如 DATETIME 列里的 0 或空串）读其存储的原值。
+        /// </summary>
+        private static object ReadValue(DbDataReader reader, int i, Type type)
+        {
+            var sqlite = reader as SQLiteDataReader;
+            if (sqlite != null && type == typeof(string) && sqlite.GetFieldAffinity(i) == TypeAffinity.Text)
+            {
+                return sqlite.GetString(i);
+            }
+            try
+            {
+                return reader.GetValue(i);
+            }
+            catch (FormatException) when (sqlite != null)
+            {
+                switch (sqlite.GetFieldAffinity(i))
+                {
+                    case TypeAffinity.Int64:
+                        return sqlite.GetInt64(i);
+                    case TypeAffinity.Double:
+                        return sqlite.GetDouble(i);
+                    case TypeAffinity.Text:
+                        return sqlite.GetString(i);
+                    default:
+                        return null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 把数据库读出的值转成成员的类型。NULL，以及不成日期的值读到日期成员，
+        /// 在不可空的值类型上取默认值，否则为 null。
         /// </summary>
         internal static object FromDbValue(object value, Type type)
         {
             Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target == typeof(DateTime) && !(value is DateTime))
+            {
+                DateTime date;
+                value = value is string && DateTime.TryParse((string)value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? (object)date : null;
+            }
             if (value == null || value is DBNull)
             {
                 return type.IsValueType && target == type ? Activator.CreateInstance(type) : null;
@@ -272,17 +310,9 @@ namespace DbLinq.Data.Linq
                 string text = (string)value;
                 return text == "1" || string.Equals(text, "true", StringComparison.OrdinalIgnoreCase);
             }
-            if (target == typeof(DateTime) && value is string)
-            {
-                return DateTime.Parse((string)value, CultureInfo.InvariantCulture);
-            }
             if (target == typeof(Guid))
             {
                 return value is byte[] ? new Guid((byte[])value) : new Guid(value.ToString());
-            }
-            if (target == typeof(string) && value is DateTime)
-            {
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
             return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }
