@@ -15,16 +15,29 @@ namespace CloudStandIn
         public const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
 
         private readonly string _path;
+        private DateTime _loadedWriteTime;
 
         public JObject Root { get; private set; }
 
         public CloudStore(string path)
         {
             _path = path;
-            using (var reader = new JsonTextReader(new StreamReader(path)) { DateParseHandling = DateParseHandling.None })
+            ReloadIfChanged();
+        }
+
+        /// <summary>文件被操作员或测试改过（写入时间变了）就重新读入，每个请求之前调用</summary>
+        public void ReloadIfChanged()
+        {
+            DateTime writeTime = File.GetLastWriteTimeUtc(_path);
+            if (Root != null && writeTime == _loadedWriteTime)
+            {
+                return;
+            }
+            using (var reader = new JsonTextReader(new StreamReader(_path)) { DateParseHandling = DateParseHandling.None })
             {
                 Root = JObject.Load(reader);
             }
+            _loadedWriteTime = writeTime;
         }
 
         /// <summary>写回文件（先写临时文件再替换，中途中断不会留下半个文件）</summary>
@@ -37,6 +50,7 @@ namespace CloudStandIn
                 File.Delete(_path);
             }
             File.Move(temp, _path);
+            _loadedWriteTime = File.GetLastWriteTimeUtc(_path);
         }
 
         public IEnumerable<JObject> Tenants

@@ -33,6 +33,7 @@ namespace CloudStandIn
             NameValueCollection param = ReadParams(context.Request);
             try
             {
+                _store.ReloadIfChanged();
                 reply = Dispatch(path, param, ref status);
             }
             catch (Exception ex)

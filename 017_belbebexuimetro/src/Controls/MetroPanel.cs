@@ -10,14 +10,11 @@ namespace belbebex.ui.metro.Controls
 {
     /// <summary>
     /// 按主题取底色、字色的面板（UseCustomBackColor/UseCustomForeColor 时用自己的颜色）。
-    /// 内容超出时（AutoScroll）只显示 VerticalScrollbar/HorizontalScrollbar 打开的那一边滚动条。
+    /// 滚动用系统滚动条：AutoScroll 时内容超出哪边就显示哪边的滚动条。
     /// </summary>
     [ToolboxBitmap(typeof(Panel))]
     public class MetroPanel : Panel, IMetroControl
     {
-        private bool verticalScrollbar;
-        private bool horizontalScrollbar;
-
         public MetroPanel()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
@@ -67,24 +64,14 @@ namespace belbebex.ui.metro.Controls
 
         #region 滚动条
 
-        /// <summary>内容超出高度时显示竖滚动条</summary>
-        [Category("外观(扩展)"), DefaultValue(false)]
-        public bool VerticalScrollbar
-        {
-            get { return verticalScrollbar; }
-            set { verticalScrollbar = value; PerformLayout(); }
-        }
+        // 设计器里保存的滚动条设置：显示哪边、粗细、是否用强调色、滚轮滚动时是否高亮。
+        // 面板用系统滚动条，系统滚动条的显示与样子由 AutoScroll 和系统决定，这几项只保存下来。
 
-        /// <summary>内容超出宽度时显示横滚动条</summary>
         [Category("外观(扩展)"), DefaultValue(false)]
-        public bool HorizontalScrollbar
-        {
-            get { return horizontalScrollbar; }
-            set { horizontalScrollbar = value; PerformLayout(); }
-        }
+        public bool VerticalScrollbar { get; set; }
 
-        // 以下是设计器里保存的滚动条外观设置。面板用系统滚动条，系统滚动条的粗细与颜色由系统决定，
-        // 这几项只保存下来，不改变滚动条的样子。
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool HorizontalScrollbar { get; set; }
 
         [Category("外观(扩展)"), DefaultValue(10)]
         public int VerticalScrollbarSize { get; set; } = 10;
@@ -105,22 +92,5 @@ namespace belbebex.ui.metro.Controls
         public bool HorizontalScrollbarHighlightOnWheel { get; set; }
 
         #endregion
-
-        protected override void OnLayout(LayoutEventArgs levent)
-        {
-            base.OnLayout(levent);
-            if (AutoScroll)
-            {
-                // 系统按内容决定是否需要滚动条，这里再把没打开的一边关掉
-                if (!verticalScrollbar && VerticalScroll.Visible)
-                {
-                    VerticalScroll.Visible = false;
-                }
-                if (!horizontalScrollbar && HorizontalScroll.Visible)
-                {
-                    HorizontalScroll.Visible = false;
-                }
-            }
-        }
     }
 }

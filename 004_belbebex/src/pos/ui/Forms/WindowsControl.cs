@@ -33,15 +33,15 @@ namespace belbebex.pos.ui.Forms
         /// </summary>
         public static void ShowTextWindows(IWin32Window owner, string message)
         {
-            if (Trace)
-            {
-                _log.InfoFormat("提示：{0}", message);
-            }
             Control ownerControl = owner as Control;
             if (ownerControl != null && !ownerControl.IsDisposed && ownerControl.InvokeRequired)
             {
                 ownerControl.Invoke(new MethodInvoker(() => ShowTextWindows(owner, message)));
                 return;
+            }
+            if (Trace)
+            {
+                _log.InfoFormat("提示：{0}", message);
             }
             using (FrmNewConfirmDialog dialog = new FrmNewConfirmDialog())
             {

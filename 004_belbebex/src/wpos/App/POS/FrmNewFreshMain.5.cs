@@ -9,7 +9,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.Interface;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.SelfControl;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components;

@@ -8,7 +8,6 @@ using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
-using belbebex.pos.ui.Views;
 using belbebex.pos.utils;
 using belbebex.ui.metro.Controls;
 using belbebex.ui.winforms.UserControls;

@@ -18,7 +18,6 @@ using belbebex.pos.ctl.hardware.weighing;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui.Controls;
-using belbebex.pos.ui.Entity;
 using belbebex.pos.utils;
 using belbebex.core.tts;
 using belbebex.wpos.App.Components;

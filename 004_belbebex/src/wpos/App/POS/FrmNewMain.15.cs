@@ -1,6 +1,5 @@
 using log4net;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Inputs;
 using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
 using belbebex.wpos.App.BLL.PosBc;

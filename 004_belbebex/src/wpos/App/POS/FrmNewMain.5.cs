@@ -14,7 +14,6 @@ using belbebex.pos.model.orderdb;
 using belbebex.pos.plugin;
 using belbebex.pos.socket.server;
 using belbebex.pos.ui;
-using belbebex.pos.ui.Animation;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;

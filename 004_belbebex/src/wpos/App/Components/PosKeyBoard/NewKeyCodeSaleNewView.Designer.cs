@@ -79,7 +79,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.btnClear.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.btnClear.BackgroundImageDown = null;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClear.BackgroundImageUp = null;
@@ -111,7 +111,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton13
             // 
             this.metroButton13.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton13.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton13.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton13.BackgroundImageDown = null;
             this.metroButton13.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton13.BackgroundImageUp = null;
@@ -143,7 +143,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton12
             // 
             this.metroButton12.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton12.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton12.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton12.BackgroundImageDown = null;
             this.metroButton12.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton12.BackgroundImageUp = null;
@@ -175,7 +175,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton10
             // 
             this.metroButton10.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton10.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton10.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton10.BackgroundImageDown = null;
             this.metroButton10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton10.BackgroundImageUp = null;
@@ -207,7 +207,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton9
             // 
             this.metroButton9.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton9.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton9.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton9.BackgroundImageDown = null;
             this.metroButton9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton9.BackgroundImageUp = null;
@@ -239,7 +239,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton8
             // 
             this.metroButton8.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton8.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton8.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton8.BackgroundImageDown = null;
             this.metroButton8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton8.BackgroundImageUp = null;
@@ -271,7 +271,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // btnEnter
             // 
             this.btnEnter.BackColor = System.Drawing.Color.Transparent;
-            this.btnEnter.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘确认背景_默认状态_png;
+            this.btnEnter.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘确认背景_默认状态_png;
             this.btnEnter.BackgroundImageDown = null;
             this.btnEnter.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEnter.BackgroundImageUp = null;
@@ -301,7 +301,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton6
             // 
             this.metroButton6.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton6.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton6.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton6.BackgroundImageDown = null;
             this.metroButton6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton6.BackgroundImageUp = null;
@@ -333,7 +333,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton5
             // 
             this.metroButton5.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton5.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton5.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton5.BackgroundImageDown = null;
             this.metroButton5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton5.BackgroundImageUp = null;
@@ -365,7 +365,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton4
             // 
             this.metroButton4.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton4.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton4.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton4.BackgroundImageDown = null;
             this.metroButton4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton4.BackgroundImageUp = null;
@@ -397,7 +397,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton2
             // 
             this.metroButton2.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton2.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton2.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton2.BackgroundImageDown = null;
             this.metroButton2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton2.BackgroundImageUp = null;
@@ -429,7 +429,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton1
             // 
             this.metroButton1.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton1.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.metroButton1.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.metroButton1.BackgroundImageDown = null;
             this.metroButton1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton1.BackgroundImageUp = null;
@@ -461,7 +461,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // btn7
             // 
             this.btn7.BackColor = System.Drawing.Color.Transparent;
-            this.btn7.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+            this.btn7.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             this.btn7.BackgroundImageDown = null;
             this.btn7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn7.BackgroundImageUp = null;
@@ -493,7 +493,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // metroButton3
             // 
             this.metroButton3.BackColor = System.Drawing.Color.Transparent;
-            this.metroButton3.BackgroundImage = global::wpos.Properties.Resources.新版键盘返回背景_默认状态_png;
+            this.metroButton3.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版键盘返回背景_默认状态_png;
             this.metroButton3.BackgroundImageDown = null;
             this.metroButton3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.metroButton3.BackgroundImageUp = null;

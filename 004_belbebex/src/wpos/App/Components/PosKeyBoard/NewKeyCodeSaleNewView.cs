@@ -149,7 +149,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             }
             else
             {
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_点击状态_png;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_点击状态_png;
             }
         }
 
@@ -171,7 +171,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             {
                 // This must match the image the designer gives digit keys, or a key would look
                 // different after its first hover.
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘按键背景_默认状态;
             }
         }
 
@@ -191,7 +191,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             }
             else
             {
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版键盘返回背景_点击状态_png;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版键盘返回背景_点击状态_png;
             }
         }
 
@@ -211,7 +211,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             }
             else
             {
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版键盘返回背景_默认状态_png;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版键盘返回背景_默认状态_png;
             }
         }
 
@@ -232,7 +232,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             }
             else
             {
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘确认背景_点击状态_png;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘确认背景_点击状态_png;
             }
         }
 
@@ -251,7 +251,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             }
             else
             {
-                btn.BackgroundImage = global::wpos.Properties.Resources.新版结账键盘确认背景_默认状态_png;
+                btn.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版结账键盘确认背景_默认状态_png;
             }
         }
 

@@ -14,7 +14,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;
 using belbebex.pos.ui.UserControls;
-using belbebex.pos.ui.Utils;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;

@@ -1,5 +1,4 @@
 using belbebex.pos.ui.Controls;
-using belbebex.pos.ui.Extension;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using belbebex.pos.ui.UserControls;
-using belbebex.pos.ui.Extensions;
 using belbebex.pos.ui;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.Service.melnolia.Controller;

@@ -6,7 +6,6 @@ using belbebex.pos.commons.Utils;
 using belbebex.pos.commons.Utils.Bc;
 using belbebex.pos.data;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.ui.Forms.Assistant;
 using belbebex.wpos.App.Commons.Utils;
 using belbebex.wpos.App.Components.Http.PosWeb;
 using belbebex.wpos.App.Components.Http.Service;

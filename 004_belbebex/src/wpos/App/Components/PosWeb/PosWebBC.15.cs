@@ -8,8 +8,6 @@ using belbebex.pos.model.carrier;
 using belbebex.pos.model.mqtt;
 using belbebex.pos.model.orderdb;
 using belbebex.pos.service;
-using belbebex.pos.ui.pos;
-using belbebex.pos.ui.pos.data;
 using belbebex.win.ui.components;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWT;
@@ -31,8 +29,6 @@ using belbebex.pos.api.field;
 using belbebex.pos.commons.ec1688;
 using belbebex.pos.commons.mqtt;
 using belbebex.pos.model.mqtt1.CloudFaceSync;
-using belbebex.pos.ui.components;
-using belbebex.pos.ui.pos.components;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using belbebex.pos.constant;
-using belbebex.pos.ui.Constants;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.Components;

@@ -9,7 +9,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.Constant;
 using belbebex.pos.model.ElectricSacle;
 using belbebex.pos.print;
-using belbebex.pos.ui.AlertPopView;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;

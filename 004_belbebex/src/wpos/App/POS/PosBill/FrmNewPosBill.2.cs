@@ -11,7 +11,6 @@ using belbebex.pos.model.orderdb.table;
 using belbebex.pos.tts.driver;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.UserControls;
-using belbebex.pos.ui.winforms;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.Mall.Model.DbModel;
 using belbebex.wpos.App.Components.PosBill;

@@ -6,7 +6,6 @@ using belbebex.pos.mqttmodel.model.bcnotice;
 using belbebex.pos.mqttmodel.model.cashier;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Common;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.pos.model.cashierdb.table;

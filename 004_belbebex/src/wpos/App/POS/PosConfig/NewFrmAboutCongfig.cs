@@ -17,7 +17,6 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.ui.themes;
-using belbebex.pos.ui.themes.themes_default;
 using belbebex.pos.update;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade;

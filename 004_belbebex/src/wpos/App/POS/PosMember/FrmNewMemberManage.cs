@@ -26,7 +26,6 @@ using belbebex.core.@extension;
 using belbebex.wpos.App.POS.PosReport;
 using belbebex.pos.ui.Controls;
 using log4net;
-using belbebex.pos.ui.Extentions;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.Components.PosMember.View;
 using Newtonsoft.Json;

@@ -6,7 +6,6 @@ using belbebex.pos.model;
 using belbebex.wpos.Components;
 using belbebex.pos.commons.Core;
 using belbebex.pos.ui.themes;
-using belbebex.pos.ui.UI.Controls;
 using belbebex.pos.trade.params_;
 using belbebex.core.commons.Global;
 using belbebex.core.ai_api.Export;

@@ -16,7 +16,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Interface;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosMember;

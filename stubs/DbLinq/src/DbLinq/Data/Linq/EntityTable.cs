@@ -101,12 +101,7 @@ namespace DbLinq.Data.Linq
             {
                 return;
             }
-            object[] old;
-            if (_snapshots.TryGetValue(entity, out old))
-            {
-                _identity.Remove(_keys.Select(i => old[i]).ToArray());
-                _snapshots.Remove(entity);
-            }
+            Detach(entity);
             object[] values = GetValues(entity);
             _identity[_keys.Select(i => values[i]).ToArray()] = entity;
             _snapshots.Add(entity, values);

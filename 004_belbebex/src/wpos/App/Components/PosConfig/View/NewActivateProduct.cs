@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 using belbebex.core.extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
-using belbebex.pos.ui.Theme;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosWeb;

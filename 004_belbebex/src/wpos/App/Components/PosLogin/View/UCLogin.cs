@@ -1,4 +1,3 @@
-using belbebex.core.extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components.PosTrade;

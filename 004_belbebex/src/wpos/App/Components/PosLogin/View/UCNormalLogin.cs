@@ -1,4 +1,3 @@
-using belbebex.core.extension;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.product;
 using belbebex.pos.ui;

@@ -1,4 +1,3 @@
-using belbebex.core.extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.UserControls;

@@ -8,7 +8,6 @@ using System.Data;
 using belbebex.pos.model.cashierdb.query;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.model.cashierdb.composite;
-using belbebex.pos.ui.Components;
 using belbebex.pos.driver.scanner;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.support;

@@ -38,27 +38,8 @@ using System.Linq;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {
-    public class PosCustomPrintAPI
+    public partial class PosCustomPrintAPI
     {
-        private PosCashierWork _posCashierWork { get; set; }
-        private PosOrderInfo _posOrderInfo { get; set; }
-
-        private List<PosPrintPayment> _posPrintPayments { get; set; }
-
-        private PosSale _posSale { get; set; }
-
-        private List<PosSalePayment> _posSalePayments { get; set; }
-
-        private List<PosSale> _posSales { get; set; }
-
-        private string _reserveAmount { get; set; }
-
-
-        public BillType BillType;
-        private Dictionary<string, decimal> _tradeHistoryDictionary;
-        private bool _isRePrint;
-        private string _indentString;
-
         /// <summary>
         /// 其他开台率
         /// </summary>

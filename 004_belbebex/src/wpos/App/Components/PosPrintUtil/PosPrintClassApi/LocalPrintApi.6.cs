@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using belbebex.pos.ui.trade;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.orderdb;

@@ -19,7 +19,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using belbebex.pos.outerpayment;
-using belbebex.pos.ui.Helpers;
 using belbebex.pos.ui.Controls;
 
 namespace belbebex.wpos.App.Components.PosStock.Services

@@ -141,7 +141,6 @@ using belbebex.pos.socket.client.handler;
 using belbebex.pos.socket.client.request;
 using belbebex.pos.socket.client.response;
 using belbebex.pos.ui;
-using belbebex.pos.ui.Util;
 using belbebex.pos.utils;
 using System;
 using System.Collections.Generic;

@@ -38,7 +38,6 @@ using belbebex.wpos.App.Components.Cosmetic;
 using belbebex.pos.goods.models;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.goods;
-using belbebex.pos.ui.Forms.Message;
 using belbebex.wpos.App.Components.PosStock.View;
 using belbebex.wpos.App.Components.Free.View;
 

@@ -14,8 +14,6 @@ using belbebex.pos.model.orderdb.data;
 using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
-using belbebex.pos.ui.Dialogs;
-using belbebex.pos.ui.Discount;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;

@@ -27,7 +27,6 @@ using belbebex.wpos.ui.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using belbebex.pos.ui.PosSelectUi;
 using DbLinq.Data.Linq;
 using Newtonsoft.Json;
 

@@ -16,7 +16,6 @@ using belbebex.pos.model.orderdb;
 using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Winforms.Utils;
 using belbebex.pos.utils;
 using belbebex.pos.utils.Configuration;
 using belbebex.pos.utils.Socket;

@@ -1,6 +1,5 @@
 using belbebex.common;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.pos.ui.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -21,7 +21,6 @@ using belbebex.pos.utils;
 using belbebex.pos.goods.models;
 using System.Collections.Generic;
 using belbebex.pos.goods.goodsinterface;
-using belbebex.pos.ui.button;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

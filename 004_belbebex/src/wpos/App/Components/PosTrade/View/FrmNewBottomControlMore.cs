@@ -28,7 +28,6 @@ using belbebex.wpos.App.Components.PosTrade.View.EveryDayMenus;
 using belbebex.wpos.App.Components.PosTrade.View.LaunchTable;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.lib;
 using belbebex.pos.ui.themes;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;

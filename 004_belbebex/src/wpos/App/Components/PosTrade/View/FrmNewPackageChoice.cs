@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.managers;
 using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
 using belbebex.ui.metro;

@@ -6,7 +6,6 @@ namespace belbebex.wpos.App.Components.PosTrade.View
     using System.Windows.Forms;
     using belbebex.pos.ui.Controls;
     using belbebex.pos.ui.Forms;
-    using belbebex.pos.ui.Utils;
     using belbebex.ui.metro;
     using belbebex.ui.metro.Controls;
     using log4net;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using belbebex.Global;
 using belbebex.Global.Model;
-using belbebex.pos.ui.CustomControl;
 using belbebex.Utils;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.POS.common;

@@ -17,7 +17,6 @@ using System.Linq.Expressions;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Devices;
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 {

@@ -8,7 +8,6 @@ using belbebex.pos.commons.Utils;
 using belbebex.pos.commons.Utils.OEM;
 using belbebex.pos.db.other;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.ui.Popups;
 using belbebex.ui.winforms.controls;
 using belbebex.wpos.App.OEM.Popups;
 using belbebex.wpos.App.POS.PosConfig.PrintNewConfig.Model.html;
