@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.constant;
 
 namespace belbebex.pos.ui.UserControls

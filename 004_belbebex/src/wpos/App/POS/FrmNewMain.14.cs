@@ -97,50 +97,6 @@ namespace belbebex.wpos.App.POS
     public partial class FrmNewMain : UserControl
     {
         /// <summary>
-        /// 商品业务类
-        /// </summary>
-        public TradeProdBC _tradeProdBC;
-
-        /// <summary>
-        /// 购物车显示的商品集合
-        /// </summary>
-        public List<RetailProdInfo> _retailProdInfo
-        {
-            get
-            {
-                // The cart is the session-wide list in CurrUserLogin, not a copy, so changes made
-                // here show everywhere that list is read.
-                return CurrUserLogin.CurrRetailProdInfo;
-            }
-        }
-
-        /// <summary>
-        /// 主收银台控制类
-        /// </summary>
-        public FrmNewMainController _frmMainController;
-
-        private int _sign;
-
-        /// <summary>
-        /// 会员使用类
-        /// </summary>
-        public PosMemberUtil posMemberUtil;
-
-        private bool _IsAntiCheckout;
-
-        private NewPosTableInfoChange posTableInfoChange;
-        public PosTableControl _currPosTable;
-        private IContainer components;
-        public NewControlsTopLeftView topLeftView1;
-        public NewCommodity newCommodity1;
-        public NewRetailstProdView newRetailstProdView1;
-        private static readonly ILog _log = LogUtil.GetLogger<FrmNewMain>();
-        /// <summary>
-        /// This is static, so one PosTableBc is shared by every instance of this screen.
-        /// </summary>
-        private static PosTableBc _posTableBc = new PosTableBc();
-
-        /// <summary>
         /// 拼台事件
         /// </summary>
         /// <param name="sender"></param>

@@ -78,52 +78,11 @@ namespace belbebex.wpos.App.POS
     /// </summary>
     public partial class FrmNewMain : UserControl
     {
-        public Action<object, int> OnClearGoods;
-
-        public Action<object, RetailProdInfo, int> OnAIChooseGoods;
-
-        #region 界面窗体
-
-        /// <summary>
-        /// 商品列表控制层
-        /// </summary>
-        public TradeProdBC _tradeProdBC;
-
-        public FrmNewMainController _frmMainController;
-
-        /// <summary>
-        /// 前置会员标识
-        /// </summary>
-        private int _sign = 0;
-
-        /// <summary>
-        /// 结账接口 true 反结账 false 结账
-        /// </summary>
-        private bool _IsAntiCheckout = false;
-
-        public bool _isPreVip = false;
-
-        private PosSaleOrder _mPosSaleOrder = null;
-
-        #endregion 界面窗体
-
         #region 参数初始化
 
-        private static readonly log4net.ILog _log = belbebex.pos.commons.log4net.log4netHelper.GetInstance(typeof(FrmNewMain));
-        public PosTableControl _currPosTable = null;
-        private static PosTableBc _posTableBc;
-        public PosMemberUtil posMemberUtil = new PosMemberUtil();
-        private PosMemberBC _posMemberBc;
-        private Stopwatch ReIdentifytimer = new Stopwatch();
-        private List<RetailProdInfo> retailProdInfoDeleted;
-        private PosReportBC _posReportBc;
         private int FontCount = 6;
-        private Color billNumberForeColor = Color.FromArgb(255, 128, 0);
-        private Dictionary<string, string> saleOrderInfo;
 
         #endregion 参数初始化
-
-        public IWeighing WeighingWidget { get { return this.posBottomWeigh1 as IWeighing; } }
 
         /// <summary>
         /// 排查当前订单明细是否允许下单，有称重商品，挂帐，有折扣订单购物车详情调用

@@ -141,7 +141,6 @@ namespace belbebex.wpos.App.POS {
                 return weighing;
             }
         }
-        int FontCount = 5;
         private Color billNumberForeColor = Color.White;
         private GoodsBtn goodsBtn;
         private Dictionary<string, string> saleOrderInfo = new Dictionary<string, string>();

@@ -1,9 +1,5 @@
 using log4net;
 using belbebex.pos.constant;
-using belbebex.ui.winforms.control.Forms;
-using belbebex.wpos.appuiserver;
-using belbebex.wpos.dal;
-using belbebex.wpos.desktop.Extensions;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Text;

@@ -1,8 +1,5 @@
-using belbebex.core.commons.Localization;
-using belbebex.core.sysConfigService;
 using belbebex.pos.driver.nfc.alipay;
 using belbebex.pos.ui.themes;
-using belbebex.wpos.App.Utils;
 using System;
 using System.Windows.Forms;
 

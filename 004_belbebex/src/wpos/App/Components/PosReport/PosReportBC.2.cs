@@ -15,10 +15,8 @@ namespace belbebex.wpos.App.Components.PosReport
     /// <summary>
     /// 交班统计逻辑类
     /// </summary>
-    public class PosReportBC
+    public partial class PosReportBC
     {
-        private static readonly ILog _log = LogUtils.GetLogger();
-
         /// <summary>
         /// 交班统计
         /// </summary>

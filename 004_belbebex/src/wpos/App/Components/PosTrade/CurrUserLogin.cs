@@ -2,20 +2,11 @@ using log4net;
 using Newtonsoft.Json;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.cart;
-using belbebex.pos.commons.code.PosActionEnum;
-using belbebex.pos.commons.config.DbConfig;
-using belbebex.pos.commons.config.PosConfig;
-using belbebex.pos.commons.config.PosConstantConfig;
-using belbebex.pos.commons.config.PosDeviceConfig;
-using belbebex.pos.commons.enums.TModel;
-using belbebex.pos.commons.tasks.Task;
-using belbebex.pos.commons.util.DatabaseRepair;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.MessageBox;
 using belbebex.pos.utils;
-using belbebex.pos.utils.file;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -33,7 +24,6 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using static belbebex.pos.commons.config.PosConfig.InputConfig;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

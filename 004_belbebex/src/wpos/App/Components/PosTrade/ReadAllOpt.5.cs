@@ -15,7 +15,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.goods.models;
 using belbebex.pos.context;
 using belbebex.pos.ui;
-using belbebex.pos.uiconst;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using System.Data.Linq;

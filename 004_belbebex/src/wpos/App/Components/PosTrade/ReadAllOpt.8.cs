@@ -13,7 +13,6 @@ using belbebex.pos.constant;
 using System.IO;
 using belbebex.pos.product;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.pos.context.framework.ViewContainer;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

@@ -1,6 +1,5 @@
 using DbLinq.Data.Linq;
 using log4net;
-using belbebex.pos.context.pos;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.context;

@@ -46,8 +46,6 @@ namespace belbebex.wpos.App.POS.POSMain
     {
         #region  Field
 
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-
         #endregion Field
 
         #region Event Subscription Zone

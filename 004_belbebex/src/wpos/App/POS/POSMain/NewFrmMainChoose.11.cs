@@ -66,8 +66,6 @@ namespace belbebex.wpos.App.POS.POSMain
 {
     public sealed partial class NewFrmMainChoose : Form
     {
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-        private static readonly object _aiMarkLocker = new object();
 
         /// <summary>
         /// Applies a background data update only when no update is already running and the current

@@ -9,11 +9,6 @@ namespace belbebex.wpos.App.POS.POSMain
     /// </summary>
     public sealed partial class NewFrmMainChoose : Form
     {
-        /// <summary>
-        ///     日志记录
-        /// </summary>
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-
         #region 条码录入
         /// <summary>
         ///     条码录入

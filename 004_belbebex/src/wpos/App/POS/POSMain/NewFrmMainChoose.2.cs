@@ -24,12 +24,6 @@ namespace belbebex.wpos.App.POS.POSMain
     public sealed partial class NewFrmMainChoose : Form
     {
         /// <summary>
-        /// Logger shared by every instance of this shell form; all page switches and menu errors
-        /// below are written to it.
-        /// </summary>
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-
-        /// <summary>
         /// 切换收银页
         /// </summary>
         public void Switch2PageCashiering(MenuPageNameEnum btnNameEnum, bool isTurnTable = false)

@@ -16,8 +16,6 @@ namespace belbebex.wpos.App.POS.POSMain
 {
     public sealed partial class NewFrmMainChoose : Form
     {
-        private readonly static ILog _log;
-
         /// <summary>
         /// Builds the "more" pop-up for whichever sales screen is active, wires its buttons, drops
         /// any that duplicate buttons already visible on the bottom bar, then sizes and places it

@@ -691,11 +691,5 @@ namespace belbebex.wpos.App.POS.POSMain
         }
 
         #endregion
-
-        #region 日志定义
-
-        private static readonly ILog _log = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
-
-        #endregion
     }
 }

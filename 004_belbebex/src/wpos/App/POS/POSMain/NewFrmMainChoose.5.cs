@@ -84,8 +84,6 @@ namespace belbebex.wpos.App.POS.POSMain
 
     public sealed partial class NewFrmMainChoose : Form
     {
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-
         /// <summary>
         /// 关闭界面
         /// </summary>

@@ -63,8 +63,6 @@ namespace belbebex.wpos.App.POS.POSMain
 {
     public sealed partial class NewFrmMainChoose
     {
-        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(typeof(NewFrmMainChoose));
-
         /// <summary>
         /// Returns the total for one payment code over the given print payments. "ChuZhi" and
         /// "ChuzhiCount" ignore posList and return the stored top-up total and top-up card count.

@@ -20,8 +20,6 @@ namespace belbebex.wpos.App.POS.POSMain
 {
 	public sealed partial class NewFrmMainChoose : Form
 	{
-		private static readonly ILog _log;
-
 		/// <summary>
 		/// The checkout branch always returns, so shortcut keys below are only checked on the other
 		/// pages.

@@ -45,8 +45,6 @@ namespace belbebex.wpos.App.POS.POSMain
     {
         #region Event
 
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmMainChoose));
-
         /// <summary>
         ///     窗体加载
         /// </summary>

@@ -55,7 +55,6 @@ namespace belbebex.wpos.App.POS.POSMain
 {
     public sealed partial class NewFrmMainChoose : Form
     {
-        private static readonly ILog _log = LogHelper.GetLogger(typeof(NewFrmMainChoose));
         /// <summary>
         /// 商城订单
         /// </summary>

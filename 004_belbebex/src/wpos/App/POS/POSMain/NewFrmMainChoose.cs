@@ -77,8 +77,6 @@ namespace belbebex.wpos.App.POS.POSMain
     /// </summary>
     public sealed partial class NewFrmMainChoose : Form
     {
-        private static readonly ILog _log;
-
         private CancellationTokenSource _ctsAi = new CancellationTokenSource();
         private CancellationTokenSource _ctsUpDate = new CancellationTokenSource();
         private CancellationTokenSource _ctsUploadBill = new CancellationTokenSource();

@@ -39,15 +39,8 @@ namespace belbebex.wpos.App.POS.PosTableView
     using belbebex.jsspos;
     using belbebex.pos.model.orderdb.table;
 
-    public class NewTableMain : UserControl
+    public partial class NewTableMain : UserControl
     {
-        private PosMember posmember;
-        private List<PosSaleOrder> _posSaleOrders;
-        private PosTableControl _posTableControl;
-        private readonly PosTableBc _posTableBc;
-        private readonly PosMemberBC _posMemberBc;
-        private static readonly ILog _log;
-
         private void BtnResettle_BtnClick(object sender, EventArgs e)
         {
             try

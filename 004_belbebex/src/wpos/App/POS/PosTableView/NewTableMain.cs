@@ -95,13 +95,11 @@ namespace belbebex.wpos.App.POS.PosTableView
         public FrmNewTableGoods _frmTableGoods;
 
         NewPosTableInfoChange _posTableInfoChange;
-        List<PosSaleOrder> _posSaleOrders;
         PosTableControl _posTableControl ;
         private readonly Form _ownedForm;
         private TurnTableMain _turnTableMain;
         private ThemeColorEnum _themeColor;
 
-        private IContainer components;
         private MetroPanel metroPanel1;
         private MetroPanel metroPanel4;
         public Panel pBig;

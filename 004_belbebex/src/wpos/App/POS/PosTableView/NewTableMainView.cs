@@ -26,13 +26,7 @@ namespace belbebex.wpos.App.POS.PosTableView
     public partial class NewTableMain : UserControl
     {
 
-        private TradeProdBC _tradeProdBc;
-        private PosMember posmember;
         private List<PosSaleOrder> _posSaleOrders = new List<PosSaleOrder>();
-
-        private readonly PosTableBc _posTableBc = new PosTableBc();
-
-        private static readonly ILog _log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
 
         private void NewTableMain_BtnSettlementClick(object sender, EventArgs e)

@@ -1,5 +1,3 @@
-using posCommons.Base;
-using posCommons.Interface;
 using System.Windows.Forms;
 
 namespace belbebex.wpos.App.Components.PosMember.View {

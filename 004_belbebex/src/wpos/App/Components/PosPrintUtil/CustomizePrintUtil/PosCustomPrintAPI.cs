@@ -33,7 +33,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
         /// <summary>
         /// The indent added in front of nested lines, two spaces wide.
         /// </summary>
-        private const string _indentString = "  ";
+        private readonly string _indentString = "  ";
 
         private Dictionary<string, decimal> _tradeHistoryDictionary;
         private bool _isRePrint;

@@ -14,7 +14,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
     /// <summary>
     /// 本机打印标签接口
     /// </summary>
-    internal class LocalPrintApi
+    internal partial class LocalPrintApi
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(LocalPrintApi));
 

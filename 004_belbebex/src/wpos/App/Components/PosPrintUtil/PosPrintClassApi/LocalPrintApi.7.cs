@@ -9,9 +9,8 @@ using System.Linq;
 using System.Windows.Forms;
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {
-    internal class LocalPrintApi
+    internal partial class LocalPrintApi
     {
-        private static readonly ILog _log;
         /// <summary>
         /// Returns a positive line and a matching negative line for each sold single good and each
         /// sold package in the period. Blank dates mean from the cashier's login until now.

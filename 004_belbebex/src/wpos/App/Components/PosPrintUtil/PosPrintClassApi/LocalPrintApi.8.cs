@@ -10,7 +10,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
     /// Builds the receipt view of an order. It merges repeated dish lines and links their flavour
     /// details to the merged lines.
     /// </summary>
-    internal class LocalPrintApi
+    internal partial class LocalPrintApi
     {
         /// <summary>
         /// 合并多份单

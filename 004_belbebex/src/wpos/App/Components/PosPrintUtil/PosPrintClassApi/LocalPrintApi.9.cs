@@ -31,10 +31,6 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {
     partial class LocalPrintApi
     {
-        /// <summary>
-        /// Shared logger for this partial class.
-        /// </summary>
-        private static readonly ILog _log = LogManager.GetLogger(typeof(LocalPrintApi));
        
         /// <summary>
         /// Prints the best-seller report for the period from start to end. Each call builds a new

@@ -13,7 +13,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
     /// Prints member slips, top-up receipts, cash drawer pulses and product labels. Each print
     /// builds its own PrintFormatController with the left margin given to this instance.
     /// </summary>
-    class LocalPrintApi
+    partial class LocalPrintApi
     {
         private readonly int _leftMargin;
         private readonly bool _isOrderPrint;

@@ -239,7 +239,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             {
                                 // Cuts at a byte width and not at a char count, because a Chinese
                                 // character takes more than one byte in the default encoding.
-                                int index = this.CutString(content, maxBytePerLine);
+                                int index = CutString(content, maxBytePerLine);
                                 // A negative cut index gives an empty line here. The Remove below
                                 // still uses the raw index.
                                 lineText = content.Substring(0, (index >= 0) ? index : 0);
@@ -327,7 +327,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     }
                     else
                     {
-                        int index = this.CutString(remaining, maxBytePerLine);
+                        int index = CutString(remaining, maxBytePerLine);
                         // Same as the memo wrap: a negative cut index gives an empty printed line.
                         lineText = remaining.Substring(0, (index >= 0) ? index : 0);
                         remaining = remaining.Remove(0, index);

@@ -1,11 +1,5 @@
 using System;
-using ODOO.Entity.Commodity;
-using belbebex.wpos.BLL.Sys;
-using belbebex.wpos.module.Sys;
-using belbebex.wpos.BLL.SynTask;
-using belbebex.wpos.BLL.Commodity;
 using Newtonsoft.Json.Linq;
-using belbebex.wpos.module.Commodity;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

@@ -25,15 +25,6 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
 	public partial class UCParameterSale : UserControl
 	{
 
-		#region
-		/// <summary>
-		/// 日志控件
-		/// </summary>
-		private static readonly ILog _log =
-				LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType.FullName);
-
-		#endregion
-
 
 		/// <summary>
 		/// 初始化

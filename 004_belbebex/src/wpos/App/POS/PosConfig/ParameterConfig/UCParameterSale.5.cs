@@ -127,8 +127,6 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                 CurrUserLogin.CurrSaleTradeInfo.LastLsNo = TradeProdBC.GetCurrMaxLsNo(DateTime.Now.ToString("yyyyMMddHHmmss"));
             }
         }
-        
-        private static readonly log4net.ILog _log = belbebex.wpos.App.Components.Utils.LogHelper.GetLogger(System.Reflection.MethodBase.GetCurrentMethod());
 
         protected override void Dispose(bool disposing)
         {

@@ -24,11 +24,6 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
     public partial class UCParameterSale : UserControl
     {
         /// <summary>
-        /// One logger shared by every instance; the load handler reports any setup failure through
-        /// it.
-        /// </summary>
-        private static readonly ILog _log = LogManager.GetLogger(typeof(UCParameterSale));
-        /// <summary>
         /// Taken once in the constructor; SetTheme uses only its label fore colour.
         /// </summary>
         private readonly TxtTheme txtTheme;

@@ -39,8 +39,6 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 {
     public partial class NewFrmSchemeSet : BaseForm
     {
-        private static readonly ILog _log = LogUtil.GetLogger<NewFrmSchemeSet>();
-
 
         /// <summary>
         /// Returns the paper width recorded for the printer picked in the combo box, looked up by

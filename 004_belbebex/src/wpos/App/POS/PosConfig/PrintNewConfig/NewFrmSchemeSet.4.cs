@@ -26,8 +26,6 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
     /// </summary>
     public partial class NewFrmSchemeSet : BaseForm
     {
-        private static readonly ILog _log = LogManager.GetLogger(typeof(NewFrmSchemeSet));
-
 
         #region 预览图数据处理
 

@@ -18,8 +18,6 @@ using belbebex.wpos.App.self;
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig {
     public partial class NewFrmSchemeSet : BaseForm {
 
-        private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-
         /// <summary>
         /// Bill types 1 to 4 share one check and save routine, which takes the type to tell them
         /// apart. Types 5, 6 and 7 each have their own. Any other value saves nothing. A failed

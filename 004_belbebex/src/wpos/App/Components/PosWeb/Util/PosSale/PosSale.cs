@@ -1,9 +1,6 @@
-using Model.PosSync;
 using Newtonsoft.Json;
 using belbebex.pos.data;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.service.model.saleOrder;
-using belbebex.pos.service.pos.sale;
 using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Collections.Generic;
