@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -118,6 +119,17 @@ namespace belbebex.pos.ui.Controls
             set { _isChecked = value; Invalidate(); }
         }
 
+        //多段文字：为 true 且 MutilColors 有内容时，按各段的对齐方式和字色画各段文字，不画 Text
+        [Browsable(false)]
+        public bool IsMutilColors { get; set; }
+
+        [Browsable(false)]
+        public List<MultiColor> MutilColors { get; set; }
+
+        //多行文字的按钮(如会员次卡、挂单按钮)
+        [Category("外观(扩展)"), DefaultValue(false)]
+        public bool DoubleText { get; set; }
+
         //按下状态的图片
         [Category("外观(扩展)")]
         public Image BackgroundImageDown
@@ -234,7 +246,41 @@ namespace belbebex.pos.ui.Controls
                     e.Graphics.DrawLine(p, 0, Height - 1, Width, Height - 1);
                 }
             }
+            if (IsMutilColors && MutilColors != null)
+            {
+                PaintMultiColors(e.Graphics);
+                return;
+            }
             TextRenderer.DrawText(e.Graphics, Text, MetroFonts.ButtonFont(_fontSize, _fontWeight), ClientRectangle, textColor, MetroPaint.GetTextFormatFlags(TextAlign, false));
+        }
+
+        /// <summary>
+        /// 画多段文字：每段在按钮内(四边留 5 像素)按自己的对齐方式、字号和当前状态的字色画出
+        /// </summary>
+        private void PaintMultiColors(Graphics g)
+        {
+            Rectangle rect = Rectangle.Inflate(ClientRectangle, -5, -5);
+            foreach (MultiColor item in MutilColors)
+            {
+                Color color;
+                if (!Enabled)
+                {
+                    color = item.DisableColor;
+                }
+                else if (_isPressed && _isHovered)
+                {
+                    color = item.PressColor;
+                }
+                else if (_isHovered)
+                {
+                    color = item.HoverColor;
+                }
+                else
+                {
+                    color = item.DefaultColor;
+                }
+                TextRenderer.DrawText(g, item.Text, MetroFonts.ButtonFont(item.FontSize, _fontWeight), rect, color, MetroPaint.GetTextFormatFlags(item.Alignment, false));
+            }
         }
         #endregion
 

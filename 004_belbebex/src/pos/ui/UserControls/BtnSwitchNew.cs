@@ -19,6 +19,8 @@ namespace belbebex.pos.ui.UserControls
         private Color _falseColor = Color.FromArgb(188, 193, 199);
         private SwitchType _switchType = SwitchType.Ellipse;
         private string[] _texts;
+        private Color _trueTextColor = Color.White;
+        private Color _falseTextColor = Color.White;
 
         [Description("选中状态改变事件")]
         [Category("自定义")]
@@ -80,6 +82,22 @@ namespace belbebex.pos.ui.UserControls
             set { _switchType = value; Invalidate(); }
         }
 
+        [Description("打开时的文字颜色")]
+        [Category("自定义")]
+        public Color TrueTextColr
+        {
+            get { return _trueTextColor; }
+            set { _trueTextColor = value; Invalidate(); }
+        }
+
+        [Description("关闭时的文字颜色")]
+        [Category("自定义")]
+        public Color FalseTextColr
+        {
+            get { return _falseTextColor; }
+            set { _falseTextColor = value; Invalidate(); }
+        }
+
         [Description("文字：{关闭时, 打开时}")]
         [Category("自定义")]
         public string[] Texts
@@ -133,7 +151,7 @@ namespace belbebex.pos.ui.UserControls
             {
                 string text = _checked ? _texts[1] : _texts[0];
                 Rectangle textRect = _checked ? new Rectangle(3, 1, knob.Left - 3, h) : new Rectangle(knob.Right, 1, Width - knob.Right - 3, h);
-                TextRenderer.DrawText(g, text, Font, textRect, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, text, Font, textRect, _checked ? _trueTextColor : _falseTextColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }

@@ -9,7 +9,7 @@ using belbebex.pos.ui.UserControls;
 namespace belbebex.wpos.App.Components.PosKeyBoard
 {
     /// <summary>
-    /// 屏幕全键盘(数字和字母)。按键不抢焦点，把键送给当前有焦点的输入框；
+    /// 屏幕全键盘(数字和字母)。按键不抢焦点，把键送给窗体上有焦点的输入框；
     /// 搜索模式(IsSearch)时顶部显示搜索类型、搜索框 txtCode 和“无码商品”，按键送入 txtCode。
     /// “收起”触发 FoldUpClick，“返回”触发 ReturnClick，“无码商品”触发 UnCodeGoodsClick，由窗体处理。
     /// </summary>
@@ -73,6 +73,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             lblUnCodeGoods.Text = "无码商品";
             lblUnCodeGoods.TextAlign = ContentAlignment.MiddleCenter;
             lblUnCodeGoods.Cursor = Cursors.Hand;
+            lblUnCodeGoods.Font = new Font("微软雅黑", 12F);
             lblUnCodeGoods.Click += (s, e) => UnCodeGoodsClick?.Invoke(this, e);
             _btnFoldUp = KeyButtons.Create("收起", null);
             _btnFoldUp.Dock = DockStyle.Right;
@@ -117,25 +118,28 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
         }
 
         /// <summary>
-        /// 按键送出的键(SendKeys 的写法)
+        /// 按键送出的键；“清空”不送键
         /// </summary>
-        private static string KeyOf(string text)
+        private static KeyButtons.KeyStroke KeyOf(string text)
         {
             switch (text)
             {
                 case "←":
-                    return "{BACKSPACE}";
+                    return new KeyButtons.KeyStroke(Keys.Back, '\b');
                 case "确定":
-                    return "{ENTER}";
+                    return new KeyButtons.KeyStroke(Keys.Return, '\r');
+                case ".":
+                    return new KeyButtons.KeyStroke(Keys.OemPeriod, '.');
                 case "清空":
                     return null;
                 default:
-                    return text.ToLowerInvariant();
+                    // 数字键和字母键的虚拟键码就是它们的大写字符，输入的是小写(不按 Shift)
+                    return new KeyButtons.KeyStroke((Keys)text[0], char.ToLowerInvariant(text[0]));
             }
         }
 
         /// <summary>
-        /// 搜索模式下按键送入搜索框，否则送给窗体上有焦点的输入框；“清空”清空有焦点的输入框
+        /// 搜索模式下按键送入搜索框，否则送给窗体上有焦点的输入框；“清空”清空该输入框
         /// </summary>
         private void Key_Click(object sender, EventArgs e)
         {
@@ -143,14 +147,18 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             {
                 txtCode.Focus();
             }
-            string keys = (sender as Control)?.Tag as string;
-            if (keys == null)
+            Control target = _isSearch ? txtCode : KeyButtons.FocusedControl(FindForm());
+            if (target == null)
             {
-                TextBoxBase box = _isSearch ? txtCode : (FindForm()?.ActiveControl as TextBoxBase);
-                box?.Clear();
                 return;
             }
-            SendKeys.Send(keys);
+            KeyButtons.KeyStroke stroke = (sender as Control)?.Tag as KeyButtons.KeyStroke;
+            if (stroke == null)
+            {
+                (target as TextBoxBase)?.Clear();
+                return;
+            }
+            KeyButtons.Send(target, stroke);
         }
 
         [Description("是否为搜索模式(显示搜索框)")]

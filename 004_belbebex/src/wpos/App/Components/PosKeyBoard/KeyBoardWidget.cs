@@ -19,20 +19,40 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
     }
 
     /// <summary>
-    /// 屏幕键盘的按键：不抢焦点的图片按钮，Tag 为按下时送出的键(SendKeys 的写法)
+    /// 屏幕键盘的按键：不抢焦点的图片按钮。按下时把键(Tag 里的 KeyStroke)送给有焦点的输入框：
+    /// 依次给它发 WM_KEYDOWN、WM_CHAR、WM_KEYUP，和实体键盘按键一样经过输入框和窗体(KeyPreview)的按键事件
     /// </summary>
     internal static class KeyButtons
     {
+        private const int WM_KEYDOWN = 0x0100;
+        private const int WM_KEYUP = 0x0101;
+        private const int WM_CHAR = 0x0102;
+
         /// <summary>
-        /// 创建一个按键；keys 为 null 时只是普通按钮(由调用方处理点击)
+        /// 一次按键：虚拟键码和它输入的字符(不输入字符的键为 '\0')
         /// </summary>
-        public static ImageButton Create(string text, string keys)
+        internal class KeyStroke
+        {
+            public readonly Keys Key;
+            public readonly char Char;
+
+            public KeyStroke(Keys key, char ch)
+            {
+                Key = key;
+                Char = ch;
+            }
+        }
+
+        /// <summary>
+        /// 创建一个按键；stroke 为 null 时只是普通按钮(由调用方处理点击)
+        /// </summary>
+        public static ImageButton Create(string text, KeyStroke stroke)
         {
             ImageButton btn = new ImageButton();
             btn.Dock = DockStyle.Fill;
             btn.Margin = new Padding(3);
             btn.Text = text;
-            btn.Tag = keys;
+            btn.Tag = stroke;
             btn.UseSelectable = false;
             btn.TabStop = false;
             btn.IsNewButton = true;
@@ -43,7 +63,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             btn.UseCustomBackColor = true;
             btn.UseCustomForeColor = true;
             btn.FontSize = belbebex.ui.metro.ButtonFontSize.Large;
-            if (keys != null)
+            if (stroke != null)
             {
                 btn.Click += Key_Click;
             }
@@ -51,20 +71,55 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
         }
 
         /// <summary>
-        /// 把按键的键送给当前有焦点的控件
+        /// 把按键送给按键所在窗体上有焦点的控件
         /// </summary>
         private static void Key_Click(object sender, EventArgs e)
         {
-            string keys = (sender as Control)?.Tag as string;
-            if (!string.IsNullOrEmpty(keys))
+            Control btn = sender as Control;
+            KeyStroke stroke = btn?.Tag as KeyStroke;
+            Control target = FocusedControl(btn?.FindForm());
+            if (stroke != null && target != null)
             {
-                SendKeys.Send(keys);
+                Send(target, stroke);
+            }
+        }
+
+        /// <summary>
+        /// 窗体上真正有焦点的控件：逐层取容器的 ActiveControl
+        /// </summary>
+        public static Control FocusedControl(ContainerControl container)
+        {
+            Control active = container?.ActiveControl;
+            while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+            {
+                active = ((ContainerControl)active).ActiveControl;
+            }
+            return active;
+        }
+
+        /// <summary>
+        /// 向控件发送一次按键
+        /// </summary>
+        public static void Send(Control target, KeyStroke stroke)
+        {
+            IntPtr key = (IntPtr)(int)stroke.Key;
+            Message m = Message.Create(target.Handle, WM_KEYDOWN, key, IntPtr.Zero);
+            target.WindowTarget.OnMessage(ref m);
+            if (stroke.Char != '\0' && !target.IsDisposed)
+            {
+                m = Message.Create(target.Handle, WM_CHAR, (IntPtr)stroke.Char, IntPtr.Zero);
+                target.WindowTarget.OnMessage(ref m);
+            }
+            if (!target.IsDisposed)
+            {
+                m = Message.Create(target.Handle, WM_KEYUP, key, IntPtr.Zero);
+                target.WindowTarget.OnMessage(ref m);
             }
         }
     }
 
     /// <summary>
-    /// 屏幕数字小键盘：按键不抢焦点，按下时把对应的键送给当前有焦点的输入框；
+    /// 屏幕数字小键盘：按键不抢焦点，按下时把对应的键送给窗体上有焦点的输入框；
     /// “确定”送回车键，“取消”触发 CancelButtonClicked 由窗体处理
     /// </summary>
     [DefaultEvent("CancelButtonClicked")]
@@ -99,24 +154,29 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // 4 5 6 取消
             // 1 2 3 确定
             // 0 0 . 确定
-            string[] digits = { "7", "8", "9", "4", "5", "6", "1", "2", "3" };
+            string digits = "789456123";
             for (int i = 0; i < digits.Length; i++)
             {
-                _table.Controls.Add(KeyButtons.Create(digits[i], digits[i]), i % 3, i / 3);
+                _table.Controls.Add(KeyButtons.Create(digits[i].ToString(), Digit(digits[i])), i % 3, i / 3);
             }
-            _table.Controls.Add(KeyButtons.Create("←", "{BACKSPACE}"), 3, 0);
+            _table.Controls.Add(KeyButtons.Create("←", new KeyButtons.KeyStroke(Keys.Back, '\b')), 3, 0);
             _btnCancel = KeyButtons.Create("取消", null);
             _btnCancel.Click += (s, e) => CancelButtonClicked?.Invoke(this, EventArgs.Empty);
             _table.Controls.Add(_btnCancel, 3, 1);
-            _btnEnter = KeyButtons.Create("确定", "{ENTER}");
+            _btnEnter = KeyButtons.Create("确定", new KeyButtons.KeyStroke(Keys.Return, '\r'));
             _table.Controls.Add(_btnEnter, 3, 2);
             _table.SetRowSpan(_btnEnter, 2);
-            ImageButton btn0 = KeyButtons.Create("0", "0");
+            ImageButton btn0 = KeyButtons.Create("0", Digit('0'));
             _table.Controls.Add(btn0, 0, 3);
             _table.SetColumnSpan(btn0, 2);
-            _btnPoint = KeyButtons.Create(".", ".");
+            _btnPoint = KeyButtons.Create(".", new KeyButtons.KeyStroke(Keys.OemPeriod, '.'));
             _table.Controls.Add(_btnPoint, 2, 3);
             this.Controls.Add(_table);
+        }
+
+        private static KeyButtons.KeyStroke Digit(char digit)
+        {
+            return new KeyButtons.KeyStroke(Keys.D0 + (digit - '0'), digit);
         }
 
         [Description("是否可输入小数点")]

@@ -32,9 +32,9 @@ namespace belbebex.wpos.App.Components.PosMain
 
         private IContainer components;
         private Panel pnlButton;
-        private BtnSwitch btnIsFrequentlySold;
+        private BtnSwitchNew btnIsFrequentlySold;
         private LabelEx lblIsFrequentlySold;
-        private BtnSwitch btnIsShow;
+        private BtnSwitchNew btnIsShow;
         private LabelEx metroLabel4;
         private LabelEx txtGoodsName;
         private LabelEx metroLabel1;
@@ -218,9 +218,9 @@ namespace belbebex.wpos.App.Components.PosMain
             this.pnlButton = new Panel();
             this.labtxt = new LabelEx(this.components);
             this.btnEdit = new BtnEx();
-            this.btnIsFrequentlySold = new BtnSwitch();
+            this.btnIsFrequentlySold = new BtnSwitchNew();
             this.lblIsFrequentlySold = new LabelEx(this.components);
-            this.btnIsShow = new BtnSwitch();
+            this.btnIsShow = new BtnSwitchNew();
             this.metroLabel4 = new LabelEx(this.components);
             this.txtGoodsName = new LabelEx(this.components);
             this.metroLabel1 = new LabelEx(this.components);

@@ -1,7 +1,5 @@
-using belbebex.pos.commons.util;
 using belbebex.pos.@extension;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.utils.security;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using System;
 using System.Collections.Generic;

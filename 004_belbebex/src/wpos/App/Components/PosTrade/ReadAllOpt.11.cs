@@ -15,7 +15,10 @@ using DbLinq.Data.Linq;
 using belbebex.pos.@extension;
 using System.Data;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
+using belbebex.pos.view.Uc;
+using belbebex.pos.driver.CompanyApi;
 using belbebex.pos.constant;
+using belbebex.wpos.App.Components.PosTrade.OrderDb;
 using System.Net.NetworkInformation;
 
 namespace belbebex.wpos.App.Components.PosTrade

@@ -6,32 +6,12 @@ using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.orderdb;
 using belbebex.pos.model.orderdb.table;
-using belbebex.pos.message;
-using belbebex.pos.message.msg;
 using belbebex.pos.ui;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using log4net;
-using belbebex.pos.cashierdb;
-using belbebex.wpos.App.Components.Login.Extensions;
-using belbebex.wpos.App.Resource.DB;
-using belbebex.wpos.App.Components.PosTrade.View.Controls;
-using belbebex.wpos.App.Resource.Msg;
-using belbebex.wpos.App.Resource;
-using belbebex.core.global;
-using belbebex.wpos.App.Resource.DataService;
-using belbebex.pos.print;
 using System.Management.Instrumentation;
-using belbebex.wpos.App.Resource.StaticService;
-using belbebex.wpos.App.Components.Login.Info;
-using belbebex.wpos.App.Components.UserManagers.View;
-using belbebex.wpos.App.Components.UserManagers.Bussiness;
-using belbebex.core.global.ui.controls;
-using belbebex.pos.model.cashierdb.enums;
-using belbebex.pos.model.cashierdb.grp;
-using belbebex.pos.model.bd.msg;
-using belbebex.wpos.App.PosScene.LoginLogoutScene.View;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

@@ -1,74 +1,14 @@
 using log4net;
 using Newtonsoft.Json;
-using belbebex.pos.activity.cosmetic;
-using belbebex.pos.beauty.controller;
-using belbebex.pos.beauty.models.model;
-using belbebex.pos.cfg.wrapper;
-using belbebex.pos.cfg.wrapper.equipment.profit;
-using belbebex.pos.cfg.wrapper.weighing;
-using belbebex.pos.cloud.wrapper.swmall;
-using belbebex.pos.cloud.wrapper.swmall.data;
-using belbebex.pos.cloud.wrapper.swmall.model;
-using belbebex.pos.cloud.wrapper.trade;
-using belbebex.pos.cloud.wrapper.trade.common;
-using belbebex.pos.cloud.wrapper.trade.model;
-using belbebex.pos.cloud.wrapper.trade.model.response;
-using belbebex.pos.cloud.wrapper.trade.model.response.common;
-using belbebex.pos.cloud.wrapper.yunshang.request;
-using belbebex.pos.cloud.wrapper.yunshang.response;
-using belbebex.pos.cloud.wrapper.yunshang.util;
-using belbebex.pos.commons.trade.req.partner.reckon.yeexing;
-using belbebex.pos.commons.trade.req.partner.reckon.yeexing.couponUseResult;
-using belbebex.pos.commons.trade.rsp;
-using belbebex.pos.commons.trade.rsp.partner.reckon.yeexing;
-using belbebex.pos.commons.trade.rsp.yeexing;
-using belbebex.pos.commons.yunshang.reckon;
 using belbebex.pos.constant;
-using belbebex.pos.control;
-using belbebex.pos.basecrm;
-using belbebex.pos.util;
-using belbebex.pos.service.aggregation;
-using belbebex.pos.service.commenBiz;
-using belbebex.pos.service.hybridPrinting;
-using belbebex.pos.service.performance;
-using belbebex.pos.service.statistic;
-using belbebex.pos.dao.saas.orderDb;
-using belbebex.pos.driver.alipay.common.constant;
-using belbebex.pos.driver.alipay.msgBean.resp;
-using belbebex.pos.model.taxes;
-using belbebex.pos.goods.extra.bean;
 using belbebex.pos.goods.models;
-using belbebex.pos.kitchenPrint;
-using belbebex.pos.models.orderModel;
-using belbebex.pos.qr.model;
-using belbebex.pos.ai.model.retailmember.retailVipList;
-using belbebex.pos.ai.model.unionmember.unionVIPList;
-using belbebex.pos.taxControl;
-using belbebex.pos.taxControl.utils;
-using belbebex.pos.thirty.v2.request.orderdata;
-using belbebex.pos.tts;
-using belbebex.pos.util.bean;
-using belbebex.pos.util.file;
-using belbebex.pos.util.serialization;
-using belbebex.pos.util.str;
-using belbebex.pos.util.uuid;
-using belbebex.pos.util.xml;
-using belbebex.pos.vip;
-using belbebex.pos.wrapper.hardware.vo;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.goods;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.Params;
-using belbebex.wpos.App.Components.Pos_CustomerService;
-using belbebex.wpos.App.Components.Pos_CustomerService.Params;
-using belbebex.wpos.App.Components.ThirdPay;
-using belbebex.wpos.PosView;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.orderdb.table;
-using belbebex.pos.model.cashierdb.table.trade.data;
-using belbebex.pos.thirty_dangdang.util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -78,8 +18,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 using belbebex.pos.model.cashierdb;
-using belbebex.pos.model.member;
-using belbebex.pos.model.unmember;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {
@@ -553,7 +491,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 CdsMaster.SendGoodsInfo(new GoodsInfo
                 {
                     GoodsId = goodTemp.Id.ToString(),
-                    UpdateType = GoodsUpdateType.INSERT,
+                    UpdateType = GoodsUpdateType.Add,
                     GoodsImagePath = Path.Combine(SystemFilePath.GoodsOriginalPictures, goodTemp.ImageName)
                 });
             }

@@ -8,7 +8,6 @@ using log4net;
 using belbebex.pos.utils;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.wpos.App.Common.Pos;
 using belbebex.wpos.App.Common.PosPublic;
 using belbebex.pos.ui.Forms;
 

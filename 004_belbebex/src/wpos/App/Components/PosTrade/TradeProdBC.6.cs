@@ -1,16 +1,11 @@
 using log4net;
-using belbebex.core.commons.extension;
 using belbebex.pos.goods.models;
 using belbebex.pos.@extension;
 using belbebex.pos.goods;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.orderdb.dao;
-using belbebex.pos.pay.models;
-using belbebex.pos.vip.models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using belbebex.pos.model.cashierdb.enums;
 using belbebex.pos.model.orderdb.table;
 
 namespace belbebex.wpos.App.Components.PosTrade

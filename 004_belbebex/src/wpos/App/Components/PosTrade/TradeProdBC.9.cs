@@ -8,8 +8,6 @@ using belbebex.pos.extension;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Common.db;
-using belbebex.wpos.App.Components.Goods.db;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;

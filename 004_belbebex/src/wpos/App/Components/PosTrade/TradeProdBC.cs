@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using DbLinq.Data.Linq;
 using log4net;
-using belbebex.pos.commons.databases;
-using belbebex.pos.commons.entities;
 using belbebex.pos.goods;
+using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.Service.melnolia.Cache;
 using belbebex.wpos.Service.melnolia.Cache.GoodsCategory;
 using belbebex.wpos.Service.melnolia.Helpers;
-using belbebex.wpos.Service.melnolia.Models.Goods;
 using belbebex.wpos.Service.melnolia.ReadDbService;
-using belbebex.wpos.Service.melnolia.Utils;
-using belbebex.pos.commons.utils;
 using belbebex.pos.ui;
 
 namespace belbebex.wpos.App.Components.PosTrade

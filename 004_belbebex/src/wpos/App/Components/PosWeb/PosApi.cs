@@ -1,53 +1,25 @@
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons.ExecLog;
-using belbebex.pos.commons.pt;
 using belbebex.pos.context;
 using belbebex.pos.constant;
-using belbebex.pos.dbaccess;
-using belbebex.pos.dbaccess.business.printer.dao;
-using belbebex.pos.dbaccess.business.printer.dao.redis;
 using belbebex.pos.extension;
-using belbebex.pos.global;
 using belbebex.pos.goods.models;
-using belbebex.pos.mqtt;
 using belbebex.pos.models;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.pojo.normal.braninfo;
-using belbebex.pos.pojo.normal.posInfo;
-using belbebex.pos.pojo.normal.posInfo.pos;
-using belbebex.pos.pojo.@params;
-using belbebex.pos.pojo.stock;
 using belbebex.pos.product;
 using belbebex.pos.settings;
 using belbebex.pos.settings.application;
-using belbebex.pos.statement;
 using belbebex.pos.utils;
-using belbebex.pos.utils.exception;
-using belbebex.pos.web.dbserver;
 using belbebex.pos.web.token;
-using belbebex.pos.v3.refactor;
 using belbebex.wpos.App;
 using belbebex.wpos.App.Components.PosConfig;
-using belbebex.wpos.App.Components.PosConfig.Printers;
-using belbebex.wpos.App.Components.PosConfig.Settings;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.PosTradeHandle;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Models;
-using belbebex.wpos.App.Components.PosUtils;
-using belbebex.wpos.smexception;
 using belbebex.wpos.App.Components.PosWeb.Util;
 using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
-using belbebex.wpos.App.Components.PosWeb.Util.QueryTradeSynDetail;
-using belbebex.wpos.App.Components.PosWeb.Util.WxAliPay;
-using belbebex.wpos.App.Components.PosAD.Util;
-using belbebex.wpos.widgets;
-using belbebex.wpos.widgets.window.WeightWindown;
-using belbebex.wpos.App.Components.PosWeb.Models.Input;
-using belbebex.wpos.widgets.window.generalParamsWindow;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -57,7 +29,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using belbebex.pos.web;
-using belbebex.wpos.model.core;
 using System.Web;
 
 namespace belbebex.wpos.App.Components.PosWeb
@@ -106,13 +77,13 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("vipId", saleAbnormal.vipId);
       dictionary.Add("transTerminal", saleAbnormal.transTerminal);
       dictionary.Add("payType", saleAbnormal.payType);
-      List<PosSale.PosDeletDetial> list = JsonUtil.DeserializeJsonToList<PosSale.PosDeletDetial>(saleAbnormal.details);
+      List<Util.PosSale.PosDeletDetial> list = JsonUtil.DeserializeJsonToList<Util.PosSale.PosDeletDetial>(saleAbnormal.details);
       // When details are missing or empty, a single placeholder line with packageId "0" and empty
       // fields is sent instead, so the details array is never empty.
       if (list == null || list.Count == 0)
-        list = new List<PosSale.PosDeletDetial>()
+        list = new List<Util.PosSale.PosDeletDetial>()
         {
-          new PosSale.PosDeletDetial()
+          new Util.PosSale.PosDeletDetial()
           {
             packageId = "0",
             packageNo = string.Empty,
@@ -845,7 +816,7 @@ namespace belbebex.wpos.App.Components.PosWeb
       return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15000);
     }
 
-    public static string SetRedis(PosConfigUtil.RedisConfig redis)
+    public static string SetRedis(PosConfig.PosConfigUtil.RedisConfig redis)
     {
       string str = "appName=pos" + "&controllerName=api/cache" + "&actionName=set";
       Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -2858,7 +2829,7 @@ namespace belbebex.wpos.App.Components.PosWeb
       // An enum value outside these four cases sends an empty placeCode.
       switch (advertPicType)
       {
-        case AdvertPicType.login:
+        case AdvertPicType.loginWhite:
           postData += "posLogin";
           break;
         case AdvertPicType.loginBlack:

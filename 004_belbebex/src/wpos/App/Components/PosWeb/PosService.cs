@@ -1008,7 +1008,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 
                 // The sign header is computed over the exact postData that is sent. Any change to
                 // the body after this line would no longer match the signature.
-                var signInfo = ElectronicInvoiceUtil.SyvevikSignKey(postData);//第三方签名验证需要传入
+                var signInfo = ElectronicInvoiceUtil.VanstoreSignKey(postData);//第三方签名验证需要传入
                 httpWebRequest.Headers.Add("sign", signInfo);//第三方签名验证:不同创景可能添加的请求头名不一样，如须验证sign需修改或验证
 
                 byte[] payload = Encoding.UTF8.GetBytes(postData);

@@ -206,7 +206,7 @@ namespace belbebex.wpos.App.POS.PosTableView
             ImageButton imageButton = sender as ImageButton;
             if (themeInfo != null && !themeInfo.IsDefaultTheme)
             {
-                imageButton.bottomImage = themeInfo.ImgOk_Move;
+                imageButton.BackgroundImage = themeInfo.ImgOk_Move;
             }
             else
             {

@@ -188,7 +188,7 @@ public partial class FrmNewJionTablesShow : BaseCornerForm
             ImageButton imageButton = sender as ImageButton;
             if (themeInfo != null && !themeInfo.IsDefaultTheme)
             {
-                imageButton.bottomImage = themeInfo.ImgOk_Move;
+                imageButton.BackgroundImage = themeInfo.ImgOk_Move;
             }
             else
             {

@@ -159,7 +159,7 @@ namespace belbebex.wpos.App.POS.PosTableView
             var btn = sender as ImageButton;
             if (themeInfo != null && !themeInfo.IsDefaultTheme)
             {
-                btn.bottomImage = themeInfo.ImgOk_Move;
+                btn.BackgroundImage = themeInfo.ImgOk_Move;
             }
             else
             {

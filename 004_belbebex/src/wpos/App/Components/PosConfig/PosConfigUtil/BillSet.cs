@@ -6,7 +6,6 @@ using System.Drawing;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using System.Windows.Forms;
-using belbebex.pos.commons;
 using System.Data.Common;
 
 namespace belbebex.wpos.App.Components.PosConfig.PosConfigUtil

@@ -1,4 +1,5 @@
 using log4net;
+using belbebex.wpos.App.Components.PosLogin.BC;
 using System;
 
 namespace belbebex.wpos.App.Components.PosLogin.Controller

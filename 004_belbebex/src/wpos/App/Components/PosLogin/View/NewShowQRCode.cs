@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
 using belbebex.core.diagnostics;
+using belbebex.core.extension;
 using belbebex.pos.context;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;

@@ -1,3 +1,4 @@
+using belbebex.core.extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components.PosTrade;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json.Linq;
 using belbebex.core.ai.api;
+using belbebex.core.extension;
 using belbebex.core.oem;
 using belbebex.pos.constant;
 using belbebex.pos.context;

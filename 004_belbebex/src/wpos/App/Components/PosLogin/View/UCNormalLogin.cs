@@ -1,3 +1,4 @@
+using belbebex.core.extension;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.product;
 using belbebex.pos.ui;

@@ -1,4 +1,5 @@
 using log4net;
+using belbebex.core.extension;
 using belbebex.pos;
 using belbebex.pos.extension;
 using belbebex.pos.models;
@@ -12,6 +13,7 @@ using belbebex.wpos.App.Components.PosLogin.Model;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
+using belbebex.wpos.App.Components.Web;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -91,7 +91,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
         private void Btn_PayMouseLeave(object sender, EventArgs e)
         {
             ImageButton btn = sender as ImageButton;
-            if (btn != null) btn.bottomImage = _themeInfo.ImgOk;
+            if (btn != null) btn.BackgroundImage = _themeInfo.ImgOk;
         }
         private void FrmNewMemberAddLabel_KeyDown(object sender, KeyEventArgs e)
         {

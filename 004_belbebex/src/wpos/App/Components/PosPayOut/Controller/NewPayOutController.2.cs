@@ -5,25 +5,12 @@ using System.Windows.Forms;
 using System.Drawing;
 using log4net;
 using System.Data;
-using belbebex.pos.model.cashierdb.query;
 using belbebex.pos.ui.UserControls;
-using belbebex.pos.model.cashierdb.composite;
-using belbebex.pos.driver.scanner;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.support;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.cds.master;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosPayOut.View;
-using belbebex.wpos.Base.Log;
-using belbebex.wpos.App.Components.PosScale.Controller;
-using belbebex.wpos.App.Components.PosTrade.Cache;
-using belbebex.utils;
-using belbebex.driver.scanner;
-using belbebex.wpos.App.Components.PosAIApi.Controller;
-using belbebex.core.commons.util;
-using belbebex.core.db.DbCache;
-using belbebex.pos.model.cashierdb.service;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller
 {

@@ -1,14 +1,11 @@
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.tts.Business;
-using belbebex.wpos.App.Components.PosEmployee;
 using belbebex.wpos.App.Components.PosMember;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosPrintUtil;
-using belbebex.wpos.App.Components.PosSale.Info;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -17,31 +14,13 @@ using belbebex.wpos.App.POS.PosMember;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using mpos.API.Header;
 using Newtonsoft.Json;
-using belbebex.pos.commons.BO.BC;
-using belbebex.pos.commons.BO.DB;
-using belbebex.pos.commons.Security;
-using belbebex.pos.commons.pos.print.info;
-using belbebex.pos.commons.wxpay;
 using belbebex.pos.context;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PosWeb.ApiResult;
-using belbebex.cds.commons.BO.BC;
-using belbebex.wpos.App.Components.PosTrade.Enum;
-using belbebex.cds.model.cashierdb.table;
-using belbebex.cds.commons.BO.BC.Coupon;
-using belbebex.wpos.App.Components.PosTrade.Count.BC;
 using System.Threading;
 using static belbebex.wpos.App.Components.PosMember.Until.PosMemberUtil;
-using belbebex.wpos.App.Components.PosCommodity.POS.Prm.BC;
-using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
-using belbebex.pos.driver.nfc.alipay.Business;
-using belbebex.pos.driver.nfc.alipay.Info;
-using belbebex.pos.driver.nfc.alipay.Enum;
-using belbebex.wpos.App.Components.PosOrder.Info;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller
 {

@@ -5,32 +5,21 @@ using System.Data.Linq.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using log4net;
-using belbebex.pos.commons;
 using belbebex.pos.@extension;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PosInputEx.Controller;
-using belbebex.wpos.App.Components.PosInputEx.View.UserCtrl;
 using belbebex.wpos.App.Components.PosPayOut.Info;
-using belbebex.wpos.App.Components.PosPayOut.Sale.Driver;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.BusinessComponent;
-using belbebex.wpos.BusinessComponent.Api;
-using belbebex.wpos.BusinessComponent.Sale;
-using belbebex.wpos.Common;
-using belbebex.wpos.Windows;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OEM = belbebex.core.oem.OEM;
-using belbebex.wpos.App.NativePrintModule;
 using System.Text;
-using belbebex.wpos.App.Components.PosWeb.Info;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using log4net;
 using System.Xml.Serialization;
 using System.Collections.Concurrent;
-using belbebex.core.commons;
-using belbebex.wpos.App.Components.PosTrade.AICard;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Info
 {

@@ -2,7 +2,6 @@ using log4net;
 using Newtonsoft.Json;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.Components.PosCashier;
-using belbebex.wpos.App.Components.PosCashier.Help;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,10 +1,8 @@
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.core.commons;
 using belbebex.core.extension;
 using belbebex.ui.metro.Controls;
 using belbebex.pos.cds.master;
-using belbebex.pos.query.app;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
@@ -12,7 +10,6 @@ using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.Models;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.BC;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using System;

@@ -6,7 +6,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.BusinessBLL.ModelDTO;
 using System;
 using System.Collections.Generic;
 using System.Text;

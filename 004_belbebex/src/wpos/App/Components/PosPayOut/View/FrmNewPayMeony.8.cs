@@ -1,31 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
-using belbebex.wpos.App.Components.PosTrade.View.Fast;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
-using belbebex.wpos.App.Components.Cashbox;
-using belbebex.pos.commons.vo.Table;
-using belbebex.pos.commons.vo.Composite;
-using belbebex.wpos.App.Components.Controller.Order;
 using log4net;
-using belbebex.wpos.App.Components.Member.Controller;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using System.Diagnostics;
-using belbebex.wpos.App.Components.Controller.ExtendAction;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.commons.vo.Constant;
-using belbebex.wpos.App.Components.Member.View;
-using belbebex.wpos.App.Components.Controller.Member;
 using belbebex.wpos.App.Components.PosPayOut.Info;
-using belbebex.wpos.App.Components.PosPoin.View;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.wpos.App.Components.Handlers;
-using belbebex.wpos.App.Components.PosCredit.View;
-using belbebex.wpos.App.Components.WinTestController;
-using belbebex.wpos.App.Components.PosConsume.Controller;
-using belbebex.wpos.App.Components.PosConsume.View;
 
 namespace belbebex.wpos.App.Components.PosPayOut.View
 {

@@ -9,7 +9,6 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.@extension;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PosEat.Business;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;

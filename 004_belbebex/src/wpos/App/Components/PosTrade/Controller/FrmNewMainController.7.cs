@@ -13,8 +13,6 @@ using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosTrade.ViewModels;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
-using belbebex.wpos.BusinessCenter.PosTrade;
 using System;
 using System.Collections.Generic;
 using System.Linq;

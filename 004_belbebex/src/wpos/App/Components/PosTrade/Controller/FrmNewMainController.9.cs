@@ -14,7 +14,6 @@ using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 using System;
 using System.Collections.Generic;
 using System.Linq;

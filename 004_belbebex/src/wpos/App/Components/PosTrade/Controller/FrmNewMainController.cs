@@ -5,12 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
-using belbebex.extend;
-using belbebex.pos.commons;
-using belbebex.pos.frame;
-using belbebex.pos.model.cashierdb.data;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.orderdb.data;
 using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
@@ -18,42 +13,18 @@ using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.ui.metro.Controls;
-using belbebex.utils;
-using belbebex.wpos.App.Components.Interfaces;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.Utils;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.POS.PosTableView;
-using belbebex.wpos.App.POS.SelfHelpOder;
-using belbebex.wpos.App.Settings;
-using belbebex.wpos.BLL.PosReport;
-using belbebex.wpos.BLL.PosTrade;
-using belbebex.wpos.BLL.PosVip;
-using belbebex.wpos.BLL.Settings;
-using belbebex.wpos.Model.PosReport;
-using belbebex.wpos.Model.PosTrade;
-using belbebex.wpos.PeReport;
-using belbebex.wpos.UI.Dialogs;
 
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 
 using Newtonsoft.Json;
-using belbebex.core.commons;
-using belbebex.pos.driver.weighing;
 using belbebex.wpos;
-using belbebex.wpos.App.Components.AI;
-using belbebex.wpos.App.Components.SmartWeighing;
 using belbebex.wpos.App.POS;
-using belbebex.wpos.App.POS.ThirdPayMent;
-using belbebex.wpos.App.SoftWare.PosMain;
-using belbebex.wpos.BLL;
-using belbebex.wpos.BLL.PosTable;
-using belbebex.wpos.PeBillUp;
-using belbebex.wpos.PeTable;
-using static belbebex.wpos.App.Components.PosTrade.Utils.PosCalculate;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

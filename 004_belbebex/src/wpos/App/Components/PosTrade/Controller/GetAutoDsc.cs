@@ -1,4 +1,3 @@
-using belbebex.wpos.App.Code;
 using System;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

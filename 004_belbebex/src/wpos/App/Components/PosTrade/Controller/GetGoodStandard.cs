@@ -1,4 +1,3 @@
-using belbebex.wpos.App.Code;
 using System.Linq;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.Sales;
 using System;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

@@ -14,7 +14,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
-using belbebex.wpos.Components.PosTrade.Info;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

@@ -18,8 +18,6 @@ using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
 using belbebex.pos.utils;
-using belbebex.pos.model.cashierdb.extend;
-using belbebex.wpos.App.Components.Interfaces;
 using belbebex.pos.cds.master;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

@@ -1,4 +1,3 @@
-using belbebex.common;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using System;
 using System.Collections.Generic;

@@ -10,8 +10,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.pos.advertising;
-using belbebex.pos.advertising.job;
 using CashDBBll = belbebex.wpos.App.Components.PosTrade.Bll.CashDBBll;
 using LocalDataHandle = belbebex.wpos.App.Components.PosTrade.Controller.LocalDataHandle;
 

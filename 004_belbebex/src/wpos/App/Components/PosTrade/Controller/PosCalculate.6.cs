@@ -12,7 +12,6 @@ using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.PosTrade.Bc;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using System;
 using System.Collections.Generic;

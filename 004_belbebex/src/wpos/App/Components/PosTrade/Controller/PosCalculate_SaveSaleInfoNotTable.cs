@@ -7,12 +7,9 @@ using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.pos.model.cashierdb;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using belbebex.pos.cashierdb;
 using DbLinq.Data.Linq;
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons;
-using belbebex.wpos.App.Components.PosTrade.Form;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosPayOut.Info;
@@ -20,11 +17,8 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using System.Windows.Forms;
-using belbebex.wpos.App.Components.PosCode.Controller;
-using belbebex.wpos.App.Components.SocketServer.Controller;
 using belbebex.pos.@extension;
 using belbebex.wpos.App.Components.PosPayOut.View;
-using belbebex.wpos.App.Components.Common;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

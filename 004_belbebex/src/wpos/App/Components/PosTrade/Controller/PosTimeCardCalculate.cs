@@ -13,12 +13,9 @@ using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosReport;
 using log4net;
-using belbebex.wpos.App.Component.PosOperations;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.cashierdb.extend;
-using belbebex.pos.model.cashierdb.response;
 using belbebex.pos.utils;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

@@ -1,14 +1,7 @@
 using log4net;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Common;
-using belbebex.wpos.App.Components.PosSales;
-using belbebex.wpos.App.Components.PosSales.Models;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.Components.Common;
-using belbebex.wpos.Components.DataBase.Common;
-using belbebex.wpos.Service.Info.DBA;
-using belbebex.wpos.Service.Info.Request;
-using belbebex.wpos.Service.Info.Response;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,7 +10,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using belbebex.wpos.App.Component.PosFormMes;
 using belbebex.pos.ui.Controls;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.@extension;
@@ -20,7 +19,6 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.utils;
 using belbebex.pos.goods.models;
 using System.Collections.Generic;
-using belbebex.pos.goods.goodsinterface;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

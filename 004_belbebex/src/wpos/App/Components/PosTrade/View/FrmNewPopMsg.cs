@@ -9,10 +9,6 @@ namespace belbebex.wpos.App.Components.PosTrade.View
     using belbebex.ui.metro;
     using belbebex.ui.metro.Controls;
     using log4net;
-    using Dialogs;
-    using belbebex.wpos.App.Components.PosQuery.View;
-    using Core;
-    using belbebex.wpos.App.Components.PosBasis.Biz.View;
     using belbebex.pos.utils;
     using belbebex.wpos.Properties;
     using belbebex.pos.model.cashierdb.table;

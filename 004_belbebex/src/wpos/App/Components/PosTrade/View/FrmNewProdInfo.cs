@@ -7,12 +7,7 @@ using log4net;
 using belbebex.core.@extension;
 using belbebex.pos.@extension;
 using belbebex.pos.ui.Forms;
-using belbebex.wpos.App.Components.PosLogin.Common;
-using belbebex.wpos.App.Components.PosMain.Common;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.wpos.App.Table;
-using belbebex.wpos.BusinessCenter.Database.Cashier;
-using belbebex.wpos.BusinessCenter.StorageInfo;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

@@ -19,7 +19,6 @@ using belbebex.wpos.Service.melnolia.ReadDbService;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.wpos.Service.melnolia.Services.RelayMem;
 using belbebex.pos.@extension;
 using belbebex.pos.goods.models;
 using System.ComponentModel;

@@ -15,8 +15,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using belbebex.wpos.model.domain;
-using belbebex.core.commons.utils;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

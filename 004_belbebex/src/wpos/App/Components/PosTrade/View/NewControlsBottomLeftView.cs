@@ -1,12 +1,8 @@
-using CashierDb.Interfaces;
-using Common.Entity;
-using DbLinq.SQLite;
 using belbebex.pos.ui.UserControls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CalneZo.POS.Common.Login;
 namespace belbebex.wpos.App.Components.PosTrade.View
 {
     public class NewControlsBottomLeftView : UserControl

@@ -1,7 +1,5 @@
-using belbebex.pos.commons.Db.Base;
 using belbebex.pos.ui;
 using belbebex.wpos.App.Components.PosTrade.Controller;
-using belbebex.wpos.App.Components.PosTrade.Log;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

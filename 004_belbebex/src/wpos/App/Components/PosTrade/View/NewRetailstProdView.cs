@@ -1,7 +1,3 @@
-using belbebex.wpos.App.Components.Base.Info;
-using belbebex.wpos.App.Components.Base.Model;
-using belbebex.wpos.App.Components.Base.View;
-using belbebex.wpos.App.Components.PosTrade.BLL;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.POS.PosTableView;
@@ -16,12 +12,8 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.utils;
 using belbebex.ui.metro;
 using log4net;
-using belbebex.pos.commons;
 using belbebex.core.extension;
 using belbebex.wpos.App.POS;
-using belbebex.wpos.App.Components.Base.Persister;
-using belbebex.model.cashierdb.entity;
-using belbebex.wpos.App.Components.PosTrade.API;
 
 namespace belbebex.wpos.App.Components.PosTrade.View {
 	/// <summary>

@@ -13,7 +13,6 @@ using belbebex.ui.metro;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosTrade.Controller;
-using belbebex.wpos.App.Components.PosTrade.Controller.HotKey;
 using belbebex.wpos.Properties;
 using belbebex.pos.model;
 using log4net;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using belbebex.utils;
 using belbebex.pos.ui;
 using belbebex.ui.metro;
 namespace belbebex.wpos.App.Components.PosTrade.View

@@ -9,8 +9,6 @@ using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
-using belbebex.wpos.App.Components.Vip.Info;
 using belbebex.wpos.App.Properties;
 using System;
 using System.Collections.Generic;
@@ -26,9 +24,7 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Common.PosPublic;
 using belbebex.pos.cds.models.screen;
 using System.IO;
-using belbebex.wpos.App.Components.PosTrade.PosTradeModel.SaleKit.Bussiness;
 using belbebex.pos.ui.Forms;
-using belbebex.wpos.App.Components.PosTrade.PosTradeModel.ExchangeSetMeal;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

@@ -3,18 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.models.util.common;
 using belbebex.pos.@extension;
 using belbebex.wpos.App.Components.PosCashier.Models;
-using belbebex.wpos.App.Components.PosCashierSetting;
-using belbebex.wpos.App.Components.PosTableView.Common;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.BusinessCenter;
-using belbebex.wpos.BusinessCenter.Settings;
 
 namespace belbebex.wpos.App.Components.PosTrade.ViewModels
 {
-    using PromotionTypeEnum = PromotionType;
 
     /// <summary>
     /// 已点商品修改数量、改折、改价、规格操作业务类

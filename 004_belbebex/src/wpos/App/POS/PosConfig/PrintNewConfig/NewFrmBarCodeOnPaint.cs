@@ -1052,7 +1052,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 
         private void btnEnableKGConvert_CheckedChanged(object sender, EventArgs e)
         {
-            var btn = sender as BtnSwitch;
+            var btn = sender as BtnSwitchNew;
             if (btn != null)
             {
                 _posPrintPlan.ExtraProperties = _posPrintPlan.ExtraProperties.AddOrUpdateExtraPropertyValue(__enableKGConvert, btn.Checked);

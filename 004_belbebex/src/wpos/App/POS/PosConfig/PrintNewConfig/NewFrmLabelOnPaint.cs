@@ -1466,7 +1466,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
         private Panel pnlAttr;
         private LabelEx lblAttr;
         private SplitLine_H splitLine_H1;
-        private BtnSwitch btnLblNameShow;
+        private BtnSwitchNew btnLblNameShow;
         private LabelEx lblName;
         private LabelEx labelEx3;
         private BtnEx btnCustom1;
@@ -1475,7 +1475,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
         private LabelEx lblFontSize;
         private MetroComboBox cbxFontSize;
         private LabelEx lblIsBold;
-        private BtnSwitch switchIsBold;
+        private BtnSwitchNew switchIsBold;
         private LabelEx lblScaleY;
         private RadiusTextBoxEx txtScaleX;
         private RadiusTextBoxEx txtScaleY;
@@ -1699,9 +1699,9 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             this.txtScaleY = new RadiusTextBoxEx();
             this.lblFontSize = new LabelEx(this.components);
             this.lblScaleY = new LabelEx(this.components);
-            this.switchIsBold = new BtnSwitch();
+            this.switchIsBold = new BtnSwitchNew();
             this.lblName = new LabelEx(this.components);
-            this.btnLblNameShow = new BtnSwitch();
+            this.btnLblNameShow = new BtnSwitchNew();
             this.splitLine_H1 = new SplitLine_H();
             this.lblAttr = new LabelEx(this.components);
             this.lblScaleX = new LabelEx(this.components);

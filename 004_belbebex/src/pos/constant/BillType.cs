@@ -1,4 +1,4 @@
-namespace belbebex.wpos.App.Components.PosPrintUtil
+namespace belbebex.pos.constant
 {
     /// <summary>
     /// 打印的单据类型。自定义打印方案表 bill_scheme.bill_type_id 存的数值：
