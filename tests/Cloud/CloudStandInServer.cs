@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace belbebex.tests.Cloud
 {
@@ -33,19 +32,17 @@ namespace belbebex.tests.Cloud
             listener.Stop();
             Host = "http://127.0.0.1:" + port;
 
+            // stdout is read only up to the start line; the request log lines after it stay in the pipe
             _process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(here, "CloudStandIn.exe") + "\" \"" + StorePath + "\" " + port)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            // 启动后第一行是“云端后台替身已启动 …”
-            var started = _process.StandardOutput.ReadLine();
-            if (started == null)
+            if (_process.StandardOutput.ReadLine() == null)
             {
                 Dispose();
                 throw new InvalidOperationException("the cloud stand-in did not start on " + Host);
             }
-            new Thread(() => _process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         }
 
         public string Host { get; }

@@ -334,7 +334,7 @@ namespace belbebex.pos.utils
         /// T. Target names match case-insensitively. A type mismatch in SetValue throws; the cast
         /// throws if newObj is not a T.
         /// </summary>
-        public static T CopyToT<T>(object obj, object newObj)
+        public static T CopyToT<T>(object obj, T newObj)
         {
             T newT = default(T);
             if (newObj == null)

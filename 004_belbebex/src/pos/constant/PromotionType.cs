@@ -17,6 +17,14 @@ namespace belbebex.pos.constant
         /// </summary>
         CASH_BACK = 1,
         /// <summary>
+        /// 满就减（同 CASH_BACK）
+        /// </summary>
+        满就减 = 1,
+        /// <summary>
+        /// 金额满减（同 CASH_BACK，明细在 PosDietPromotionSatisfyReduce）
+        /// </summary>
+        金额满减 = 1,
+        /// <summary>
         /// 满减（同 CASH_BACK）
         /// </summary>
         Full = 1,
@@ -28,6 +36,10 @@ namespace belbebex.pos.constant
         /// 整单满减
         /// </summary>
         WHOLE_ORDER = 2,
+        /// <summary>
+        /// 整单促销（同 WHOLE_ORDER）
+        /// </summary>
+        整单促销 = 2,
         /// <summary>
         /// 满赠
         /// </summary>
@@ -53,9 +65,21 @@ namespace belbebex.pos.constant
         /// </summary>
         BUNDLE = 5,
         /// <summary>
+        /// 捆绑销售（同 BUNDLE）
+        /// </summary>
+        捆绑销售 = 5,
+        /// <summary>
         /// 奇偶促销（买第二份享折扣）
         /// </summary>
         PARITY = 6,
+        /// <summary>
+        /// 奇偶促销（同 PARITY）
+        /// </summary>
+        奇偶促销 = 6,
+        /// <summary>
+        /// 折扣促销（同 PARITY，明细在 PosDietPromotionDiscount）
+        /// </summary>
+        折扣促销 = 6,
         /// <summary>
         /// 第n道半价（同 PARITY）
         /// </summary>
@@ -84,6 +108,10 @@ namespace belbebex.pos.constant
         /// 单品特价（指定商品、指定折扣）
         /// </summary>
         SPECIFIED_PRODUCT = 11,
+        /// <summary>
+        /// 指定会员折扣（同 SPECIFIED_PRODUCT，明细在 PosDietPromotionSpecial）
+        /// </summary>
+        下指定会员折 = 11,
         /// <summary>
         /// 减价优惠
         /// </summary>

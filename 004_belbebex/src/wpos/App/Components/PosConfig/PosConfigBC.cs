@@ -17,7 +17,6 @@ using belbebex.pos.context;
 using belbebex.pos.goods.models;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PosPrint;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.pos.configuration;
 using PosPrintModel = belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
@@ -25,6 +24,7 @@ using PosPrintModel = belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 namespace belbebex.wpos.App.Components.PosConfig
 {
     using belbebex.pos.@extension;
+    using PosConfig = belbebex.pos.model.cashierdb.table.PosConfig;
 
     /// <summary>
     /// 后台静态配置信息

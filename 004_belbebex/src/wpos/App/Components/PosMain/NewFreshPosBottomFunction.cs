@@ -17,7 +17,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
+using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosMain
 {

@@ -11,6 +11,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosMain
 {

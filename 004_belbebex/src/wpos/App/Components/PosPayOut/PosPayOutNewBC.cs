@@ -461,7 +461,7 @@ namespace belbebex.wpos.App.Components.PosPayOut
 		/// Takes the print data snapshot and asks about printing on the calling thread. Printing
 		/// then runs on a background thread, so the form is not held.
 		/// </summary>
-		public void PayOutPrintAndBroadcast(Form owner,bool isDictBill,CurrTradeInfo directBillTradeInfocopy,string saleType, bool isWaiDai)
+		public void PayOutPrintAndBroadcast(Form owner,bool isDictBill,CurrTradeInfo directBillTradeInfocopy,string saleType = "", bool isWaiDai = false)
 		{
 			CurrUserLogin.CurrReadAllOpt.SetCurrPrintTradeInfo();
 			bool isPrint = PosPrintController.AskPrintBill(owner);

@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.IO.Ports;
 using System.Text;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil
 {

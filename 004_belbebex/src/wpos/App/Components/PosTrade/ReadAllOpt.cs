@@ -11,6 +11,7 @@ using belbebex.pos.model.cashierdb.table;
 using System.Data.Common;
 using Newtonsoft.Json;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
+using DoubleScreenModel = belbebex.wpos.App.Components.PosConfig.PosConfigUtil.DoubleScreenModel;
 using belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale;
 using System.Windows.Forms;
 using belbebex.wpos.App.POS.POSMain;

@@ -12,6 +12,7 @@ using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using log4net;
 using System.Management.Instrumentation;
+using belbebex.pos.constant;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

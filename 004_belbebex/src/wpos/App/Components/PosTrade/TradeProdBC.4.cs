@@ -29,7 +29,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         /// 设置Entity
         /// </summary>
         /// <returns>RetailProdInfo</returns>
-        public RetailProdInfo myProdEntity(GoodTemp goodTemp, string BarCode, List<GoodTemp> mGoodses = null, bool isJHTGAdd = false, bool isTiWeight = false)
+        public RetailProdInfo myProdEntity(GoodTemp goodTemp, string BarCode = "", List<GoodTemp> mGoodses = null, bool isJHTGAdd = false, bool isTiWeight = false)
         {
             List<GoodTemp> temps = new List<GoodTemp>();
             if (mGoodses != null)
@@ -747,7 +747,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         /// serialises writers. Every failure is logged and swallowed, so the caller never sees an
         /// exception.
         /// </summary>
-        public static void WritePosLog(string posLog, string funcCode)
+        public static void WritePosLog(string posLog, string funcCode = "")
         {
             lock (ReadAllOpt._dbLock)
             {

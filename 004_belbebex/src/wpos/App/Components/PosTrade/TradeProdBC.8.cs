@@ -366,7 +366,7 @@ namespace belbebex.wpos.App.Components.PosTrade {
         /// 保存信息到本地数据库
         /// </summary>
         /// <param name="posMember"></param>
-        public void InsertMember(PosMember posMember) {
+        public void InsertMember(belbebex.pos.model.cashierdb.table.PosMember posMember) {
             // Errors are only logged, so the caller cannot tell whether the member was stored.
             lock (ReadAllOpt._dbLock) {
                 try {

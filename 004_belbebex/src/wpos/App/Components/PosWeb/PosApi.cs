@@ -30,6 +30,7 @@ using System.Text;
 using System.Windows.Forms;
 using belbebex.pos.web;
 using System.Web;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {
@@ -816,7 +817,7 @@ namespace belbebex.wpos.App.Components.PosWeb
       return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15000);
     }
 
-    public static string SetRedis(PosConfig.PosConfigUtil.RedisConfig redis)
+    public static string SetRedis(PosConfigUtil.RedisConfig redis)
     {
       string str = "appName=pos" + "&controllerName=api/cache" + "&actionName=set";
       Dictionary<string, string> dictionary = new Dictionary<string, string>();

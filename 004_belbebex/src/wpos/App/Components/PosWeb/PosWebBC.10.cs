@@ -80,7 +80,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                     {
 						// The join reads goodsid.Value on every row of the batch, so each row,
 						// whatever its menu, must carry a goods id.
-						List<q<PosMenuGoods, belbebex.pos.goods.models.Item>> list3 = (from q in menuGList.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.goods.models.Item b) => b.id, (PosMenuGoods a, belbebex.pos.goods.models.Item b) => new q<PosMenuGoods, belbebex.pos.goods.models.Item>(a, b))
+						var list3 = (from q in menuGList.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.goods.models.Item b) => b.id, (PosMenuGoods a, belbebex.pos.goods.models.Item b) => new { a, b })
                                                                 where q.a.menuid == CurrUserLogin.CurrReadAllOpt.MenuId
                                                                 select q).ToList();
                         if (list3.Count > 0)
@@ -89,7 +89,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                             {
                                 // Prices are written into the shared item objects; the first three
                                 // only when set, the last three always, nulls included.
-                                list3.Where((q<PosMenuGoods, belbebex.pos.goods.models.Item> x) => !x.a.isdeleted).ToList().ForEach(delegate (q<PosMenuGoods, belbebex.pos.goods.models.Item> x)
+                                list3.Where(x => !x.a.isdeleted).ToList().ForEach(x =>
                                 {
                                     if (x.a.saleprice.HasValue)
                                     {
@@ -155,7 +155,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                             {
 								//判断抛出来的特价商品价格是否与菜单商品中套餐价格不一致
 								//如果菜单已经设置了价格则返回的套餐价格做修改
-								list6.Join(CurrUserLogin.CurrReadAllOpt.PosMenuGoodses, (belbebex.pos.model.cashierdb.table.Package a) => (int?)a.id, (PosMenuGoods b) => b.goodsid, (belbebex.pos.model.cashierdb.table.Package a, PosMenuGoods b) => new q<belbebex.pos.model.cashierdb.table.Package, PosMenuGoods>(a, b)).Where(delegate (q<belbebex.pos.model.cashierdb.table.Package, PosMenuGoods> x)
+								list6.Join(CurrUserLogin.CurrReadAllOpt.PosMenuGoodses, (belbebex.pos.model.cashierdb.table.Package a) => (int?)a.id, (PosMenuGoods b) => b.goodsid, (belbebex.pos.model.cashierdb.table.Package a, PosMenuGoods b) => new { a, b }).Where(x =>
 								{
 									decimal saleprice2 = x.a.saleprice;
 									decimal? saleprice = x.b.saleprice;
@@ -188,7 +188,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 										return true;
 									}
 									return false;
-								}).ToList().ForEach(delegate (q<belbebex.pos.model.cashierdb.table.Package, PosMenuGoods> x)
+								}).ToList().ForEach(x =>
 								{
 									if (x.b.saleprice.HasValue)
 									{
@@ -212,14 +212,14 @@ namespace belbebex.wpos.App.Components.PosWeb
 							}
                         }
 						// Built from list2, so only shown, live rows take part.
-						List<q<PosMenuGoods, belbebex.pos.model.cashierdb.table.Package>> source = (from q in list2.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.model.cashierdb.table.Package b) => b.id, (PosMenuGoods a, belbebex.pos.model.cashierdb.table.Package b) => new q<PosMenuGoods, belbebex.pos.model.cashierdb.table.Package>(a, b))
+						var source = (from q in list2.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.model.cashierdb.table.Package b) => b.id, (PosMenuGoods a, belbebex.pos.model.cashierdb.table.Package b) => new { a, b })
 																				   where q.a.menuid == CurrUserLogin.CurrReadAllOpt.MenuId
 																				   select q).ToList();
 						if (source.Any())
 						{
 							if (flag)
 							{
-								source.ToList().ForEach(delegate (q<PosMenuGoods, belbebex.pos.model.cashierdb.table.Package> x)
+								source.ToList().ForEach(x =>
 								{
 									if (x.a.saleprice.HasValue)
 									{

@@ -7,7 +7,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.data;
 using belbebex.wpos.App.Components.PosTrade;
 using System.Data;
-using DbLinq.Data.Linq.Database;
 using belbebex.pos.goods.models;
 
 namespace belbebex.wpos.App.Components.PosWeb

@@ -1,34 +1,15 @@
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons;
 using belbebex.pos.data;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.carrier;
-using belbebex.pos.model.mqtt;
 using belbebex.pos.model.orderdb;
-using belbebex.pos.service;
-using belbebex.win.ui.components;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosWT;
-using belbebex.wpos.App.Components.Printer;
-using belbebex.wpos.App.resx;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using belbebex.data.model.soket.field;
-using belbebex.json.strategy.soket.client;
-using belbebex.pos.mqtt.service.impl;
-using belbebex.wpos.App.Components.PosCloud;
-using belbebex.pos.sync.Strategy;
-using belbebex.pos.sync.Strategy.PosTrade;
 using System.Management;
-using belbebex.data.object1.socket.field;
-using belbebex.pos.api.field;
-using belbebex.pos.commons.ec1688;
-using belbebex.pos.commons.mqtt;
-using belbebex.pos.model.mqtt1.CloudFaceSync;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {

@@ -1,18 +1,12 @@
 using log4net;
-using Model.PosSync;
 using Newtonsoft.Json;
-using belbebex.pos.commons.file;
-using belbebex.pos.commons.utils;
 using belbebex.pos.data;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.service.model.saleOrder;
-using belbebex.pos.service.pos.sale;
 using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using belbebex.wpos.App.Util;
 
 
 namespace belbebex.wpos.App.Components.PosWeb

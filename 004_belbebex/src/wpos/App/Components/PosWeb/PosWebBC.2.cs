@@ -2,29 +2,13 @@ using System;
 using System.Data;
 using System.Linq;
 using log4net;
-using belbebex.libpos.cds;
-using belbebex.libpos.commons;
-using belbebex.libpos.cts.commons;
-using belbebex.mpos.App.Base;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.core.commons.model;
-using belbebex.core.commons;
 using belbebex.pos.model.orderdb;
 using belbebex.pos.model.orderdb.table;
-using belbebex.core.commons.winforms.ctr;
-using belbebex.libpos.cds.util;
 using System.Security.Cryptography;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosSet;
-using belbebex.core.commons.util;
-using belbebex.libpos.cts.commons.syncdata;
-using belbebex.wpos.App.Components.PosTableUtil;
-using belbebex.wpos.App.Components.WebPendProductAssistant;
 using belbebex.pos.data;
-using belbebex.pos.model.shopOrderDB;
-using belbebex.pos.model.shopOrderDB.table;
-using belbebex.libpos.dcs.bean.request.alipay.Trade.data;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {

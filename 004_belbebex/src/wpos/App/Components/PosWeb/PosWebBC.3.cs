@@ -8,6 +8,9 @@ using System.Linq;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {
+    using PosConfig = belbebex.pos.model.cashierdb.table.PosConfig;
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
+
     public partial class PosWebBC
     {
         /// <summary>

@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosWeb.Forms;
 using belbebex.wpos.App.Components.PosWeb.Models;
 using System;
 using System.Data;
@@ -11,6 +10,8 @@ using System.Linq;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {
+    using PosConfig = belbebex.pos.model.cashierdb.table.PosConfig;
+
     public partial class PosWebBC
     {
         #region 服务器数据本机处理

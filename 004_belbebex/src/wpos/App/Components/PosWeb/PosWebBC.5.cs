@@ -2,16 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using AIScaleTradeSystem.Components.PosWeb;
-using belbebex.pos.commons.Components.BLL;
 using belbebex.pos.data;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.wpos.App.Components.PosProductAISystem;
 using belbebex.wpos.App.Components.PosTrade;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
+
     /// <summary>
     /// AI商秤怕，商户版本使用
     /// </summary>

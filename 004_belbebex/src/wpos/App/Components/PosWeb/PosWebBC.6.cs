@@ -9,25 +9,11 @@ using DbLinq.Data.Linq;
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.core.commons.logger;
-using belbebex.pos.component.cashier;
-using belbebex.pos.component.job;
-using belbebex.pos.component.job.api;
-using belbebex.pos.component.updateapp;
-using belbebex.pos.driver.commons;
-using belbebex.pos.driver.commons.device.lcd;
 using Encoding = System.Text.Encoding;
-using belbebex.pos.component.driver.printer.module.item;
 using belbebex.pos.data;
-using belbebex.pos.data.pos;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.zero.Member;
-using belbebex.pos.service;
-using belbebex.pos.service.api;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.pos.data.member;
-using belbebex.pos.component.deviceservice.product;
 
 namespace belbebex.wpos.App.Components.PosWeb
 {

@@ -53,6 +53,7 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Management;
 using System.Text;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.Util
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using log4net;
-using belbebex.galvivio.App.Components.PosPrintUtil.CustomizePrintModel;
+using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.pos.model.cashierdb.table;
 using System.Runtime.InteropServices;
 

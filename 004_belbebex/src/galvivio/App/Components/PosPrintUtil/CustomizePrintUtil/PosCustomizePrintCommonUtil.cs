@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using belbebex.galvivio.App.Components.PosPrintUtil.CustomizePrintModel;
+using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using System.Drawing;
 using belbebex.pos.utils;
 using log4net;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using belbebex.pos.models.UserProtocol;
+using static belbebex.pos.models.UserProtocol;
 using belbebex.pos.utils;
 
 namespace belbebex.wpos.App.Components.PosLogin.View

@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.ConstrainedExecution;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller
 {

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller
 {

@@ -20,6 +20,7 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using System.Threading;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 using static belbebex.wpos.App.Components.PosMember.Until.PosMemberUtil;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller

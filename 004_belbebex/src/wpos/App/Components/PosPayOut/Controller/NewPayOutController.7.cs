@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller {
     public partial class NewPayOutController : IDisposable {
@@ -188,7 +189,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                             // The trade number is passed both as the original trade number and as
                             // the refund request number. Only the "result" field decides success,
                             // and the isSuccess out value is ignored.
-                            JObject result = JsonUtil.JsonToJObject(PosApi.AlipayRefund(pp.OutTradeNo, pp.OutTradeNo, pp.PayTotal.ToString("0.00"), out bool isSuccess));
+                            JObject result = JsonUtil.JsonToJObject(PosApi.AlipayRefund(pp.OutTradeNo, pp.OutTradeNo, pp.PayTotal.ToString("0.00"), out bool? isSuccess));
                             if (!"SUCCESS".Equals((string)result["result"])) {
                                 const string message = "支付宝退款失败";
                                 FrmNewConfirmDialog frm2 = new FrmNewConfirmDialog(true, true);
@@ -233,7 +234,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                             }
                         } else if (pp.PayType.Contains("YHQ")) {
                             //卡券回退
-                            JObject jobj = JsonUtil.JsonToJObject(PosApi.backupCard(pp.YHQCode, out bool isSuccess));
+                            JObject jobj = JsonUtil.JsonToJObject(PosApi.backupCard(pp.YHQCode, out bool? isSuccess));
                             // The "isSuccess" field is compared as the string "True", so a missing
                             // field or a different casing counts as a failure.
                             if (!"True".Equals((string)jobj["isSuccess"])) {
@@ -246,7 +247,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                         } else if (pp.PayType.Contains("MZK")) {
                             //面值卡回退
                             try {
-                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.DenominationCardVerificationrefund(pp.YHQCode, pp.id + "", pp.PayTotal + "", pp.OutTradeNo, 1, out bool isSuccess));
+                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.DenominationCardVerificationrefund(pp.YHQCode, pp.id + "", pp.PayTotal + "", pp.OutTradeNo, 1, out bool? isSuccess));
                                 if ("True".Equals((string)jobjm["isSuccess"])) {
                                     _log.Debug($"面值卡回退成功，券号为：{pp.YHQCode}");
                                 } else {
@@ -268,7 +269,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                         } else if (pp.PayType.Contains("MYQ")) {
                             //米雅券回退
                             try {
-                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.MiyaVoucherVerificationrefund(CurrUserLogin.CurrSaleTradeInfo.LsNo, pp.OutTradeNo, out bool isSuccess));
+                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.MiyaVoucherVerificationrefund(CurrUserLogin.CurrSaleTradeInfo.LsNo, pp.OutTradeNo, out bool? isSuccess));
                                 if ("True".Equals((string)jobjm["isSuccess"])) {
                                     _log.Debug($"米雅券回退成功，券号为：{pp.YHQCode}");
                                 } else {
@@ -293,7 +294,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                                 // Success needs both the outer isSuccess to be "True" and
                                 // data.data.error_code to be 0. Obj2Int(1) makes a missing
                                 // error_code count as a failure.
-                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.TiktokCancleCoupon(pp.belbebexChannel, pp.belbebexChannelCode, out bool isSuccess));
+                                JObject jobjm = JsonUtil.JsonToJObject(PosApi.TiktokCancleCoupon(pp.belbebexChannel, pp.belbebexChannelCode, out bool? isSuccess));
                                 if ("True".Equals((string)jobjm["isSuccess"])) {
                                     JObject dataJson = (JObject)((JObject)jobjm["data"])["data"];
                                     if (dataJson["error_code"].Obj2Int(1) == 0) {

@@ -18,7 +18,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using OEM = belbebex.core.oem.OEM;
 using System.Text;
 
 namespace belbebex.wpos.App.Components.PosPayOut.Controller

@@ -31,6 +31,7 @@ using Security = belbebex.pos.commons.security;
 //阿里翼支付
 using AliWsPay = belbebex.pos.commons.aliwspay;
 using System.Collections.Concurrent;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 
 

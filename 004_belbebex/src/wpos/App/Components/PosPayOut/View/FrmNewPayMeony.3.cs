@@ -41,11 +41,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         // shown.
         if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode)
         {
-          int num1 = (int) WindowsControl.ShowTextWindows((IWin32Window) this, "\u79BB\u7EBF\u6A21\u5F0F\u65E0\u6CD5\u8FDB\u884C\u6B64\u64CD\u4F5C");
+          WindowsControl.ShowTextWindows((IWin32Window) this, "\u79BB\u7EBF\u6A21\u5F0F\u65E0\u6CD5\u8FDB\u884C\u6B64\u64CD\u4F5C");
         }
         else if (!CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
         {
-          int num2 = (int) WindowsControl.ShowTextWindows((IWin32Window) this, "\u4E91\u5E73\u53F0\u94FE\u63A5\u5F02\u5E38\uFF0C\u6682\u65E0\u6CD5\u64CD\u4F5C\u4F1A\u5458");
+          WindowsControl.ShowTextWindows((IWin32Window) this, "\u4E91\u5E73\u53F0\u94FE\u63A5\u5F02\u5E38\uFF0C\u6682\u65E0\u6CD5\u64CD\u4F5C\u4F1A\u5458");
         }
         else
         {
@@ -60,11 +60,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }
           else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsTakeAway)
           {
-            int num1 = (int) FrmHelper.ShowOkDialog(this.FindForm(), "\u7535\u8BDD\u5916\u5356\u4E0D\u652F\u6301\uFF0C\u5F55\u5165\u4F1A\u5458\uFF01", false);
+            FrmHelper.ShowOkDialog(this.FindForm(), "\u7535\u8BDD\u5916\u5356\u4E0D\u652F\u6301\uFF0C\u5F55\u5165\u4F1A\u5458\uFF01", false);
           }
           else if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.TableFastCollectmoney && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && (ReadAllOpt.isScanOrder && ReadAllOpt.isScanOrder_local) && (CurrUserLogin.Mstep != "\u9000\u8D27" && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode && CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect && string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.PosOrderId)))
           {
-            int num1 = (int) FrmHelper.ShowOkDialog(this.FindForm(), "\u5DF2\u6062\u590D\u8054\u7F51\u72B6\u6001\uFF0C\u8BF7\u8FD4\u56DE\u684C\u53F0\u5217\u8868\u540C\u6B65\u8BA2\u5355\u540E\uFF0C\u7EE7\u7EED\u767B\u5F55\u4F1A\u5458\uFF01", false);
+            FrmHelper.ShowOkDialog(this.FindForm(), "\u5DF2\u6062\u590D\u8054\u7F51\u72B6\u6001\uFF0C\u8BF7\u8FD4\u56DE\u684C\u53F0\u5217\u8868\u540C\u6B65\u8BA2\u5355\u540E\uFF0C\u7EE7\u7EED\u767B\u5F55\u4F1A\u5458\uFF01", false);
           }
           else
           {
@@ -79,14 +79,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               {
                 if (!CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
                 {
-                  int num1 = (int) WindowsControl.ShowTextWindows((IWin32Window) this, "\u5F53\u524D\u4E91\u5E73\u53F0\u4E0D\u901A\u65E0\u6CD5\u4F7F\u7528\u4F1A\u5458\uFF01");
+                  WindowsControl.ShowTextWindows((IWin32Window) this, "\u5F53\u524D\u4E91\u5E73\u53F0\u4E0D\u901A\u65E0\u6CD5\u4F7F\u7528\u4F1A\u5458\uFF01");
                   return;
                 }
                 // A member cannot be attached after any payment has been taken, because member
                 // prices would change an amount that is partly paid.
                 if (CurrUserLogin.CurrSaleTradeInfo.TotalPay > 0M)
                 {
-                  int num1 = (int) WindowsControl.ShowTextWindows((IWin32Window) this, "\u5DF2\u7ECF\u652F\u4ED8\u4E0D\u5141\u8BB8\u518D\u5F55\u5165\u4F1A\u5458");
+                  WindowsControl.ShowTextWindows((IWin32Window) this, "\u5DF2\u7ECF\u652F\u4ED8\u4E0D\u5141\u8BB8\u518D\u5F55\u5165\u4F1A\u5458");
                   return;
                 }
                 // Any line with Status 2 blocks this, but only in table mode.
@@ -127,7 +127,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         err = string.Empty;
                         if (!FrmNewPayMeony._posTableBc.OrderUpdateVip(CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, ref err))
                         {
-                          int num1 = (int) FrmHelper.ShowOkDialog(this.FindForm(), err, false);
+                          FrmHelper.ShowOkDialog(this.FindForm(), err, false);
                           return;
                         }
                         FrmNewPayMeony._posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, 0, false, false, 0.0M);
@@ -201,7 +201,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                 err = string.Empty;
                                 if (!FrmNewPayMeony._posTableBc.OrderUpdateVip(CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, ref err))
                                 {
-                                  int num1 = (int) FrmHelper.ShowOkDialog(this.FindForm(), err, false);
+                                  FrmHelper.ShowOkDialog(this.FindForm(), err, false);
                                   return;
                                 }
                                 FrmNewPayMeony._posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, 0, false, false, 0.0M);
@@ -272,7 +272,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                 err = string.Empty;
                                 if (!FrmNewPayMeony._posTableBc.OrderUpdateVip(CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, ref err))
                                 {
-                                  int num1 = (int) FrmHelper.ShowOkDialog(this.FindForm(), err, false);
+                                  FrmHelper.ShowOkDialog(this.FindForm(), err, false);
                                   return;
                                 }
                                 FrmNewPayMeony._posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, this.posMemberUtil.posMember.id, 0, false, false, 0.0M);
@@ -301,7 +301,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         }
                         else
                         {
-                          int num1 = (int) FrmHelper.ShowOkDialog(this, "\u672A\u67E5\u8BE2\u5230\u76F8\u5E94\u4F1A\u5458\u7C7B\u578B\uFF01", false);
+                          FrmHelper.ShowOkDialog(this, "\u672A\u67E5\u8BE2\u5230\u76F8\u5E94\u4F1A\u5458\u7C7B\u578B\uFF01", false);
                         }
                       }
                     }

@@ -18,6 +18,7 @@ using belbebex.wpos.App.Components.PosMember;
 using Newtonsoft.Json;
 using System.Linq;
 using log4net;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosPayOut.View
 {
@@ -472,7 +473,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             CurrUserLogin.CurrRetailProdInfo = _recoverRetailProdInfos;
         }
 
-        private void SetCurrTradeInfoBack(int index)
+        private void SetCurrTradeInfoBack(int index = 0)
         {
             try
             {

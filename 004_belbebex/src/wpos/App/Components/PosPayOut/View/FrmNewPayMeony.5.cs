@@ -14,6 +14,7 @@ using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 
 #endregion

@@ -33,6 +33,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosPayOut.View
 {

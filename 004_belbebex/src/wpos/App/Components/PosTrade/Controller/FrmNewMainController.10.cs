@@ -27,6 +27,7 @@ using belbebex.wpos.App.Components.PosWeb;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.cds.master;
 using belbebex.pos.utils;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

@@ -36,6 +36,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
+using belbebex.pos.constant;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

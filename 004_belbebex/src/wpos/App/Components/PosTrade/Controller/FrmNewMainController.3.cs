@@ -19,6 +19,7 @@ using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
 using System.Security.Cryptography;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

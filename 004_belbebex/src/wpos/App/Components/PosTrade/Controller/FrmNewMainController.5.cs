@@ -22,6 +22,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.Interfaces;
 
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

@@ -25,6 +25,7 @@ using belbebex.pos.ui.Forms;
 using belbebex.pos.goods.models;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.goods;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

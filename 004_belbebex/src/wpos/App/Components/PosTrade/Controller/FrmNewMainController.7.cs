@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 #endregion
 
@@ -171,7 +172,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                     if (viewModel.SellClearModel != null)
                     {
-                        var stackSell = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(p => action != null && p.goodsid == action.GoodsId).FirstOrDefault();
+                        var stackSell = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(p => action != null && p.goodsid == action.Id).FirstOrDefault();
                         if (stackSell != null)
                         {
                             stackSell.lockquantity += retail.Quantity;

@@ -16,6 +16,7 @@ using System.Data.Linq.SqlClient;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

@@ -25,6 +25,7 @@ using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using Newtonsoft.Json;
 using belbebex.wpos;
 using belbebex.wpos.App.POS;
+using belbebex.wpos.App.Components.Interfaces;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

@@ -20,6 +20,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
+using belbebex.wpos.App.Components.Interfaces;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

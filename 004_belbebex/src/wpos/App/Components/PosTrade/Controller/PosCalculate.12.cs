@@ -54,7 +54,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     // DbLinq must be given the transaction explicitly, or its
                                     // SubmitChanges calls would run outside it and escape the
                                     // rollback.
-                                    ctx.Transaction = (IDbTransaction)tran;
+                                    ctx.Transaction = tran;
                                     SaleAbnormal sAbnormal = new SaleAbnormal();
                                     sAbnormal.localId = (localId);
                                     sAbnormal.userName = CurrUserLogin.CurrentUserRight.CashierName;

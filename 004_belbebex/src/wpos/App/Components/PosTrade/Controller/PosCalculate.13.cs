@@ -19,6 +19,7 @@ using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.PosSale;
 using belbebex.pos.utils;
 using belbebex.pos.cds.master;
+using belbebex.wpos.App.Components.Interfaces;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

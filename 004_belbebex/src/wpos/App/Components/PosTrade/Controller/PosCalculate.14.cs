@@ -21,6 +21,7 @@ using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
+using TradeInfo = belbebex.wpos.App.Components.PosPayOut.View.FrmNewPayMeony.TradeInfo;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

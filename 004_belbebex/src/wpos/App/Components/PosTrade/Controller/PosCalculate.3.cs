@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {
@@ -600,7 +601,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 // The guide is cleared after every retail save. In table mode it is kept only when
                 // sign is 3, so a sale under sign 3 keeps its guide.
                 if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable || sign != 3)
-                    belbebex.wpos.App.Components.PosTrade.Controller.CurrUserLogin.CurrReadAllOpt.CurrGuide = new PosEmployee();
+                    belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrReadAllOpt.CurrGuide = new PosEmployee();
             }
         }
       

@@ -10,8 +10,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
-using CashDBBll = belbebex.wpos.App.Components.PosTrade.Bll.CashDBBll;
-using LocalDataHandle = belbebex.wpos.App.Components.PosTrade.Controller.LocalDataHandle;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {
@@ -156,7 +154,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
         }
 
         public static void AfterVIPDealGoods(RetailProdInfo p, List<RetailProdInfo> retailProds, PosMemberUtil mPosMemberUtil,
-            List<RetailProdInfo> mlistfree, bool isVip)
+            List<RetailProdInfo> mlistfree, bool isVip = false)
         {
 
             //金会通商品、条码秤称重时条码含金额且后台未配置"允许金额条码修改净重"，或者条码含重量且允许修改价格时，不进行会员折扣、促销折扣等计算

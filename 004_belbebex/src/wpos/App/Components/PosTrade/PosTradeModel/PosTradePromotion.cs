@@ -1,4 +1,5 @@
 using log4net;
+using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Common;
 using belbebex.wpos.App.Components.PosTrade.Info;

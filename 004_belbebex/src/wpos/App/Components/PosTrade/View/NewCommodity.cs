@@ -1,4 +1,5 @@
 using log4net;
+using belbebex.pos.constant;
 using belbebex.core.extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;

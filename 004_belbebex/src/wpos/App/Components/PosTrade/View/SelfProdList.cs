@@ -25,6 +25,7 @@ using belbebex.wpos.App.Common.PosPublic;
 using belbebex.pos.cds.models.screen;
 using System.IO;
 using belbebex.pos.ui.Forms;
+using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace belbebex.wpos.App.Components.PosWeb.Util
+namespace belbebex.wpos.App.Components.PosWeb
 {
     public static class UseMD5
     {

@@ -4,12 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Com.Alipay.Business.Common.Internal.Util;
 using log4net;
 using Newtonsoft.Json.Linq;
 using belbebex.core.diagnostics;
-using belbebex.plugins.SPos.Ali.Methods;
-using belbebex.pos.activation;
 using belbebex.pos.constant;
 using belbebex.pos.context;
 using belbebex.pos.extension;
@@ -19,13 +16,12 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.wpos.App.Components.PosWeb.Entity;
-using belbebex.wpos.App.Components.PosWeb.Exception;
-using belbebex.wpos.App.Components.PosWeb.Util.Api;
 using PosPublic = belbebex.wpos.App.Common.PosPublic;
 
 namespace belbebex.wpos.App.Components.PosWeb.Util.DownloadData
 {
+	using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
+
 	/// <summary>
 	/// Pulls back-office tables page by page, parses each page into local entities, stores them
 	/// through PosWebBC and refreshes the in-memory caches. Goods and package pictures are fetched

@@ -4,7 +4,7 @@ using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
+using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
 using belbebex.wpos.App.POS.PosOrder.Controller;
 using System;
 using System.Collections.Generic;
