@@ -2,9 +2,9 @@ namespace belbebex.pos.constant
 {
     /// <summary>
     /// 促销类型（PosPromotion.promotiontype / PromotionModel.PromotionType / 销售明细 promotiontype，存数值）。
-    /// 代码里用到的数值：4 买赠（PosDietPromotionBuyGive）、6 奇偶/第n道半价（PosDietPromotionDiscount）、
-    /// 11 单品特价（PosDietPromotionSpecial）、16 数量促销（PosDietPromotionQuantity）；同一数值的别名并存。
-    /// 其余成员的数值未见于代码，取不重复的数。
+    /// 代码里用到的数值：4 买赠（PosDietPromotionBuyGive）、6 奇偶/折扣（PosDietPromotionDiscount）、
+    /// 7 满减（PosDietPromotionSatisfyReduce）、9 整单满减（PosDietPromotionTotalReduce）、11 单品特价（PosDietPromotionSpecial）、
+    /// 16 数量促销（PosDietPromotionQuantity）；同一数值的别名并存。其余成员的数值未见于代码，取不重复的数。
     /// </summary>
     public enum PromotionType
     {
@@ -13,39 +13,19 @@ namespace belbebex.pos.constant
         /// </summary>
         default_ = 0,
         /// <summary>
-        /// 满减（返现）
-        /// </summary>
-        CASH_BACK = 1,
-        /// <summary>
-        /// 满就减（同 CASH_BACK）
-        /// </summary>
-        满就减 = 1,
-        /// <summary>
-        /// 金额满减（同 CASH_BACK，明细在 PosDietPromotionSatisfyReduce）
-        /// </summary>
-        金额满减 = 1,
-        /// <summary>
-        /// 满减（同 CASH_BACK）
-        /// </summary>
-        Full = 1,
-        /// <summary>
-        /// 满金额减（同 CASH_BACK）
-        /// </summary>
-        FullReduceAmount = 1,
-        /// <summary>
-        /// 整单满减
-        /// </summary>
-        WHOLE_ORDER = 2,
-        /// <summary>
-        /// 整单促销（同 WHOLE_ORDER）
-        /// </summary>
-        整单促销 = 2,
-        /// <summary>
         /// 满赠
         /// </summary>
-        GIFT_BACK = 3,
+        GIFT_BACK = 1,
         /// <summary>
-        /// 买赠
+        /// 限时折扣
+        /// </summary>
+        SPECIALHOURS_CXDA = 2,
+        /// <summary>
+        /// 组合促销
+        /// </summary>
+        GROUPING = 3,
+        /// <summary>
+        /// 买赠（明细在 PosDietPromotionBuyGive）
         /// </summary>
         BUY_GIFT = 4,
         /// <summary>
@@ -61,7 +41,7 @@ namespace belbebex.pos.constant
         /// </summary>
         BuyAndGive = 4,
         /// <summary>
-        /// 捆绑
+        /// 捆绑销售
         /// </summary>
         BUNDLE = 5,
         /// <summary>
@@ -69,7 +49,7 @@ namespace belbebex.pos.constant
         /// </summary>
         捆绑销售 = 5,
         /// <summary>
-        /// 奇偶促销（买第二份享折扣）
+        /// 奇偶促销/折扣促销（买第二份享折扣，明细在 PosDietPromotionDiscount）
         /// </summary>
         PARITY = 6,
         /// <summary>
@@ -77,7 +57,7 @@ namespace belbebex.pos.constant
         /// </summary>
         奇偶促销 = 6,
         /// <summary>
-        /// 折扣促销（同 PARITY，明细在 PosDietPromotionDiscount）
+        /// 折扣促销（同 PARITY）
         /// </summary>
         折扣促销 = 6,
         /// <summary>
@@ -89,27 +69,47 @@ namespace belbebex.pos.constant
         /// </summary>
         DietDiscount = 6,
         /// <summary>
-        /// 限时折扣
+        /// 满减（明细在 PosDietPromotionSatisfyReduce）
         /// </summary>
-        SPECIALHOURS_CXDA = 7,
+        CASH_BACK = 7,
+        /// <summary>
+        /// 满就减（同 CASH_BACK）
+        /// </summary>
+        满就减 = 7,
+        /// <summary>
+        /// 金额满减（同 CASH_BACK）
+        /// </summary>
+        金额满减 = 7,
+        /// <summary>
+        /// 满减（同 CASH_BACK）
+        /// </summary>
+        Full = 7,
         /// <summary>
         /// 范围促销
         /// </summary>
         RANGE_BHGM = 8,
         /// <summary>
-        /// 组合促销
+        /// 整单满减（明细在 PosDietPromotionTotalReduce，全天有效，时段在明细里）
         /// </summary>
-        GROUPING = 9,
+        WHOLE_ORDER = 9,
+        /// <summary>
+        /// 整单促销（同 WHOLE_ORDER）
+        /// </summary>
+        整单促销 = 9,
+        /// <summary>
+        /// 整单满金额减（同 WHOLE_ORDER）
+        /// </summary>
+        FullReduceAmount = 9,
         /// <summary>
         /// 组合免单
         /// </summary>
         CMB_FREE = 10,
         /// <summary>
-        /// 单品特价（指定商品、指定折扣）
+        /// 单品特价/指定会员折（明细在 PosDietPromotionSpecial）
         /// </summary>
         SPECIFIED_PRODUCT = 11,
         /// <summary>
-        /// 指定会员折扣（同 SPECIFIED_PRODUCT，明细在 PosDietPromotionSpecial）
+        /// 指定会员折扣（同 SPECIFIED_PRODUCT）
         /// </summary>
         下指定会员折 = 11,
         /// <summary>
@@ -121,21 +121,21 @@ namespace belbebex.pos.constant
         /// </summary>
         Equal = 13,
         /// <summary>
-        /// 满数量减
-        /// </summary>
-        FullReduceQuantity = 14,
-        /// <summary>
         /// PLU促销
         /// </summary>
-        Plu = 15,
+        Plu = 14,
         /// <summary>
-        /// 数量促销（数量满折）
+        /// 数量促销（数量满折，明细在 PosDietPromotionQuantity，全天有效，时段在明细里）
         /// </summary>
         Quantity = 16,
         /// <summary>
         /// 数量促销（同 Quantity）
         /// </summary>
         Amount = 16,
+        /// <summary>
+        /// 满数量减（同 Quantity）
+        /// </summary>
+        FullReduceQuantity = 16,
         /// <summary>
         /// 买三赠一
         /// </summary>

@@ -1036,7 +1036,7 @@ namespace belbebex.wpos.App.Components.PosPayOut
 		///     整单优惠处理
 		/// </summary>
 		/// <param name="isDis">为TURE时是折扣为FALSE时是优惠</param>
-		public List<RetailProdInfo> TranDscNew(List<RetailProdInfo> retailprodinfo, decimal DscTotal, bool AIsPrn, decimal CanDscTotal,bool isDis, bool IsAutoDsc = true, bool isResetRound = false)
+		public List<RetailProdInfo> TranDscNew(List<RetailProdInfo> retailprodinfo, decimal DscTotal, bool AIsPrn, decimal CanDscTotal,bool isDis = false, bool IsAutoDsc = true, bool isResetRound = false)
 		{
 			#region 说明和变量
 

@@ -26,10 +26,6 @@ using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.SystemSetting;
 using belbebex.wpos.App.POS.POSMain;
 using belbebex.ui.metro.Controls;
-//开启封装
-using Security = belbebex.pos.commons.security;
-//阿里翼支付
-using AliWsPay = belbebex.pos.commons.aliwspay;
 using System.Collections.Concurrent;
 using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 
@@ -232,7 +228,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             SetLblShow();
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1 && !isPay)
             {
-                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.TradeFlag == "R" ? -tradeInfoTotal : tradeInfoTotal);
+                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.TradeFlag == "R" ? -tradeInfoTotal : tradeInfoTotal, null);
                 var info = CurrUserLogin.CurrRetailProdInfo.Where(item => !item.IsDel && !item.IsPackageRetail);
                 // The customer display shows the last non-deleted, non-package item. An empty cart
                 // sends a blank record so that stale goods are cleared.

@@ -284,7 +284,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     //判断输入是否为数字
                     else if (!strPayOutText.IsDecimal())
                     {
-                        using (var msg = new FrmNewConfirmDialog(true, true, b_allowbackdrop: false))
+                        using (var msg = new FrmNewConfirmDialog(true, true, false))
                         {
                             msg.SetInit("输入的金额不合法，请重新输入", false);
                             msg.ShowDialog(this);
@@ -414,7 +414,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.Where(pd => pd.IsPay == 1).ToList().Count > 0)
                     {
                         string info = "本次销售已经付了一部分款，不能使用优惠券！";
-                        FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, b_allowbackdrop: false);
+                        FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, false);
                         msg.SetInit(info);
                         msg.ShowDialog(this);
                         msg.Dispose();
@@ -504,7 +504,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         {
                             //销售的都是赠品，折扣券不参与折扣
                             string info = "当前交易商品均不参与折扣！";
-                            FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, b_allowbackdrop: false);
+                            FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, false);
                             msg.SetInit(info);
                             msg.ShowDialog(this);
                             msg.Dispose();
@@ -554,7 +554,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             else
             {
                 string info = "已使用优惠券，不允许重复使用！";
-                FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, b_allowbackdrop: false);
+                FrmNewConfirmDialog msg = new FrmNewConfirmDialog(true, true, false);
                 msg.SetInit(info);
                 msg.ShowDialog(this);
                 msg.Dispose();

@@ -229,7 +229,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				// A lower rate means a deeper discount, so anything below the cashier's minimum
 				// rate needs a supervisor's approval. A supervisor who approves is returned in
 				// discauth, and the amount check below uses that supervisor's limits.
-				if (num < CurrUserLogin.CurrentUserRight.HDscRate && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, num, bJudge: true, out discauth, this))
+				if (num < CurrUserLogin.CurrentUserRight.HDscRate && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, num, true, ref discauth, this))
 				{
 					WindowsControl.ShowTextWindows(this, "您的最大折扣率为：" + CurrUserLogin.CurrentUserRight.HDscRate);
 					string text2 = "当前折扣已超过您的最大折扣权限！";
@@ -266,7 +266,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 					bool flag = false;
 					if (discauth == null)
 					{
-						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, val, bJudge: false, out discauth, this))
+						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, val, false, ref discauth, this))
 						{
 							flag = true;
 						}
@@ -305,7 +305,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 					ShowConfirmDlg(confirstr5);
 					return;
 				}
-				if (num2 > CurrUserLogin.CurrentUserRight.HDscAmount && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, num2, bJudge: false, out discauth, this))
+				if (num2 > CurrUserLogin.CurrentUserRight.HDscAmount && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, num2, false, ref discauth, this))
 				{
 					string confirstr6 = "当前优惠额已超过您的最大优惠额权限！";
 					ShowConfirmDlg(confirstr6);
@@ -334,7 +334,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 					bool flag2 = false;
 					if (discauth == null)
 					{
-						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, val4, bJudge: true, out discauth, this))
+						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, val4, true, ref discauth, this))
 						{
 							flag2 = true;
 						}
@@ -870,8 +870,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 		/// </summary>
 		private void ShowConfirmDlg(string confirstr)
 		{
-			using FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(modal: true, hastwobtn: true);
-			frmNewConfirmDialog.SetInit(confirstr, hasbtn: false);
+			using FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true);
+			frmNewConfirmDialog.SetInit(confirstr, false);
 			frmNewConfirmDialog.ShowDialog(this);
 		}
 

@@ -2,7 +2,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Info
 {
     /// <summary>
     /// 已点商品的促销类型（与 RetailProdInfo.PromotionInfo.PromotionType 的数值比较，数值同 belbebex.pos.constant.PromotionType）。
-    /// PROMOTIONTYPE_NS、PROMOTIONTYPE_MEMBER_SCORE 的数值未见于代码。
+    /// PROMOTIONTYPE_NS、PROMOTIONTYPE_MEMBER_SCORE 取结算时优惠计入 MljTotal 的两类（7、11）。
     /// </summary>
     public enum PromotionTypeEnum
     {
@@ -10,10 +10,6 @@ namespace belbebex.wpos.App.Components.PosTrade.Info
         /// 无促销
         /// </summary>
         UnLimit = 0,
-        /// <summary>
-        /// 满减促销（同 PromotionType.CASH_BACK）
-        /// </summary>
-        SubtractAmount = 1,
         /// <summary>
         /// 买赠促销（同 PromotionType.BUY_GIFT）
         /// </summary>
@@ -27,17 +23,21 @@ namespace belbebex.wpos.App.Components.PosTrade.Info
         /// </summary>
         FightGroupChoose = 6,
         /// <summary>
-        /// 限时折扣（优惠计入 MljTotal）
+        /// 满减促销（同 PromotionType.CASH_BACK）
+        /// </summary>
+        SubtractAmount = 7,
+        /// <summary>
+        /// 满减（同 SubtractAmount，优惠计入 MljTotal）
         /// </summary>
         PROMOTIONTYPE_NS = 7,
-        /// <summary>
-        /// 会员积分促销（优惠计入 MljTotal）
-        /// </summary>
-        PROMOTIONTYPE_MEMBER_SCORE = 9,
         /// <summary>
         /// 单品促销（同 PromotionType.SPECIFIED_PRODUCT）
         /// </summary>
         FullDiscount = 11,
+        /// <summary>
+        /// 会员特价（同 FullDiscount，优惠计入 MljTotal）
+        /// </summary>
+        PROMOTIONTYPE_MEMBER_SCORE = 11,
         /// <summary>
         /// 数量促销（同 PromotionType.Quantity）
         /// </summary>
