@@ -17,7 +17,7 @@ namespace System.Windows.Forms
         /// <summary>
         /// 重启程序
         /// </summary>
-        public static void Restart(Form currentForm)
+        public static void Restart(this Form currentForm)
         {
             _log.Info("用户重启程序，重启位置：" + currentForm.GetType()?.ToString());
             // Any failure while releasing resources is only logged and the relaunch below still

@@ -31,7 +31,7 @@ namespace belbebex.pos.ui.Forms
         /// <summary>
         /// 显示提示，等收银员点“确定”后返回；所属窗体在别的线程创建时切到它的线程显示
         /// </summary>
-        public static void ShowTextWindows(IWin32Window owner, string message)
+        public static void ShowTextWindows(this IWin32Window owner, string message)
         {
             Control ownerControl = owner as Control;
             if (ownerControl != null && !ownerControl.IsDisposed && ownerControl.InvokeRequired)

@@ -1,6 +1,7 @@
 using belbebex.pos.ui;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.ComponentModel;
 using System.Drawing;

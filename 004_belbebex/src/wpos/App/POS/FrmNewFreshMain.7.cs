@@ -13,8 +13,6 @@ using belbebex.wpos.App.Common.PosPublic;
 using belbebex.wpos.App.Components;
 using belbebex.wpos.App.Components.ComSerialPort;
 using belbebex.wpos.App.Components.Interfaces;
-using belbebex.wpos.App.Components.PosPrint;
-using belbebex.wpos.App.Components.PosPrint.Controller;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;

@@ -9,7 +9,6 @@ using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
-using belbebex.wpos.App.Components.PosPrint;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -336,7 +335,7 @@ namespace belbebex.wpos.App.POS
                             // A new bill number is issued only when coupons were recorded. The
                             // label shows the last 4 characters of LsNo, so LsNo must be at least
                             // 4 characters long.
-                            PosCalculate.TradeDataReset(fullyFormatted: false, isScanGunFocus: true, CurrNewRetailListProdView: CurrUserLogin.CurrNewRetailListProdView, NewCommodity: CurrUserLogin.NewCommodity);
+                            PosCalculate.TradeDataReset(false, true, CurrUserLogin.CurrNewRetailListProdView, CurrUserLogin.NewCommodity);
                             PosCalculate.GetSaleCode();
                             topLeftView1.labBillNumberText = "交易单号：" + CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(CurrUserLogin.CurrSaleTradeInfo.LsNo.Length - 4, 4);
                         }

@@ -416,7 +416,7 @@ namespace belbebex.wpos.App.POS
                                                         FrmHelper.ShowOkDialog(FindForm(), updateVipMsg, false);
                                                         return;
                                                     }
-                                                    _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, skipVip: true, false, 0);
+                                                    _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, true, false, 0);
                                                 }
 
                                                 // CheckLocalGoods runs before the cart is replaced.
@@ -788,7 +788,7 @@ namespace belbebex.wpos.App.POS
                                                 FrmHelper.ShowOkDialog(FindForm(), updateVipMsg, false);
                                                 return;
                                             }
-                                            _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, skipVip: true, false, 0);
+                                            _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, true, false, 0);
                                         }
                                         var add = CheckLocalGoods();
                                         _frmMainController.RestoreProd(newRetailProdInfoGlob);
@@ -990,7 +990,7 @@ namespace belbebex.wpos.App.POS
                                             FrmHelper.ShowOkDialog(FindForm(), updateVipMsg, false);
                                             return;
                                         }
-                                        _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, skipVip: true, false, 0);
+                                        _posTableBc.SetPosSaleOrderInfo(CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.PosOrderId, 0, 0, true, false, 0);
                                     }
                                     var add = CheckLocalGoods();
                                     _frmMainController.CancelVIPMember();

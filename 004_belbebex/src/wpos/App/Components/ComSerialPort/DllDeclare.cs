@@ -118,6 +118,12 @@ namespace belbebex.wpos.App.Components.ComSerialPort
         public const int MT_PROTOCOL_RET_SUCCESS = (1);
         public const int MT_PROTOCOL_RET_FAILURE = (0);
 
+        /// <summary>
+        /// 通讯库返回的布尔值（如 MtArivaComm_Init 的结果）
+        /// </summary>
+        public const int TRUE = (1);
+        public const int FALSE = (0);
+
 
         public const int UART_BIT_7 = (7);
         public const int UART_BIT_8 = (8);

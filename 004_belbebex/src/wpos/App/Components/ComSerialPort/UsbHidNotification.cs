@@ -155,7 +155,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                     }
                 }
             }
-            if (DllDeclare.MtArivaComm_GetPortType() == DllDeclare.PORT_TYPE_USB_HID)
+            if (DllDeclare.MtArivaComm_GetPortType() == DllDeclare.PORT_TYPE_USBHID)
             {
                 return DllDeclare.TRUE;
             }
@@ -164,7 +164,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
 
         private static void CloseMtArivaCommUsbDevice()
         {
-            if (DllDeclare.MtArivaComm_GetPortType() == DllDeclare.PORT_TYPE_USB_HID)
+            if (DllDeclare.MtArivaComm_GetPortType() == DllDeclare.PORT_TYPE_USBHID)
             {
                 DllDeclare.MtArivaComm_Cleanup();
             }

@@ -235,4 +235,20 @@ namespace belbebex.wpos.App.Components.FrmCommonUtil
             }
         }
     }
+
+    /// <summary>
+    /// 以窗体为所属窗体弹出提示框的写法（owner.ShowOkDialog(...)），转到 FrmHelper 的同名方法
+    /// </summary>
+    public static class FrmHelperExtensions
+    {
+        public static void ShowOkDialog(this IWin32Window owner, String message = "", bool autoScroll = false)
+        {
+            FrmHelper.ShowOkDialog(owner, message, autoScroll);
+        }
+
+        public static DialogResult ShowCancelOkDialog(this IWin32Window owner, String message = "")
+        {
+            return FrmHelper.ShowCancelOkDialog(owner, message);
+        }
+    }
 }

@@ -514,6 +514,45 @@ namespace belbebex.wpos.App.Components.PosConfig
             }
         }
         /// <summary>
+        /// 按促销类型取未删除的促销，每条满减设置一行，带上对应商品名称
+        /// </summary>
+        /// <param name="promotionType">促销类型</param>
+        /// <returns>出错时为空列表</returns>
+        public List<Promotion> GetPromotionsListByType(int promotionType)
+        {
+            try
+            {
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                {
+                    using (CashierDataContext dataContext = new CashierDataContext(conn))
+                    {
+                        if (dataContext.Connection.State == ConnectionState.Closed)
+                        {
+                            dataContext.Connection.Open();
+                        }
+                        var promotions = dataContext.PosPromotion.Where(p => p.promotiontype == promotionType && !p.isdeleted).ToList();
+                        var satisfies = dataContext.PosDietPromotionSatisfyReduce.Where(s => s.isdeleted != true).ToList();
+                        var goodsIds = satisfies.Where(s => s.goodsid.HasValue).Select(s => s.goodsid.Value).Distinct().ToList();
+                        var goodsNames = dataContext.Goods.Where(g => goodsIds.Contains(g.id)).ToList()
+                            .GroupBy(g => g.id).ToDictionary(g => g.Key, g => g.First().goodsname);
+                        return (from p in promotions
+                                join s in satisfies on (int?)p.id equals s.dietpromotionid
+                                select new Promotion
+                                {
+                                    PosPromotion = p,
+                                    PosDietPromotionSatisfy = s,
+                                    GoodsName = s.goodsid.HasValue && goodsNames.ContainsKey(s.goodsid.Value) ? goodsNames[s.goodsid.Value] : string.Empty
+                                }).ToList();
+                    }
+                }
+            }
+            catch (Exception er)
+            {
+                _log.Error("GetPromotionsListByType 执行异常", er);
+                return new List<Promotion>();
+            }
+        }
+        /// <summary>
         /// 保存切刀度
         /// </summary>
         /// <param name="i"></param>

@@ -10,7 +10,6 @@ using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosPayOut.Info;
-using belbebex.wpos.App.Components.PosPrint;
 using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;

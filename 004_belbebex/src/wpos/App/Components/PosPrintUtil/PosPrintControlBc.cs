@@ -6,7 +6,7 @@ using belbebex.pos.utils.Json;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosPrintUtil.JsonEntity;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
+using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
 using belbebex.wpos.App.Components.PosWeb.Util.PosOrder;
 using belbebex.wpos.belbebex.pos.driver.api.param.print_param;
 using belbebex.wpos.belbebex.pos.driver.api.param.print_param.java;

@@ -9,7 +9,7 @@ using belbebex.wpos.App.Common.PosPublic;
 using belbebex.wpos.App.Components.PosBill.View;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
-using belbebex.wpos.App.Components.PosMember.View.MemberEntity;
+using static belbebex.wpos.App.Components.PosMember.View.MemberEntity;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;

@@ -959,7 +959,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     // appears in the joined newGoods text, plus local gift rows
                                     // that have no order row yet (FreeGoodsId > 0 and OrderRowID
                                     // 0).
-                                    orderPlugView.UpdateOrderPlu(retailProdInfo.GoodsId, isSetQuantity: true, retailList.Count - 1, retailList, tempCurrSaleTradeInfo.VipType, newRetailList);
+                                    orderPlugView.UpdateOrderPlu(retailProdInfo.GoodsId, true, retailList.Count - 1, retailList, tempCurrSaleTradeInfo.VipType, newRetailList);
                                 }
                             }
                         }

@@ -97,7 +97,7 @@ namespace belbebex.wpos.App.Components.PosTableView
             }
         }
 
-        private RetailProdInfo GetReturnRetailProdInfo(RetailProdInfo retailProdInfo, decimal num, List<RetailProdInfo> _retailProdInfos, bool isVip)
+        internal RetailProdInfo GetReturnRetailProdInfo(RetailProdInfo retailProdInfo, decimal num, List<RetailProdInfo> _retailProdInfos, bool isVip)
         {
             DateTime now = DateTime.Now;
             // The deep copy keeps the refund line's changes off the original line, including the

@@ -6,7 +6,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Linq;
 using static CashierDb.SchemaDef;
-using static belbebex.wpos.App.Components.PosTableView.PosTableModel;
+using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 
 namespace belbebex.wpos.App.Components.PosTableView
 {

@@ -8,7 +8,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosOptLogMgr;
 using belbebex.wpos.App.Components.PosOrderSet;
 using belbebex.wpos.App.Components.PosOrderSet.Enums;
-using belbebex.wpos.App.Components.PosPrint;
 using belbebex.wpos.App.Components.PosTableView.Div;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTableView.Utils;

@@ -110,7 +110,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 // The status is reset before copying, so tables with no open order show as free.
                 value.tablestatus = 0;
                 PosTableControl posTableControl = new PosTableControl();
-                posTableControlsList.Add(value.CopyToT(posTableControl));
+                posTableControlsList.Add(JsonUtil.CopyToT(value, posTableControl));
             }
 
             List<ProcessingOrder> processingOrderList = new List<ProcessingOrder>();
@@ -122,7 +122,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 foreach (var table in cashierData.PosTableOrder.Select(oo => oo).ToList())
                 {
                     ProcessingOrder processingOrder = new ProcessingOrder();
-                    processingOrderList.Add(table.CopyToT(processingOrder));
+                    processingOrderList.Add(JsonUtil.CopyToT(table, processingOrder));
                 }
             }
 
@@ -318,7 +318,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         {
             try
             {
-                using (IDbConnection conn = CommonDbContext.GetConnectionNew(0))
+                using (IDbConnection conn = GetConnectionNew(0))
                 {
                     using (CashierDataContext cashierData = new CashierDataContext(conn))
                     {

@@ -47,7 +47,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 
         private static void ReadGoodsImgDefault()
         {
-            Image image = global::belbebex.wpos.App.Properties.Resources.新版商品全图默认图;
+            Bitmap image = global::belbebex.wpos.App.Properties.Resources.新版商品全图默认图;
             if (image != null)
             {
                 CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsImgs.Add(new GoodsImgModel()

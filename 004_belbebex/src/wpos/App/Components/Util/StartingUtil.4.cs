@@ -362,7 +362,7 @@ namespace belbebex.wpos.App.Components.Util
 										{
 											queryable.ToList<PosPrintPlanGoodr>().ForEach(delegate(PosPrintPlanGoodr o)
 											{
-												o.newplanid = new int?(newExId);
+												o.newplanid = newExId.ToString();
 											});
 											mybasicMsg.SubmitChanges();
 										}
@@ -548,7 +548,7 @@ namespace belbebex.wpos.App.Components.Util
 										{
 											queryable2.ToList<PosPrintPlanGoodr>().ForEach(delegate(PosPrintPlanGoodr o)
 											{
-												o.newplanid = new int?(newExId);
+												o.newplanid = newExId.ToString();
 											});
 										}
 									}

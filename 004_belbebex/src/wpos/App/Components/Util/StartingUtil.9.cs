@@ -6,6 +6,7 @@ using belbebex.core.commons;
 using belbebex.core.db;
 using belbebex.core.db.sqlite;
 using belbebex.pos.commons;
+using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.output;
@@ -200,7 +201,7 @@ namespace belbebex.wpos.App.Components.Util
         /// Moves every CustomizeBillPrint and PosPrintPlan row from printer id oldid to newid. Both
         /// sets are saved in one SubmitChanges. If no rows match, nothing changes.
         /// </summary>
-        internal static void czx(CashierDataContext mybasic, string oldid, int newid)
+        internal static void UpdateLocalPrinterId(CashierDataContext mybasic, string oldid, int newid)
         {
             var orderscheme = from oo in mybasic.CustomizeBillPrint where oo.posprintid == oldid select oo;
             foreach (var item in orderscheme)
@@ -221,7 +222,7 @@ namespace belbebex.wpos.App.Components.Util
         /// the highest id in the table, so this is only right while no other writer inserts a
         /// printer between the submit and the read.
         /// </summary>
-        internal static int czy(CashierDataContext mybasic, int type_id, string name, string model_name, string manufacturer, string serial_number, int connect_state)
+        internal static int GetPrinterByNameType(CashierDataContext mybasic, int type_id, string name, string model_name, string manufacturer, string serial_number, int connect_state)
         {
             var printer = new Printer();
             printer.type_id = type_id;
@@ -243,7 +244,7 @@ namespace belbebex.wpos.App.Components.Util
         /// scheme id. If the name contains "默认方案", earlier default schemes of that bill type are
         /// removed first, so a type keeps at most one migrated default.
         /// </summary>
-        internal static int czz(CashierDataContext mybasic, int billtypeid, CustomizeBillPrint customizeBillPrint)
+        internal static int GetBillSchemeType(CashierDataContext mybasic, int billtypeid, CustomizeBillPrint customizeBillPrint)
         {
             if (!string.IsNullOrEmpty(customizeBillPrint.name))
             {
@@ -296,7 +297,7 @@ namespace belbebex.wpos.App.Components.Util
             }
             // A disabled plan keeps its row but prints 0 copies.
             billscheme.print_num = customizeBillPrint.isEnabled ? customizeBillPrint.printcount : 0;
-            // Links to the old template by its id. daa has no template and stores 0.
+            // Links to the old template by its id. The PosPrintPlan overload has no template and stores 0.
             billscheme.template_id = customizeBillPrint.id;
             mybasic.BillScheme.InsertOnSubmit(billscheme);
             mybasic.SubmitChanges();
@@ -309,7 +310,7 @@ namespace belbebex.wpos.App.Components.Util
         /// replaced: 0 covers settlement, advance statement, refund and distribution; 1 covers
         /// produce; 2 covers clear goods. Other plantype values delete nothing.
         /// </summary>
-        internal static int daa(CashierDataContext mybasic, int billtypeid, PosPrintPlan posPrintPlan, PosConfigUtil.PosConfigS PosConfig)
+        internal static int GetBillSchemeType(CashierDataContext mybasic, int billtypeid, PosPrintPlan posPrintPlan, PosConfigUtil.PosConfigS PosConfig)
         {
             if (!string.IsNullOrEmpty(posPrintPlan.planname))
             {
@@ -398,7 +399,7 @@ namespace belbebex.wpos.App.Components.Util
             mybasic.BillScheme.InsertOnSubmit(billscheme);
             mybasic.SubmitChanges();
 
-            // Same highest-id read-back as in czy, with the same single-writer condition.
+            // Same highest-id read-back as in GetPrinterByNameType, with the same single-writer condition.
             return mybasic.BillScheme.OrderBy(oo => oo.id).Last().id;
         }
     }

@@ -261,7 +261,7 @@ namespace belbebex.wpos.App.POS.POSMain
 			// between shared keys.
 			if (HotKeyHandler.VerifyKey("qiehuanshouyin", e))
 			{
-				Switch2PageCashiering(MenuPageNameEnum.Cashiering, resetWaiter: false);
+				Switch2PageCashiering(MenuPageNameEnum.Cashiering, false);
 			}
 			else if (HotKeyHandler.VerifyKey("suoping", e))
 			{

@@ -59,6 +59,7 @@ using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 
 namespace belbebex.wpos.App.POS.POSMain
 {

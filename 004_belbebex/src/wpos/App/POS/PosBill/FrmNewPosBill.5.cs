@@ -291,9 +291,9 @@ namespace belbebex.wpos.App.POS.PosBill
                             _newFrmMainChoose.setVip(possale.vipid.GetValueOrDefault(), ref membername, ref member);
                         }
 
-                        // The sale header is copied into an order and bound with isrefund set, and
+                        // The sale header is copied into an order and bound with isAntiCheckout set, and
                         // then the totals are recalculated.
-                        PosCalculate.BindingData(JsonUtil.CopyToT<PosSaleOrder>(possale, new PosSaleOrder()), saleOrderDetails,isrefund:true);
+                        PosCalculate.BindingData(JsonUtil.CopyToT<PosSaleOrder>(possale, new PosSaleOrder()), saleOrderDetails,true);
 
                         PosCalculate.CalTotal(true, CurrUserLogin.CurrRetailProdInfo, true, true,
                             true, true);

@@ -12,6 +12,7 @@ using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Forms;
 using Control = System.Windows.Forms.Control;
+using Label = System.Windows.Forms.Label;
 using belbebex.core.mvc.extension;
 using belbebex.pos.ui.UserControls;
 using System.Linq;

@@ -889,7 +889,7 @@ namespace belbebex.wpos.App.POS.PosOrder
                                                 }
                                                 lock (ReadAllOpt._alertPrintLock)
                                                 {
-                                                    posPrintController.OrderPrint(x, PosConvert.ConvertToListObject(orderDetailList), 1, ifModifyCh: true, isPrintUnChange: false);
+                                                    posPrintController.OrderPrint(x, PosConvert.ConvertToListObject(orderDetailList), 1, true, false);
                                                 }
                                             }
                                             // The memo change slip is printed even when no detail

@@ -197,7 +197,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 						// table.
 						List<PosSaleOrder> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder p) => p.tableid == Convert.ToInt32(list[num3].Id) && p.status == 0 && !p.isdeleted);
 						List<PosSaleOrder> waitingAllOrders = _posTableBc.GetWaitingAllOrders(list[num3]);
-						List<PosSaleOrder> emptyPosSaleOrders = _posTableBc.GetEmptyPosSaleOrders(list[num3], isTable: true);
+						List<PosSaleOrder> emptyPosSaleOrders = _posTableBc.GetEmptyPosSaleOrders(list[num3], true);
 						if ((emptyPosSaleOrders != null && emptyPosSaleOrders.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0))
 						{
 							// An empty order with orderstatus 1 switches the button to waiting
@@ -289,7 +289,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			{
 				_log.Debug("点击了【清台】按钮:" + tpbtn.TableName);
 				PosTableControl posTableControl = tpbtn.Tag as PosTableControl;
-				_posSaleOrders = _posTableBc.FindPosSaleOrderNotPayByTableId(Convert.ToInt32(posTableControl.Id), isFindNotPayTakeAway: false);
+				_posSaleOrders = _posTableBc.FindPosSaleOrderNotPayByTableId(Convert.ToInt32(posTableControl.Id), false);
 				// If no unpaid dine-in order is found, the user is told to handle it online and
 				// the button is refreshed.
 				if (_posSaleOrders != null && _posSaleOrders.Count == 0)
@@ -318,14 +318,14 @@ namespace belbebex.wpos.App.POS.PosTableView
 				}
 				if (posSaleOrder != null)
 				{
-					using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowCleanScreen: true, isShowOpenJine: true, isShowCloseJine: false))
+					using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
 					{
 						string text = ((posTableControl == null) ? "" : posTableControl.Name);
 						string salecode = posSaleOrder.salecode;
 						// With several orders, the prompt names the chosen one by the last two
 						// characters of its salecode, for example "-07".
 						string text2 = ((_posSaleOrders.Count <= 1) ? "" : ("-" + ((salecode.Length >= 2) ? salecode.Substring(salecode.Length - 2) : salecode)));
-						frmNewConfirmDialog.SetInit($"桌台{text}{text2}确认清台？", "提示", "确定", "取消", showDialogflag: true, showPrintBillflag: false, isForeverClone: false, showTestButton: false);
+						frmNewConfirmDialog.SetInit($"桌台{text}{text2}确认清台？", "提示", "确定", "取消", true, false, false, false);
 						if (frmNewConfirmDialog.ShowDialog(FindForm()) != DialogResult.OK)
 						{
 							return;
@@ -364,7 +364,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					{
 						// Local path: the order is detached from the table as cancelled.
 						_log.Debug("本地订单:" + posSaleOrder.salecode + "关台");
-						_posTableBc.ChangeTableOrderId("", posSaleOrder.posOrderid, posSaleOrder.salecode, isCancelOrder: true, "");
+						_posTableBc.ChangeTableOrderId("", posSaleOrder.posOrderid, posSaleOrder.salecode, true, "");
 					}
 					// The current trade is pointed at this order before its table record is
 					// cleared and the button is redrawn.

@@ -101,10 +101,10 @@ namespace belbebex.wpos.App.POS.PosTableView
                         if (orderInfo != null && !string.IsNullOrEmpty(orderInfo.orderCode))
                         {
                             FrmNewConfirmDialog cfm = new FrmNewConfirmDialog(false, false, true);
-                            // The dialog counts down and closes on its own after 10, so an
-                            // unattended prompt does not stay open; only OK accepts and only
-                            // Cancel refuses, any other result falls through to the refresh.
-                            cfm.SetInit("顾客扫码下单成功，是否接单？", "提示", "接单", "拒绝", IsTimeCountCancel:true, isExtraButtonShow:false, isNotPrintCancelClose:false, isOkAutoClose: false,_autoCloseTime:10);
+                            // "拒绝" is the Cancel button, so it is shown; there is no countdown.
+                            // Only OK accepts and only Cancel refuses, any other result falls
+                            // through to the refresh.
+                            cfm.SetInit("顾客扫码下单成功，是否接单？", "提示", "接单", "拒绝", true, false, false, false, 10);
                             DialogResult result = cfm.ShowDialog(this);
                             if (result == DialogResult.OK)
                             {
@@ -168,7 +168,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                                     // the table locally, since nothing remains to settle.
                                     if ((orderInfo.payStatus).Obj2Int(0) == (int)SaleOrderPaymentStatus.SO_PAID)
                                     {
-                                        _posTableBc.TableClearance(posSaleOrder.posOrderid,posTableControl.Code, posSaleOrder.salecode,isLocal: true);
+                                        _posTableBc.TableClearance(posSaleOrder.posOrderid,posTableControl.Code, posSaleOrder.salecode,true);
                                     }
                                 }
                                 else

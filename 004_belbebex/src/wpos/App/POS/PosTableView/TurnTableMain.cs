@@ -387,8 +387,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 				if (!_canClickUpdata)
 				{
 					string msg = "请稍后，正在进行数据更新！";
-					FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-					frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+					FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+					frmNewConfirmDialog.SetInit(msg, false, false);
 					frmNewConfirmDialog.ShowDialog(FindForm());
 				}
 				else
@@ -440,8 +440,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 			if (!_canClickUpdata)
 			{
 				string msg = "请稍后，正在进行数据更新！";
-				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-				frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+				frmNewConfirmDialog.SetInit(msg, false, false);
 				frmNewConfirmDialog.ShowDialog(FindForm());
 			}
 			else
@@ -482,8 +482,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 			if (!_canClickUpdata)
 			{
 				string msg = "请稍后，正在进行数据更新！";
-				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-				frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+				frmNewConfirmDialog.SetInit(msg, false, false);
 				frmNewConfirmDialog.ShowDialog(FindForm());
 			}
 			else
@@ -650,7 +650,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 						// are also in the waiting list are removed from them below, so none is
 						// counted twice.
 						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((belbebex.pos.model.cashierdb.table.PosSaleOrder p) => p.tableid == Convert.ToInt32(liTemp[it].Id) && p.status == 0 && !p.isdeleted);
-						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> list3 = _posTableBc.GetEmptyPosSaleOrders(liTemp[it], includeSplitEmpty: true);
+						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> list3 = _posTableBc.GetEmptyPosSaleOrders(liTemp[it], true);
 						bool flag = (list3 != null && list3.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0);
 						if (flag)
 						{
@@ -737,8 +737,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 				if (!_canClickUpdata)
 				{
 					string msg = "请稍后，正在进行数据更新！";
-					FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-					frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+					FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+					frmNewConfirmDialog.SetInit(msg, false, false);
 					frmNewConfirmDialog.ShowDialog(FindForm());
 				}
 				else
@@ -831,8 +831,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 			if (!_canClickUpdata)
 			{
 				string msg = "请稍后，正在进行数据更新！";
-				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-				frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+				frmNewConfirmDialog.SetInit(msg, false, false);
 				frmNewConfirmDialog.ShowDialog(FindForm());
 				return;
 			}
@@ -868,8 +868,8 @@ namespace belbebex.wpos.App.POS.PosTableView
 			if (!_canClickUpdata)
 			{
 				string msg = "请稍后，正在进行数据更新！";
-				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(isShowOK: true, isShowCancel: true, isSubmitCenter: false);
-				frmNewConfirmDialog.SetInit(msg, isShowOk: false, isShowCancel: false);
+				FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
+				frmNewConfirmDialog.SetInit(msg, false, false);
 				frmNewConfirmDialog.ShowDialog(FindForm());
 				return;
 			}
@@ -953,7 +953,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			// view were supplied.
 			if (ownedForm != null && beforeUserControl != null)
 			{
-				((NewFrmMainChoose)ownedForm).Switch2PageCashiering(MenuPageNameEnum.Cashiering, isFreshTabelTable: false);
+				((NewFrmMainChoose)ownedForm).Switch2PageCashiering(MenuPageNameEnum.Cashiering, false);
 				((NewTableMain)beforeUserControl).InitializeButton();
 			}
 			this.BtnCancelClick?.Invoke(sender, e);
@@ -1059,7 +1059,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					_posTableBc.SaveTableChange(_currPosSaleOrder);
 					_posTableBc.CheckStatus(_posTableControl.Id, FindForm());
 					List<belbebex.pos.model.cashierdb.table.PosSaleOrderDetail> list = _posTableBc.FindDetailListById(_currPosSaleOrder.id);
-					PosCalculate.BindingData(_currPosSaleOrder, list, isAnalyzePrinter: false, _waitingGoods);
+					PosCalculate.BindingData(_currPosSaleOrder, list, false, _waitingGoods);
 					// These names are read by trunGoods on the print thread, so they must be set
 					// before the thread starts.
 					sOldTableInfo = posTableControl.Name;
@@ -1100,7 +1100,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					if (ownedForm != null)
 					{
 						((NewFrmMainChoose)ownedForm).IsNeedFresh = true;
-						((NewFrmMainChoose)ownedForm).Switch2PageCashiering(MenuPageNameEnum.Cashiering, isFreshTabelTable: false);
+						((NewFrmMainChoose)ownedForm).Switch2PageCashiering(MenuPageNameEnum.Cashiering, false);
 					}
 				}
 				else
@@ -1207,7 +1207,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			decimal num = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && !p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
 			decimal num2 = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
 			num -= num2;
-			belbebex.pos.model.cashierdb.table.PosSale model = PosConvert.ConvertToPrintSale(_printTradeInfo, num, isPrintPaid: false);
+			belbebex.pos.model.cashierdb.table.PosSale model = PosConvert.ConvertToPrintSale(_printTradeInfo, num, false);
 			List<belbebex.pos.model.cashierdb.table.PosSaleGoodsSpec> specs = new List<belbebex.pos.model.cashierdb.table.PosSaleGoodsSpec>();
 			List<belbebex.pos.model.cashierdb.table.PosSaleDetail> details = PosConvert.ConverToPrintSaleDetail(_printRetails, out specs);
 			List<belbebex.pos.model.cashierdb.table.PosSalePayment> payments = PosConvert.ConverToPrintSalePayments(_printTradeInfo.LsNo, _printPayments);

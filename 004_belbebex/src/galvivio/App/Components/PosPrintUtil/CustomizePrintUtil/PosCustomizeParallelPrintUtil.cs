@@ -6,7 +6,7 @@ using belbebex.pos.model.cashierdb.table;
 using System.Runtime.InteropServices;
 
 
-namespace belbebex.galvivio.App.Components.PosPrintUtil.CustomizePrintUtil
+namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {
     // 并口打印
     public class PosCustomizeParallelPrintUtil : PosCustomizePrintUtil

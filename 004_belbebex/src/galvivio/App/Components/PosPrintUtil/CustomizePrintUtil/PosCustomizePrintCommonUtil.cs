@@ -9,7 +9,7 @@ using log4net;
 using System.Drawing.Text;
 using System.Text.RegularExpressions;
 
-namespace belbebex.galvivio.App.Components.PosPrintUtil.CustomizePrintUtil
+namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {
     public class PosCustomizePrintCommonUtil
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace belbebex.galvivio.App.Components.PosPrintUtil.CustomizePrintUtil
+namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {
     // 打印内容
     public class PrintContent

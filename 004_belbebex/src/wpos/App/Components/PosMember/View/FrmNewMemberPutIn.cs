@@ -444,7 +444,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
 		{
 			try
 			{
-				if (!CurrUserLogin.CurrentUserRight.GetSecretKey(reFresh: false, this))
+				if (!CurrUserLogin.CurrentUserRight.GetSecretKey(false, this))
 				{
 					this.ShowOkDialog("请先获得授权后再操作！");
 					return null;

@@ -20,7 +20,6 @@ using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
-using belbebex.wpos.App.Components.PosPrint.Controller;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;

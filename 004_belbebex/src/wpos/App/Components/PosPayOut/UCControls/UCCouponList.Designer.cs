@@ -105,7 +105,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
         #endregion
 
         private System.Windows.Forms.Panel pnlUnder;
-        private NewControlUpDownPages btnPage;
+        private belbebex.pos.ui.UserControls.UCTurnPage btnPage;
         private System.Windows.Forms.FlowLayoutPanel pnlMain;
         private belbebex.pos.ui.Controls.LabelEx lblNoCoupons;
     }

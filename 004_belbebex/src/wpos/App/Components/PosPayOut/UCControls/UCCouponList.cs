@@ -19,13 +19,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
             CheckForIllegalCrossThreadCalls = true;
             SetEvent();
         }
-        public NewControlUpDownPages BtnPage
+        public belbebex.pos.ui.UserControls.UCTurnPage BtnPage
         {
             get
             {
                 if (btnPage == null)
                 {
-                    btnPage = new NewControlUpDownPages();
+                    btnPage = new belbebex.pos.ui.UserControls.UCTurnPage();
                     // Handlers are attached only when the control is first created. A control
                     // assigned through the setter gets no paging handlers.
                     BtnPage.PrePageClick += new EventHandler(BtnPage_PrePageClick);

@@ -9,6 +9,7 @@ using System.Diagnostics;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.pos.model.cashierdb.table;
+using belbebex.wpos.App.Components.PosTrade;
 
 namespace belbebex.wpos.App.Components.PosPayOut.View
 {

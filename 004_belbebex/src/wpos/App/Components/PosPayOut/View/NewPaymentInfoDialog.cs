@@ -345,7 +345,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 this.CsanBtradeNo = string.Empty;
                 this.ConfirmDialog(order);
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                  CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+                  CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
               }
               this.btnOk.Enabled = false;
               this.btnOk.Text = "刷新";
@@ -1670,7 +1670,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 new Action(() =>
                 {
                   if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                    CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+                    CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
                   this.isCancelHZF = true;
                 }).BeginInvoke((AsyncCallback) null, (object) null);
                 string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
@@ -1698,7 +1698,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                       if (!string.IsNullOrEmpty(this.CsanBtradeNo))
                       {
                         if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                          CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+                          CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
                         string str = this.CancelCSanBOrder(ref this.CsanBtradeNo);
                         FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
                         frmNewConfirmDialog.SetInit(str, false, false);
@@ -1813,7 +1813,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             new Action(() =>
             {
               if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+                CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
               this.isCancelHZF = true;
             }).BeginInvoke((AsyncCallback) null, (object) null);
             string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
@@ -1869,7 +1869,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           new Action(() =>
           {
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-              CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+              CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
             this.isCancelHZF = true;
           }).BeginInvoke((AsyncCallback) null, (object) null);
           string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
@@ -2075,7 +2075,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         this._expire = expire;
         string payUrl = (string) data["payUrl"];
         if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-          CdsMaster.SendPopupQrCode("请扫描屏幕二维码进行支付", payUrl, this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+          CdsMaster.SendPopupQrCode("请扫描屏幕二维码进行支付", payUrl, this.pay.ToString("0.00"));
         this.pbCode.Visible = true;
         // Draws the QR code locally so it is visible even without a customer display.
         this.pbCode.BackgroundImage = (Image) PosPrintBitmap.CreateCode_Simple(payUrl, 4, 2f);
@@ -2157,7 +2157,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               this.TmpPayInfo.DiscountAmount = (Decimal) result2 / new Decimal(100);
             this.TmpPayInfo.isHzfCscanBPaymenCode = true;
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-              CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"), (List<TablePaymentImageVideo.PaymentImageDto>) null);
+              CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
             PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
             this.DialogResult = DialogResult.OK;
             Flag = true;

@@ -41,6 +41,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
 
         public string tag { get; set; }
 
+        /// <summary>
+        /// 模板项的类型（取值见 EnumSettlementTemplateType）
+        /// </summary>
+        public string type { get; set; }
+
         public string idInfo { get; set; } //用来判断是否是退款单
 
         public List<CustomizeSettlementTemplate> titles { get; set; }

@@ -7,7 +7,7 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.CombinePrintUtil;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
+using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -60,25 +60,25 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             // id prints nothing.
             if (PosPrinter.type_id == 1)
             {
-                _customizeWebPrintUtil.PrintExe(scheme, isPrint: true);
+                _customizeWebPrintUtil.PrintExe(scheme, true);
             }
             else if (PosPrinter.type_id == 2)
             {
-                _customizeUSBPrintUtil.PrintExe(scheme, isPrint:true);
+                _customizeUSBPrintUtil.PrintExe(scheme, true);
             }
 
 
             if (PosPrinter.type_id == 3)
             {
-                _customizeDriverPrintUtil.PrintExe(scheme, isPrint: true);
+                _customizeDriverPrintUtil.PrintExe(scheme, true);
             }
             else if (PosPrinter.type_id == 4)
             {
-                _customizeComPrintUtil.PrintExe(scheme, isPrint: true);
+                _customizeComPrintUtil.PrintExe(scheme, true);
             }
             else if (PosPrinter.type_id == 5)
             {
-                _customizeParallelPrintUtil.PrintExe(scheme, isPrint: true);
+                _customizeParallelPrintUtil.PrintExe(scheme, true);
             }
         }
 

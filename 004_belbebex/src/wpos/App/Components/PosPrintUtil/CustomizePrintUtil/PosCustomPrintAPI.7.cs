@@ -22,7 +22,7 @@ using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintImpl;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
-using belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
+using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
 using belbebex.wpos.App.Components.PosTrade.Fragment;
 using belbebex.wpos.App.Components.PosTrade.Fragment.PosBook.Ele;
 using belbebex.wpos.App.Components.PosTrade.Fragment.TakeAway;

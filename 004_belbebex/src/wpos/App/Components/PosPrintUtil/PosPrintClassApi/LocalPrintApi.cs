@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.wpos.App.Components.PosMember.View.MemberEntity;
+using static belbebex.wpos.App.Components.PosMember.View.MemberEntity;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 

@@ -410,7 +410,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 {
                     // The column layout depends on paper width: the 58 mm paper uses narrower
                     // columns.
-                    if (_paperType == PosPub.POS_PAPER_58)
+                    if (_paperType == PaperType.X58)
                     {
                         strTemp = "销售实收 笔数   面值    币值";
                     }
@@ -425,7 +425,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 
                     foreach (var item in posPrintPayments)
                     {
-                        if (_paperType == PosPub.POS_PAPER_58)
+                        if (_paperType == PaperType.X58)
                         {
                             // Rows with Id <= 0 are printed with their amounts negated, except
                             // count-card payment on 58 mm paper. Their unnegated Value is still
@@ -703,7 +703,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 var totalAmount = obj["totalAmount"].ToString();
                                 var takeOutName = obj["takeOutName"].ToString();
                                 var takeOutIdent = obj["takeOutIdent"].ToString();
-                                if (_paperType == PosPub.POS_PAPER_58)
+                                if (_paperType == PaperType.X58)
                                 {
                                     // A platform row is printed only when its order count is
                                     // positive. The count comes from the JSON value's text, so a

@@ -140,7 +140,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         // Web printing passes false for the formatting flag, and every other print
                         // kind passes true.
                         PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
-                        foreach (var item in posSaleDetails.FindAll(t => t.catid == postmp.id))
+                        foreach (var item in posSaleDetails.FindAll(t => t.catId == postmp.id))
                         {
                             // The section lists lines whose own catid is the main category.
                             ChudaPrint(KsPrint, item, posSaleGoodsSpecs, 2, "", item.parentpackagid.GetValueOrDefault() <= 0 ? num : -1, Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.isShowPriceCBox, num);
@@ -160,7 +160,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         }
                         else
                         {
-                            result = "分类合计：" + Math.Round(posSaleDetails.FindAll(t => t.catid == postmp.id).Sum(tp => tp.money), 2);
+                            result = "分类合计：" + Math.Round(posSaleDetails.FindAll(t => t.catId == postmp.id).Sum(tp => tp.money), 2);
                         }
                         PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
                         PrintDivideLine();
@@ -188,15 +188,15 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 {
                                     result = "小类：" + postmp.catname;//匹配出小类名字
                                     PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
-                                    foreach (var detmp in posSaleDetails.FindAll(t => t.catid == postmp.id))
+                                    foreach (var detmp in posSaleDetails.FindAll(t => t.catId == postmp.id))
                                     {
                                         ChudaPrint(KsPrint, detmp, posSaleGoodsSpecs, 2, "", detmp.parentpackagid.GetValueOrDefault() <= 0 ? num : -1, Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.isShowPriceCBox, num);
                                         if (detmp.parentpackagid.GetValueOrDefault() <= 0) num++;
                                     }
                                     // The main category total is the running sum of its
                                     // subcategory totals.
-                                    totalbigmoney += posSaleDetails.FindAll(t => t.catid == postmp.id).Sum(tp => tp.money);
-                                    result = "小类合计：" + Math.Round(posSaleDetails.FindAll(t => t.catid == postmp.id).Sum(tp => tp.money), 2);
+                                    totalbigmoney += posSaleDetails.FindAll(t => t.catId == postmp.id).Sum(tp => tp.money);
+                                    result = "小类合计：" + Math.Round(posSaleDetails.FindAll(t => t.catId == postmp.id).Sum(tp => tp.money), 2);
                                     PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
                                     // Subcategories are separated with PrintDivideLineshixian, and
                                     // main categories end with PrintDivideLine.
@@ -251,7 +251,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         result = "分类：" + postmp.catname;
                         PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
                         {
-                            foreach (var item in posSaleDetails.FindAll(t => t.catid == postmp.id))
+                            foreach (var item in posSaleDetails.FindAll(t => t.catId == postmp.id))
                             {
                                 ChudaPrint(KsPrint, item, posSaleGoodsSpecs, 2, "", item.parentpackagid.GetValueOrDefault() <= 0 ? num : -1, Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.isShowPriceCBox, num);
                                 if (item.parentpackagid.GetValueOrDefault() <= 0) num++;

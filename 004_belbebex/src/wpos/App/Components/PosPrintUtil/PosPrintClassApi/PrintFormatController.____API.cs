@@ -114,7 +114,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 var GoodsList = ReadAllOpt.GetAllGoodsInfo();
                 // These are the distinct category ids that actually occur in the sale lines. Only
                 // these categories get a section.
-                var GoodsCat = posSaleDetails.Select(c => c.catid).Distinct().ToList();//有哪些商品分类id存在于明细中
+                var GoodsCat = posSaleDetails.Select(c => c.catId).Distinct().ToList();//有哪些商品分类id存在于明细中
                 var resultCat = new List<Category>();//存在分类的详细的分类表集合
                 //CatList中包含了小类下的商品分类，有时候小类的商品分类id会重复，导致join的时候进行了重复的记录添加（没删除重复的小类商品分类）
                 //查询结果会有航重复，移除重复的小类下的商品分类记录
@@ -199,7 +199,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             
                             foreach (
                                 var t in
-                                    posSaleDetails.FindAll(o => o.catid == mm.id))
+                                    posSaleDetails.FindAll(o => o.catId == mm.id))
                             {
                                 // The line amount is the actual selling price × quantity, while
                                 // saleprice is passed separately as the shown unit price.
@@ -211,13 +211,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 var temp = "大类合计：";
                                 // Each category total is the sum of salepriceactual × quantity
                                 // over its lines, rounded to 2 places only when it is printed.
-                                var sum = Math.Round(posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
+                                var sum = Math.Round(posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
                                 str = temp + sum;
                             }
                             else
                             {
                                 var temp = "分类合计：";
-                                var sum = Math.Round(posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
+                                var sum = Math.Round(posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
                                 str = temp + sum;
                             }
                             PrintStr(str, false);
@@ -243,7 +243,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     PrintStr(str, false);
                                     foreach (
                                         var t in
-                                            posSaleDetails.FindAll(o => o.catid == mm.id))
+                                            posSaleDetails.FindAll(o => o.catId == mm.id))
                                     {
                                         PrintJiaoBanDetail(false, t.datailname, "", "", t.saleprice, t.quantity, 0,
                                             t.salepriceactual * t.quantity, t.freecount);
@@ -252,9 +252,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     // once at the end, so the main total can differ from the sum
                                     // of the printed subtotals. For example, 1.005 + 1.005 prints
                                     // as subtotals 1.00 and 1.00 but as a total of 2.01.
-                                    bigSum += posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity);
+                                    bigSum += posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity);
                                     var temp = "小类合计：";
-                                    var sum = Math.Round(posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
+                                    var sum = Math.Round(posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity), 2);
                                     str = temp + sum;
                                     PrintStr(str, false);
                                     // Subcategories are separated by the dotted line, and main
@@ -286,12 +286,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 {
                                     foreach (
                                         var t in
-                                            posSaleDetails.FindAll(o => o.catid == mm.id))
+                                            posSaleDetails.FindAll(o => o.catId == mm.id))
                                     {
                                         PrintJiaoBanDetail(false, t.datailname, "", "", t.saleprice, t.quantity, 0,
                                             t.salepriceactual * t.quantity, t.freecount);
                                     }
-                                    bigSum += posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity);
+                                    bigSum += posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity);
                                 }
                                 var temp = "分类合计：";
                                 var sum1 = Math.Round(bigSum, 2);
@@ -315,14 +315,14 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             
                             foreach (
                                 var t in
-                                    posSaleDetails.FindAll(o => o.catid == mm.id))
+                                    posSaleDetails.FindAll(o => o.catId == mm.id))
                             {
                                 PrintJiaoBanDetail(false, t.datailname, "", "", t.saleprice, t.quantity, 0,
                                     t.salepriceactual * t.quantity,t.freecount);
                             }
                             var temp = "分类合计：";
                             // Unlike the other modes, this total is not rounded.
-                            var sum = posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity);
+                            var sum = posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity);
                             str = temp + sum;
                             PrintStr(str, false);
                             PrintDivideLine();
@@ -336,13 +336,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             PrintStr(str, false);
                             foreach (
                                 var t in
-                                    posSaleDetails.FindAll(o => o.catid == mm.id))
+                                    posSaleDetails.FindAll(o => o.catId == mm.id))
                             {
                                 PrintJiaoBanDetail(false, t.datailname, "", "", t.saleprice, t.quantity, 0,
                                     t.salepriceactual * t.quantity,t.freecount);
                             }
                             var temp = "分类合计：";
-                            var sum = posSaleDetails.FindAll(o => o.catid == mm.id).Sum(x => x.salepriceactual * x.quantity);
+                            var sum = posSaleDetails.FindAll(o => o.catId == mm.id).Sum(x => x.salepriceactual * x.quantity);
                             str = temp + sum;
                             PrintStr(str, false);
                             PrintDivideLine();
@@ -380,7 +380,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     PrintStr(str, false);
                     foreach (
                         var t in
-                            posSaleDetails.FindAll(o => o.catid == 1))
+                            posSaleDetails.FindAll(o => o.catId == 1))
                     {
                         PrintJiaoBanDetail(false, t.datailname, "", "", t.saleprice, t.quantity, 0,
                             t.salepriceactual * t.quantity, t.freecount);
@@ -389,14 +389,14 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         var temp = "大类合计：";
                         // The set-meal total is not rounded either.
-                        var sum = posSaleDetails.FindAll(o => o.catid == 1).Sum(x => x.salepriceactual * x.quantity);
+                        var sum = posSaleDetails.FindAll(o => o.catId == 1).Sum(x => x.salepriceactual * x.quantity);
                         str = temp + sum;
 
                     }
                     else
                     {
                         var temp = "分类合计：";
-                        var sum = posSaleDetails.FindAll(o => o.catid == 1).Sum(x => x.salepriceactual * x.quantity);
+                        var sum = posSaleDetails.FindAll(o => o.catId == 1).Sum(x => x.salepriceactual * x.quantity);
                         str = temp + sum;
                     }
                     PrintStr(str, false);

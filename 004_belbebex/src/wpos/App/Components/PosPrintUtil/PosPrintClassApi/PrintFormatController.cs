@@ -8,7 +8,7 @@ using belbebex.pos.context;
 using belbebex.wpos.App.Components.PosTrade.CompleteQuery;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
-using belbebex.wpos.App.Components.PosMember.View.MemberEntity;
+using static belbebex.wpos.App.Components.PosMember.View.MemberEntity;
 using System.Drawing.Printing;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.BaseInterface;

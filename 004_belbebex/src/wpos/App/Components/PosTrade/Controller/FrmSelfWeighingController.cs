@@ -18,6 +18,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.IO;
+using belbebex.wpos.App.Components.FrmCommonUtil;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

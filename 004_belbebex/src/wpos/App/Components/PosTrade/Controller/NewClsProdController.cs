@@ -787,7 +787,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                 {
                                     if (!CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsADScreenMode && CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsDynamicAdvMode)
                                     {
-                                        SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new SocketModel<ScreenStyle>((CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1) ? ScreenStyle.THIRD : ScreenStyle.FIRST), "yyyy-MM-dd HH:mm:ss"), null);
+                                        SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new SocketModel<ScreenStyle>((CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1) ? ScreenStyle.SecondStyle : ScreenStyle.FirstStyle), "yyyy-MM-dd HH:mm:ss"), null);
                                     }
                                 }
                             }

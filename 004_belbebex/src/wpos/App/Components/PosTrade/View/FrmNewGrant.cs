@@ -8,7 +8,6 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
-using belbebex.ui.winforms.@event;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosKeyBoard;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi;

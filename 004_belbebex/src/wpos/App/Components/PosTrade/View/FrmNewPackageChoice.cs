@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.pos.ui;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {

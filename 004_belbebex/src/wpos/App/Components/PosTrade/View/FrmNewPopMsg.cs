@@ -22,7 +22,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
     public class FrmNewPopMsg : Form
     {
         #region 初始化类实例以及变量定义
-        private MsgBc _msgbc = new MsgBc();                                                                             //消息的业务类
+        private TradeProdBC _msgbc = new TradeProdBC();                                                                         //消息的业务类
         private List<messagenotification> _msgnotificationlst = new List<messagenotification>();           //消息的实体类
         private messagenotification _currmsgnotification = new messagenotification();           //消息的实体类
         /// <summary>
@@ -216,7 +216,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             
             // The list is read once on load and never reloaded, so notices that arrive while the
             // form is open are not shown.
-            this._msgnotificationlst = this._msgbc.GetMsgList();
+            this._msgnotificationlst = this._msgbc.GetAllMsgList(0);
             if ((this._msgnotificationlst!=null)&& (this._msgnotificationlst.Count>0))
             {
                 // On a null or empty list nothing is shown and the count is left as it is.

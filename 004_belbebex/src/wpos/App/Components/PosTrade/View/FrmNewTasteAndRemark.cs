@@ -1,7 +1,6 @@
 using log4net;
 using belbebex.core.extension;
 using belbebex.pos.@extension;
-using belbebex.pos.@static;
 using belbebex.pos.goods;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;

@@ -39,7 +39,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             this.lblCount = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel2 = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel3 = new belbebex.ui.metro.Controls.MetroLabel();
-            this.newControlUpDownPages1 = new NewControlUpDownPages();
+            this.newControlUpDownPages1 = new belbebex.pos.ui.UserControls.UCTurnPage();
             this.lalpreferential = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel10 = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel11 = new belbebex.ui.metro.Controls.MetroLabel();
@@ -799,7 +799,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         private belbebex.ui.metro.Controls.MetroLabel lblCount;
         private belbebex.ui.metro.Controls.MetroLabel metroLabel2;
         private belbebex.ui.metro.Controls.MetroLabel metroLabel3;
-        public NewControlUpDownPages newControlUpDownPages1;
+        public belbebex.pos.ui.UserControls.UCTurnPage newControlUpDownPages1;
         private belbebex.ui.metro.Controls.MetroLabel lalpreferential;
         private belbebex.ui.metro.Controls.MetroLabel metroLabel10;
         private belbebex.ui.metro.Controls.MetroLabel metroLabel11;

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MemberBasicInfo = belbebex.wpos.App.Components.Vip.Info.MemberBasicInfo;
 using Message = System.Windows.Forms.Message;
 using belbebex.pos.@extension;
 using belbebex.pos.ui;
@@ -893,7 +892,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                                 {
                                     if (!CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsADScreenMode && CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsDynamicAdvMode)
                                     {
-                                        SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new core.socket.SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.Second : ScreenStyle.First)));
+                                        SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new core.socket.SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.SecondStyle : ScreenStyle.FirstStyle)));
                                     }
                                 }
                             }

@@ -13,7 +13,6 @@ using belbebex.pos.cds.commons.Models.ScaleExtension;
 using belbebex.pos.cds.master;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.orderdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.ComSerialPort;

@@ -20,7 +20,6 @@ using Newtonsoft.Json.Serialization;
 using System.ComponentModel;
 using BarcodeLib;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi;
-using PosPrint.Utils;
 using belbebex.wpos.App.WposAPIHelper;
 using belbebex.wpos.App.Points.View;
 using belbebex.wpos.Config;

@@ -702,7 +702,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                             using (FrmNewConfirmDialog fDialog = new FrmNewConfirmDialog(true, true, false))
                             {
                                 string msg = "未查询到商品！";
-                                fDialog.SetInit(msg, isautoSize: false, isNeedInput: false);
+                                fDialog.SetInit(msg, false, false);
                                 fDialog.ShowDialog(this);
                                 fDialog.Dispose();
                             }
@@ -844,7 +844,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                 using (FrmNewConfirmDialog fDialog = new FrmNewConfirmDialog(true, true, false))
                 {
                     string msg = "该商品已添加！";
-                    fDialog.SetInit(msg, isautoSize: false, isNeedInput: false);
+                    fDialog.SetInit(msg, false, false);
                     fDialog.ShowDialog(this);
                     fDialog.Dispose();
                 }
@@ -869,7 +869,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                     string msg = "请先选择打印机类型！";
                     using (FrmNewConfirmDialog fDialog = new FrmNewConfirmDialog(true, true, false))
                     {
-                        fDialog.SetInit(msg, isautoSize: false, isNeedInput: false);
+                        fDialog.SetInit(msg, false, false);
                         fDialog.ShowDialog(this);
                         fDialog.Dispose();
                     }

@@ -243,7 +243,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             InitPrintList();
            
             posCustomPrintAPI.LoadPreviewData(BillType.ChuDaDan, posSale, posSaleDetails,
-                posSaleGoodsSpecs, goods_add_print: 1, null, null, posSalePayments);
+                posSaleGoodsSpecs, 1, null, null, posSalePayments);
             var chuDaSettlementTemplates =
                 posCustomPrintAPI.GenerationPreviewTemplate(null, _customizeSettlementTemplates);
             // A null result from template generation leaves the previous image in picView.
@@ -287,7 +287,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             }
 
             posCustomPrintAPI.LoadPreviewData(BillType.PeiSongDan, posSale, posSaleDetails,
-                posSaleGoodsSpecs, goods_add_print: 1, null, null, posSalePayments);
+                posSaleGoodsSpecs, 1, null, null, posSalePayments);
             var distributionTemplates =
                 posCustomPrintAPI.GenerationPreviewTemplate(null, _customizeSettlementTemplates);
             if (distributionTemplates != null)
@@ -341,7 +341,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             InitPrintList();
 
             posCustomPrintAPI.LoadPreviewData(BillType.JiaoBanDuiZhangBiao, posSale, posSaleDetails,
-                posSaleGoodsSpecs, goods_add_print: 1, null, null, posSalePayments);
+                posSaleGoodsSpecs, 1, null, null, posSalePayments);
             var jiaoBanPreviewTemplates =
                 posCustomPrintAPI.GenerationPreviewTemplate(null, _customizeSettlementTemplates);
             if (jiaoBanPreviewTemplates != null)

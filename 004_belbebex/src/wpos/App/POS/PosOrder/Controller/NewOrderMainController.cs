@@ -37,6 +37,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
     using System.Text.RegularExpressions;
     using System.Threading;
     using System.Windows.Forms;
+    using Label = System.Windows.Forms.Label;
 
     /// <summary>
     /// 线上订单业务类

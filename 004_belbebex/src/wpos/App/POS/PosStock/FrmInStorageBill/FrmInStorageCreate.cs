@@ -376,7 +376,7 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
                     else
                     {
                         FrmNewConfirmDialog frm = new FrmNewConfirmDialog(true);
-                        frm.SetInit(submitResult + Environment.NewLine + "是否暂存本地?", "提示", "确定", "取消", true, false, false, false, countSecond: 10);
+                        frm.SetInit(submitResult + Environment.NewLine + "是否暂存本地?", "提示", "确定", "取消", true, false, false, false, 10);
                         if (frm.ShowDialog(this) == DialogResult.OK)
                         {//保存本地
                             _service.SaveLocal(_viewModel.BillModel);
@@ -394,7 +394,7 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
                 {
                     using (FrmNewConfirmDialog frm = new FrmNewConfirmDialog(true))
                     {
-                        frm.SetInit("保存成功，是否审核单据？", "提示", "确定", "取消", true, false, false, false, countSecond: 10);
+                        frm.SetInit("保存成功，是否审核单据？", "提示", "确定", "取消", true, false, false, false, 10);
                         if (frm.ShowDialog(this) == DialogResult.OK)//提交成功,直接审核
                         {
                             try
@@ -566,7 +566,7 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
         private void Alert(string msg)
         {
             //错误提示
-            FrmNewConfirmDialog frmConfirm = new FrmNewConfirmDialog(isBlurRuleImage: true);
+            FrmNewConfirmDialog frmConfirm = new FrmNewConfirmDialog(true);
             frmConfirm.SetInit(msg);
             frmConfirm.ShowDialog(this);
             frmConfirm.Dispose();

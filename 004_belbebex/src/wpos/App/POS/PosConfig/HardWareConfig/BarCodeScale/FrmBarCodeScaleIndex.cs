@@ -518,13 +518,13 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
         {
             if (arg == null)
             {
-                FrmHelper.ShowOkDialog(this, "未获取到秤体信息", isShowCancelBtn: false);
+                FrmHelper.ShowOkDialog(this, "未获取到秤体信息");
                 return;
             }
             var scaleConfig = arg as BarcodeScaleConfig;
             if (scaleConfig == null)
             {
-                FrmHelper.ShowOkDialog(this, "未获取到秤体信息", isShowCancelBtn: false);
+                FrmHelper.ShowOkDialog(this, "未获取到秤体信息");
                 return;
             }
 
@@ -532,7 +532,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
             // the same time.
             if (CurrUserLogin.OnlineIssuing)
             {
-                FrmHelper.ShowOkDialog(this, "后台正在下传称数据，请稍后重试！", isShowCancelBtn: false);
+                FrmHelper.ShowOkDialog(this, "后台正在下传称数据，请稍后重试！");
                 _log.Debug($"DownPlu条码秤[{scaleConfig.id}-{scaleConfig.Ip}-{scaleConfig.Name}]点击下传：后台正在下传称数据，请稍后重试！");
                 return;
             }
@@ -746,9 +746,9 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
                     string code = edt.Text.Trim();
                     if (normalCode.Contains(code))
                     {
-                        using (FrmNewConfirmDialog ocf = new FrmNewConfirmDialog(true, showClose: true, isConfirmBtnFocus: false))
+                        using (FrmNewConfirmDialog ocf = new FrmNewConfirmDialog(true, true, false))
                         {
-                            ocf.SetInit("当前所输入的前缀与大多数普通商品条码前缀重复，是否继续使用？", center: true);
+                            ocf.SetInit("当前所输入的前缀与大多数普通商品条码前缀重复，是否继续使用？", true);
                             if (ocf.ShowDialog(FindForm()) != DialogResult.OK)
                             {
                                 edt.Text = "";
@@ -813,7 +813,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
             _log.Debug("点击全部下发");
             if (CurrUserLogin.OnlineIssuing)
             {
-                FrmHelper.ShowOkDialog(this, "后台正在下传称数据，请稍后重试！", isShowCancelBtn: false);
+                FrmHelper.ShowOkDialog(this, "后台正在下传称数据，请稍后重试！");
                 _log.Debug("全部下发BtnAllDown_BtnClick:后台正在下传称数据，请稍后重试！");
                 return;
             }
@@ -826,8 +826,8 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
                 }
                 else
                 {
-                    // A non-empty result means at least one scale reported a problem; it is shown
-                    // with a cancel button.
+                    // A non-empty result means at least one scale reported a problem; the text
+                    // may run long, so the dialog scrolls (autoScroll).
                     FrmHelper.ShowOkDialog(this, tips.TrimEnd(), true);
                 }
 

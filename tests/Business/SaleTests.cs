@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using belbebex.app.galvivio.application;
+using belbebex.pos.constant;
+using belbebex.wpos.App.Components.PosPayOut;
+using belbebex.wpos.App.Components.PosPayOut.Info;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Controller;
+using belbebex.wpos.App.Components.PosTrade.Info;
+using Xunit;
+
+namespace belbebex.tests.Business
+{
+    /// <summary>
+    /// The till's sale core as the cashier screen drives it: goods go into the current trade through
+    /// TradeProdBC, PosCalculate totals the trade, PosPayOutNewBC shares a whole-order discount over
+    /// the lines and records each payment of a split payment. The current trade lives in the
+    /// CurrUserLogin statics, so these tests run one at a time.
+    /// </summary>
+    [Collection("CurrUserLogin")]
+    public class SaleTests : IDisposable
+    {
+        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-sale-" + Guid.NewGuid().ToString("N"));
+
+        public SaleTests()
+        {
+            // The till's database, created from the shipped schema and put where ReadAllOpt opens it.
+            Directory.CreateDirectory(_tmp);
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql");
+            File.Copy(schema, Path.Combine(_tmp, "BasicInfor.sql"));
+            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
+            SQLiteConnection.ClearAllPools();
+            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database\\BasicInfor.db"), true);
+
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrentUserRight = new CashierRight();
+            CurrUserLogin.Mstep = "销售";
+            CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+            CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<HistLsPayDetailEntityInfo>();
+            CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { LsNo = "20260101000001", TradeFlag = "T" };
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_tmp, true); } catch (IOException) { }
+        }
+
+        private static GoodTemp Goods(int id, decimal price)
+        {
+            return new GoodTemp
+            {
+                Id = id,
+                ProdName = "商品" + id,
+                GoodScode = "G" + id,
+                BarCode = "",
+                ImageName = "",
+                SalePrice = price,
+                PrimeSalePrice = price,
+                Quantity = 1,
+                DscRate = 100,
+                IsDscOpen = true,
+                IsPriceOpen = true,
+                IsQtyOpen = true,
+                IsCanDel = true,
+                IsCanGive = true,
+            };
+        }
+
+        private static RetailProdInfo Line(int goodsId, decimal total)
+        {
+            return new RetailProdInfo { GoodsId = goodsId, Quantity = 1, Total = total, PreTotal = total, IsDiscOpen = true };
+        }
+
+        [Fact]
+        public void ScanningGoodsAddsLinesMergesARepeatAndTotalsTheTrade()
+        {
+            int rec = 0;
+            TradeProdBC.Instance.AddEntity(1, Goods(1, 12.50m), "", false, 12.50m, 1, ref rec);
+            TradeProdBC.Instance.AddEntity(1, Goods(2, 3.20m), "", false, 3.20m, 1, ref rec);
+            TradeProdBC.Instance.AddEntity(1, Goods(1, 12.50m), "", false, 12.50m, 1, ref rec);
+
+            // The repeat scan of goods 1 went onto its first line.
+            Assert.Equal(0, rec);
+            Assert.Equal(2, CurrUserLogin.CurrRetailProdInfo.Count);
+            Assert.Equal(2m, CurrUserLogin.CurrRetailProdInfo[0].Quantity);
+            Assert.Equal(25.00m, CurrUserLogin.CurrRetailProdInfo[0].Total);
+
+            PosCalculate.CalTotal(false, CurrUserLogin.CurrRetailProdInfo);
+
+            Assert.Equal(28.20m, CurrUserLogin.CurrSaleTradeInfo.Total);
+            Assert.Equal(3m, CurrUserLogin.CurrSaleTradeInfo.currCount);
+            Assert.Equal(2, CurrUserLogin.CurrSaleTradeInfo.CurrCountp);
+        }
+
+        [Fact]
+        public void ALineDiscountRateTakesTheRoundedUnitDiscountOffEveryPiece()
+        {
+            GoodTemp goods = Goods(3, 10.00m);
+            goods.Quantity = 3;
+            goods.DscRate = 90;
+
+            RetailProdInfo line = TradeProdBC.Instance.myProdEntity(goods);
+
+            // 10.00 at 90% is 9.00 a piece: 3.00 off the 30.00 line.
+            Assert.Equal(30.00m, line.Total);
+            Assert.Equal(3.00m, line.MljTotal);
+            Assert.Equal(9.00m, line.SalePriceActual);
+            Assert.Equal(27.00m, PosCalculate.GetTotal(new List<RetailProdInfo> { line }));
+        }
+
+        [Fact]
+        public void AWholeOrderDiscountIsSharedByLineValueAndTheCentLeftOverGoesToTheFirstGoods()
+        {
+            var lines = new List<RetailProdInfo> { Line(7, 10m), Line(5, 10m), Line(6, 10m) };
+            CurrUserLogin.CurrSaleTradeInfo.PreTotal = 30m;
+
+            new PosPayOutNewBC().TranDscNew(lines, 1.00m, true, 30m, false, false);
+
+            // Each line first takes round(10 × 1/30) = 0.33; the missing cent goes to goods 5.
+            Assert.Equal(0.34m, lines.Single(l => l.GoodsId == 5).zhengdanyouhui);
+            Assert.Equal(0.33m, lines.Single(l => l.GoodsId == 6).zhengdanyouhui);
+            Assert.Equal(0.33m, lines.Single(l => l.GoodsId == 7).zhengdanyouhui);
+            Assert.Equal(1.00m, lines.Sum(l => l.DscTran));
+            Assert.Equal(29.00m, lines.Sum(l => l.Total));
+            Assert.Equal(29.00m, CurrUserLogin.CurrSaleTradeInfo.Total);
+            Assert.Equal(1.00m, CurrUserLogin.CurrSaleTradeInfo.TranDsc);
+        }
+
+        [Fact]
+        public void ASplitPaymentRecordsEachPartInOrderAsPaid()
+        {
+            var bc = new PosPayOutNewBC();
+
+            int first = bc.AddPayDetail(new HistLsPayDetailEntityInfo { PayType = "CSH", PayTotal = 20m }, 0);
+            int second = bc.AddPayDetail(new HistLsPayDetailEntityInfo { PayType = "CRD", PayTotal = 8.20m }, 0);
+
+            Assert.Equal(1, first);
+            Assert.Equal(2, second);
+            Assert.Equal(new[] { "CSH", "CRD" }, CurrUserLogin.CurrHistLsPayDetailEntityInfo.Select(p => p.PayType));
+            Assert.All(CurrUserLogin.CurrHistLsPayDetailEntityInfo, p => Assert.Equal(1, p.IsPay));
+            Assert.Equal(28.20m, CurrUserLogin.CurrHistLsPayDetailEntityInfo.Sum(p => p.PayTotal));
+        }
+    }
+}
