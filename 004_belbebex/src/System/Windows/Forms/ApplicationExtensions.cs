@@ -7,6 +7,8 @@ using belbebex.pos.cds.master;
 using belbebex.pos.context;
 using belbebex.wpos.App.Components;
 using FrmHelper = belbebex.wpos.App.Components.FrmCommonUtil.FrmHelper;
+using PosTrade = belbebex.wpos.App.Components.PosTrade;
+using ComSerialPort = belbebex.wpos.App.Components.ComSerialPort;
 
 namespace System.Windows.Forms
 {

@@ -16,7 +16,6 @@ using belbebex.pos.cds.master;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
 using belbebex.pos.context;
-using belbebex.pos.intf.Enum;
 using belbebex.pos.log;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;

@@ -254,7 +254,7 @@ namespace belbebex.wpos.App.POS
             {
                 try
                 {
-                    PosFuncPub.CheckMenuTimeAndChange();
+                    PosFuncPub.CheckMenuTimeAndChange(null);
                 }
                 catch (Exception ex)
                 {

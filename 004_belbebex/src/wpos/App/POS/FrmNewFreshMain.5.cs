@@ -30,6 +30,7 @@ using belbebex.wpos.App.POS;
 using belbebex.wpos.App.POS.PosTrade;
 using belbebex.wpos.App.POS.PosTrade.FrmRegion;
 using belbebex.wpos.App.POS.PosWeighing;
+using PosPrintUtil = belbebex.wpos.App.Components.PosPrintUtil;
 
 namespace belbebex.wpos.App.POS
 {

@@ -152,7 +152,7 @@ namespace belbebex.wpos.App.POS
                         // The payable total comes from the held-order form, not from a fresh
                         // recalculation here.
                         CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount = frmRemainProd.isTotal;
-                        UpdateDoubleScreenInformation(frmRemainProd.isTotal);
+                        UpdateDoubleScreenInformation(frmRemainProd.isTotal, null);
                         newRetailstProdView1.Focus();
                     }
                     finally
@@ -193,7 +193,7 @@ namespace belbebex.wpos.App.POS
                             total -= CurrUserLogin.CurrSaleTradeInfo.AutoDscTotal;
                             newRetailstProdView1.LblDescAmount = (CurrUserLogin.CurrSaleTradeInfo.DscTotal + CurrUserLogin.CurrSaleTradeInfo.AutoDscTotal).ToString("0.00");
                             CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount = total;
-                            UpdateDoubleScreenInformation(total);
+                            UpdateDoubleScreenInformation(total, null);
 
                             //当前取单是否发生了改变
                             currentSum = y;

@@ -135,7 +135,7 @@ namespace belbebex.wpos.App.POS
                             // placeholder PayID "(无)" and no amount, so it is not counted in num2.
                             histLsPayDetailEntityInfo.PayID = "(无)";
                         }
-                        histLsPayDetailEntityInfo.LastUpdateAt = new DateTime?(DateTime.Now);
+                        histLsPayDetailEntityInfo.LastUpdateAt = DateTime.Now;
                         belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrHistLsPayDetailEntityInfo.Add(histLsPayDetailEntityInfo);
                         num++;
                     }

@@ -379,7 +379,7 @@ namespace belbebex.wpos.App.POS
                         {
                             RefreshGoodsShow();
                         }
-                        UpdateDoubleScreenInformation(frmRemain.isTotal);
+                        UpdateDoubleScreenInformation(frmRemain.isTotal, null);
                         newRetailstProdView1.Focus();
                     }
                     finally

@@ -251,7 +251,7 @@ namespace belbebex.wpos.App.POS
                         {
                             this._frmMainController.RefreshShoppingCartAmount(0);
                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount);
+                                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount, null);
                         }
                     }
                 }

@@ -417,7 +417,7 @@ namespace belbebex.wpos.App.POS
                                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
                                             {
                                                 CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo,
-                                                    CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount);
+                                                    CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount, null);
                                             }
                                         }
                                     }

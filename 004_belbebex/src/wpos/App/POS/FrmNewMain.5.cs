@@ -62,6 +62,7 @@ using belbebex.wpos.socket;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using static belbebex.wpos.App.Components.PosTermination.PosQuitUtil;
 using static belbebex.wpos.App.POS.POSMain.FrmCustomDialog;
+using PosTableModel = belbebex.wpos.App.Components.PosTableView.PosTableModel;
 
 namespace belbebex.wpos.App.POS
 {

@@ -133,6 +133,7 @@ using belbebex_unionpay_sdk.Components.PosEPayment.View.WillPosPayConfirmation.S
 using belbebex_unionpay_sdk.Components.PosEPayment.View.Code;
 using belbebex_unionpay_sdk.Components.PosEPayment.View.MemberRecharge;
 using belbebex_unionpay_sdk.Components.PosEPayment.View.RealTimeCheck;
+using PosPrintModel = belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 
 namespace belbebex.wpos.App.POS
 {

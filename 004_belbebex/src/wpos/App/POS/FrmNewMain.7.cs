@@ -636,7 +636,7 @@ namespace belbebex.wpos.App.POS
                             FrmNewNumPutIn frmInputCarry = null;
                             try
                             {
-                                frmInputCarry = new FrmNewNumPutIn((int)FrmNewNumPutIn.inputType.deskNumber);
+                                frmInputCarry = new FrmNewNumPutIn(4/*请录入桌台号*/);
                                 if (frmInputCarry.ShowDialog(FindForm()) == DialogResult.OK &&
                                     !string.IsNullOrEmpty(frmInputCarry.Tag as string))
                                 {

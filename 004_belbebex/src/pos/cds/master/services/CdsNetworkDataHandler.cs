@@ -1,11 +1,11 @@
 namespace belbebex.pos.cds.master.services
 {
-    using belbebex.galvivio.App.Components.PosWeb;
+    using belbebex.wpos.App.Components.PosWeb;
     using log4net;
     using System;
     using belbebex.pos.context;
-    using belbebex.galvivio.App.Components.PosTrade;
-    using belbebex.galvivio.App.Components.PosPrintUtil.PosPrintClassApi;
+    using belbebex.wpos.App.Components.PosTrade;
+    using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi;
     using belbebex.core.diagnostics;
     using System.Threading.Tasks;
 

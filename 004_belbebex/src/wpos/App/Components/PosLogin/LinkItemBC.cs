@@ -1,31 +1,19 @@
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons.confighelper;
 using belbebex.pos.context;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.ui.business.refactoring;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using belbebex.pos.web;
 using belbebex.pos.web.token;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.Plugin;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.pos.exception;
-using belbebex.ui.metro.Helpers;
-using belbebex.pos.android.workflow.command;
-using belbebex.pos.ui.business;
-using belbebex.pos.voice.BLL;
-using belbebex.wpos.App.Components.pos_post.datamigration.net;
-using belbebex.wpos.App.Components.pos_post;
-using belbebex.ui.metro.ExtendForms;
-using belbebex.wpos.App.Components.pos_receipt.past;
 
 namespace belbebex.wpos.App.Components.PosLogin
 {

@@ -18,6 +18,7 @@ using belbebex.wpos.App.Components.PosKeyBoard;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.Service.melnolia;
 using log4net;
+using Cache = belbebex.wpos.Service.melnolia.Cache;
 
 namespace belbebex.wpos.App.Components.PosMain
 {

@@ -155,7 +155,7 @@ namespace belbebex.wpos.App.Components.PosMain
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Ticks in the designer return before anything touches CurrUserLogin.
-            if (this.IsDesignMode()) return;
+            if (Theme.IsDesignMode(this)) return;
             try
             {
                 // A Windows Forms timer ticks on the UI thread, so the Invoke branch only matters
@@ -288,7 +288,7 @@ namespace belbebex.wpos.App.Components.PosMain
                 this.labBranchandPos.Text = GetBranchShowInfo();
                 // The time and branch text are set before the design-mode check so the designer
                 // still shows them. The timer and cashier name are only set at run time.
-                if (this.IsDesignMode()) return;
+                if (Theme.IsDesignMode(this)) return;
                 if (this.timer1 != null)
                 {
                     this.timer1.Start();
@@ -361,7 +361,7 @@ namespace belbebex.wpos.App.Components.PosMain
             this.labBranchandPos.Text = GetBranchShowInfo();
             // Same as in Load: the branch text is always refreshed, and the cashier name only
             // outside the designer.
-            if (this.IsDesignMode()) return;
+            if (Theme.IsDesignMode(this)) return;
             if (CurrUserLogin.CurrentUserRight != null)
             {
                 this.labelUserInfo.Text = CurrUserLogin.CurrentUserRight.CashierName ?? "营业员";
@@ -747,7 +747,7 @@ namespace belbebex.wpos.App.Components.PosMain
         {
             // In the designer the default look from InitializeComponent is kept, and no hover
             // handlers are attached.
-            if (this.IsDesignMode()) return;
+            if (Theme.IsDesignMode(this)) return;
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme")//白色
             {
                 // _theme changes only on this branch. With the default theme it stays 0, which the

@@ -216,13 +216,13 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     // The online order count for the table is needed to open a
                                     // further order on it; tables whose count cannot be read are
                                     // skipped and stay local.
-                                    if (GetTableOrderCount(status, table.code, out tableOrderCount))
+                                    if (GetTableOrderCount(status, table.code, ref tableOrderCount))
                                     {
                                         string orderid = String.Empty;
                                         string orderCode = String.Empty;
                                         string strMsg = String.Empty;
 
-                                        if (!GetTableOrderId_local(table.code, localEmptyOrder.eatPeople, tableOrderCount, out orderid, out orderCode, out strMsg))
+                                        if (!GetTableOrderId_local(table.code, localEmptyOrder.eatPeople, tableOrderCount, ref orderid, ref orderCode, ref strMsg))
                                         {
                                             _log.Error($"本地订单{localEmptyOrder.orderCode}同步线上,开台失败！");
                                             _log.Error($"本地扫码点餐参数关闭！");
@@ -239,7 +239,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                                 // ptControl is taken as FirstOrDefault and used
                                                 // without a null check, so a table missing from the
                                                 // in-memory list throws and ends the sync.
-                                                PosTableControl ptControl = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(delegate (PosTableControl pp) { return pp.Table.code == table.code; }).FirstOrDefault();
+                                                PosTableControl ptControl = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(delegate (PosTableControl pp) { return pp.Code == table.code; }).FirstOrDefault();
                                                 if (ptControl.processingOrderList != null && ptControl.processingOrderList.Count > 0)
                                                 {
                                                     // Drops the local empty order from the table view's
@@ -258,7 +258,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         if (localEmptyOrder.vipId > 0 && !string.IsNullOrEmpty(orderid))
                                         {
                                             strMsg = String.Empty;
-                                            bool isSuccess = OrderUpdateVip(orderid, localEmptyOrder.vipId, out strMsg);
+                                            bool isSuccess = OrderUpdateVip(orderid, localEmptyOrder.vipId, ref strMsg);
 
                                             // A failed member update is only logged; the table
                                             // stays opened online and the local row is still
@@ -435,7 +435,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                             // Any non-empty message counts as failure; the local
                                             // order is then kept and local scan ordering is turned
                                             // off.
-                                            TableOrderDetail tableOrderDetail = TableOrderUpdate(TempCurrRetailProdInfo, table.code, out strMsg, 1, TempCurrSaleTradeInfo, TempCurrSaleTradeInfo.LsNo, "", null);
+                                            TableOrderDetail tableOrderDetail = TableOrderUpdate(TempCurrRetailProdInfo, table.code, ref strMsg, 1, TempCurrSaleTradeInfo, TempCurrSaleTradeInfo.LsNo, "", null);
                                             if (!string.IsNullOrEmpty(strMsg))
                                             {
                                                 _log.Error($"本地订单:{saleCode}商品同步线上失败，原因：" + strMsg);

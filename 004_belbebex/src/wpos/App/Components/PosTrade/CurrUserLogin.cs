@@ -1,40 +1,18 @@
 using log4net;
 using Newtonsoft.Json;
-using belbebex.cashier.db.BLL;
-using belbebex.cashier.db.MySQLite;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.cart;
-using belbebex.pos.commons.code.PosActionEnum;
-using belbebex.pos.commons.config.DbConfig;
-using belbebex.pos.commons.config.PosConfig;
-using belbebex.pos.commons.config.PosConstantConfig;
-using belbebex.pos.commons.config.PosDeviceConfig;
-using belbebex.pos.commons.enums.TModel;
-using belbebex.pos.commons.tasks.Task;
-using belbebex.pos.commons.util.DatabaseRepair;
 using belbebex.pos.constant;
-using belbebex.pos.model.cashierdb.basicinfo;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.orderdb.bo;
 using belbebex.pos.ui;
 using belbebex.pos.ui.MessageBox;
 using belbebex.pos.utils;
-using belbebex.pos.utils.file;
-using belbebex.wpos.App.Components.PosCashierPayment.ViewModels.OrderPayMentTask;
-using belbebex.wpos.App.Components.PosOrder.Business;
-using belbebex.wpos.App.Components.PosOrder.Models;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.Business;
-using belbebex.wpos.App.Components.PosTrade.Enums;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.Models;
-using belbebex.wpos.App.Components.PosTrade.Services;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosWeb.Util.PosOrder;
-using belbebex.wpos.App.Reports.SaleChainRecord;
-using belbebex.wpos.App.System;
-using belbebex.wpos.Login.Models.AboutLogin;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -46,7 +24,6 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using static belbebex.pos.commons.config.PosConfig.InputConfig;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

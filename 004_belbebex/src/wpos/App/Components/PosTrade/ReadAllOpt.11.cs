@@ -1,6 +1,5 @@
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
@@ -15,10 +14,7 @@ using DbLinq.Data.Linq;
 using belbebex.pos.@extension;
 using System.Data;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.pos.view.Uc;
-using belbebex.pos.driver.CompanyApi;
 using belbebex.pos.constant;
-using belbebex.wpos.App.Components.PosTrade.OrderDb;
 using System.Net.NetworkInformation;
 
 namespace belbebex.wpos.App.Components.PosTrade

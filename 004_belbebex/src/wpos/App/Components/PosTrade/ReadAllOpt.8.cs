@@ -424,7 +424,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                        //IC读卡器的类型
                        PosOptPrm.blICCard = StrToBoolDef(FindValue("BLICCARD", "NO", lstOpt), false);
                        PosOptPrm.iICRWTYPE = FindValue("IICRWTYPE", "明华URF-R330（IC卡）", lstOpt);
-                       PosOptPrm.iICBaudRate = FindValue("IICBAURATE", "9600", lstOpt);
+                       PosOptPrm.iICBaudRate = FindValue("IICBAUDRATE", "9600", lstOpt);
                        PosOptPrm.iICPort = FindValue("IICPORT", "USB", lstOpt);
                        PosOptPrm.iICCardType = FindValue("IICCARDTYPE", "M1", lstOpt);
                        //获取“是否启用电子称”的状态

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Text;
 using belbebex.pos.model.cashierdb;
+using belbebex.pos.model.cashierdb.table;
 
 namespace belbebex.wpos.App.Components.Util
 {
@@ -422,6 +424,36 @@ namespace belbebex.wpos.App.Components.Util
                 _log.Error("执行老打印方案改造为新打印方案异常", e);
             }
 
+        }
+
+        /// <summary>
+        /// 4.32 初始化开关默认值：转换旧方案后仍没有任何方案的单据类型，补一条“默认方案”，
+        /// 各开关取建表时默认方案的初始值（不绑定打印机和模板，打印1份）
+        /// </summary>
+        private static void ExecSQL_4_32_0_InsertDefaultSchemeJson(CashierDataContext mybasicMsg)
+        {
+            for (int billTypeId = 1; billTypeId <= 7; billTypeId++)
+            {
+                int typeId = billTypeId;
+                if (mybasicMsg.BillScheme.Any(oo => oo.bill_type_id == typeId))
+                {
+                    continue;
+                }
+                mybasicMsg.BillScheme.InsertOnSubmit(new BillScheme { bill_type_id = typeId, code = Guid.NewGuid().ToString(), name = "默认方案", printer_id = 0, print_num = 1, template_id = 0 });
+                mybasicMsg.SubmitChanges();
+                int schemeId = mybasicMsg.BillScheme.OrderBy(oo => oo.id).Last().id;
+                switch (typeId)
+                {
+                    case 1: mybasicMsg.BillSchemeSettlement.InsertOnSubmit(new BillSchemeSettlement { scheme_id = schemeId, goods_print_order = 0, package_rule = 0, same_goods_rule = 1 }); break;
+                    case 2: mybasicMsg.BillSchemeAdvanceStatement.InsertOnSubmit(new BillSchemeAdvanceStatement { scheme_id = schemeId, goods_print_order = 0, package_rule = 0, same_goods_rule = 1 }); break;
+                    case 3: mybasicMsg.BillSchemeRefund.InsertOnSubmit(new BillSchemeRefund { scheme_id = schemeId, goods_print_order = 0, package_rule = 0, same_goods_rule = 1 }); break;
+                    case 4: mybasicMsg.BillSchemeClearGoods.InsertOnSubmit(new BillSchemeClearGoods { scheme_id = schemeId, goods_print_order = 0, package_rule = 0, same_goods_rule = 1 }); break;
+                    case 5: mybasicMsg.BillSchemeProduce.InsertOnSubmit(new BillSchemeProduce { scheme_id = schemeId, order_type = "1111", separate_rule = 1 }); break;
+                    case 6: mybasicMsg.BillSchemeDistribution.InsertOnSubmit(new BillSchemeDistribution { scheme_id = schemeId, goods_print_order = 0, package_rule = 0, same_goods_rule = 1, print_takeout = 1, print_shop = 1 }); break;
+                    case 7: mybasicMsg.BillSchemeExchangCheck.InsertOnSubmit(new BillSchemeExchangCheck { scheme_id = schemeId, goods_rule = 0 }); break;
+                }
+                mybasicMsg.SubmitChanges();
+            }
         }
     }
 }

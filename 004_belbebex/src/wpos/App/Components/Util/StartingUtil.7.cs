@@ -1,32 +1,6 @@
 using log4net;
-using belbebex.wpos.AiPos.Socket_Client;
-using belbebex.wpos.App.Controls;
-using belbebex.wpos.Controls;
-using belbebex.wpos.ExportedCode.Classes;
-using belbebex.wpos.ExportedCode.Printing;
-using belbebex.wpos.ExportedCode.Repository.CashierDB;
-using belbebex.wpos.ExportedCode.Repository.CashierDB.Classes;
-using belbebex.wpos.Form;
-using belbebex.wpos.Form.Base;
-using belbebex.wpos.Form.Commodity;
-using belbebex.wpos.Form.PaymentForm;
-using belbebex.wpos.Form.Setting;
-using belbebex.wpos.Model.DaySettlement;
-using belbebex.wpos.Model.DBModel;
-using belbebex.wpos.PrintHelper;
-using belbebex.wpos.PrintHelper.PrintParameter;
-using belbebex.wpos.Repository;
-using belbebex.wpos.Repository.CashierDB.Classes;
-using belbebex.wpos.SaleHelper;
-using belbebex.wpos.SaleHelper.SaleRepository;
-using belbebex.wpos.Utils;
-using belbebex.wpos.Utils.Setting;
-using belbebex.wpos.ini;
-using Belbebex.Driver.Payment.HzfCscanBpayment;
-using belbebex.Utils;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.wpos.Engine;
 
 namespace belbebex.wpos.App.Components.Util
 {

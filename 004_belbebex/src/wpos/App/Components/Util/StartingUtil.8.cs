@@ -1,26 +1,10 @@
-using com.valrenex.pos.entities;
-using belbebex.Json.entity;
-using belbebex.pos.App.Components.Util;
-using belbebex.pos.conf;
 using belbebex.pos.product;
-using belbebex.qcast.apis;
-using belbebex.qcast.socket.action;
-using belbebex.qcast.socket.model;
-using belbebex.utils.common;
-using belbebex.utils.http.oem;
-using belbebex.utils.oem;
-using belbebex.wpos.App.Components.DataSynchronization;
-using belbebex.wpos.App.Payment;
-using belbebex.wpos.Application;
-using belbebex.wpos.Src.Module.SecondDevice.Controller;
-using belbebex.wpos.tools;
 using System;
 using System.Data.SQLite;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using belbebex.wpos.Src.Module.Cashier.AccountBook;
 
 namespace belbebex.wpos.App.Components.Util
 {

@@ -207,9 +207,9 @@ namespace belbebex.wpos.App.POS.POSMain
                 }
                 _frmNewFreshMain._frmMainController._ClsProdController.InitData();
                 this._frmNewFreshMain.setini();
-                // The state is taken from the configured sale label. The guard above compares
-                // against a fixed string, so the two must match for a repeat click to be skipped.
-                this._showState = CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleStr;
+                // The state is the same fixed "收银" the guard above compares against, so a repeat
+                // click is skipped.
+                this._showState = "收银";
                 CurrUserLogin.CurrMenuPageName = MenuPageNameEnum.CheckoutCllectmoney;
                 IsNeedFresh = true;
                 SetLeftNavigationBtnChecked(CurrUserLogin.CurrMenuPageName);

@@ -36,6 +36,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using PosWeb = belbebex.wpos.App.Components.PosWeb;
 
 namespace belbebex.wpos.App.POS.POSMain
 {

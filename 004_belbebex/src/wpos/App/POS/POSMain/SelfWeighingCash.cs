@@ -33,6 +33,7 @@ using belbebex.wpos.App.POS.PosTrade.controller.cc.proxy;
 using belbebex.wpos.Common;
 using belbebex.wpos.ui;
 using belbebex.wpos.App.Components.PosSeller;
+using PosPublic = belbebex.wpos.App.Common.PosPublic;
 
 namespace belbebex.wpos.App.POS.POSMain
 {

@@ -344,8 +344,8 @@ namespace belbebex.wpos.App.POS.PosOrder
             // first request is made.
             i++;
             //2：组装List
-            List<PosOrderInfo> posOrders = PosApi.DownloadOrder(DateTime.Now.AddDays(-2), DateTime.Now,
-                i, nCurrPageCount.ToString(), true, "").ConvertToPosOrder(ref nTotal);
+            List<PosOrderInfo> posOrders = DownloadPosOrder.ConvertToPosOrder(PosApi.DownloadOrder(DateTime.Now.AddDays(-2), DateTime.Now,
+                i, nCurrPageCount.ToString(), true, ""), ref nTotal);
             if (posOrders.Count > 0)
             {
                 tempOrderInfos.AddRange(posOrders);

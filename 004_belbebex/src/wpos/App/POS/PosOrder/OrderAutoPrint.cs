@@ -4,6 +4,7 @@ using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
+using belbebex.pos.extension;
 using belbebex.wpos.App.Common.PosPublic;
 using belbebex.wpos.App.Components.PosOrder;
 using belbebex.wpos.App.Components.PosPrintUtil;

@@ -880,7 +880,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                 if (CurrUserLogin.CurrReadAllOpt.PosConfig.ShortCutSortList.Count > 0)
                 {
                     List<PosConfigUtil.ShortCutSort> sortList = CurrUserLogin.CurrReadAllOpt.PosConfig.ShortCutSortList.FindAll(x => x.IsShow).OrderBy(x => x.Sort).ToList();
-                    this.frmNewMain1.posBottomFunction1.FreezeControl(true);
+                    ControlHelper.ForbidRedrawing(this.frmNewMain1.posBottomFunction1, true);
                     if (this.frmNewMain1.pnlFunction.Visible)
                     {
                         this.frmNewMain1.posBottomFunction1.ShortCutSortList = sortList;
@@ -892,14 +892,14 @@ namespace belbebex.wpos.App.POS.PosTableView
                         this.frmNewMain1.ReBindShortCutBtnClick(this.frmNewMain1.newTableBottomFunction1.pnlCenter);
                     }
 
-                    this.frmNewMain1.posBottomFunction1.FreezeControl(false);
+                    ControlHelper.ForbidRedrawing(this.frmNewMain1.posBottomFunction1, false);
                 }
                 this.RefreshShoppingCartAmount();
                 // Pushes the current cart and the amount due to the customer display when
                 // dual-screen mode is on.
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
                 {
-                    CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount);
+                    CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.PaymentTotalAmount, null);
                 }
                 if (this.frmNewMain1.pnlSearchGoods.Visible)
                 {

@@ -288,7 +288,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                         }
 
                     ((NewFrmMainChoose)_ownedForm).pnlControl.Controls.Add(_turnTableMain);
-                        _turnTableMain.ForbidRedrawing(true);
+                        ControlHelper.ForbidRedrawing(_turnTableMain, true);
                         _turnTableMain.Dock = DockStyle.Fill;
                         // Passes the order count so the transfer view knows whether the chosen
                         // order is one of several on the table.
@@ -296,7 +296,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                         ((NewFrmMainChoose)_ownedForm).PosMainChooseController.ControlView(_turnTableMain, true);
 
                         ((NewFrmMainChoose)_ownedForm).IsNeedFresh = true;
-                        _turnTableMain.ForbidRedrawing(false);
+                        ControlHelper.ForbidRedrawing(_turnTableMain, false);
                     }
                 }
             }

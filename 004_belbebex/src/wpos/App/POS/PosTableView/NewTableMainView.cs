@@ -303,7 +303,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                                     // Lines with Status 2 are left out of the promotion
                                     // recalculation.
                                     PromotionUtil.Instance.RecalcPromotionAfterVip(
-                                        CurrUserLogin.CurrRetailProdInfo.FindAll(x => x.Status != 2));
+                                        CurrUserLogin.CurrRetailProdInfo.FindAll(x => x.Status != 2), !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.VipName));
                                     PosCalculate.CalTotal(true,
                                        (from v in CurrUserLogin.CurrRetailProdInfo where v.IsPackageRetail == false select v).ToList());
                                     // Only lines whose Status shows a change are saved back with

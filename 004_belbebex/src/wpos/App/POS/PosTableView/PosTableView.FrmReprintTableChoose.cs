@@ -184,7 +184,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 
         protected override void OnLoad(EventArgs e)
         {
-            themeInfo = this.SampleBtnDialogThemeInfoOf();
+            themeInfo = Theme.SampleBtnDialogThemeInfoOf(this);
             SetTheme();
 
             base.OnLoad(e);

@@ -25,6 +25,7 @@ using belbebex.wpos.App.Components.PosTrade.ViewModels;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using PriceChangedFromEnum = belbebex.wpos.App.Components.PosTrade.ViewModels.PriceChangedFromEnum;
+using FrmCommonUtil = belbebex.wpos.App.Components.FrmCommonUtil;
 
 namespace belbebex.wpos.App.POS.PosTrade
 {

@@ -1,5 +1,4 @@
 using log4net;
-using belbebex.wpos.App.Components.PosLogin.BC;
 using System;
 
 namespace belbebex.wpos.App.Components.PosLogin.Controller

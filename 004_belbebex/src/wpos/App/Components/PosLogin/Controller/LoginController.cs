@@ -6,18 +6,14 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
     using belbebex.pos.configuration;
     using belbebex.pos.constant;
     using belbebex.pos.context;
-    using belbebex.pos.context.Properties;
     using belbebex.pos.@extension;
     using belbebex.pos.model.cashierdb;
-    using belbebex.pos.model.cashierdb.datadef;
     using belbebex.pos.model.cashierdb.table;
-    using belbebex.pos.settings.connection;
     using belbebex.pos.settings.user;
     using belbebex.pos.ui.Forms;
     using belbebex.pos.utils;
     using belbebex.pos.web.token;
     using belbebex.wpos.App.Components.PosTrade;
-    using belbebex.wpos.App.Components.PosTrade.Socket.tranFunc;
     using belbebex.wpos.App.Components.PosWeb;
     using System;
     using System.Collections.Generic;

@@ -1,10 +1,7 @@
 using belbebex.pos.context;
-using belbebex.pos.server.INF;
-using belbebex.pos.ui.business;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
-using belbebex.wpos.App.Components.PosFrameWork;
 using belbebex.wpos.App.Components.PosLogin.Model;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using belbebex.wpos.App.Components.PosLogin.Model;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.Web;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -422,7 +421,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             Bitmap iconBitMap = GetQRCodeIcon();
             // The QR code encodes the promotion link, with the 50×50 "扫码注册" badge drawn in its
             // center.
-            Bitmap bitMap = PosPrintClassApi.PosPrintBitmap.CreateQRCode_Advanced(POSInformation.PromotionLinks, Color.Black, Color.White, 5, iconBitMap, 30);
+            Bitmap bitMap = PosPrintUtil.PosPrintClassApi.PosPrintBitmap.CreateQRCode_Advanced(POSInformation.PromotionLinks, Color.Black, Color.White, 5, iconBitMap, 30);
             this.picQRCode.BackgroundImage = bitMap;
 
             // This reads CurrReadAllOpt before the null check on the next line.

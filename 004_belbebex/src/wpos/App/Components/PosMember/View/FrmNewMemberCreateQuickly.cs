@@ -372,7 +372,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
 
         private void FoldUpKeyBoard(bool isExpand)
         {
-            ControlHelper.ForbidRedrawing(pnlBody);
+            ControlHelper.ForbidRedrawing(pnlBody, true);
             if (isExpand)
             {
                 // Expanded, the form is 618 high with a 488 body. Folded, it is 382 with a 250

@@ -143,7 +143,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
         /// </summary>
         private void btnSetPwd_Click(object sender, EventArgs e)
         {
-            using (FrmNewMemberSetPwd frmMemberSetPwd = new FrmNewMemberSetPwd())
+            using (FrmNewMemberSetPwd frmMemberSetPwd = new FrmNewMemberSetPwd(false))
             {
                 if (DialogResult.OK == frmMemberSetPwd.ShowDialog(this))
                 {

@@ -189,7 +189,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                        "&actionName=groupPurchase/queryGrouponTypeList";
                 Dictionary<string, object> dicData = new Dictionary<string, object>();
 
-                string strData = PosService.DoGetWithToken(url + "&paramsJson=" + dicData.ParamsToStringObj(), PosServiceConfig.PosServices, 15);
+                string strData = PosService.DoGetWithToken(url + "&paramsJson=" + JsonUtil.ParamsToStringObj(dicData), PosServiceConfig.PosServices, 15);
 
                 JObject jData = JsonUtil.JsonToJObject(strData);
                 if (jData != null)

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using belbebex.pos.constant;
 
 namespace belbebex.wpos.App.Components.PosPayOut.View
 {

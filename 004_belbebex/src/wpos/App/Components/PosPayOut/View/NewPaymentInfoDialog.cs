@@ -1553,7 +1553,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           str = "支付撤销失败，原因：" + (string) jObject["error"];
           HZFRefundUponCancellation model = new HZFRefundUponCancellation();
           model.amount = Convert.ToDecimal(this.pay.ToString("0.00"));
-          model.createdAt = new DateTime?(DateTime.Now);
+          model.createdAt = DateTime.Now;
           model.errorreson = string.IsNullOrEmpty((string) jObject["error"]) ? "失败原因：" + (string) jObject["message"] : "失败原因：" + (string) jObject["error"];
           model.salecode = CurrUserLogin.CurrSaleTradeInfo.LsNo;
           model.createdBy = CurrUserLogin.CurrentUserRight.CashierID.ToString();
@@ -2246,7 +2246,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         {
           HZFRefundUponCancellation model = new HZFRefundUponCancellation();
           model.amount = Convert.ToDecimal(this.pay.ToString("0.00"));
-          model.createdAt = new DateTime?(DateTime.Now);
+          model.createdAt = DateTime.Now;
           model.errorreson = string.IsNullOrEmpty((string) jObject["error"]) ? "失败原因：" + (string) jObject["message"] : "失败原因：" + (string) jObject["error"];
           model.salecode = CurrUserLogin.CurrSaleTradeInfo.LsNo;
           model.createdBy = CurrUserLogin.CurrentUserRight.CashierID.ToString();

@@ -132,11 +132,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
                     // The category is searched for in the current goods, then in all goods, then
                     // as a set meal (-9900), then as the uncoded item. Anything else gets -99999.
-                    var item1 = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.unitname, p.salepriceinput, p.barcode, p.catid }).FirstOrDefault();
+                    var item1 = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.goodsunitname, p.saleprice, p.barcode, p.catid }).FirstOrDefault();
                     if (item1 == null)
                     {
                         //尝试在全部商品中查找
-                        item1 = PosTrade.ReadAllOpt.GetAllGoodsInfo().Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.unitname, p.salepriceinput, p.barcode, p.catid }).FirstOrDefault();
+                        item1 = PosTrade.ReadAllOpt.GetAllGoodsInfo().Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.goodsunitname, p.saleprice, p.barcode, p.catid }).FirstOrDefault();
                     }
                     if (item1 != null)
                     {
@@ -145,7 +145,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                     else
                     {
                         //尝试在套餐中查找
-                        var pkg = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.unitname }).FirstOrDefault();
+                        var pkg = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.Where(p => p.id == currGoodsInfo.GoodsId).Select(p => new { p.goodsUnitName }).FirstOrDefault();
                         if (pkg != null)
                         {
                             //套餐错误归类

@@ -1,11 +1,6 @@
-using Common;
-using Common.Data;
-using Common.DataBase;
-using Helper.Common;
 using log4net;
 using belbebex.pos.constant;
 using belbebex.pos.goods.models;
-using belbebex.pos.model.cashierdb.DbLinq;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;

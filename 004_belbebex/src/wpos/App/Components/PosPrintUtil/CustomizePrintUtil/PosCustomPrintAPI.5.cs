@@ -546,7 +546,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
         private void ProductOrderTime(CustomizeSettlementTemplate model)
         {
-            if (_posOrderInfo.IsNotNull())
+            if (_posOrderInfo != null)
             {
                 // Order mode 1 is dine-in and 2 is pickup; mode 11 chooses the same labels from
                 // its flash order type, and every other value, including unknown ones, is labelled

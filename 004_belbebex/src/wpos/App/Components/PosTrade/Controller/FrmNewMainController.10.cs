@@ -329,7 +329,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 ViewModel.PayInfo = PayInfo;
                 // Open type 5 selects the pre-redemption mode of the dialog.
                 ViewModel.OpenType = 5;//前置核销弹窗
-                using (FrmJHTGPayment frmCouPon = new FrmJHTGPayment(ViewModel,isActivate:true))
+                using (FrmJHTGPayment frmCouPon = new FrmJHTGPayment(ViewModel, true))
                 {
                     var frmResult = frmCouPon.ShowDialog(ownerForm);
                     if ((DialogResult.OK != frmResult))

@@ -74,10 +74,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
 
                     GoodTemp goods = new GoodTemp();
-                    string scaleText;
-                    decimal tempConveyValue;
-                    decimal weigth;
-                    decimal amount;
+                    string scaleText = "";
+                    decimal tempConveyValue = 0;
+                    decimal weigth = 0;
+                    decimal amount = 0;
                     bool isIdentification = false;
                     string promotionInfo = "";
 
@@ -106,7 +106,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             // GetScaleInfo rewrites text to the code used for lookup. It also
                             // returns the unit value, the amount, the weight or count, promotion
                             // data, and whether the label was identified.
-                            if (!_tradeProdBc.GetScaleInfo(text, out text, out scaleText, out amount, out tempConveyValue, out weigth, out promotionInfo, out isIdentification))
+                            if (!_tradeProdBc.GetScaleInfo(text, ref text, ref scaleText, ref amount, ref tempConveyValue, ref weigth, ref promotionInfo, ref isIdentification))
                             {
                                 FrmNewConfirmDialog dialogSelect = new FrmNewConfirmDialog(true, true, false);
                                 dialogSelect.SetInit("未查询到：" + text.ToString() + "的金额码或重量码，是否以商品条码再次查询？", "提示", "确定", "取消", true, false, false, false, 10);
@@ -147,7 +147,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     // When the lookup fails, the outcome depends on the path. A scale label stops
                     // with a message. Other codes go to FasterPay first and then, if they are all
                     // digits, may go to quick creation.
-                    if (!_tradeProdBc.GetProdID(isClick, text, ref id, ref promotionInfo, out goods, _retailListProdView.FindForm(), CurrUserLogin.Mstep == "预包装"))
+                    if (!_tradeProdBc.GetProdID(isClick, text, ref id, ref promotionInfo, ref goods, _retailListProdView.FindForm(), CurrUserLogin.Mstep == "预包装"))
                     {
                         if (isClick)
                         {
@@ -798,7 +798,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                             // Price entry applies to price-changeable items outside whole-order
                             // promotions, and only when the current-item display option is on.
-                            if (goods.IsChangePrice && goods.PromotionInfo.PromotionType != PromotionType.整单促销 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.showCurrentGood)
+                            if (goods.IsChangePrice && goods.PromotionInfo.PromotionType != (int)PromotionType.整单促销 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.showCurrentGood)
                             {
                                 // Amount-coded 13-character labels, and 18-character labels under
                                 // the same rule as above, take the price from the code. All other
@@ -913,7 +913,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             }
                             // The entity is created here, and repeatRowNum receives the row it was
                             // merged into or added as.
-                            RetailProdInfo prodInfo = _tradeProdBc.AddEntity(flag, goods, fastBarcode, used, tempConveyValue, weigth, out repeatRowNum, false, "", "", 0, isIdentification);
+                            RetailProdInfo prodInfo = _tradeProdBc.AddEntity(flag, goods, fastBarcode, used, tempConveyValue, weigth, ref repeatRowNum, false, "", "", 0, isIdentification);
                             prodInfo.isTiWeight = isIdentification;
                             // The amount is rounded to cents away from zero before it overrides
                             // the line total. For example, 12.345 becomes 12.35.

@@ -130,7 +130,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         OnAIChooseGoods.Invoke(this, p);
                     }
                 }
-                UpdatePlu(p, isDel: false, old: false, add: false, check: true, addListProd: true, forceId: "", _Local: true,
+                UpdatePlu(p, false, false, false, true, true, "", true,
 					ownerForm: ownerForm);
             }
             else
@@ -349,7 +349,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             {
                 stack2 = CurrUserLogin.CurrReadAllOpt.PosStackList.FirstOrDefault(delegate (PosStackSell item)
                 {
-                    return item.goodsid.ToString() == _rInfo.GoodsId;
+                    return item.goodsid == _rInfo.GoodsId;
                 });
                 if (stack2 != null)
                 {
@@ -399,7 +399,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     ? newRetailProdInfo[index + 1].RetailLocalId
                     :
                         (newRetailProdInfo.Count == 1) ? "" : newRetailProdInfo[index - 1].RetailLocalId;
-            UpdatePlu(_rInfo, isDel: true, old: false, add: true, check: true, addListProd: true, forceId: forceId, _Local: false,
+            UpdatePlu(_rInfo, true, false, true, true, true, forceId, false,
 				ownerForm: ownerForm);
 
             // The package children are collected before RemoveAll runs. After that they are only
@@ -452,7 +452,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
             // The goods button shows the remaining stock minus whatever is still locked in the
             // PosStackSell found earlier. When no stock record was found, nothing is subtracted.
-            PosStackSellForGood = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(delegate (PosStackSell info) { return info.goodsid.ToString() == _rInfo.GoodsId; }).LastOrDefault();//反称组件
+            PosStackSellForGood = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(delegate (PosStackSell info) { return info.goodsid == _rInfo.GoodsId; }).LastOrDefault();//反称组件
             if (PosStackSellForGood != null)
                 NewClassfication.UpdateGoodsBtn(PosStackSellForGood.goodsid.ToString(), (PosStackSellForGood.quantity - (stack2 == null ? decimal.Zero : stack2.lockquantity)));
 
@@ -462,7 +462,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                 CdsMaster.ScreenGoodsImageClear(new GoodsInfo()
                 {
-                    UpdateType = GoodsUpdateType.Delete,
+                    UpdateType = GoodsUpdateType.ClearChoose,
                     GoodsId = _rInfo.GoodsId.ToString()
                 });
             }

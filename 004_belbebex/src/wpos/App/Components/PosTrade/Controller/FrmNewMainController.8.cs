@@ -145,9 +145,9 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 			if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
 			{
 				CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, null);
-				CdsMaster.ScreenGoodsImageClear(new GoodsInfo
+				CdsMaster.ScreenGoodsImageClear(new belbebex.pos.cds.models.goods.GoodsInfo
 				{
-					UpdateType = GoodsUpdateType.Delete,
+					UpdateType = GoodsUpdateType.ClearChoose,
 					GoodsId = p.GoodsId.ToString()
 				});
 			}

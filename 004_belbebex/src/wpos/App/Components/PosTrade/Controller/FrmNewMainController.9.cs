@@ -250,7 +250,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         // and deleted lines, can be restored afterwards.
                         foreach (var item2 in CurrUserLogin.CurrRetailProdInfo)
                         {
-                            oldList.Add(item2.CopyToT<RetailProdInfo>(new RetailProdInfo()));
+                            oldList.Add(JsonUtil.CopyToT<RetailProdInfo>(item2, new RetailProdInfo()));
                         }
                         // The session list is swapped for the filtered one only for this
                         // recalculation and save. It is put back as deep copies right after, so

@@ -22,6 +22,7 @@ using System.Linq;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
 using belbebex.wpos.App.Components.Interfaces;
+using belbebex.pos.@extension;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

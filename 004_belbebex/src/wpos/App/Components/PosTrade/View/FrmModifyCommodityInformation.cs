@@ -294,7 +294,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     this.Close();
                     return;
                 }
-                d1 = d1.FormatNumShow();
+                d1 = PosConvert.FormatNumShow(d1);
 
                 if (PosStackSellForGood != null)
                 {

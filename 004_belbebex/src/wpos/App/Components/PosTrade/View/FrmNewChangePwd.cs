@@ -30,7 +30,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             CheckForIllegalCrossThreadCalls = true;
             this.moveFormLabel1.MoveLoactionEvent += point => { this.Location = point; };
             BackColor = Color.FromArgb(35, 41, 57);
-            _themeInfo = Theme.CurrentTheme.GetSampleInputDialogTheme();//获取当前主题默认值
+            _themeInfo = ThemeHelper.GetSampleInputDialogTheme(Theme.CurrentTheme);//获取当前主题默认值
         }
 
         protected override void OnLoad(EventArgs e)

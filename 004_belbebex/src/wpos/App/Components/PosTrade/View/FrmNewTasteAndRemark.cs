@@ -20,6 +20,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.ui.metro;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {
@@ -58,7 +59,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         private ButtonTheme lblBtnThemeInfo;
         protected override void OnLoad(EventArgs e)
         {
-            themeInfo = this.ComplexDialogTheme1InfoOf();
+            themeInfo = Theme.ComplexDialogTheme1InfoOf(this);
             lblBtnThemeInfo = new ButtonTheme(themeInfo.ThemeColor, BtnType.Label);
             SetTheme();
             // The layout is resized only for non-default themes.
@@ -262,7 +263,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             {
                 var btn = sender as ImageButton;
                 GoodsSpec gs = new GoodsSpec();
-                gs = ((Object)btn.Tag).CopyToT<GoodsSpec>(new GoodsSpec());
+                gs = JsonUtil.CopyToT<GoodsSpec>(btn.Tag, new GoodsSpec());
 
 
                 belbebex.pos.model.cashierdb.table.SpecGroup sg = CurrUserLogin.CurrReadAllOpt.GoodsInfo.SpecGroup.Where(x => x.id == gs.groupId).FirstOrDefault();
@@ -615,7 +616,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     goodsSpecs.RemoveAt(Convert.ToInt32(btn.Name));
                 }
                 GoodsSpec gs = new GoodsSpec();
-                gs = ((Object)btn.Tag).CopyToT<GoodsSpec>(new GoodsSpec());
+                gs = JsonUtil.CopyToT<GoodsSpec>(btn.Tag, new GoodsSpec());
 
 
                 if (gs.price > 0)

@@ -18,6 +18,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
     using System;
     using System.Linq;
     using System.Windows.Forms;
+    using FrmCommonUtil = belbebex.wpos.App.Components.FrmCommonUtil;
 
     public partial class UCParameterSale : UserControl
     {

@@ -17,6 +17,7 @@ using System.Linq.Expressions;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
+using FrmCommonUtil = belbebex.wpos.App.Components.FrmCommonUtil;
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 {

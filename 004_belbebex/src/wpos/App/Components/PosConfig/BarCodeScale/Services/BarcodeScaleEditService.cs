@@ -396,9 +396,9 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services
 
                         // Pairs of goods id and key are compared by value through Contains, so
                         // rows whose pair no longer appears are flagged for deletion.
-                        IEnumerable<w<long, string>> hotKeyList = scaleHotKeysList.Select(y => new w<long, string>(y.goodsId, y.hotKeys));
+                        IEnumerable<Tuple<long, string>> hotKeyList = scaleHotKeysList.Select(y => new Tuple<long, string>(y.goodsId, y.hotKeys));
                         //需要删除的信息
-                        List<ScaleHotkeys> deleteItems = JsonUtil.DeepCopy<List<ScaleHotkeys>>(tmpHotKey.FindAll(x => !hotKeyList.Contains(new w<long, string>(x.goodsId, x.hotKeys))));
+                        List<ScaleHotkeys> deleteItems = JsonUtil.DeepCopy<List<ScaleHotkeys>>(tmpHotKey.FindAll(x => !hotKeyList.Contains(new Tuple<long, string>(x.goodsId, x.hotKeys))));
                         deleteItems.ForEach(x => x.isDeleted = true);
                         scaleHotKeysList.AddRange(deleteItems);
                         _posWebBC.SaveScaleHotKeys(scaleHotKeysList, dbContext);

@@ -63,7 +63,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
                     case "btnIdentifyRegionSetting"://识别区域设置
                         try
                         {
-                            rw_sys_oem_ai_mod model = AiDriverManager.GetPluAi();
+                            IPluAi model = AiDriverManager.GetPluAi();
                             // Any exception from fetching or reading the model, including a null
                             // model, shows the same register-first message as an uninitialized
                             // engine.

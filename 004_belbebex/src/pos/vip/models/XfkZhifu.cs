@@ -1,0 +1,13 @@
+namespace belbebex.pos.vip.models
+{
+    /// <summary>
+    /// 消费卡(会员卡)支付说明：会员支付行 paymentDescription 里的 JSON
+    /// </summary>
+    public class XfkZhifu
+    {
+        /// <summary>
+        /// 刷卡卡号
+        /// </summary>
+        public string skCardNo { get; set; }
+    }
+}
