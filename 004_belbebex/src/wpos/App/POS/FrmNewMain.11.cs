@@ -94,6 +94,7 @@ using belbebex.wpos.App.Components.Interfaces;
 using belbebex.wpos.App.Components.LoopPlay;
 using belbebex.wpos.App.Components.PluKey;
 using belbebex.wpos.App.POS.PosPack;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.POS
 {
@@ -600,12 +601,12 @@ namespace belbebex.wpos.App.POS
                     }
                     else
                     {
-                        _frmMainController.RefreshBtnPayText();
+                        _frmMainController.RefreshBtnPayText(0m);
                     }
                 }
                 else
                 {
-                    _frmMainController.RefreshBtnPayText();
+                    _frmMainController.RefreshBtnPayText(0m);
                 }
 
                 // A null item resets the item panel for the new layout.
@@ -667,12 +668,12 @@ namespace belbebex.wpos.App.POS
                     }
                     else
                     {
-                        _frmMainController.RefreshBtnPayText();
+                        _frmMainController.RefreshBtnPayText(0m);
                     }
                 }
                 else
                 {
-                    _frmMainController.RefreshBtnPayText();
+                    _frmMainController.RefreshBtnPayText(0m);
                 }
 
                 _frmMainController.UpdatePlu(null, false, false, false, true, true, "", false, FindForm(), false, false, false);

@@ -312,7 +312,7 @@ namespace belbebex.wpos.App.Components.PosReport
                                         //拿退款的金额
                                         if (!psp.paymentcode.Equals("0"))
                                         {
-                                            payList mSale = newpsp.NewSalesAndpayList();
+                                            payList mSale = PosWeb.PosConvert.NewSalesAndpayList(newpsp);
                                             if (psp.paymentcode == "CSH")
                                             {
                                                 if (cashpay != 0 && cashpay != new decimal(-999))

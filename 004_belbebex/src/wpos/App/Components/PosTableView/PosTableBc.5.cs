@@ -5,7 +5,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Linq;
-using static CashierDb.SchemaDef;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 
 namespace belbebex.wpos.App.Components.PosTableView

@@ -265,7 +265,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 																		else
 																		{
 																			PosTableOrder entity = new PosTableOrder();
-																			entity = JsonUtil.CopyToT<PosTableOrder>((object)order, (object)entity);
+																			entity = JsonUtil.CopyToT<PosTableOrder>((object)order, entity);
 																			PosTableOrder posTableOrder = entity;
 																			int? id1 = byptId.id;
 																			posTableOrder.tableId = id1.GetValueOrDefault();
@@ -399,7 +399,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 											if (!(CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsAutoPrint == 0 && tableOrderDetail.orderStatus.GetValueOrDefault() == 1))
 												this.GetTableOrderInfo(posTableOrder.orderId, posTableControl, tableOrderDetail, false);
 										}
-										processingOrders.Add(JsonUtil.CopyToT<PosTableModel.ProcessingOrder>((object)posTableOrder, (object)new PosTableModel.ProcessingOrder()));
+										processingOrders.Add(JsonUtil.CopyToT<PosTableModel.ProcessingOrder>((object)posTableOrder, new PosTableModel.ProcessingOrder()));
 									}
 									// The tile's order list is replaced wholesale by the stored
 									// table orders, so entries held only in memory are lost.

@@ -28,6 +28,7 @@ using System.Windows.Forms;
 
 namespace belbebex.wpos.App.Components.PosTableView
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     public partial class PosTableBc
     {
         /// <summary>

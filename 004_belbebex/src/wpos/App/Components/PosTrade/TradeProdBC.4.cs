@@ -18,6 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 using belbebex.pos.model.cashierdb;
+using belbebex.pos.vip;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

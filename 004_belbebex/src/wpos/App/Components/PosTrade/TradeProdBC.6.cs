@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using belbebex.pos.model.orderdb.table;
+using belbebex.pos.vip.models;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

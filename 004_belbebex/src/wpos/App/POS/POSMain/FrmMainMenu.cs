@@ -9,7 +9,6 @@ using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.Components;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.Entity.OrderDB;
 
 namespace belbebex.wpos.App.POS.POSMain
 {

@@ -64,6 +64,7 @@ using PosTableControl = belbebex.wpos.App.Components.PosTableView.PosTableModel.
 
 namespace belbebex.wpos.App.POS.POSMain
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     public sealed partial class NewFrmMainChoose : Form
     {
 

@@ -38,6 +38,7 @@ using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.POS.POSMain.Controller;
 using belbebex.wpos.App.POS.PosTableView;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.POS.POSMain
 {

@@ -35,6 +35,7 @@ using Timer=System.Threading.Timer;
 
 namespace belbebex.wpos.App.POS.PosBill
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     public partial class FrmNewPosBill : BaseUC
     {
         /// <summary>

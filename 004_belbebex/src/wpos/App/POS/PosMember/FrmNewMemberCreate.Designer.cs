@@ -9,7 +9,6 @@ using Newtonsoft.Json.Linq;
 using belbebex.core.mvc.extension;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
-using belbebex.pos.ui.@base.Base;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
@@ -25,13 +24,11 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.POS.PosMember.Controller;
-using belbebex.wpos.file.function;
-using ui.Util;
 using belbebex.pos.ui.UserControls;
 
 namespace belbebex.wpos.App.POS.PosMember
 {
-    public class FrmNewMemberCreate : BaseCornerDialog
+    public partial class FrmNewMemberCreate : BaseCornerDialog
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof (FrmNewMemberCreate));
         private List<PosMemberGrade> _vipGrades;

@@ -29,6 +29,7 @@ using belbebex.wpos.App.Components.PosTrade.View;
 
 namespace belbebex.wpos.App.POS.PosTableView
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     /// <summary>
     /// 后结主窗口
     /// </summary>

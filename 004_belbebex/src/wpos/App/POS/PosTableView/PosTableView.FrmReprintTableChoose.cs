@@ -27,6 +27,7 @@ using belbebex.pos.model.cashierdb.table.Info;
 
 namespace belbebex.wpos.App.POS.PosTableView
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     public partial class FrmReprintTableChoose : BaseCornerForm
     {
         private int _type = 0;//0:厨打,1划菜

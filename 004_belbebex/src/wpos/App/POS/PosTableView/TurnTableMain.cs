@@ -816,7 +816,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					PosTableControl posTableControl = tableBtn.Tag as PosTableControl;
 					_posSaleOrders = _posTableBc.FindPosSaleOrderNotPayByTableId(Convert.ToInt32(posTableControl.Id));
 					FrmNewJionTablesShow instance = FrmNewJionTablesShow.GetInstance();
-					instance.SetInit(_posSaleOrders);
+					instance.SetInit(_posSaleOrders, 0);
 					instance.ShowDialog(FindForm());
 				}
 			}
@@ -1176,7 +1176,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					else if (_posSaleOrders.Count > 1)
 					{
 						FrmNewJionTables instance = FrmNewJionTables.GetInstance();
-						instance.SetInit(_posSaleOrders);
+						instance.SetInit(_posSaleOrders, 0);
 						if (instance.ShowDialog(FindForm()) != DialogResult.OK)
 						{
 							return;

@@ -17,6 +17,7 @@ using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 
 namespace belbebex.wpos.App.Components.PosMember.View
 {
+    using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
     /// <summary>
     /// 快速会员制卡
     /// </summary>

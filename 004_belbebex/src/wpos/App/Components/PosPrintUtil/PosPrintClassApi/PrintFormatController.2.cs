@@ -12,6 +12,7 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
 using PosPub = belbebex.pos.utils.PosPub;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {

@@ -16,6 +16,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
     using System.Drawing.Printing;
     using System.Linq;
     using System.Text;
+    using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
     internal partial class PrintFormatController
     {

@@ -4,6 +4,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PosConfigUtil = belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {

@@ -28,6 +28,7 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.cds.master;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
+using belbebex.wpos.App.Components.Interfaces;
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller
 {

@@ -26,6 +26,7 @@ using belbebex.pos.goods.models;
 using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.goods;
 using belbebex.wpos.App.Components.SystemSetting.CustomerDisplay;
+using belbebex.wpos.App.Components.Interfaces;
 
 
 namespace belbebex.wpos.App.Components.PosTrade.Controller

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
+using belbebex.wpos.App.Components.PosTrade.View.Common;
 
 namespace belbebex.wpos.App.Components.PosTrade.View
 {
