@@ -10,15 +10,12 @@ using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.Interfaces;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosMember;
-using belbebex.wpos.App.Components.PosMember.PosCoupons;
-using belbebex.wpos.App.Components.PosMember.Pojo.Coupons;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.POS.HsCoupon;
 using belbebex.wpos.App.POS.POSMain;
 using belbebex.wpos.App.POS.PosMember;
 using System;
@@ -27,8 +24,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using belbebex.pos.ui.Controls;
-using BelbeBex.Pos.View;
-using belbebex.pos.commons;
 
 namespace belbebex.wpos.App.POS
 {

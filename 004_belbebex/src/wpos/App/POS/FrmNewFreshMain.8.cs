@@ -1,42 +1,22 @@
-using LibUsbContorl;
 using log4net;
 using Newtonsoft.Json;
-using belbebex.pos.commons.Enum;
-using belbebex.pos.commons.Utils;
-using belbebex.pos.iface.CtrlIface.MMI;
-using belbebex.pos.iface.util;
-using belbebex.pos.iface.util.log;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.commons;
 using belbebex.pos.model.orderdb.table;
-using belbebex.pos.model.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
-using belbebex.sdk.core.base_.websocket;
-using belbebex.wpos.App._1688SupplyChain.Controller;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosMember.Until;
-using belbebex.wpos.App.Components.PosMemberPage.Info;
-using belbebex.wpos.App.Components.PosMemberPage.View;
-using belbebex.wpos.App.Components.PosSaleView.Info;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
-using belbebex.wpos.App.Components.PosTrade.Enum;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.Until;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.POS.dialog;
-using belbebex.wpos.POSCore;
 using System;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Media;
 using System.Windows.Forms;
-using belbebex.pos.commons.Model;
 using System.Diagnostics;
-using belbebex.wpos.Setting;
-using static belbebex.wpos.Core.MMI.HelpIconLogic.FrmMippListDialog;
 
 namespace belbebex.wpos.App.POS
 {

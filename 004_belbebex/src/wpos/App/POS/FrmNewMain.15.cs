@@ -2,21 +2,10 @@ using log4net;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
-using belbebex.wpos.App.BLL.PosBc;
-using belbebex.wpos.App.BLL.PosBc.POS;
-using belbebex.wpos.App.Branch.IPTV.Bike;
 using belbebex.wpos.App.Components.PosTableView;
-using belbebex.wpos.App.POS.ECommerce;
-using belbebex.wpos.App.POS.PosCommonService;
 using belbebex.wpos.App.POS.PosMember;
-using belbebex.wpos.App.POS.PosOutTaken;
-using belbebex.wpos.App.POS.PosRepair;
-using belbebex.wpos.App.POS.PosRepair.Master;
 using belbebex.wpos.App.POS.PosTableView;
 using belbebex.wpos.App.POS.PosTrade;
-using belbebex.wpos.App.POS.Printer;
-using belbebex.wpos.Constants;
-using belbebex.wpos.UsbContorl;
 using System.Windows.Forms;
 
 namespace belbebex.wpos.App.POS

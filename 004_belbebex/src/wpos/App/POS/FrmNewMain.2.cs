@@ -27,10 +27,7 @@ using System.Threading;
 using System.Windows.Forms;
 using log4net;
 using belbebex.wpos.App.Components.Interfaces;
-using belbebex.wpos.App.Components.PosMember.Info;
 using belbebex.wpos.App.Components.PosMember.View;
-using belbebex.wpos.App.Components.PosPayOut.BC;
-using belbebex.wpos.App.Components.PosWeb.Interface;
 
 namespace belbebex.wpos.App.POS
 {

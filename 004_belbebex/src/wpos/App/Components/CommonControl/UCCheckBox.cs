@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.ui.themes;
-using belbebex.wpos.App.Simple;
-using belbebex.wpos.App.Components.PosInfo;
 using belbebex.wpos.App.Components;
 
 namespace belbebex.wpos.App.Components.CommonControl

@@ -1,6 +1,4 @@
 using log4net;
-using belbebex.model.cashierdb;
-using belbebex.pos.ext.util;
 using belbebex.pos.models;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
@@ -12,10 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using belbebex.core.commons.utils;
 using belbebex.core.diagnostics;
-using belbebex.model.cashierdb.Model;
-using belbebex.wpos.App.Components.Common;
 using belbebex.wpos.App.Properties;
 
 namespace belbebex.wpos.App.Components.PosMain

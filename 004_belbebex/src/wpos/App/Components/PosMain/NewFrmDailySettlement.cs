@@ -9,7 +9,6 @@ using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;

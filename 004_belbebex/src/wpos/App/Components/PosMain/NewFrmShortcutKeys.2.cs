@@ -2,8 +2,6 @@ using log4net;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.Base.BLL;
-using belbebex.wpos.Base.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,4 @@
 using log4net;
-using belbebex.pos.commons;
-using belbebex.pos.cons;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.Components.PosConfig;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.commons.dto;
-using belbebex.pos.commons.db;
 using belbebex.pos.ui.Controls;
 using Newtonsoft.Json;
 using log4net;

@@ -14,19 +14,14 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Common.PosPublic;
 using belbebex.wpos.App.Components.PosMember.Until;
-using belbebex.wpos.App.Components.PosMall;
-using belbebex.wpos.App.Components.PosMall.Info;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
-using belbebex.wpos.App.Components.PosSetting;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using log4net.Filter;
-using belbebex.wpos.App.Resources.Lang;
-using static belbebex.wpos.App.Components.PosMall.PosCartHelper;
 
 namespace belbebex.wpos.App.Components.PosMember
 {

@@ -3,7 +3,6 @@ using log4net;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosReport.ReportModel;
-using belbebex.wpos.App.Components.PosReport.ReportModel.CardReportParam;
 using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Collections.Generic;

@@ -5,10 +5,8 @@ using System.Data;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.cashierdb;
 using belbebex.wpos.App.Common;
-using belbebex.core.commons;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosReport.ReportModel;
-using belbebex.wpos.App.Components.PosSale.BusinessModel;
 
 namespace belbebex.wpos.App.Components.PosReport
 {

@@ -6,8 +6,6 @@ using log4net;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.cashierdb;
 using System.Data;
-using belbebex.wpos.App.Commons.pos;
-using belbebex.wpos.App.Components.Utils;
 
 namespace belbebex.wpos.App.Components.PosReport
 {

@@ -9,19 +9,13 @@ using Newtonsoft.Json;
 using belbebex.core.db;
 using belbebex.pos.model.orderdb.table;
 using belbebex.wpos.App.Components;
-using belbebex.wpos.ui.winforms.forms;
 
-using belbebex.wpos.App.History;
-using belbebex.wpos.App.Goods;
-using belbebex.wpos.App.ReceiveGoods;
 
 using belbebex.core.oem;
-using belbebex.wpos.App.History.Forms;
 
 using DbLinq.Data.Linq;
 using System.Linq.Expressions;
 using belbebex.pos.model.cashierdb;
-using DbLinq.Linq;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosTrade;
 

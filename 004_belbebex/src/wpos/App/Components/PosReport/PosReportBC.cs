@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using belbebex.pos.model.cashierdb;
 using belbebex.core.db;
 using System.Windows.Forms;
-using belbebex.core.commons;
 using log4net;
 using belbebex.pos.utils;
 

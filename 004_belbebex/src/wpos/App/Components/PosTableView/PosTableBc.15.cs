@@ -5,13 +5,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using belbebex.pos.commons.contants;
 using belbebex.pos.extension;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosMember;
-using belbebex.wpos.App.Components.PosMember.Enum;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosOrder;
 using belbebex.wpos.App.Components.PosStock;
@@ -19,10 +17,6 @@ using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.FrmPosTradeClothing.NewFrmJhDurationModel;
-using belbebex.wpos.Module.PosCoupon;
-using belbebex.wpos.PosManager.PosCache.PosCacheEnum;
-using belbebex.wpos.PosManager.PosCache.PosTableCache;
 
 #endregion
 

@@ -11,7 +11,6 @@ using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.utils;
-using belbebex.pos.cdscommons;
 
 
 namespace belbebex.wpos.App.Components.PosTableView

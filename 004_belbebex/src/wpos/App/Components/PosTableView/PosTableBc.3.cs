@@ -8,7 +8,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
-using belbebex.wpos.App.Components.PosTradeDetail;
 using belbebex.wpos.App.Components.PosWeb;
 using Action = System.Action;
 using DataExtensions = belbebex.pos.extension.DataExtensions;

@@ -44,9 +44,9 @@ namespace belbebex.wpos.App.POS.POSMain
 
             lblYichang.Text = yichang;
             // Without loaded options, the designer background (35, 41, 57) stays.
-            if (PosTrade.CurrUserLogin.CurrReadAllOpt != null)
+            if (Components.PosTrade.CurrUserLogin.CurrReadAllOpt != null)
             {
-                ThemeColor = ThemeHelper.Str2ThemeColorEnum<String>(PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor);
+                ThemeColor = ThemeHelper.Str2ThemeColorEnum<String>(Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor);
             }
             CreateBtn();
         }

@@ -549,9 +549,9 @@ namespace belbebex.wpos.App.POS.POSMain
             //检测双屏
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
             {
-                // The result is not used; the call is made only for whatever it does when checking
-                // the dual-screen mode.
-                var mode = CdsMaster.IsDynamicAdvMode();
+                // In dynamic-ad mode with an empty cart this switches the customer display to the
+                // full-screen ad style.
+                CdsMaster.IsDynamicAdvMode();
             }
 
             //卡务

@@ -1,8 +1,6 @@
 using libUsbContorl;
 using log4net;
 using Properties;
-using belbebex.pos.driver.cc.bcc;
-using belbebex.pos.driver.cc.udp;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
@@ -12,9 +10,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
-using belbebex.wpos.App.Components.PosUser;
 using belbebex.wpos.App.POS.PosTrade;
-using belbebex.wpos.App.POS.PosTrade.controller;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,17 +18,8 @@ using System.Drawing;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using belbebex.pos.commons.Container;
 using belbebex.pos.driver.nfc.alipay;
 using belbebex.wpos.App.Common.PosPublic;
-using belbebex.wpos.App.Components.PosTrade.CustomerDisplay.Component;
-using belbebex.pos.commons.conf;
-using belbebex.pos.commons.Setting;
-using belbebex.wpos.App.Components.PosTrade.Bc;
-using belbebex.wpos.App.POS.PosTrade.controller.cc.proxy;
-using belbebex.wpos.Common;
-using belbebex.wpos.ui;
-using belbebex.wpos.App.Components.PosSeller;
 using PosPublic = belbebex.wpos.App.Common.PosPublic;
 
 namespace belbebex.wpos.App.POS.POSMain

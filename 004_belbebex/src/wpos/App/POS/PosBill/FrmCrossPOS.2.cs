@@ -7,9 +7,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosBill.View;
 using belbebex.wpos.App.Components.PosCashier;
-using belbebex.wpos.App.Components.PosCommon;
-using belbebex.wpos.App.Components.PosCommon.userNoPosRight;
-using belbebex.wpos.App.Components.PosReport.Bc;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using System;
@@ -17,7 +14,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WPAlipay.wpos.App.POS.UserRightCommon;
 
 namespace belbebex.wpos.App.POS.PosBill
 {

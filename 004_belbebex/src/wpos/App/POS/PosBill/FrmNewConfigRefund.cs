@@ -178,7 +178,7 @@ namespace belbebex.wpos.App.POS.PosBill
             // earlier one.
             errorMsg = null;
             var first = false;
-            var res = PosCalculate.GetSaleCode();
+            PosCalculate.GetSaleCode();
             foreach (var pp in posSalePayments)
             {
                 #region >>>金额为0的支付方式，不做单据支付方式的新增<<<

@@ -1,11 +1,9 @@
 using belbebex.pos.constant;
 using belbebex.pos.context;
-using belbebex.pos.driver.printer;
 using belbebex.pos.ui;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.POS.PosTrade;
-using belbebex.wpos.App.POS.PosTrade.Thread;
 using belbebex.pos.model.orderdb.table;
 using belbebex.wpos.App.Components.PosConfig.Controller;
 using System.Windows.Forms;

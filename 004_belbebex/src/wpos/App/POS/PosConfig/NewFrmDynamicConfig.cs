@@ -8,7 +8,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.POS.PosConfig.HardWareConfig;
 using belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale;
 using belbebex.wpos.App.POS.PosConfig.ParameterConfig;
-using belbebex.wpos.App.POS.PosConfig.PosLogCenter;
 using belbebex.wpos.App.POS.PosConfig.PrintNewConfig;
 using belbebex.wpos.App.POS.PosConfig.ShortCutSetting;
 using System;

@@ -475,7 +475,7 @@ namespace belbebex.wpos.App.POS.PosMember
                     if (_creatVipStage == 2)
                     {
                         var response = (JObject)jiesjo["data"];
-                        _vipId = posMember.id.Value;
+                        _vipId = posMember.id;
                         if (_cardUsed)
                         {
                             JObject jieso_ = JsonUtil.JsonToJObject(PosApi.InitUserCard(vipCodeShowLabel.Text.Trim(), CurrUserLogin.AuthCard, _vipId.ToString(), CurrUserLogin.SecretKey, cardIdInput.Text.Trim()));

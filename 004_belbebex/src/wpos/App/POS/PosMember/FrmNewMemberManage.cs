@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using belbebex.core.ai.api.intent;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;

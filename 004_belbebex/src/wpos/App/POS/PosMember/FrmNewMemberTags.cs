@@ -10,7 +10,6 @@ using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Forms;
 using Control = System.Windows.Forms.Control;
 using Label = System.Windows.Forms.Label;
 using belbebex.core.mvc.extension;

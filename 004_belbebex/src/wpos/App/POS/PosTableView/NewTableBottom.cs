@@ -3,13 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using belbebex.pos.ui;
 using belbebex.pos.model;
-using belbebex.wpos.Components;
-using belbebex.pos.commons.Core;
 using belbebex.pos.ui.themes;
-using belbebex.pos.trade.params_;
-using belbebex.core.commons.Global;
-using belbebex.core.ai_api.Export;
-using belbebex.wpos.App.POS.IC;
 using System.Drawing.Drawing2D;
 using belbebex.wpos.App.Components.PosTrade;
 

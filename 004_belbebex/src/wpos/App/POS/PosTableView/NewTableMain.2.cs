@@ -1,27 +1,20 @@
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
-using belbebex.wpos.App.Components.PosTableView.SetTable;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using log4net;
 using log4net.Core;
 using belbebex.core.@extension;
-using belbebex.pos.commons;
-using belbebex.pos.commons.Configer;
-using belbebex.pos.commons.Model.Common;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.pos.utils;
-using belbebex.pos.utils.ConstantsCore;
-using belbebex.pos.utils.Language;
 using belbebex.ui.metro.Controls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.pos.utils.enums;
 using belbebex.wpos.App.Components.PosTrade.View;
 using Newtonsoft.Json.Linq;
 

@@ -13,8 +13,6 @@ using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosPrintUtil;
-using belbebex.wpos.App.Components.PosRptQuery.View;
-using belbebex.wpos.App.Components.PosScan.View;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTrade;

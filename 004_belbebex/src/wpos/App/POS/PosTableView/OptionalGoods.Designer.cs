@@ -2,10 +2,6 @@ using System.Windows.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosCashier;
-using belbebex.wpos.App.Components.PosConst;
-using belbebex.wpos.App.Components.PosHelper;
-using belbebex.wpos.App.Components.PosModel.GroupRule;
-using belbebex.wpos.App.POS.NewStyle;
 
 namespace belbebex.wpos.App.POS.PosTableView
 {

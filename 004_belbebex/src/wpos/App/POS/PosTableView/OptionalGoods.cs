@@ -1,22 +1,12 @@
-using belbebex.wpos.App.Components.Managers;
 using belbebex.wpos.App.Components.PosCashier;
-using belbebex.wpos.App.Components.PosHelper;
-using belbebex.wpos.App.Components.PosModel.GroupRule;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.POS.NewStyle;
-using belbebex.wpos.App.POS.PosGoods.Component;
-using belbebex.wpos.App.POS.PosTradeSale;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using belbebex.wpos.App.POS.NewStyle.OuterDataUi.NewWidget;
-using belbebex.wpos.App.POS.NewStyle.TableInfoQr.StyleController;
-using belbebex.wpos.App.POS.PosTakeAway.Components;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.FastFood;
 using belbebex.pos.ui.UserControls;
 
 namespace belbebex.wpos.App.POS.PosTableView

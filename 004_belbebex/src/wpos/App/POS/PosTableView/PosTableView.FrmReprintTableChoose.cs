@@ -10,7 +10,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.PosWeb.PosWebService.Controller;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
@@ -23,7 +22,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.pos.model.cashierdb.table.Info;
 
 namespace belbebex.wpos.App.POS.PosTableView
 {

@@ -6,12 +6,10 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components;
 using belbebex.wpos.App.Components.PosCashier;
-using belbebex.wpos.App.Components.PosModel.GroupRule;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.CDSKitchenControl;
 
 namespace belbebex.wpos.App.POS.PosTableView
 {

@@ -17,7 +17,6 @@ using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.PosWeb.Model.CheckModels.Entity;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 

@@ -16,7 +16,6 @@ using belbebex.wpos.App.Components.PosTrade.DataBC;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.POS.PosTrade;
-using belbebex.wpos.App.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

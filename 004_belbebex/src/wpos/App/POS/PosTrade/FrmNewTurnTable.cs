@@ -3,8 +3,6 @@ using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.pos.ui.Controls;
 using belbebex.wpos.App.Components.PosMain;
-using belbebex.wpos.App.POS.BLL.StartThread;
-using belbebex.wpos.App.POS.PosMain;
 using belbebex.wpos.App.POS.PosMember;
 using belbebex.wpos.App.POS.PosTableView;
 using System;

@@ -1,4 +1,3 @@
-using belbebex.wpos.App.Components.PosConfig.Model;
 using System.Windows.Forms;
 namespace belbebex.wpos.App.Components.PosConfig.View
 {

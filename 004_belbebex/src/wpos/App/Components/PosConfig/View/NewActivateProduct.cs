@@ -9,7 +9,6 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.Theme;
 
 
 namespace belbebex.wpos.App.Components.PosConfig.View

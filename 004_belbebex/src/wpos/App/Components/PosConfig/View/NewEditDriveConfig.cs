@@ -2,13 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using belbebex.wpos.App.Components.Base;
-using belbebex.wpos.App.Components.PosConfig.BLL;
-using belbebex.wpos.App.Components.PosConfig.ConfigUtil;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
-using belbebex.wpos.App.Components.PosConfig.SDKUtil;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.BussinessEntity.CashierDB;
 
 namespace belbebex.wpos.App.Components.PosConfig.View
 {

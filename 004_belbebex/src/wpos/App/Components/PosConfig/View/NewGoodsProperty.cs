@@ -3,15 +3,12 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.extension;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.CashierControl.Model;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.SmartCashierMS.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.wpos.Components;
 using log4net;
 
 namespace belbebex.wpos.App.Components.PosConfig.View

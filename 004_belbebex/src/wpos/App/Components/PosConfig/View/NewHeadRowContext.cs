@@ -1,9 +1,3 @@
-using belbebex.pos.cds.commons.dal.db.tables;
-using belbebex.pos.cds.commons.dal.model.orderdb.tables;
-using belbebex.pos.commons.dal.model.cashierdb;
-using belbebex.pos.commons.logic.process;
-using belbebex.wpos.App.Components.Member.Views;
-using belbebex.wpos.App.Components.Scan;
 using System.Windows.Forms;
 
 namespace belbebex.wpos.App.Components.PosConfig.View

@@ -241,7 +241,6 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             labPaymentMethod = NewLabel("现金", 20, 190, 160);
             labPaymentMethod.Tag = "CSH";
             txtPayOut = new TextBox { Location = new Point(190, 190), Size = new Size(260, 30), Font = new Font(Font.FontFamily, 16f) };
-            txtPayOut.TextChanged += (s, e) => _isFirst = false;
             btn10 = NewImageButton("10", "10", 20, 240);
             btn20 = NewImageButton("20", "20", 120, 240);
             btn50 = NewImageButton("50", "50", 220, 240);

@@ -1,14 +1,10 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.goods.db;
 using belbebex.pos.goods.models;
-using belbebex.pos.model.cashierdb.dao;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Business.PuCaiShiPackage;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Security;
 using System;
 using System.Collections.Generic;
 using System.Linq;

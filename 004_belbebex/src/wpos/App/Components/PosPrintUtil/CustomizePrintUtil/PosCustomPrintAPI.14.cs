@@ -1,6 +1,5 @@
 using log4net;
 using Newtonsoft.Json;
-using belbebex.pos.common;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using belbebex.pos.utils;
-using belbebex.core.utility;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {

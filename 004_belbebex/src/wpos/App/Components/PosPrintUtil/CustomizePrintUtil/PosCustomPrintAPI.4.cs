@@ -7,7 +7,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.constant;
-using belbebex.pos.commons;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil

@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using belbebex.pos.api.util;
 using belbebex.pos.constant;
-using belbebex.pos.constant.Trade;
 using belbebex.pos.context;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.service.itf.Auth;
-using belbebex.pos.service.itf.Payment;
-using belbebex.pos.service.itf.Sale;
-using belbebex.pos.service.itf.User;
 using belbebex.pos.utils;
-using belbebex.pos.utils.Expand;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
 using static System.String;

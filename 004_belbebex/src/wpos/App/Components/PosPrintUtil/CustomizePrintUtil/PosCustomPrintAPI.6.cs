@@ -7,7 +7,6 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Util;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 {

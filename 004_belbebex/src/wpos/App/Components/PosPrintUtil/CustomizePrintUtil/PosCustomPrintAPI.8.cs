@@ -1,14 +1,12 @@
 using log4net;
 using QRCoder;
 using QRCoder.Exceptions;
-using belbebex.pos.commons;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

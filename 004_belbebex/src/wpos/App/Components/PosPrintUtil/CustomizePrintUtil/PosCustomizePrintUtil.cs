@@ -1,16 +1,10 @@
 using log4net;
-using belbebex.core.mvc.uibase;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.model.orderdb.constant;
-using belbebex.pos.model.orderdb.entity;
-using belbebex.pos.service;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Tools.Common;
-using belbebex.wpos.Wpos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using log4net;
-using belbebex.pos.commons;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.models;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.VipConsumption.Payment.model;
-using belbebex.wpos.App.VipConsumption.Payment.View;
-using belbebex.wpos.controls;
-using belbebex.wpos.Print.Model;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {

@@ -1,7 +1,6 @@
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 {
     using log4net;
-    using belbebex.pos.commons;
     using belbebex.pos.context;
     using belbebex.pos.model.cashierdb.table;
     using belbebex.pos.utils;

@@ -1,7 +1,6 @@
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
-using belbebex.wpos.App.Components.PosDriver;
 using belbebex.wpos.App.Components.PosTrade;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.Model.ResponseModel;
 using System.Collections.Generic;
 
 namespace belbebex.wpos.App.Components.PosStock.Model

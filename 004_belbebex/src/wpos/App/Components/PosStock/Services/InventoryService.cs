@@ -5,20 +5,15 @@ using belbebex.pos.model.cashierdb.table;
 
 using belbebex.wpos.App.Components.PosStock.Model;
 using System.Windows.Forms;
-using belbebex.pos.common.Controls;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
 using System.Data;
 using belbebex.pos.goods.models;
 using belbebex.pos.constant;
-using belbebex.wpos.App.Components.PosClientBus;
-using belbebex.pos.logic; 
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosFormOperate;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
-using belbebex.wpos.App.Components.PosFileStorehouse;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.@extension;
 

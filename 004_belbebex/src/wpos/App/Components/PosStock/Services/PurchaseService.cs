@@ -55,7 +55,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		/// Every type other than Purchase gets the return-bill title, so an unexpected bill type
 		/// prints as a return.
 		/// </summary>
-		public override string GetBillTypeName(StockBillType billType)
+		public string GetBillTypeName(StockBillType billType)
 		{
 			if (billType != StockBillType.Purchase)
 			{
@@ -143,7 +143,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			return list;
 		}
 
-		public override void BtnGoods_Click(object btn, EventArgs e)
+		public void BtnGoods_Click(object btn, EventArgs e)
 		{
 			if (BtnClickAction != null)
 			{
@@ -155,7 +155,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		/// Returns an empty string on success or a message on failure. A non-zero remote id means
 		/// the bill already exists on the server, so it is edited; otherwise it is created.
 		/// </summary>
-		public override string SubmitBillInfo(BillModel submitModel, Form ownerForm)
+		public string SubmitBillInfo(BillModel submitModel, Form ownerForm)
 		{
 			string text = string.Empty;
 			List<object> list = new List<object>();
@@ -265,7 +265,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		/// Status 9 is a local-only draft and is removed locally. Status 0 is deleted on the server
 		/// with the bill's version. Any other status is refused with a message.
 		/// </summary>
-		public override string DeleteBill(BillModel billModel)
+		public string DeleteBill(BillModel billModel)
 		{
 			string result = string.Empty;
 			if (billModel.Bill.status == 9)
@@ -283,7 +283,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			return result;
 		}
 
-		public override void PrintBill(BillModel requireGoodsBillModel)
+		public void PrintBill(BillModel requireGoodsBillModel)
 		{
 			PosCustomPrintAPI posCustomPrintAPI = new PosCustomPrintAPI();
 			posCustomPrintAPI.BillType = belbebex.pos.constant.BillType.KuCunDanJu;
@@ -457,12 +457,12 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			_customizePrintApi.Print(null, list, true, false);
 		}
 
-		public override List<Item> GetGoodsInRange(BillModel billModel)
+		public List<Item> GetGoodsInRange(BillModel billModel)
 		{
 			return GetGoodsInStore();
 		}
 
-		public override List<BillModel> GetBills(RequestIndexModel requestModel)
+		public List<BillModel> GetBills(RequestIndexModel requestModel)
 		{
 			return GetStockBills(requestModel);
 		}
@@ -471,7 +471,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		/// A non-zero local id reads the draft from the local store. Otherwise the lines are
 		/// downloaded from the server.
 		/// </summary>
-		public override List<PosStockBillDetail> GetBillDetails(RequestIndexModel requestModel, BillModel currBillModel = null)
+		public List<PosStockBillDetail> GetBillDetails(RequestIndexModel requestModel, BillModel currBillModel = null)
 		{
 			if (requestModel.localId != 0)
 			{
@@ -480,7 +480,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			return DownloadPurchaseBillDetails(requestModel, currBillModel);
 		}
 
-		public override PosStockBill GetDefaultCreateBill(RespSelectModel billModel)
+		public PosStockBill GetDefaultCreateBill(RespSelectModel billModel)
 		{
 			PosStockBill posStockBill = new PosStockBill();
 			posStockBill.makeempid = CurrUserLogin.CurrentUserRight.CashierID;

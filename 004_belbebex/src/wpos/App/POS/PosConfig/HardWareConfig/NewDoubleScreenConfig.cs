@@ -2,7 +2,6 @@ using log4net;
 using belbebex.core.diagnostics;
 using belbebex.pos;
 using belbebex.pos.cds.master;
-using belbebex.pos.commons;
 using belbebex.pos.constant;
 using belbebex.pos.utils;
 using belbebex.pos.product;

@@ -12,7 +12,6 @@ using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.ui.metro.Controls;
-using belbebex.ui.metro.Models.MetroColors;
 using belbebex.wpos.App.Components.ComSerialPort;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosConfig;

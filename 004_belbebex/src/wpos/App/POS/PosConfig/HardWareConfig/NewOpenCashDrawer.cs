@@ -2,7 +2,6 @@ using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.POS.PosConfig.PosHandle;
 using belbebex.wpos.App.POS.POSMain;
 using System;
 using System.Drawing;
@@ -15,12 +14,7 @@ using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.POS.PosConfig.HardWareConfig;
-using belbebex.wpos.App.POS.PosConfig.PosHandle;
 using belbebex.wpos.App.POS.POSMain;
-using belbebex.wpos.App.Components.PosBusiness;
-using belbebex.wpos.App.Components.PosBusiness.ViewMode;
-using belbebex.wpos.App.Utils;
-using belbebex.pos.message.mvc;
 
 namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
 {

@@ -198,7 +198,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
         {
             // The web back office can only be opened in online mode. In offline mode a notice is
             // shown and no dialog appears.
-            if (!PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode)
+            if (!Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode)
             {
                 WindowsControl.ShowTextWindows(this, "离线模式无法进行此操作");
                 return;

@@ -1,14 +1,11 @@
 using log4net;
-using belbebex.core.commons;
 using belbebex.pos.constant;
-using belbebex.pos.driver.nfc.api.Commons;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.BLL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -10,14 +10,9 @@ using belbebex.ui.metro;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.Controller;
-using belbebex.wpos.model.cashier.dbo.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.BLL;
 using belbebex.wpos.App.Components.PosTrade.Controller;
-using belbebex.wpos.App.Components.PosTrade.Archives.Controller;
-using belbebex.wpos.model.order.dbo.table.ProdMemo;
 using belbebex.wpos.App.Common;
-using belbebex.wpos.model.pmsali.dbo;
 
 namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
 {

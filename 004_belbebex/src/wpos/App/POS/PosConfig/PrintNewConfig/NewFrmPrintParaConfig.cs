@@ -1,7 +1,6 @@
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components;
-using belbebex.wpos.App.Components.OCXInterface.BillPrintDriver;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using log4net;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
-using belbebex.wpos.App.POS.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

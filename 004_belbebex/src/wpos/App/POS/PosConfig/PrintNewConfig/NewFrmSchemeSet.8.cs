@@ -1,21 +1,7 @@
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.ai.service;
-using belbebex.core.commons;
-using belbebex.core.commons.extensions;
-using belbebex.pos.commons.Utils;
-using belbebex.pos.commons.Utils.OEM;
-using belbebex.pos.db.other;
 using belbebex.pos.ui.Forms;
-using belbebex.ui.winforms.controls;
-using belbebex.wpos.App.OEM.Popups;
-using belbebex.wpos.App.POS.PosConfig.PrintNewConfig.Model.html;
-using belbebex.wpos.App.POS.PosConfig.PrintNewConfig.Tools;
-using belbebex.wpos.App.POS.PosConfig.PrintNewConfig.Widgets;
-using belbebex.wpos.App.POS.SPPrint.Model;
-using belbebex.wpos.App.POS.SPPrint.Tools;
-using belbebex.wpos.App.Utils;
 using System.Windows.Forms;
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig

@@ -20,7 +20,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
             // A borderless form has no title bar, so dragging this label reports a point that
             // becomes the form's new location.
             this.moveFormLabel1.MoveLoactionEvent += (p) => { Location = p; };
-            this.lbltitile.Text = PosTrade.CurrUserLogin.Business == "1" ? "外卖信息录入" : "外送信息录入";
+            this.lbltitile.Text = Components.PosTrade.CurrUserLogin.Business == "1" ? "外卖信息录入" : "外送信息录入";
             this.BackColor = Color.FromArgb(35, 41, 57);
             this.btnOK.BtnText = isFirst ? "去点单" : "下单";
             themeInfo = ThemeHelper.GetComplexDialogTheme1(Theme.CurrentTheme);
@@ -71,7 +71,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
         public void SetInit()
         {
             // This fills phone and time only; name and address start empty and must be typed.
-            this.txttel.Text = PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone;
+            this.txttel.Text = Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone;
             this.txttime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
         private void btnOK_Click(object sender, EventArgs e)
@@ -111,10 +111,10 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
 
             // The time is stored as the text shown, e.g. "2024-05-01 12:30:00" from the 30-minute
             // button at 12:00:00, not as a DateTime.
-            PosTrade.CurrUserLogin.CurrSaleTradeInfo.Address = txtAddress.Text;
-            PosTrade.CurrUserLogin.CurrSaleTradeInfo.CustName = txtName.Text;
-            PosTrade.CurrUserLogin.CurrSaleTradeInfo.TakeAwayTime = txttime.Text;
-            PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone = txttel.Text;
+            Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.Address = txtAddress.Text;
+            Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.CustName = txtName.Text;
+            Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.TakeAwayTime = txttime.Text;
+            Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone = txttel.Text;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -129,7 +129,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
         {
             // Cancelling clears the phone number on the current sale, but Escape in KeyDown closes
             // without clearing it.
-            PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone = "";
+            Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.MobilePhone = "";
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }

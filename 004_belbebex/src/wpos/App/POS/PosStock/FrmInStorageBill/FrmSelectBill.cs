@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using belbebex.core.diagnostics;
 using belbebex.wpos.App.Components.PosStock;
-using belbebex.wpos.App.Components.PosStock.Handler;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosStock.Model;
 using belbebex.wpos.App.Components.PosStock.Services;

@@ -1,20 +1,13 @@
 using log4net;
 using Newtonsoft.Json;
-using belbebex.core.ControlHost.Component.DBProviders;
-using belbebex.pos.commons;
 using belbebex.pos.constant;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.orderdb;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosCashier;
 using belbebex.wpos.App.Components.PosCashier.Models;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.TempModels;
-using belbebex.wpos.ui.controls.winform.symbol;
-using belbebex.wpos.ui.stylewin;
-using belbebex.wpos.yuebao.print.payprint;
 
 namespace belbebex.wpos.App.POS.PosTrade.Controller
 {

@@ -1,13 +1,11 @@
 using Newtonsoft.Json.Linq;
 using belbebex.pos.@extension;
-using belbebex.pos.commons;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Models;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.Forms;
 using belbebex.wpos.Service.melnolia.Cache;
 using System;
 using System.Collections.Generic;

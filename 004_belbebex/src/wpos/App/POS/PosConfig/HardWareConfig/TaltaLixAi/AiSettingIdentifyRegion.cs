@@ -8,7 +8,6 @@ using belbebex.wpos.Service.melnolia.PosLogin;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WinFormsControlLibrary;
 
 namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
 {

@@ -1,9 +1,7 @@
 using log4net;
 using belbebex.core.ai.api;
-using belbebex.wpos.App.POS.PosAppar;
 using System;
 using System.Windows.Forms;
-using belbebex.pos.commons.model;
 using belbebex.pos.ui.Forms;
 
 namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi

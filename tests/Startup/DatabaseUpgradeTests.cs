@@ -1,0 +1,91 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using belbebex.app.galvivio.application;
+using belbebex.core.db;
+using belbebex.core.db.sqlite;
+using belbebex.pos.configuration;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.Util;
+using Xunit;
+
+namespace belbebex.tests.Startup
+{
+    /// <summary>
+    /// The start-up step after the settings load: StartingUtil.CheckDbVersion upgrades the database
+    /// created from the shipped schema, on the till's default data source, and saves the level it
+    /// reached in conf/SystemSettings.xml (the test restores that file afterwards).
+    /// </summary>
+    public class DatabaseUpgradeTests : IDisposable
+    {
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "till-upgrade-" + Guid.NewGuid().ToString("N"));
+        private static readonly string Basic = Path.Combine(Dir, "BasicInfor.db");
+        private readonly string _savedSettings = File.ReadAllText(SystemFilePath.FilePathSystemSetting);
+
+        static DatabaseUpgradeTests()
+        {
+            Directory.CreateDirectory(Dir);
+            // CheckDbVersion runs its SQL on the default data source, as WinformsApp registers it.
+            DataSourcesManager.AddDataSource("_default", new SqliteDataSource(Basic));
+        }
+
+        public DatabaseUpgradeTests()
+        {
+            SQLiteConnection.ClearAllPools();
+            File.Delete(Basic);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(Dir, "BasicInfor.sql"), true);
+            DatabaseCreator.CreateIfMissing(Basic);
+            ServiceLocator.SystemSettings = XmlConfigurationHelper.LoadSystemSettings(SystemFilePath.FilePathSystemSetting);
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(SystemFilePath.FilePathSystemSetting, _savedSettings);
+            SQLiteConnection.ClearAllPools();
+        }
+
+        private static long Scalar(string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Basic + ";FailIfMissing=True"))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    return Convert.ToInt64(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        [Fact]
+        public void FreshDatabaseIsUpgradedToTheTargetLevelAndTheLevelIsSaved()
+        {
+            ServiceLocator.SystemSettings.ProxyInfo.DBVersion = "0";
+
+            StartingUtil.CheckDbVersion();
+
+            // Steps of several levels ran in order: level 2 creates a table, level 3 alters goods,
+            // level 230 creates the bill schemes with one default per bill type, level 232 adds a shortcut.
+            Assert.Equal(1L, Scalar("select count(*) from sqlite_master where type='table' and name='Pos_PrintPlan'"));
+            Assert.Equal(1L, Scalar("select count(*) from pragma_table_info('goods') where name='is_dsc'"));
+            Assert.Equal(7L, Scalar("select count(*) from bill_scheme where name='默认方案'"));
+            Assert.Equal(1L, Scalar("select count(*) from User_ShortCut where ShortCutName='MZKQry'"));
+            Assert.Equal("237", ServiceLocator.SystemSettings.ProxyInfo.DBVersion);
+            Assert.Equal("237", XmlConfigurationHelper.LoadSystemSettings(SystemFilePath.FilePathSystemSetting).ProxyInfo.DBVersion);
+        }
+
+        [Fact]
+        public void DatabaseAlreadyAtTheTargetLevelIsLeftAlone()
+        {
+            ServiceLocator.SystemSettings.ProxyInfo.DBVersion = "237";
+
+            StartingUtil.CheckDbVersion();
+
+            Assert.Equal(0L, Scalar("select count(*) from sqlite_master where type='table' and name='bill_scheme'"));
+            Assert.Equal(0L, Scalar("select count(*) from pragma_table_info('goods') where name='is_dsc'"));
+        }
+    }
+}
