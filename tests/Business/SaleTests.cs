@@ -7,6 +7,7 @@ using belbebex.app.galvivio.application;
 using belbebex.pos.constant;
 using belbebex.wpos.App.Components.PosPayOut;
 using belbebex.wpos.App.Components.PosPayOut.Info;
+using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -18,9 +19,8 @@ namespace belbebex.tests.Business
     /// The till's sale core as the cashier screen drives it: goods go into the current trade through
     /// TradeProdBC, PosCalculate totals the trade, PosPayOutNewBC shares a whole-order discount over
     /// the lines and records each payment of a split payment. The current trade lives in the
-    /// CurrUserLogin statics, so these tests run one at a time.
+    /// CurrUserLogin statics, which each test sets up afresh.
     /// </summary>
-    [Collection("CurrUserLogin")]
     public class SaleTests : IDisposable
     {
         private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-sale-" + Guid.NewGuid().ToString("N"));
@@ -143,6 +143,22 @@ namespace belbebex.tests.Business
             Assert.Equal(new[] { "CSH", "CRD" }, CurrUserLogin.CurrHistLsPayDetailEntityInfo.Select(p => p.PayType));
             Assert.All(CurrUserLogin.CurrHistLsPayDetailEntityInfo, p => Assert.Equal(1, p.IsPay));
             Assert.Equal(28.20m, CurrUserLogin.CurrHistLsPayDetailEntityInfo.Sum(p => p.PayTotal));
+        }
+
+        [Fact]
+        public void TenderingMoreThanIsUnpaidShowsTheChangeAndSplitsOffTheOddCentsWhenSoSet()
+        {
+            // 转零头: the cents of the change go to the member's stored value, the rest is cash.
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.VipCashType = 1;
+            using (FrmNewPayMeony form = FrmNewPayMeony.GetInstance(false, false, null, true))
+            {
+                form.frmNewPayOut1.labUnpaid.Text = "86.50";
+                form.frmNewPayOut1.txtPayOut.Text = "100";
+
+                Assert.Equal("13.50", form.frmNewPayOut1.labChange.Text);
+                Assert.Equal(0.50m, (decimal)form.frmNewPayOut1.lblStored.Tag);
+                Assert.Equal(13m, (decimal)form.frmNewPayOut1.lblChange.Tag);
+            }
         }
     }
 }

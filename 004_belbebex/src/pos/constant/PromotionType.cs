@@ -4,7 +4,9 @@ namespace belbebex.pos.constant
     /// 促销类型（PosPromotion.promotiontype / PromotionModel.PromotionType / 销售明细 promotiontype，存数值）。
     /// 代码里用到的数值：4 买赠（PosDietPromotionBuyGive）、6 奇偶/折扣（PosDietPromotionDiscount）、
     /// 7 满减（PosDietPromotionSatisfyReduce）、9 整单满减（PosDietPromotionTotalReduce）、11 单品特价（PosDietPromotionSpecial）、
-    /// 16 数量促销（PosDietPromotionQuantity）；同一数值的别名并存。其余成员的数值未见于代码，取不重复的数。
+    /// 16 数量促销（PosDietPromotionQuantity）；同一数值的别名并存。Plu 同快餐界面里的字面量 11；
+    /// PromotionTypeThreeToRecieveOne/Buy3Give1 同快餐界面“奇偶促销不允许改数”的 6；转菜提示“奇偶促销数量促销买赠促销”
+    /// 依次对应 Buy3Give1 6、MemberBuy3Give1 16、SpecailBuy3Give1 4（后两者的对应顺序是推断）。其余成员的数值未见于代码，取不重复的数。
     /// </summary>
     public enum PromotionType
     {
@@ -123,7 +125,7 @@ namespace belbebex.pos.constant
         /// <summary>
         /// PLU促销
         /// </summary>
-        Plu = 14,
+        Plu = 11,
         /// <summary>
         /// 数量促销（数量满折，明细在 PosDietPromotionQuantity，全天有效，时段在明细里）
         /// </summary>
@@ -139,18 +141,18 @@ namespace belbebex.pos.constant
         /// <summary>
         /// 买三赠一
         /// </summary>
-        Buy3Give1 = 17,
+        Buy3Give1 = 6,
         /// <summary>
         /// 买三赠一（同 Buy3Give1）
         /// </summary>
-        PromotionTypeThreeToRecieveOne = 17,
+        PromotionTypeThreeToRecieveOne = 6,
         /// <summary>
         /// 会员买三赠一
         /// </summary>
-        MemberBuy3Give1 = 18,
+        MemberBuy3Give1 = 16,
         /// <summary>
         /// 特价买三赠一
         /// </summary>
-        SpecailBuy3Give1 = 19,
+        SpecailBuy3Give1 = 4,
     }
 }

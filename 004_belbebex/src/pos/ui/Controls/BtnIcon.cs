@@ -17,12 +17,8 @@ namespace belbebex.pos.ui.Controls
         private Size _iconSize = Size.Empty;
         private int _iconMargin;
         private Color _foreColorEnter = Color.FromArgb(42, 149, 255);
-        private string _bubbleText = string.Empty;
-        private BubbleAlignEnum _bubbleAlign = BubbleAlignEnum.TopRight;
-        private Size _sizeBubble = new Size(20, 18);
-        private Color _backColorBubble = Color.FromArgb(255, 98, 48);
-        private Color _foreColorBubble = Color.White;
-        private SplitLineEnum _splitLine = SplitLineEnum.None;
+        //是否同一容器内最近一次记录的按钮
+        private bool _isSelectedRecord;
 
         [Description("点击事件")]
         [Category("自定义")]
@@ -83,53 +79,11 @@ namespace belbebex.pos.ui.Controls
             set { _foreColorEnter = value; Invalidate(); }
         }
 
-        [Description("角标文字，为空时不显示角标")]
-        [Category("自定义")]
-        public string BubbleText
-        {
-            get { return _bubbleText; }
-            set { _bubbleText = value; Invalidate(); }
-        }
-
-        [Description("角标位置")]
-        [Category("自定义")]
-        public BubbleAlignEnum BubbleAlign
-        {
-            get { return _bubbleAlign; }
-            set { _bubbleAlign = value; Invalidate(); }
-        }
-
-        [Description("角标大小")]
-        [Category("自定义")]
-        public Size SizeBubble
-        {
-            get { return _sizeBubble; }
-            set { _sizeBubble = value; Invalidate(); }
-        }
-
-        [Description("角标背景色")]
-        [Category("自定义")]
-        public Color BackColorBubble
-        {
-            get { return _backColorBubble; }
-            set { _backColorBubble = value; Invalidate(); }
-        }
-
-        [Description("角标文字颜色")]
-        [Category("自定义")]
-        public Color ForeColorBubble
-        {
-            get { return _foreColorBubble; }
-            set { _foreColorBubble = value; Invalidate(); }
-        }
-
-        [Description("分割线位置")]
-        [Category("自定义")]
-        public SplitLineEnum SplitLine
-        {
-            get { return _splitLine; }
-            set { _splitLine = value; Invalidate(); }
-        }
+        /// <summary>
+        /// 本次点击是否又点了同一容器内上次记录的按钮(只在 IsUpdateSelectedRecord 为 true 的点击时更新)
+        /// </summary>
+        [Browsable(false)]
+        public bool IsRepeatedSelected { get; private set; }
 
         //快捷键的名称(对应快捷键设置的 Name)
         [Description("快捷键名称")]
@@ -170,38 +124,21 @@ namespace belbebex.pos.ui.Controls
             Color foreColor = (IsChecked || IsMouseEnter) ? _foreColorEnter : ForeColor;
             TextRenderer.DrawText(g, Text, Font, textRect, foreColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
 
-            if (_splitLine != SplitLineEnum.None)
-            {
-                using (Pen pen = new Pen(RectColor))
-                {
-                    if (_splitLine == SplitLineEnum.Left || _splitLine == SplitLineEnum.All)
-                    {
-                        g.DrawLine(pen, 0, 0, 0, Height);
-                    }
-                    if (_splitLine == SplitLineEnum.Right || _splitLine == SplitLineEnum.All)
-                    {
-                        g.DrawLine(pen, Width - 1, 0, Width - 1, Height);
-                    }
-                }
-            }
-
-            if (!string.IsNullOrEmpty(_bubbleText))
-            {
-                int x = _bubbleAlign == BubbleAlignEnum.TopLeft ? 0 : Width - _sizeBubble.Width;
-                Rectangle bubbleRect = new Rectangle(x, 0, _sizeBubble.Width, _sizeBubble.Height);
-                using (SolidBrush brush = new SolidBrush(_backColorBubble))
-                {
-                    g.FillEllipse(brush, bubbleRect);
-                }
-                TextRenderer.DrawText(g, _bubbleText, new Font(Font.FontFamily, 8f), bubbleRect, _foreColorBubble, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-            }
+            DrawSplitLineAndBubble(g);
         }
 
         /// <summary>
-        /// 点击：允许选中时切换选中状态，单选时取消同一容器内其它图标按钮的选中，然后触发 BtnClick
+        /// 点击：记录选中时更新 IsRepeatedSelected 并把本按钮记为同一容器内最近点过的按钮；
+        /// 允许选中时切换选中状态，单选时取消同一容器内其它图标按钮的选中，然后触发 BtnClick
         /// </summary>
         private void BtnIcon_Click(object sender, EventArgs e)
         {
+            if (IsUpdateSelectedRecord)
+            {
+                IsRepeatedSelected = _isSelectedRecord;
+                Parent?.Controls.OfType<BtnIcon>().ToList().ForEach(x => x._isSelectedRecord = false);
+                _isSelectedRecord = true;
+            }
             if (IsAllowChecked)
             {
                 IsChecked = !IsChecked || !IsAllowClickCancel;

@@ -8,7 +8,7 @@ using belbebex.pos.ui.Helper;
 namespace belbebex.pos.ui.Controls
 {
     /// <summary>
-    /// 自绘按钮类控件的基类：选中状态、圆角背景和边框
+    /// 自绘按钮类控件的基类：选中状态、圆角背景和边框，以及分割线和角标
     /// </summary>
     public class CCBase : Control
     {
@@ -22,6 +22,12 @@ namespace belbebex.pos.ui.Controls
         private Color _rectColorChecked = Color.FromArgb(42, 149, 255);
         private Color _backColorDefault = Color.White;
         private Color _backColorChecked = Color.White;
+        private string _bubbleText = string.Empty;
+        private BubbleAlignEnum _bubbleAlign = BubbleAlignEnum.TopRight;
+        private Size _sizeBubble = new Size(20, 18);
+        private Color _backColorBubble = Color.FromArgb(255, 98, 48);
+        private Color _foreColorBubble = Color.White;
+        private SplitLineEnum _splitLine = SplitLineEnum.None;
 
         public CCBase()
         {
@@ -54,9 +60,10 @@ namespace belbebex.pos.ui.Controls
         [Category("自定义")]
         public bool MultiChecked { get; set; }
 
+        //为 true 时点击记下本按钮为同一容器内最近点过的按钮(见 BtnIcon.IsRepeatedSelected)
         [Description("是否记录选中")]
         [Category("自定义")]
-        public bool IsUpdateSelectedRecord { get; set; }
+        public bool IsUpdateSelectedRecord { get; set; } = true;
 
         [Description("鼠标是否在控件上")]
         [Category("自定义")]
@@ -128,6 +135,90 @@ namespace belbebex.pos.ui.Controls
         {
             get { return _backColorChecked; }
             set { _backColorChecked = value; Invalidate(); }
+        }
+
+        [Description("角标文字，为空时不显示角标")]
+        [Category("自定义")]
+        public string BubbleText
+        {
+            get { return _bubbleText; }
+            set { _bubbleText = value; Invalidate(); }
+        }
+
+        [Description("角标位置")]
+        [Category("自定义")]
+        public BubbleAlignEnum BubbleAlign
+        {
+            get { return _bubbleAlign; }
+            set { _bubbleAlign = value; Invalidate(); }
+        }
+
+        [Description("角标大小")]
+        [Category("自定义")]
+        public Size SizeBubble
+        {
+            get { return _sizeBubble; }
+            set { _sizeBubble = value; Invalidate(); }
+        }
+
+        [Description("角标背景色")]
+        [Category("自定义")]
+        public Color BackColorBubble
+        {
+            get { return _backColorBubble; }
+            set { _backColorBubble = value; Invalidate(); }
+        }
+
+        [Description("角标文字颜色")]
+        [Category("自定义")]
+        public Color ForeColorBubble
+        {
+            get { return _foreColorBubble; }
+            set { _foreColorBubble = value; Invalidate(); }
+        }
+
+        [Description("分割线位置")]
+        [Category("自定义")]
+        public SplitLineEnum SplitLine
+        {
+            get { return _splitLine; }
+            set { _splitLine = value; Invalidate(); }
+        }
+
+        /// <summary>
+        /// 画分割线(边框颜色，左、右或两侧)和角标(BubbleText 不为空时，在左上或右上角画圆形角标)；
+        /// 子类在画完自己的内容后调用，角标盖在文字上面
+        /// </summary>
+        protected void DrawSplitLineAndBubble(Graphics g)
+        {
+            if (_splitLine != SplitLineEnum.None)
+            {
+                using (Pen pen = new Pen(_rectColor))
+                {
+                    if (_splitLine == SplitLineEnum.Left || _splitLine == SplitLineEnum.All)
+                    {
+                        g.DrawLine(pen, 0, 0, 0, Height);
+                    }
+                    if (_splitLine == SplitLineEnum.Right || _splitLine == SplitLineEnum.All)
+                    {
+                        g.DrawLine(pen, Width - 1, 0, Width - 1, Height);
+                    }
+                }
+            }
+
+            if (!string.IsNullOrEmpty(_bubbleText))
+            {
+                int x = _bubbleAlign == BubbleAlignEnum.TopLeft ? 0 : Width - _sizeBubble.Width;
+                Rectangle bubbleRect = new Rectangle(x, 0, _sizeBubble.Width, _sizeBubble.Height);
+                using (SolidBrush brush = new SolidBrush(_backColorBubble))
+                {
+                    g.FillEllipse(brush, bubbleRect);
+                }
+                using (Font font = new Font(Font.FontFamily, 8f))
+                {
+                    TextRenderer.DrawText(g, _bubbleText, font, bubbleRect, _foreColorBubble, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                }
+            }
         }
 
         /// <summary>

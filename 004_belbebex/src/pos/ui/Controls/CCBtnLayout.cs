@@ -343,6 +343,7 @@ namespace belbebex.pos.ui.Controls
             {
                 g.DrawString(this.text2, this.font2, this.Brush2, this.Rect2, this.GetTextFormat(2));
             }
+            this.DrawSplitLineAndBubble(g);
         }
 
         /// <summary>

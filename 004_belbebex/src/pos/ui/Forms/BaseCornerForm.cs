@@ -47,6 +47,14 @@ namespace belbebex.pos.ui.Forms
         }
 
         /// <summary>
+        /// 改变主题或大小后重新布局：按当前大小重新裁剪圆角区域
+        /// </summary>
+        protected void ResizeForm()
+        {
+            SetWindowRegion();
+        }
+
+        /// <summary>
         /// 按当前大小设置圆角区域
         /// </summary>
         private void SetWindowRegion()

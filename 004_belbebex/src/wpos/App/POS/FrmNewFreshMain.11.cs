@@ -433,10 +433,10 @@ namespace belbebex.wpos.App.POS
         private void UpdateDoubleScreenInformation(object sender, EventArgs e)
         {
             // The screen style is sent to the socket clients only when not in ad screen mode and
-            // dynamic ads are on; style index 1 sends Width and any other value sends Height.
+            // dynamic ads are on; style index 1 sends SecondStyle and any other value sends FirstStyle.
             if (CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsADScreenMode == false && CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsDynamicAdvMode)
             {
-                SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.Width : ScreenStyle.Height)));
+                SocketServerHelper.SendMessageAsync(JsonUtil.ObjectToJson(new SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.SecondStyle : ScreenStyle.FirstStyle)));
             }
             _tradeProdBC.UpdateDoubleScreenInformation();
         }

@@ -18,6 +18,7 @@ using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.POS.PosOrder.Controller;
 using belbebex.wpos.App.POS.PosTrade;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -618,7 +619,12 @@ namespace belbebex.wpos.App.POS
         /// <summary>
         /// 删除外卖促销和优惠(FrmNewFreshMain)
         /// </summary>
-        private void DelPromotion()
+        private void DelPromotion() => DelPromotion(_retailProdInfo, UpdatePlu);
+
+        /// <summary>
+        /// 删除外卖促销和优惠：促销商品、套餐商品标记删除，有删除时用 UpdatePlu 刷新（FrmNewMain 也调用）
+        /// </summary>
+        internal static void DelPromotion(List<RetailProdInfo> _retailProdInfo, Action<bool> UpdatePlu)
         {
             try
             {

@@ -653,6 +653,11 @@ namespace belbebex.wpos.App.POS
         }
 
         /// <summary>
+        /// 删除外卖促销和优惠（同 FrmNewFreshMain）
+        /// </summary>
+        private void DelPromotion() => FrmNewFreshMain.DelPromotion(_retailProdInfo, UpdatePlu);
+
+        /// <summary>
         /// 取重
         /// </summary>
         public void Btn_TakeWeight(object sender, EventArgs e)
@@ -818,6 +823,14 @@ namespace belbebex.wpos.App.POS
             {
                 _log.Error("点击了【直接结账】按钮后发生异常", ex);
             }
+        }
+
+        /// <summary>
+        /// 直接结账：桌台点餐不落单，直接打开结账窗体（按直接结账保存）
+        /// </summary>
+        private void DirectBill()
+        {
+            PayOut(directBill: true);
         }
     }
 

@@ -2,6 +2,7 @@ using log4net;
 using belbebex.core.commons;
 using belbebex.core.commons.device;
 using belbebex.core.commons.file;
+using belbebex.pos.constant;
 using belbebex.core.commons.peripheral;
 using belbebex.core.commons.printer;
 using belbebex.core.commons.printer.Enum;

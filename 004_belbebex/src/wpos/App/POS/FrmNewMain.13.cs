@@ -472,7 +472,7 @@ namespace belbebex.wpos.App.POS {
             if (!CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsADScreenMode &&
                 CurrUserLogin.CurrReadAllOpt.DoubleScreen.IsDynamicAdvMode)
             {
-                SocketModel<ScreenStyle> model = new SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.Style2 : ScreenStyle.Style1);
+                SocketModel<ScreenStyle> model = new SocketModel<ScreenStyle>(CurrUserLogin.CurrReadAllOpt.DoubleScreen.StyleIndex == 1 ? ScreenStyle.SecondStyle : ScreenStyle.FirstStyle);
                 SocketServerHelper.SendMessageAsync(model.ObjectToJson(), null);
             }
 

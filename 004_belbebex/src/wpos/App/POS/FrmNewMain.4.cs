@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using belbebex.pos.@extension;
 using belbebex.pos.cds.master;
+using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
@@ -66,8 +67,8 @@ namespace belbebex.wpos.App.POS
                     var hasNotTransferedRetail = CurrUserLogin.CurrRetailProdInfo.FindAll(p => p.Status != GoodItemStatus.DELETE && p.Quantity > 0
                 && p.IsRefund == false && p.GoodsCode != "00000000"
 
-                && (p.PromotionInfo.PromotionType == PromotionType.Buy3Give1 || p.PromotionInfo.PromotionType == PromotionType.MemberBuy3Give1 ||
-                p.PromotionInfo.PromotionType == PromotionType.SpecailBuy3Give1) || (p.IsFree && p.FreeGoodsId > 0)).FirstOrDefault();
+                && (p.PromotionInfo.PromotionType == (int)PromotionType.Buy3Give1 || p.PromotionInfo.PromotionType == (int)PromotionType.MemberBuy3Give1 ||
+                p.PromotionInfo.PromotionType == (int)PromotionType.SpecailBuy3Give1) || (p.IsFree && p.FreeGoodsId > 0)).FirstOrDefault();
                     if (hasNotTransferedRetail != null)
                     {
                         WindowsControl.ShowTextWindows(this.FindForm(), "奇偶促销数量促销买赠促销暂不支持转菜！");
@@ -76,9 +77,9 @@ namespace belbebex.wpos.App.POS
                     // non-package, live, not refunded, not in the listed buy-and-give promotions
                     // and not gifts. The special goods code is also counted.
                     if (CurrUserLogin.CurrRetailProdInfo.FindAll(p => !p.IsPackageRetail && p.Status != GoodItemStatus.DELETE && p.Quantity > 0
-                && p.IsRefund == false && p.PromotionInfo.PromotionType != PromotionType.Buy3Give1 &&
-                p.PromotionInfo.PromotionType != PromotionType.MemberBuy3Give1 &&
-                p.PromotionInfo.PromotionType != PromotionType.SpecailBuy3Give1
+                && p.IsRefund == false && p.PromotionInfo.PromotionType != (int)PromotionType.Buy3Give1 &&
+                p.PromotionInfo.PromotionType != (int)PromotionType.MemberBuy3Give1 &&
+                p.PromotionInfo.PromotionType != (int)PromotionType.SpecailBuy3Give1
                 && (p.IsFree == false || p.FreeGoodsId <= 0) || p.GoodsCode == "00000000").FirstOrDefault() == null)
                     {
                         FrmHelper.ShowOkDialog(this, "当前桌台无可转菜菜品", false);
@@ -100,7 +101,7 @@ namespace belbebex.wpos.App.POS
                         if (transferDishes != null && transferDishes.Count > 0)
                         {
                             frmPosTransferDishesNew = POS.PosTrade.FrmNewTurnTable.GetInstance();
-                            frmPosTransferDishesNew.turnTableMain1.SetInit(_currPosTable.Id);
+                            frmPosTransferDishesNew.turnTableMain1.SetInit(_currPosTable.Id, null, 0, null, null, 1);
                             if (DialogResult.OK == frmPosTransferDishesNew.ShowDialog(this.FindForm()))
                             {
                                 PosSaleOrder newPosSaleOrder = frmPosTransferDishesNew.turnTableMain1._selectPosSaleOrder;

@@ -13,7 +13,6 @@ using belbebex.pos.driver.scale.Model;
 using belbebex.pos.model.cashierdb.dao;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.tts;
-using belbebex.pos.ui.@base;
 using belbebex.pos.ui.Forms;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Common;

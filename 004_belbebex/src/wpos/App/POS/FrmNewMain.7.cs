@@ -61,8 +61,9 @@ namespace belbebex.wpos.App.POS
         /// matters on the LuoDan path, where true skips the anti-checkout payment branch.
         /// dishStatus is compared with Settle to tell starting dishes apart from placing the order,
         /// and it is passed on to the save and print calls.
+        /// directBill（直接结账）让 LuoDan 路径不落单，直接走结账窗体。
         /// </summary>
-        public void PayOut(bool isluoda = false, int dishStatus = (int)TableStatus.orderStatus.Settle)
+        public void PayOut(bool isluoda = false, int dishStatus = (int)TableStatus.orderStatus.Settle, bool directBill = false)
         {
             string sMsg = _sign == (int)TradeSign.LuoDan ? "落单" : "结账";
             _log.Debug($"点击了【{sMsg}】按钮");
@@ -875,7 +876,7 @@ namespace belbebex.wpos.App.POS
                     CustomerDisplay.CustomDisplayClear(false);
                     // && binds tighter than ||, so this reads: return, or (anti-checkout and not
                     // isluoda). A return always takes the payment branch.
-                    if (CurrUserLogin.Mstep == "退货" || CurrUserLogin.CurrReadAllOpt.IsAntiCheckout && !isluoda)
+                    if (directBill || CurrUserLogin.Mstep == "退货" || CurrUserLogin.CurrReadAllOpt.IsAntiCheckout && !isluoda)
                     {
                         // Payment here needs the jiesuan right. Without it a message is shown and
                         // nothing changes.

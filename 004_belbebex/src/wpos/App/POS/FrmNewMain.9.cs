@@ -7,6 +7,7 @@ using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using belbebex.core.ai.api.business;
+using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;

@@ -85,7 +85,6 @@ using static belbebex.wpos.App.Components.PosUtil.gd_data_pos_batch.GdDataPosBat
 using static belbebex.wpos.App.Components.PosUtil.SaleCenterClient;
 using static belbebex.wpos.App.Components.PosUtil.SaleCenterClient.SaleCenterClient;
 using PosMember = belbebex.pos.model.cashierdb.table.PosMember;
-using UIAssign = belbebex.wpos.App.Components.Interfaces.UIAssign;
 
 namespace belbebex.wpos.App.POS {
     public partial class FrmNewMain : UserControl {

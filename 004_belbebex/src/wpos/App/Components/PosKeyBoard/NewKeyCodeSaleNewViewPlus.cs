@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using belbebex.pos.ui.Controls;
 
@@ -71,7 +72,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
                 {
                 }
             };
-            Control cancel = tableLayoutPanel1.GetControlFromPosition(3, 0);
+            Control cancel = tableLayoutPanel1.Controls.Cast<Control>().FirstOrDefault(c => c.Text == "取消");
             if (cancel != null)
             {
                 tableLayoutPanel1.SetRowSpan(cancel, 1);

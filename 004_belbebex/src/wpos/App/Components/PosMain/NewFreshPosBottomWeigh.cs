@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using log4net;
 using belbebex.core.@extension;
 using belbebex.pos.ui;
+using belbebex.pos.ui.Controls;
 using belbebex.ui.metro;
 using belbebex.wpos.App.Components.Interfaces;
 using belbebex.wpos.App.Components.PosTrade;

@@ -59,7 +59,7 @@ namespace belbebex.wpos.App.Components.PosMain
         {
             // White-theme network icons are used here only when the theme field, the stored option
             // and the standard sale edition all agree. Otherwise the dark-theme icons are used.
-            if (_theme == ((int)Theme.ThemeColorEnum.WhiteTheme) && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme" && CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == (int)PayModeEdition.标准版)
+            if (_theme == ((int)ThemeColorEnum.WhiteTheme) && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme" && CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == (int)PayModeEdition.标准版)
             {
                 try
                 {
@@ -182,7 +182,7 @@ namespace belbebex.wpos.App.Components.PosMain
 
             // Unlike RefreshNetStatus, the tick does not check SaleEdition. The white icons are
             // used whenever the white theme is active.
-            if (_theme == ((int)Theme.ThemeColorEnum.WhiteTheme) && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme")
+            if (_theme == ((int)ThemeColorEnum.WhiteTheme) && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme")
             {
                 try
                 {
@@ -752,7 +752,7 @@ namespace belbebex.wpos.App.Components.PosMain
             {
                 // _theme changes only on this branch. With the default theme it stays 0, which the
                 // icon refresh code compares against.
-                this._theme = (int)Theme.ThemeColorEnum.WhiteTheme;
+                this._theme = (int)ThemeColorEnum.WhiteTheme;
                 this.BackgroundImage = null;
                 // The white theme sets a dark background colour and light label text. The icons
                 // swap to their white-theme images.

@@ -281,7 +281,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         tableOrder.version = 0;
                                         // The detail lines are removed from the cache only. The
                                         // database detail rows stay as they are.
-                                        List<PosSaleOrderDetail> tableOrderSaleDetailList = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails.FindAll(x => x.orderid == tableOrder.id);
+                                        List<PosSaleOrderDetail> tableOrderSaleDetailList = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails.FindAll(x => x.saleid == tableOrder.id);
                                         foreach (PosSaleOrderDetail posSaleOrderDetail in tableOrderSaleDetailList)
                                         {
                                             CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails.Remove(posSaleOrderDetail);

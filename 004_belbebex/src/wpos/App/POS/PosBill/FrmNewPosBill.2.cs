@@ -46,7 +46,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static belbebex.pos.ui.UserControls.ControlBox;
 using XpAsset = belbebex.pos.utils.XpAsset;
 
 namespace belbebex.wpos.App.POS.PosBill

@@ -21,8 +21,6 @@ using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosReport.ReportView;
 
 using MetroGrid = belbebex.pos.ui.Controls.MetroGrid;
-using TextBox = belbebex.pos.ui.Controls.TextBox;
-using Label = belbebex.pos.ui.Controls.Label;
 using BtnEx = belbebex.pos.ui.UserControls.BtnEx;
 
 

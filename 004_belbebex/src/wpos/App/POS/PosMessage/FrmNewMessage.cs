@@ -242,11 +242,10 @@ namespace belbebex.wpos.App.POS.PosMessage
                         }
                     }
 
-                    // Only GooodConfigButton children are removed here. The BtnEx notice buttons
-                    // already in pnlPreView stay in place, and LoadControl then adds a full new
-                    // set at the same positions.
+                    // The notice buttons are removed before LoadControl adds the new set at the
+                    // same positions.
                     var goodsConfigButtons =
-                    (from c in this.pnlPreView.Controls.OfType<GooodConfigButton>()
+                    (from c in this.pnlPreView.Controls.OfType<BtnEx>()
                      select c).ToList();
                     foreach (var c in goodsConfigButtons)
                     {

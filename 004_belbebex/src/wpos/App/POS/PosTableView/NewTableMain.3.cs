@@ -20,7 +20,6 @@ using belbebex.wpos.App.Components.PosTrade.DGVPlus;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using QueryTypeEnum = belbebex.wpos.App.Components.PosTrade.QueryTypeEnum;
-using SearchControl = belbebex.pos.ui.Forms.SearchControl;
 using Newtonsoft.Json.Linq;
 using belbebex.pos.extension;
 using belbebex.pos.model.cashierdb.table;

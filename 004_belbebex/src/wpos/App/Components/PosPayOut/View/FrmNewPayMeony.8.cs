@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using belbebex.wpos.App.Components.Handlers;
 using belbebex.wpos.App.Components.PosPayOut.Controller;
 using log4net;
 using belbebex.ui.metro.Controls;

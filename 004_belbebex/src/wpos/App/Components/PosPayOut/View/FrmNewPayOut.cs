@@ -130,7 +130,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
         /// <summary>
         /// 显示找零拆分：stored 为转入会员储值的零钱，change 为找给顾客的现金。
-        /// 两个数分别记在 lblStored.Tag、lblChange.Tag，储值部分同时记入当前交易。
+        /// 两个数分别记在 lblStored.Tag、lblChange.Tag；找零储值区显示时（有会员），储值部分同时记入当前交易。
         /// </summary>
         public void SetPnlChange(decimal stored, decimal change)
         {
@@ -140,7 +140,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             lblChange.Text = "找零：" + change.ToString("0.00");
             lblStored.Visible = stored > 0;
             lblChange.Visible = change > 0 || stored > 0;
-            CurrUserLogin.CurrSaleTradeInfo.stored = stored;
+            CurrUserLogin.CurrSaleTradeInfo.stored = pnlChange.Visible ? stored : 0m;
         }
 
         /// <summary>
@@ -248,12 +248,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
             // 找零拆分
             pnlChange = new Panel { Location = new Point(20, 300), Size = new Size(480, 50), Visible = false };
-            lblStored = NewLabel("", 0, 10, 160);
-            lblChange = NewLabel("", 170, 10, 160);
+            lblStored = NewLabel("", 0, 10, 120);
+            lblChange = NewLabel("", 125, 10, 120);
             lblStored.Tag = 0m;
             lblChange.Tag = 0m;
-            btnAllChangeStored = NewBtnEx("全部找零存", 340, 3, 130);
-            btnChange = NewBtnEx("找零", 340, 3, 130);
+            btnAllChangeStored = NewBtnEx("全部找零存", 250, 3, 110);
+            btnChange = NewBtnEx("找零", 365, 3, 110);
+            btnAllChangeStored.Visible = false;
             btnChange.Visible = false;
             btnAllChangeStored.BtnClick += btnAllChangeStored_BtnClick;
             btnChange.BtnClick += btnChange_BtnClick;

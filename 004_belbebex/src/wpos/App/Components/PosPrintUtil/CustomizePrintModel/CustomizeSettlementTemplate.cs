@@ -2,6 +2,7 @@ using log4net;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
 {
@@ -65,6 +66,58 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             this.value = value;
             attrs = new Attrs(font, align);
             childs = null;
+        }
+
+        /// <summary>
+        /// 由打印方案 json 中的一个模板节点生成模板项：text 数组里的 {"text":..} 依次拼成 text，
+        /// {"value":..} 依次拼成 value；titles、childs 递归生成。缺少的键保持默认值。
+        /// </summary>
+        public CustomizeSettlementTemplate(JObject jobj)
+        {
+            name = (string)jobj["name"];
+            id = (string)jobj["id"];
+            orderId = jobj["orderId"] == null ? 0 : Convert.ToInt32(jobj["orderId"]);
+            attrs = jobj["attrs"] is JObject jAttrs ? new Attrs(jAttrs) : new Attrs("", "left");
+            show = jobj["show"] == null || Convert.ToBoolean(jobj["show"]);
+            showNumber = jobj["showNumber"] != null && Convert.ToBoolean(jobj["showNumber"]);
+            tag = (string)jobj["tag"];
+            type = (string)jobj["type"];
+            idInfo = (string)jobj["idInfo"];
+            proportion = jobj["proportion"] == null ? 0 : Convert.ToInt32(jobj["proportion"]);
+            isOneLine = jobj["isOneLine"] != null && Convert.ToBoolean(jobj["isOneLine"]);
+
+            JToken jText = jobj["text"];
+            if (jText is JArray parts)
+            {
+                foreach (JObject part in parts.OfType<JObject>())
+                {
+                    if (part["text"] != null)
+                    {
+                        text += (string)part["text"];
+                    }
+                    if (part["value"] != null)
+                    {
+                        value += (string)part["value"];
+                    }
+                }
+            }
+            else if (jText != null)
+            {
+                text = (string)jText;
+            }
+            if (jobj["value"] != null && !(jobj["value"] is JContainer))
+            {
+                value += (string)jobj["value"];
+            }
+
+            titles = ChildrenOf(jobj["titles"]);
+            childs = ChildrenOf(jobj["childs"]);
+        }
+
+        private static List<CustomizeSettlementTemplate> ChildrenOf(JToken token)
+        {
+            JArray array = token as JArray;
+            return array?.OfType<JObject>().Select(x => new CustomizeSettlementTemplate(x)).ToList();
         }
 
         /// <summary>

@@ -1105,14 +1105,14 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                                     _log.Info("FrmNewPayMeony窗体跨线程调用");
                                     mFrmMask.Invoke(new MethodInvoker(() =>
                                     {
-                                        mFrmMask.Set(retailProdInfos);
+                                        mFrmMask.Set_2(retailProdInfos);
                                         dialogResult = mFrmMask.ShowDialog(((Control)this._dataGridView).FindForm());
                                     }));
                                 }
                                 else
                                 {
                                     _log.Info("FrmNewPayMeony窗体主线程调用");
-                                    mFrmMask.Set(retailProdInfos);
+                                    mFrmMask.Set_2(retailProdInfos);
                                     dialogResult = mFrmMask.ShowDialog(((Control)this._dataGridView).FindForm());
                                 }
                             }
@@ -1120,7 +1120,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                             {
                                 _log.Error("FrmNewPayMeony窗体遇到异常，重新创建FrmNewPayMeony窗体", ex);
                                 mFrmMask = FrmNewPayMeony.GetInstance(false, false, null, true);
-                                mFrmMask.Set(retailProdInfos);
+                                mFrmMask.Set_2(retailProdInfos);
                                 dialogResult = mFrmMask.ShowDialog(((Control)this._dataGridView).FindForm());
                             }
                             if (dialogResult == DialogResult.OK || dialogResult == DialogResult.Yes)
