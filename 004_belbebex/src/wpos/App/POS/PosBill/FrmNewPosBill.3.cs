@@ -160,7 +160,7 @@ namespace belbebex.wpos.App.POS.PosBill
                 #region
 
                 // Earlier refunded quantity and received amount are totalled per goodsId. They are
-                // then matched against local detail rows whose skuCode equals that goodsId.
+                // then matched against local detail rows whose goodsid equals that goodsId.
                 var groupRefundData = refundData
                     .GroupBy(item => item.goodsId)
                     .Select(group => new
@@ -191,7 +191,7 @@ namespace belbebex.wpos.App.POS.PosBill
                         // the second gets the remaining 2.
                         foreach (var itm in groupRefundData)
                         {
-                            var table = mListPosSaleDetail.Where(p => p.skuCode == itm.SkuCode);
+                            var table = mListPosSaleDetail.Where(p => p.goodsid.ToString() == itm.SkuCode);
                             var returnQuality = itm.TotalQuality;
                             var receivedAmount = itm.TotalReceivedAmount;
                             foreach (var r in table)

@@ -430,6 +430,26 @@ namespace belbebex.wpos.App.POS.PosBill
             }
         }
 
+        /// <summary>
+        /// 明细行的口味/规格说明（逗号分隔）；规格读取失败（null）时为空
+        /// </summary>
+        private static string GetSpecList(int saleDetailId, List<PosSaleGoodsSpec> posSaleGoodsSpec)
+        {
+            if (posSaleGoodsSpec == null)
+            {
+                return string.Empty;
+            }
+            return string.Join(",", posSaleGoodsSpec.FindAll(s => s.saledetailid == saleDetailId).Select(s => s.goodsspecdescription));
+        }
+
+        /// <summary>
+        /// 字符串有内容时为 true
+        /// </summary>
+        private static bool CheckNull(string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
         private void DetailedInformation2Grid()
         {
             if (_currentPosSale != null)

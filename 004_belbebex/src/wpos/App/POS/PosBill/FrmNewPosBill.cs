@@ -42,6 +42,7 @@ namespace belbebex.wpos.App.POS.PosBill
 {
     public partial class FrmNewPosBill : BaseUC
     {
+        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(typeof(FrmNewPosBill));
         private List<PosSale> _PosSales;
         private PosSale _currentPosSale;
         /// <summary>

@@ -406,7 +406,7 @@ namespace belbebex.wpos.App.POS.PosReport
                         }
                         // The payments list passed here is always empty. Payment figures reach the
                         // printer through calculate() and posPrintPayments.
-                        printController.TransferPrint(2, calculate(cashierWId, datetime), payments, posPrintPayments, vthis, cashierWId, datetime, userName, "", reserveAmount, null);
+                        printController.TransferPrint(2, calculate(cashierWId, datetime), payments, posPrintPayments, vthis, cashierWId, datetime, reserveAmount.ToString(), userName);
                     }
                 }
 
