@@ -220,7 +220,7 @@ namespace belbebex.wpos.App.POS
                         // bill number shorter than four characters makes Substring throw, and the
                         // outer catch then only logs the error.
                         topLeftView1.labBillNumberText = "交易单号： " + CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(CurrUserLogin.CurrSaleTradeInfo.LsNo.Length - 4, 4); ;
-                        CurrUserLogin.CurrSaleTradeInfo.TradeFlag = TradeFlagEnum.T.ToString();
+                        CurrUserLogin.CurrSaleTradeInfo.TradeFlag = "T";
                         posBottomFunction1.SetBtnPaymentText(new[] { "结账" });
                         posBottomFunction1.btnPayMoney.CtlName = "jiezhang";
                     }
@@ -311,7 +311,7 @@ namespace belbebex.wpos.App.POS
 
                     // Paid entries left in the history pay list are dropped before a new payment,
                     // so earlier payments are not carried into this checkout.
-                    if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => x.IsPay == (short)Enum_IsDefault.是).Count() > 0)
+                    if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => x.IsPay == 1).Count() > 0)
                     {
                         CurrUserLogin.CurrHistLsPayDetailEntityInfo.Clear();
                     }

@@ -345,9 +345,9 @@ namespace belbebex.wpos.App.POS
 
         private void BtnServe_BtnClick(object sender, EventArgs e)
         {
-            // Serving needs at least one line in the Waited status, which is the status set by the
-            // wait action.
-            if (CurrUserLogin.CurrRetailProdInfo.FindAll(p => p.Status == (int)ProductStatus.Waited).FirstOrDefault() == null)
+            // Serving needs at least one line in the waiting (等叫) status, which is the status set
+            // by the wait action.
+            if (CurrUserLogin.CurrRetailProdInfo.FindAll(p => p.Status == (int)ProdStatus.PendSaveMuitOrder).FirstOrDefault() == null)
             {
                 WindowsControl.ShowTextWindows(this.FindForm(), "当前不存在等叫商品，无法起菜");
                 return;
@@ -378,8 +378,8 @@ namespace belbebex.wpos.App.POS
 
         private void BtnWait_BtnClick(object sender, EventArgs e)
         {
-            // Holding requires at least one line in the Normal status.
-            if (CurrUserLogin.CurrRetailProdInfo.FindAll(p => p.Status == (int)ProductStatus.Normal).FirstOrDefault() == null)
+            // Holding requires at least one line not yet ordered (未落单).
+            if (CurrUserLogin.CurrRetailProdInfo.FindAll(p => p.Status == (int)ProdStatus.UnSavedMultiOrder).FirstOrDefault() == null)
             {
                 WindowsControl.ShowTextWindows(this.FindForm(), "请先选择商品，再等叫");
                 return;

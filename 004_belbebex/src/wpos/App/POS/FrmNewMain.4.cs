@@ -139,7 +139,7 @@ namespace belbebex.wpos.App.POS
                                     if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && ReadAllOpt.isScanOrder && !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.PosOrderId))
                                     {
                                         var needReFresh = false;
-                                        var tableOrderDetails = _posTableBc.QueryTableOrderDetail(CurrUserLogin.CurrSaleTradeInfo.PosOrderId.Obj2Int(), (int)TableOrderStatus.ForPlaced);
+                                        var tableOrderDetails = _posTableBc.QueryTableOrderDetail(CurrUserLogin.CurrSaleTradeInfo.PosOrderId.Obj2Int());
                                         if (tableOrderDetails != null &&
                                             tableOrderDetails.id == CurrUserLogin.CurrSaleTradeInfo.PosOrderId)
                                         {

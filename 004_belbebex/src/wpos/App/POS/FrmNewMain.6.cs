@@ -662,7 +662,7 @@ namespace belbebex.wpos.App.POS
                 _log.Debug("点击了【结算】按钮");
 
                 // Outside prepack mode this is an ordinary consume checkout.
-                this.PayOut(false, PosPayScene.Consume);
+                this.PayOut(false, (int)Components.PosTableView.PosTableModel.TableStatus.orderStatus.Settle);
             }
         }
 

@@ -1203,7 +1203,7 @@ namespace belbebex.wpos.App.POS
                                 // The sale is saved locally in table mode, and this also runs when
                                 // the online sync did nothing. Outside table mode nothing is
                                 // saved, ret stays false and nothing is printed.
-                                ret = _tradeProdBC.SaveSaleInfo((int)PosOperateType.localOrder, CurrUserLogin.CurrRetailProdInfo, posMemberUtil, dishStatus, FindForm(), false);
+                                ret = _tradeProdBC.SaveSaleInfo(3, CurrUserLogin.CurrRetailProdInfo, posMemberUtil, dishStatus, FindForm(), false);
                             }
                         }
                         // The print trade info is always set, even when saving failed.

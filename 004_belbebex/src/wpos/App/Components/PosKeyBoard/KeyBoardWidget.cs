@@ -120,7 +120,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
 
     /// <summary>
     /// 屏幕数字小键盘：按键不抢焦点，按下时把对应的键送给窗体上有焦点的输入框；
-    /// “确定”送回车键，“取消”触发 CancelButtonClicked 由窗体处理
+    /// “确定”送回车键，“取消”触发 CancelButtonClicked、“X”(清空)触发 ClearButtonClicked 由窗体处理
     /// </summary>
     [DefaultEvent("CancelButtonClicked")]
     public class KeyBoardWidget : UserControl, IKeyPadWidget
@@ -135,6 +135,10 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
         [Description("取消事件")]
         [Category("自定义")]
         public event EventHandler<EventArgs> CancelButtonClicked;
+
+        [Description("清空事件")]
+        [Category("自定义")]
+        public event EventHandler<EventArgs> ClearButtonClicked;
 
         public KeyBoardWidget()
         {
@@ -153,7 +157,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             // 7 8 9 ←
             // 4 5 6 取消
             // 1 2 3 确定
-            // 0 0 . 确定
+            // 0 X . 确定
             string digits = "789456123";
             for (int i = 0; i < digits.Length; i++)
             {
@@ -166,9 +170,10 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             _btnEnter = KeyButtons.Create("确定", new KeyButtons.KeyStroke(Keys.Return, '\r'));
             _table.Controls.Add(_btnEnter, 3, 2);
             _table.SetRowSpan(_btnEnter, 2);
-            ImageButton btn0 = KeyButtons.Create("0", Digit('0'));
-            _table.Controls.Add(btn0, 0, 3);
-            _table.SetColumnSpan(btn0, 2);
+            _table.Controls.Add(KeyButtons.Create("0", Digit('0')), 0, 3);
+            ImageButton btnClear = KeyButtons.Create("X", null);
+            btnClear.Click += (s, e) => ClearButtonClicked?.Invoke(this, EventArgs.Empty);
+            _table.Controls.Add(btnClear, 1, 3);
             _btnPoint = KeyButtons.Create(".", new KeyButtons.KeyStroke(Keys.OemPeriod, '.'));
             _table.Controls.Add(_btnPoint, 2, 3);
             this.Controls.Add(_table);

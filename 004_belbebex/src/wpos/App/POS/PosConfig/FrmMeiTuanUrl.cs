@@ -19,6 +19,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Thread;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.wpos.App.Components.PosWeb.Util;
 using belbebex.wpos.App.Components.PosWeb.Util.UploadData;
 using belbebex.wpos.App.POS.PosHelp;
 using belbebex.wpos.App.POS.PosLogin;

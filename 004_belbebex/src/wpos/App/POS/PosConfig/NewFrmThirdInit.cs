@@ -10,6 +10,7 @@ using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.wpos.App.Components.PosWeb.Util;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

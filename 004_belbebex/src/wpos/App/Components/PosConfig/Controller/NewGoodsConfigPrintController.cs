@@ -107,8 +107,8 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
         public void InitpCenterRight()
         {
             _clsProdView.CategoryShowModeEnum = CurrCache.currCategoryMode;
-            _clsProdView.ShowModeEnum = Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.ImageShow;
-            _clsProdView.FontSize = Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.FontSizeBtnGoods;
+            _clsProdView.ShowModeEnum = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ImageShow;
+            _clsProdView.FontSize = CurrUserLogin.CurrReadAllOpt.PosOptPrm.FontSizeBtnGoods;
             if (_isPlu)
             {
                 _clsProdView.GoodsSearchModeEnum = GoodsSearchModeEnum.PrePack;
@@ -217,7 +217,7 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
             {
                 _goodrs.RemoveAll(x => x.catid == delCat.parentid && x.idtype==0);
                 //如果不平铺有可能移除最顶层的分类Id
-                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)ClassificationDisplayModeEnum.TwoModelShow)
+                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)CategoryShowModeEnum.OnlyFirst)
                 {
                     // In the two-level display products are stored under the first-level id, so
                     // the parent id is returned for the caller's count.
@@ -246,7 +246,7 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
                 {
                     realCat = new Category() { id = (int)FirstCatIdEnum.Package, catname =(CurrUserLogin.Business=="5")?"组合商品": "套餐", parentid = -1 };
                 }
-                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)ClassificationDisplayModeEnum.TwoModelShow)
+                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)CategoryShowModeEnum.OnlyFirst)
                 {
                     //判断商品真实分类是否属于一级
                     if (realCat.parentid == -1)
@@ -279,7 +279,7 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
                         }
                     }
                 }
-                else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)ClassificationDisplayModeEnum.ThreeModelShow)
+                else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)CategoryShowModeEnum.OnlyLast)
                 {
                     if (realCat.parentid == -1)
                     {

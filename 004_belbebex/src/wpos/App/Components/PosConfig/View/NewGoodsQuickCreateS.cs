@@ -1360,7 +1360,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             if (e.KeyCode == Keys.Escape)
             {
                 //关闭
-                btnCancel_BtnClick(null, null);
+                btnCancelBtnClick();
             }
             if (e.KeyCode == Keys.Enter)
             {
@@ -1822,7 +1822,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
         /// <summary>
         /// 取消窗口【Pos】
         /// </summary>
-        public override void btnCancelBtnClick()
+        public void btnCancelBtnClick()
         {
             this.DialogResult = DialogResult.Cancel;
             Close();

@@ -306,7 +306,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                     detail.price = realPrice;
                     detail.unitname = goods.goodsunitname;
                     detail.amount = Math.Round(detail.quantity * detail.price, 3, MidpointRounding.AwayFromZero);
-                    detail.unittype = (int)PosStockUnitEnum.General;
+                    detail.unittype = (int)UnitTypeEnum.GoodsUnit;
                     detail.unitrelation = goods.unitrelation;
                     detail.packingunitname = goods.packingunitname;
                     detail.pricedisplay = GetShowValue(billType, detail.price);

@@ -390,7 +390,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                                 detail.unitname = item["goodsUnitName"].Obj2String();
                                 // A packing-unit line shows the packing unit name; every other
                                 // unit type shows the goods unit name.
-                                detail.unitnamedisplay = detail.unittype == (int)UnitType.PackingUnit ? detail.packingunitname : detail.unitname;
+                                detail.unitnamedisplay = detail.unittype == (int)UnitTypeEnum.PackUnit ? detail.packingunitname : detail.unitname;
                                 detail.goodsname = item["goodsName"].Obj2String(); ;
                                 detail.price = item["distributionPrice"].Obj2Decimal();
                                 detail.barcode = item["barCode"].Obj2String();

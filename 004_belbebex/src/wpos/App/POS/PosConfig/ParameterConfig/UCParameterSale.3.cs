@@ -5,6 +5,7 @@ using belbebex.Global;
 using belbebex.Global.Model;
 using belbebex.Utils;
 using belbebex.pos.ui.Forms;
+using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.POS.common;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
@@ -34,7 +35,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     break;
 
                 case "metroComboBox_Classification":
-                    ClassificationChanged();
+                    ClassificationModeChanged();
                     break;
 
                 case "cboxGoodsSort":
@@ -205,10 +206,10 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     WeighingAreaChanged();
                     break;
                 case "mcbExpressPayment1":
-                    ExpressPayment1Changed();
+                    ExpressPaymentOneChanged();
                     break;
                 case "mcbExpressPayment2":
-                    ExpressPayment2Changed();
+                    ExpressPaymentTwoChanged();
                     break;
                 case "btnCashierPageGoodsSearch":
                     // Stored inverted: a checked switch saves 0 and an unchecked one saves 1.
@@ -237,7 +238,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     AutoPopupCardEditChanged();
                     break;
                 case "metroComboBox_Serial":
-                    SerialChanged();
+                    SerialModeChanged();
                     break;
                 case "cbxShowPackDetail":
                     // Index 0 saves "0" and index 1 saves "1" under the key IsPrintDetail; any
@@ -258,7 +259,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     ShowGoodsChanged();
                     break;
                 case "metroComboBox_precision":
-                    ScalePrecisionChanged();
+                    PrecisionChanged();
                     break;
                 case "btnCurrentGoods":
                     CurrentGoodsChanged();

@@ -241,6 +241,35 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
             }
         }
 
+        /// <summary>
+        /// 抹零规则：下拉框序号加一即 nAutoCut（四舍五入/全舍/全入/不抹零 依次为 1/2/3/4），保存为 AUTOCUT
+        /// </summary>
+        private void RoundChanged()
+        {
+            // 尚有未结算商品、后结桌台订单或挂单时不允许切换
+            if (!isCanErasureRule())
+            {
+                return;
+            }
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.nAutoCut = this.newMetroComboBox_Round.SelectedIndex + 1;
+            this._posConfigBc.SaveAutoCut(CurrUserLogin.CurrReadAllOpt.PosOptPrm.nAutoCut);
+        }
+
+        /// <summary>
+        /// 抹零精度：下拉框“角/五角/元/十元”依次保存为 nCutDegree 3/5/1/2（与 SetInit 的对应相反），保存为 CUTDEGREE
+        /// </summary>
+        private void CutDegreeChanged()
+        {
+            int[] degrees = { 3, 5, 1, 2 };
+            int index = this.newMetroComboBox_CutDegree.SelectedIndex;
+            if (index < 0 || index >= degrees.Length)
+            {
+                return;
+            }
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.nCutDegree = degrees[index];
+            this._posConfigBc.SaveCutDegree(degrees[index]);
+        }
+
         private void OpenPaymentChanged()
         {
             if (this.btnOpenPayment.Checked)

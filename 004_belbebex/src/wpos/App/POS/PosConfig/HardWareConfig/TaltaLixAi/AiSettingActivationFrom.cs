@@ -214,7 +214,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
                                                         if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.AI_Platform !=
                                                             "OS")
                                                         {
-                                                            PosLogin.StartService start = new PosLogin.StartService();
+                                                            StartService start = new StartService();
                                                             PosOpt pos = start.getOption("AiTenant");
                                                             PosOpt pos1 = start.getOption("AiCameraNum");
                                                             if (pos != null && pos.OptValue != null)
@@ -399,7 +399,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
                                                     // Unbind always takes the tenant from the "AiTenant"
                                                     // option, with the same fallback as binding,
                                                     // whatever the platform.
-                                                    PosLogin.StartService start = new PosLogin.StartService();
+                                                    StartService start = new StartService();
                                                     PosOpt pos = start.getOption("AiTenant");
                                                     string aiTenant;
                                                     if (pos != null && pos.OptValue != null)
