@@ -54,7 +54,15 @@ namespace belbebex.pos.cds.models.screen
         /// <summary>
         /// 仅轮播广告
         /// </summary>
-        OnlyCarousel = 0x8
+        OnlyCarousel = 0x8,
+        /// <summary>
+        /// 副屏配置刷新（轮播广告和评价码配置）
+        /// </summary>
+        DoubleScreenConfigRefresh = OnlyEvalScreen | OnlyCarousel,
+        /// <summary>
+        /// 切换到登录页（不在 All 之内）
+        /// </summary>
+        LoginPage = 0x8000
     }
     /// <summary>
     /// Only two states, with Unloaded as zero, so a default-initialised field reads as Unloaded.

@@ -1391,11 +1391,11 @@ namespace belbebex.pos.context
         /// Created lazily on first read, so the property never returns null. A value type holds the
         /// created instance in whatever copy of the struct was read.
         /// </summary>
-        private belbebex.pos.PrepackPrintInfo prepackPrintInfo;
+        private belbebex.pos.context.PrepackPrintInfo prepackPrintInfo;
         /// <summary>
         /// 预包装标签打印参数
         /// </summary>
-        public belbebex.pos.PrepackPrintInfo PrepackPrintInfo 
+        public belbebex.pos.context.PrepackPrintInfo PrepackPrintInfo 
         {
             get
             {
@@ -2088,11 +2088,11 @@ namespace belbebex.pos.context
         /// <summary>
         /// Created lazily on first read, like PrepackPrintInfo, so the property never returns null.
         /// </summary>
-        private belbebex.pos.QrFoodOrderSetInfo qrFoodOrderSetInfo;
+        private belbebex.pos.context.QrFoodOrderSetInfo qrFoodOrderSetInfo;
         /// <summary>
         /// 扫码点餐配置
         /// </summary>
-        public belbebex.pos.QrFoodOrderSetInfo QrFoodOrderSetInfo
+        public belbebex.pos.context.QrFoodOrderSetInfo QrFoodOrderSetInfo
         {
             get
             {

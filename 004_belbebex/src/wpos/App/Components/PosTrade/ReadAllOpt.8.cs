@@ -1,11 +1,8 @@
-using DbLinq.Linq;
 using log4net;
-using belbebex.pos.commons;
 using belbebex.pos.context;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.extension;
-using belbebex.tradeapi.commons;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +11,6 @@ using belbebex.pos.constant;
 using System.IO;
 using belbebex.pos.product;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.pos.driver.print.model;
-using belbebex.pos.context.framework.ViewContainer;
 
 namespace belbebex.wpos.App.Components.PosTrade
 {

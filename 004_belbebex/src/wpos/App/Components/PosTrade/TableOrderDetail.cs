@@ -4,6 +4,18 @@ namespace belbebex.wpos.App.Components.PosTrade
     /**明细*/
     public class TableOrderDetail
     {
+        /// <summary>
+        /// 查询订单明细时传的数值（PosTableBc.QueryTableOrderDetail 的第二个参数，即查询次数）。
+        /// ALL 取 3，同其余调用处传的字面量 3（调用处原写作 TableOrderDto.QueryOrderType，即本类）。
+        /// </summary>
+        public enum QueryOrderType
+        {
+            /// <summary>
+            /// 全部
+            /// </summary>
+            ALL = 3,
+        }
+
         public string id { get; set; }             /** 主键*/
         public string branchId { get; set; }             /** 门店*/
         public string branchName { get; set; }             /** 门店名称*/

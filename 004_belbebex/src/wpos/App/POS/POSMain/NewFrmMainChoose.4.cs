@@ -409,7 +409,7 @@ namespace belbebex.wpos.App.POS.POSMain
                             // The stall table is cleared before download so stalls removed on the
                             // server disappear; a failure here is logged and the remaining trace
                             // downloads still run.
-                            ClearTraceStallInfo();
+                            _loginController.ClearTraceStallInfo();
                             PosWeb.Util.DownloadData.DowloadBaseData.GetNewData("TraceStallInfo", false);
                         }
                         catch (Exception ex)

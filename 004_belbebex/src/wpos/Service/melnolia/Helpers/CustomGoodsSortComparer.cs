@@ -17,6 +17,17 @@ namespace belbebex.wpos.Service.melnolia.Helpers
         /// </summary>
         public int Collation = 0;
 
+        /// <summary>
+        /// 构造时传入的校对类型（int 常量）。CurrCache 用它按排序号、Id 排分类，取升序 1（0 会使各项相等而不排序）。
+        /// </summary>
+        public static class CompareOption
+        {
+            /// <summary>
+            /// 按 ID 升序
+            /// </summary>
+            public const int ID = 1;
+        }
+
         public CustomGoodsSortComparer()
         { }
 

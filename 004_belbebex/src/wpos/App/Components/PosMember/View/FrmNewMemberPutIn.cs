@@ -5,6 +5,7 @@ using belbebex.pos;
 using belbebex.pos.context;
 using belbebex.pos.equipments.ic;
 using belbebex.pos.@extension;
+using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;

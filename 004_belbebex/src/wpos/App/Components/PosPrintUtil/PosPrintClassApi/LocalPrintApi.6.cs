@@ -50,7 +50,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
              _log.Debug("交班6,当前时间为：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
             // GetPosSaleDetail fills the list from the same time window rules; sorting by
-            // SortUserByName groups the lines by user before they are formatted.
+            // SortUserByName puts the larger amounts first before the lines are formatted.
             List<PosSaleDetail> PosDetails = GetPosSaleDetail(startdate, enddate);
              _log.Debug("交班7,当前时间为：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             PosDetails.Sort(SortUserByName);
@@ -59,6 +59,29 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             // details.
             printFormatController.TransferDetailPrint(PosDetails, startdate, enddate, cashiername);
              _log.Debug("交班9,当前时间为：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        /// <summary>
+        /// 交班明细排序：空行在前，其余按金额从大到小
+        /// </summary>
+        private int SortUserByName(PosSaleDetail a, PosSaleDetail b)
+        {
+            if (a == null && b == null)
+            {
+                return 0;
+            }
+            else if (a != null && b == null)
+            {
+                return 1;
+            }
+            else if (a == null)
+            {
+                return -1;
+            }
+            else
+            {
+                return a.totalamount.CompareTo(b.totalamount) * -1;
+            }
         }
 
         /// <summary>

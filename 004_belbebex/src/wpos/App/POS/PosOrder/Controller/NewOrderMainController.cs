@@ -611,7 +611,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                         {
                             tableName = posSale.meituandayseq;
                         }
-                        TableOrderDetail tableOrderDto = _posTableBc.QueryTableOrderDetail(posSale.id.Obj2Int(), (int)TableOrderDto.QueryOrderType.ALL);
+                        TableOrderDetail tableOrderDto = _posTableBc.QueryTableOrderDetail(posSale.id.Obj2Int(), (int)TableOrderDetail.QueryOrderType.ALL);
                         posSale.orderstatus = tableOrderDto.orderStatus;
                         posSale.confirmOrderSource = (int)ConfirmWayEnum.Pos;
                         new Thread(() =>
@@ -1602,7 +1602,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
         {
             _log.Info("手动接单:订单ID:" + po.id + "订单号:" + po.ordercode + "桌台:" + po.tablecode + "订单状态:" + po.orderstatus + "支付状态:" + po.paystatus + "支付方式:" + po.payway);
 
-            TableOrderDetail tableOrderDto = _posTableBc.QueryTableOrderDetail(po.id.Obj2Int(), (int)TableOrderDto.QueryOrderType.ALL);
+            TableOrderDetail tableOrderDto = _posTableBc.QueryTableOrderDetail(po.id.Obj2Int(), (int)TableOrderDetail.QueryOrderType.ALL);
             if (tableOrderDto != null && tableOrderDto.id == po.id)
             {
                 PosTableControl tableInfo = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(x => x.Code == po.tablecode).FirstOrDefault();
