@@ -27,7 +27,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.UI;
 using belbebex.wpos.App.Utils;
 using belbebex.wpos.App.UI.Form;
-using log = belbebex.wpos.App.Components.PosPrintUtil.PosPrintMsgBox.LogWriter;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrint2;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintMsgBox;
 using BarcodeLib;

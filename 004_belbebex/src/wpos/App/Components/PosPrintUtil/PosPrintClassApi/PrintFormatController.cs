@@ -16,7 +16,6 @@ using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintManager;
 using belbebex.wpos.App.Components.PosPasswordSetting.Managment;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using HistLsInfo = belbebex.wpos.App.Components.PosTrade.Info.HistLsInfo;
 using belbebex.wpos.App.Components.PosTrade.Dto;
 using System.Threading;
 using System.Threading.Tasks;
