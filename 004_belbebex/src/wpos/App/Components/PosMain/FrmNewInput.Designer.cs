@@ -51,7 +51,7 @@ namespace belbebex.wpos.App.Components.PosMain
             this.txtTotalAmount = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel1 = new belbebex.ui.metro.Controls.MetroLabel();
             this.metroLabel4 = new belbebex.ui.metro.Controls.MetroLabel();
-            this.keyboardHook21 = new belbebex.core.keyboard.KeyboardHook2();
+            this.keyboardHook21 = new belbebex.wpos.App.Components.KeyboardHook();
             this.keyBoardWidget1 = new belbebex.wpos.App.Components.PosKeyBoard.KeyBoardWidget();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pnlButton.SuspendLayout();
@@ -548,7 +548,7 @@ namespace belbebex.wpos.App.Components.PosMain
         private MetroPanel pnlButton;
         private MetroPanel pnlWeight;
         public MetroCheckBox cboxIsWeight;
-        private belbebex.core.keyboard.KeyboardHook2 keyboardHook21;
+        private belbebex.wpos.App.Components.KeyboardHook keyboardHook21;
         private belbebex.wpos.App.Components.PosKeyBoard.KeyBoardWidget keyBoardWidget1;
         private System.Windows.Forms.Panel panel1;
         private MetroLabel txtTotalAmount;

@@ -426,10 +426,10 @@ namespace belbebex.wpos.App.Components.PosTableView
                                             // TempCurrRetailProdInfo每一个子项对象有匹配单据的时候一定要先重构销售单据TempCurrSaleTradeInfo
                                             TempCurrRetailProdInfo.ForEach(p =>
                                             {   // PTID值给NULL ，生成线上创建数据
-                                                // Clearing PTID and PTCode makes the online side
-                                                // create new lines instead of updating old ones.
-                                                p.PTID = null;
-                                                p.PTCode = null;
+                                                // Clearing the online row id (OrderRowID 0) makes
+                                                // the online side create new lines instead of
+                                                // updating old ones.
+                                                p.OrderRowID = 0;
                                             });
 
                                             string strMsg = string.Empty;

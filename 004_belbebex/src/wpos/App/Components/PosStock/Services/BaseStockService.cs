@@ -380,7 +380,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
         /// </summary>
         public List<PosStockBill> GetLocalBills(RequestIndexModel requestModel)
         {
-            using (IDbConnection conn = ReadAllOpt.GetConnectionNew(uStart.clearCommitLogFlag == 1))
+            using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
             {
                 using (CashierDataContext cashierDataContext = new CashierDataContext(conn))
                 {
@@ -507,7 +507,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
         }
         public List<PosStockBillDetail> GetLocalBillDetails(int billId, StockBillType billType, bool isAddTotalItem = true)
         {
-            using (IDbConnection conn = ReadAllOpt.GetConnectionNew(uStart.clearCommitLogFlag == 1))
+            using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
             {
                 using (CashierDataContext cashierDataContext = new CashierDataContext(conn))
                 {
@@ -564,7 +564,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
             // database writers that also lock on _dbLock.
             lock (ReadAllOpt._dbLock)
             {
-                using (IDbConnection conn = ReadAllOpt.GetConnectionNew(uStart.clearCommitLogFlag == 1))
+                using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
                 {
                     using (CashierDataContext cashierDataContext = new CashierDataContext(conn))
                     {
@@ -701,7 +701,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
         {
             lock (ReadAllOpt._dbLock)
             {
-                using (IDbConnection conn = ReadAllOpt.GetConnectionNew(uStart.clearCommitLogFlag == 1))
+                using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
                 {
                     using (CashierDataContext cashierDataContext = new CashierDataContext(conn))
                     {

@@ -234,11 +234,11 @@ namespace belbebex.wpos.App.Components.PosStock.Services
             var ret = string.Empty;
             // Only a submitted bill can be reviewed; a saved bill is turned away first, and every
             // other status is reported as already reviewed.
-            if (billModel.Bill.status == (int)shiftwork.ShiftWorkStatusType.Order_Saved)
+            if (billModel.Bill.status == (int)BillStatusEnum.Local_Temporary_Storage)
             {
                 return "该单据未提交，请提交后再审核";
             }
-            if (billModel.Bill.status == (int)shiftwork.ShiftWorkStatusType.Order_Submitted)
+            if (billModel.Bill.status == (int)BillStatusEnum.Submited)
             {
                 var response = PosApi.ReviewDeliverBill(JsonUtil.ObjectToJson(new
                 {
@@ -288,11 +288,11 @@ namespace belbebex.wpos.App.Components.PosStock.Services
             var ret = string.Empty;
             // A saved bill exists only locally and is removed there; a submitted bill is removed
             // on the server by code and version; any other status cannot be deleted.
-            if (billModel.Bill.status == (int)shiftwork.ShiftWorkStatusType.Order_Saved)
+            if (billModel.Bill.status == (int)BillStatusEnum.Local_Temporary_Storage)
             {
                 ret = DeleteLocalBill(billModel.BillLocalId);
             }
-            else if (billModel.Bill.status == (int)shiftwork.ShiftWorkStatusType.Order_Submitted)
+            else if (billModel.Bill.status == (int)BillStatusEnum.Submited)
             {
                 ret = DeleteRemoteDeliverBill(billModel.BillCode, billModel.Version);
             }

@@ -227,7 +227,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             {
                 // The finish call below uses oldpayinfo.PayTotal, the last voucher item's price,
                 // as the amount of the finishing payment.
-                payMeony.SendMessageToPayOut(0);
+                payMeony.Set_1(0);
                 payMeony.posMemberUtil = posMemberUtil;
                 payMeony.GetPayInfo("JHTG");//匹配名称图片
 

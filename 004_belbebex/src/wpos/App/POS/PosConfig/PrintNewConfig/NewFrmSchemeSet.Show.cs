@@ -96,6 +96,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                     edtUnPrintGoods.Text = "";
                 }
                 GetChuDaPrintClsOrProd(type);
+                GetChuDaUnPrintGoods(type);
             }
             else if (e != null && (btn.RadioButtonGroup.EndsWith("OrderBy") || btn.RadioButtonGroup == "JieZhangPrintPage"))
             {
@@ -308,6 +309,25 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             {
                 _log.Error($"显示对账单方案详情出错，方案ID：{_SchemeID}", exp);
             }
+        }
+
+        /// <summary>
+        /// 取当前厨打方案的不打印菜类和菜品（exclude 为 1 的行），SaveChuDa 保存时整体替换它们；按菜品打印(2)时没有不打印范围
+        /// </summary>
+        /// <param name="includeType">打印商品范围：0 全部，1 菜类，2 菜品</param>
+        private void GetChuDaUnPrintGoods(int includeType)
+        {
+            _ChuDaUnPrintGoods.Clear();
+            if (includeType != 2)
+            {
+                CurrUserLogin.CurrReadAllOpt.CustomizePrint.NewBillSchemeProduceCategory.FindAll(x => x.produce_scheme_id == _ChuDaExpandID && x.exclude == 1)
+                    .ForEach(x => _ChuDaUnPrintGoods.Add(new PosPrintPlanGoodr() { chooseid = 0, choosename = "", catid = x.category_id, idtype = 0 }));
+                var goodsList = CurrUserLogin.CurrReadAllOpt.CustomizePrint.NewBillSchemeProduceGoods.FindAll(x => x.produce_scheme_id == _ChuDaExpandID && x.exclude == 1);
+                // 已不在商品资料里的商品不取
+                goodsList.Join(allGoods, p => p.goods_id, itm => itm.id, (p, itm) => new { goods_id = p.goods_id, catid = itm.catid }).Distinct().ToList()
+                    .ForEach(x => _ChuDaUnPrintGoods.Add(new PosPrintPlanGoodr() { chooseid = x.goods_id, catid = x.catid, choosename = "", idtype = 1 }));
+            }
+            SetChuDaUnPrintGoodsText();
         }
 
         /// <summary>

@@ -1613,7 +1613,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                         _posTableBc.ChangeTableOrderId(tableInfo.Code, po.id, tableOrderDto.orderCode, false, tableOrderDto.tableOpenAt, tableOrderDto.eatPeople.GetValueOrDefault(), null);
                     }
                     _posTableBc.GetTableOrderInfo(po.id, tableInfo, tableOrderDto, po.paystatus.GetValueOrDefault() == (int)PayStatusEnum.Paid);
-                    if (tableOrderDto.payWay != (int)PayWayEnum.WechatMiniProgram && tableOrderDto.payStatus == "1" && tableOrderDto.orderStatus != (int)TableOrderDto.OrderStatus.ALREADY_SERVING)
+                    if (tableOrderDto.payWay != (int)PayWayEnum.WechatMiniProgram && tableOrderDto.payStatus == "1" && tableOrderDto.orderStatus != (int)OrderStatusEnum.Served)
                     {
                         _log.Info("先付后吃，手动接单处理:订单ID:" + po.id + "订单号:" + po.ordercode + "桌台:" + po.tablecode + "订单状态:" + po.orderstatus + "支付状态:" + po.paystatus + "支付方式:" + po.payway);
                         _posTableBc.TableOrderFinish(po.id, tableInfo.Code);

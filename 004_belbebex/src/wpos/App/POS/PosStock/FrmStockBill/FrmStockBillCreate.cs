@@ -210,13 +210,13 @@ namespace belbebex.wpos.App.POS.PosStock.FrmStockBill
                         if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.AI_Platform == "OS" && IsRealTime)
                         {
                             // OS 版本在实时搜索模式下，直接调用确认识别结果
-                            AiDriverManager.GetPluAi().Mark(AiConstants.MarkType.Confirm, p.goodscode, p.goodsname, _sessionId);
+                            AiDriverManager.GetPluAi().Mark(AiConstants.MarkType.Auto, p.goodscode, p.goodsname, _sessionId);
                         }
                         else if (!string.IsNullOrEmpty(_sessionId))
                         {
                             // _sessionId 为空说明 AI 识别结果已经过期被覆盖，所以无法进行标记操作
                             if (IsRealTime)
-                                AiDriverManager.GetPluAi().Mark(AiConstants.MarkType.Confirm, p.goodscode, p.goodsname, _sessionId);
+                                AiDriverManager.GetPluAi().Mark(AiConstants.MarkType.Auto, p.goodscode, p.goodsname, _sessionId);
                         }
 
                         // The session id is cleared after every pick, so one detection is
