@@ -91,10 +91,6 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                 {
                     edtPrintShow.Text = "";
                 }
-                if (type == 2)
-                {
-                    edtUnPrintGoods.Text = "";
-                }
                 GetChuDaPrintClsOrProd(type);
                 GetChuDaUnPrintGoods(type);
             }

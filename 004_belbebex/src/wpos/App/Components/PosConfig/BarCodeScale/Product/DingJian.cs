@@ -9,6 +9,7 @@ using belbebex.pos.constant;
 using belbebex.pos.goods.models;
 using UnitConverWeightAndPrice = belbebex.wpos.App.Common.PosPublic.UnitConverWeightAndPrice;
 using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Models;
+using TASSDKDeviceInfo = belbebex.wpos.App.POS.PosConfig.HardWareConfig.FrmNewHotKey.TASSDKDeviceInfo;
 
 namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
 {
