@@ -20,6 +20,12 @@ namespace belbebex.core.ai.api
             /// </summary>
             [Description("手动检索的结果")]
             Manual = 1,
+
+            /// <summary>
+            /// The identification was wrong; the cashier picked the goods by hand instead.
+            /// </summary>
+            [Description("识别错误的结果")]
+            Bad = 2,
         }
 
         /// <summary>

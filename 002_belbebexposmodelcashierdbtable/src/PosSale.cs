@@ -145,6 +145,10 @@ namespace belbebex.pos.model.cashierdb.table
 		
 		private System.Nullable<decimal> _oddmentToStored;
 
+		private string _saleCategory;
+
+		private string _tuiJianRen;
+
 		public event PropertyChangingEventHandler PropertyChanging;
 
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -1424,6 +1428,44 @@ namespace belbebex.pos.model.cashierdb.table
 					this.SendPropertyChanging();
 					this._oddmentToStored = value;
 					this.SendPropertyChanged("oddmentToStored");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_saleCategory", Name="SaleCategory", DbType="VARCHAR(20)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string SaleCategory
+		{
+			get
+			{
+				return this._saleCategory;
+			}
+			set
+			{
+				if ((this._saleCategory != value))
+				{
+					this.SendPropertyChanging();
+					this._saleCategory = value;
+					this.SendPropertyChanged("SaleCategory");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_tuiJianRen", Name="TuiJianRen", DbType="VARCHAR(50)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string TuiJianRen
+		{
+			get
+			{
+				return this._tuiJianRen;
+			}
+			set
+			{
+				if ((this._tuiJianRen != value))
+				{
+					this.SendPropertyChanging();
+					this._tuiJianRen = value;
+					this.SendPropertyChanged("TuiJianRen");
 				}
 			}
 		}

@@ -166,6 +166,28 @@ namespace belbebex.pos.model.cashierdb.table
 		private int _changedPriceType;
 		
 		private string _vipPrice;
+
+		private System.Nullable<int> _catparid;
+
+		private decimal _money;
+
+		private string _productweight;
+
+		private bool _deleteman;
+
+		private bool _removecount;
+
+		private decimal _extractPrice;
+
+		private bool _active;
+
+		private bool _isWeigh;
+
+		private string _goodscode;
+
+		private bool _isTableFee;
+
+		private string _changShiPrachShi;
 		
 		/// <summary>
 		/// Every field starts at its type default (0, false, null or DateTime.MinValue) until it is
@@ -1608,6 +1630,215 @@ namespace belbebex.pos.model.cashierdb.table
 					this.SendPropertyChanging();
 					this._vipPrice = value;
 					this.SendPropertyChanged("vipPrice");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_catparid", Name="catparid", DbType="int", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public System.Nullable<int> catparid
+		{
+			get
+			{
+				return this._catparid;
+			}
+			set
+			{
+				if ((this._catparid != value))
+				{
+					this.SendPropertyChanging();
+					this._catparid = value;
+					this.SendPropertyChanged("catparid");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_money", Name="money", DbType="DECIMAL(11,3)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal money
+		{
+			get
+			{
+				return this._money;
+			}
+			set
+			{
+				if ((this._money != value))
+				{
+					this.SendPropertyChanging();
+					this._money = value;
+					this.SendPropertyChanged("money");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_productweight", Name="productweight", DbType="varchar(20)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string productweight
+		{
+			get
+			{
+				return this._productweight;
+			}
+			set
+			{
+				if ((this._productweight != value))
+				{
+					this.SendPropertyChanging();
+					this._productweight = value;
+					this.SendPropertyChanged("productweight");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_deleteman", Name="deleteman", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool deleteman
+		{
+			get
+			{
+				return this._deleteman;
+			}
+			set
+			{
+				if ((this._deleteman != value))
+				{
+					this.SendPropertyChanging();
+					this._deleteman = value;
+					this.SendPropertyChanged("deleteman");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_removecount", Name="removecount", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool removecount
+		{
+			get
+			{
+				return this._removecount;
+			}
+			set
+			{
+				if ((this._removecount != value))
+				{
+					this.SendPropertyChanging();
+					this._removecount = value;
+					this.SendPropertyChanged("removecount");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_extractPrice", Name="extractPrice", DbType="DECIMAL(11,3)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal extractPrice
+		{
+			get
+			{
+				return this._extractPrice;
+			}
+			set
+			{
+				if ((this._extractPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._extractPrice = value;
+					this.SendPropertyChanged("extractPrice");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_active", Name="active", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool active
+		{
+			get
+			{
+				return this._active;
+			}
+			set
+			{
+				if ((this._active != value))
+				{
+					this.SendPropertyChanging();
+					this._active = value;
+					this.SendPropertyChanged("active");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isWeigh", Name="isWeigh", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool isWeigh
+		{
+			get
+			{
+				return this._isWeigh;
+			}
+			set
+			{
+				if ((this._isWeigh != value))
+				{
+					this.SendPropertyChanging();
+					this._isWeigh = value;
+					this.SendPropertyChanged("isWeigh");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_goodscode", Name="goods_code", DbType="varchar(50)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string goodscode
+		{
+			get
+			{
+				return this._goodscode;
+			}
+			set
+			{
+				if ((this._goodscode != value))
+				{
+					this.SendPropertyChanging();
+					this._goodscode = value;
+					this.SendPropertyChanged("goodscode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isTableFee", Name="isTableFee", DbType="TINYINT(1)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public bool isTableFee
+		{
+			get
+			{
+				return this._isTableFee;
+			}
+			set
+			{
+				if ((this._isTableFee != value))
+				{
+					this.SendPropertyChanging();
+					this._isTableFee = value;
+					this.SendPropertyChanged("isTableFee");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_changShiPrachShi", Name="changShiPrachShi", DbType="varchar(50)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public string changShiPrachShi
+		{
+			get
+			{
+				return this._changShiPrachShi;
+			}
+			set
+			{
+				if ((this._changShiPrachShi != value))
+				{
+					this.SendPropertyChanging();
+					this._changShiPrachShi = value;
+					this.SendPropertyChanged("changShiPrachShi");
 				}
 			}
 		}

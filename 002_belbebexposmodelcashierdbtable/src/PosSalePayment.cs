@@ -98,6 +98,14 @@ namespace belbebex.pos.model.cashierdb.table {
 		private string _payVipName;
 		
 		private string _payVipTel;
+
+		private decimal _localamount;
+
+		private decimal _amountRemaining;
+
+		private decimal _amountLocalRemaining;
+
+		private int _isSelected;
 		
     /// <summary>
     /// All members start at their CLR defaults: decimals and ints at zero, bools false, nullables
@@ -888,6 +896,82 @@ namespace belbebex.pos.model.cashierdb.table {
 					this.SendPropertyChanging();
 					this._payVipTel = value;
 					this.SendPropertyChanged("payVipTel");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_localamount", Name="local_amount", DbType="decimal(11,3)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal localamount
+		{
+			get
+			{
+				return this._localamount;
+			}
+			set
+			{
+				if ((this._localamount != value))
+				{
+					this.SendPropertyChanging();
+					this._localamount = value;
+					this.SendPropertyChanged("localamount");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_amountRemaining", Name="AmountRemaining", DbType="decimal(11,3)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal AmountRemaining
+		{
+			get
+			{
+				return this._amountRemaining;
+			}
+			set
+			{
+				if ((this._amountRemaining != value))
+				{
+					this.SendPropertyChanging();
+					this._amountRemaining = value;
+					this.SendPropertyChanged("AmountRemaining");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_amountLocalRemaining", Name="AmountLocalRemaining", DbType="decimal(11,3)", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public decimal AmountLocalRemaining
+		{
+			get
+			{
+				return this._amountLocalRemaining;
+			}
+			set
+			{
+				if ((this._amountLocalRemaining != value))
+				{
+					this.SendPropertyChanging();
+					this._amountLocalRemaining = value;
+					this.SendPropertyChanged("AmountLocalRemaining");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_isSelected", Name="IsSelected", DbType="int", AutoSync=AutoSync.Never, CanBeNull=true)]
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		public int IsSelected
+		{
+			get
+			{
+				return this._isSelected;
+			}
+			set
+			{
+				if ((this._isSelected != value))
+				{
+					this.SendPropertyChanging();
+					this._isSelected = value;
+					this.SendPropertyChanged("IsSelected");
 				}
 			}
 		}

@@ -1473,7 +1473,9 @@ CREATE TABLE IF NOT EXISTS "Pos_Sale" (
     "zhengdanzhekou" DECIMAL(11,3),
     "vipCardNo" varchar(50),
     "box_price" decimal(11,3),
-    "oddmentToStored" DECIMAL(11,3)
+    "oddmentToStored" DECIMAL(11,3),
+    "SaleCategory" VARCHAR(20),
+    "TuiJianRen" VARCHAR(50)
 );
 
 CREATE TABLE IF NOT EXISTS "Pos_Sale_Detail" (
@@ -1547,7 +1549,18 @@ CREATE TABLE IF NOT EXISTS "Pos_Sale_Detail" (
     "rounding_off" decimal(11,3),
     "status" int,
     "changedPriceType" integer,
-    "vipPrice" varchar(20)
+    "vipPrice" varchar(20),
+    "catparid" int,
+    "money" DECIMAL(11,3),
+    "productweight" varchar(20),
+    "deleteman" TINYINT(1),
+    "removecount" TINYINT(1),
+    "extractPrice" DECIMAL(11,3),
+    "active" TINYINT(1),
+    "isWeigh" TINYINT(1),
+    "goods_code" varchar(50),
+    "isTableFee" TINYINT(1),
+    "changShiPrachShi" varchar(50)
 );
 
 CREATE TABLE IF NOT EXISTS "Pos_Sale_Goods_Spec" (
@@ -1647,7 +1660,11 @@ CREATE TABLE IF NOT EXISTS "Pos_Sale_Payment" (
     "YHQType" char(1),
     "payVipCardNo" varchar(50),
     "payVipName" VARCHAR(225),
-    "payVipTel" VARCHAR(225)
+    "payVipTel" VARCHAR(225),
+    "local_amount" decimal(11,3),
+    "AmountRemaining" decimal(11,3),
+    "AmountLocalRemaining" decimal(11,3),
+    "IsSelected" int
 );
 
 CREATE TABLE IF NOT EXISTS "Pos_Sale__Order_Detail" (

@@ -1,7 +1,7 @@
 namespace belbebex.pos.vip.models
 {
     /// <summary>
-    /// 消费卡(会员卡)支付说明：会员支付行 paymentDescription 里的 JSON
+    /// 消费卡(会员卡)支付说明：会员支付行的刷卡卡号(payVipCardNo)
     /// </summary>
     public class XfkZhifu
     {

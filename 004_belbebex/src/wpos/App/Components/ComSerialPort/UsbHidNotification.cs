@@ -81,14 +81,14 @@ namespace belbebex.wpos.App.Components.ComSerialPort
 
 
                     //打开的是 USB 端口
-                    if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.USB_HID_TYPE_PT3217_0C002016)
+                    if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.MT_HID_SER_SCALE)
                     {
                         //协议设为 MT3217
-                        DllDeclare.MtProtocol_SetProtocolType(DllDeclare.ID_MT_3217);
-                        DllDeclare.s_protocolType = DllDeclare.ID_MT_3217;
+                        DllDeclare.MtProtocol_SetProtocolType(DllDeclare.MT_PROTOCOL_TYPE_CONTRANS);
+                        DllDeclare.s_protocolType = DllDeclare.MT_PROTOCOL_TYPE_CONTRANS;
                         
                         //协议连接正常
-                        if (DllDeclare.s_protocolType == DllDeclare.ID_MT_3217)
+                        if (DllDeclare.s_protocolType == DllDeclare.MT_PROTOCOL_TYPE_CONTRANS)
                         {
                             //起始指定为称量(wgtInfo)数据模式
                             if (DllDeclare.s_wgtInfoWithTareFlag == DllDeclare.TRUE)
@@ -133,7 +133,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                         }
                     }
                     //打开的是 PC Port
-                    else if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.USB_HID_TYPE_1811_1)
+                    else if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.MT_HID_POS_SCALE)
                     {
                         // The two 1811 types only set the protocol; continuous output is not
                         // started for them.
@@ -142,7 +142,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
 
                     }
                     //打开的是 COM Port
-                    else if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.USB_HID_TYPE_1811_2)
+                    else if (DllDeclare.MtArivaComm_GetUsbHidType() == DllDeclare.MT_HID_IBM_SCALE)
                     {
                         DllDeclare.MtProtocol_SetProtocolType(31);//设为ICS429
                         DllDeclare.s_protocolType = 31;

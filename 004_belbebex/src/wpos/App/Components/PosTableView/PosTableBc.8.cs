@@ -375,7 +375,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     if (posSaleOrderDetail != null && posSaleOrderDetail.Count > 0)
                                     {
                                         #region 增加确认上账- 处理赠送子项
-                                        List<PosSaleOrderDetail> tempGiveProds = posSaleOrderDetail.FindAll(p => p.isgive == true);
+                                        List<PosSaleOrderDetail> tempGiveProds = posSaleOrderDetail.FindAll(p => p.isfreeofcharge == true);
                                         // Gift lines are marked for deletion; all ids are then set
                                         // to 0 so the rebuilt lines are treated as new rows.
                                         cashierDb.PosSaleOrderDetail.DeleteAllOnSubmit(tempGiveProds);
@@ -383,12 +383,12 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         posSaleOrderDetail.ForEach(oo => oo.id = 0);
 
                                         // 根据子项明细，进行主项VirtualID对应
-                                        foreach (PosSaleOrderDetail present in posSaleOrderDetail.FindAll(p => p.isgive == false))
+                                        foreach (PosSaleOrderDetail present in posSaleOrderDetail.FindAll(p => p.isfreeofcharge != true))
                                         {
                                             // A present line is linked to its main dish by virtual
                                             // id; a package main gives its package id, any other
                                             // main its goods id.
-                                            PosSaleOrderDetail main = posSaleOrderDetail.FindAll(p => p.ispresent == false && p.ispackagepresent == false).Where(p => p.virtualid == present.parentvirtualid).FirstOrDefault();
+                                            PosSaleOrderDetail main = posSaleOrderDetail.FindAll(p => p.isfreeofcharge != true && !(p.ispackage == true && (p.goodsid ?? 0) != 0)).Where(p => p.RetailLocalId == present.ParentRetailLocalId).FirstOrDefault();
                                             if (main != null)
                                             {
                                                 present.freegoodsid = main.ispackage == true ? main.packageid : main.goodsid;

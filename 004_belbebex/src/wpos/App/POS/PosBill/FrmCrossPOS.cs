@@ -266,19 +266,19 @@ namespace belbebex.wpos.App.POS.PosBill
                             }
                         }
                     }
-                    // Earlier refunds paid through the system's own payment ways (codes 1 to 98)
-                    // are totalled per way, adding foreign and local amounts together. For
-                    // example, two refunds on way 3 of 20 + 0 and 15 + 5 give a total of 40 for
-                    // way 3.
-                    var grpRefundPay = (from o in listRefundPayList.FindAll(o => o.payway > 0 && o.payway < 99) group o by o.payway.ToString() into g 
-                                        select new  { payway = g.Key,paytotal = g.Sum(o=>o.amount+o.localamount) }).ToList();//退单 实退支付方式记录非系统主支付方式
-                    // Payment ways from 99 upward are kept line by line rather than totalled,
-                    // because each one is matched to a sale payment by channel below.
-                    var grpRefundPayList = listRefundPayList.FindAll(o => o.payway >= 99);
+                    // Earlier refunds paid through payment codes other than JF and HYQB are
+                    // totalled per code as absolute values, because refund rows may carry a
+                    // negative payTotal. For example, two refunds on WX of -20 and -15 give a
+                    // total of 35 for WX.
+                    var grpRefundPay = (from o in listRefundPayList.FindAll(o => o.paymentCode != "JF" && o.paymentCode != "HYQB") group o by o.paymentCode into g 
+                                        select new  { payway = g.Key,paytotal = g.Sum(o=>Math.Abs(o.payTotal)) }).ToList();//退单 实退支付方式记录非系统主支付方式
+                    // JF and HYQB refunds are kept line by line rather than totalled, because
+                    // each one is matched to a sale payment by member (payVipId) below.
+                    var grpRefundPayList = listRefundPayList.FindAll(o => o.paymentCode == "JF" || o.paymentCode == "HYQB");
                     // Earlier refunded quantities and received amounts are summed per product id.
                     // A product that appears in several earlier refunds therefore becomes one
                     // total, which is then spread over the sale lines.
-                    var grpDetailList = (from o in listRefundDetailList group o by o.productid into g 
+                    var grpDetailList = (from o in listRefundDetailList group o by o.goodsId into g 
                                          select new { productid = g.Key, quantity = g.Sum(o => o.quantity), receivedAmount =g.Sum(o=>o.receivedAmount)})
                                          .ToList();
                     _currentPosSale = PosConvert.NewPosSale(posSales);
@@ -303,7 +303,7 @@ namespace belbebex.wpos.App.POS.PosBill
                     // and the second as 30, and the loop stops there.
                     foreach (var itm in grpRefundPay)
                     {
-                        var payft = salePayments.Where(m => m.salepayment == int.Parse(itm.payway));
+                        var payft = salePayments.Where(m => m.paymentcode == itm.payway);
                         var remainingrefundpayment = itm.paytotal;
                         foreach (var payitm in payft)
                         {
@@ -324,26 +324,23 @@ namespace belbebex.wpos.App.POS.PosBill
                         }
                     }
                     grpRefundPayList.ForEach(sale => { //退款非系统支付方式
-                        // A payment from way 99 upward counts as the same payment only when the
-                        // channel is not empty and equals the sale payment's access number.
+                        // A JF or HYQB refund counts as the same payment only when its member id
+                        // is not empty and equals the sale payment's payVipId.
                         // Otherwise a placeholder row is added with id -1 and zero amounts that
                         // carries only the refunded local amount.
-                        if(salePayments.Find(m => m.salepayment == sale.payway && !string.IsNullOrEmpty(sale.paychannel) && m.accessno == sale.paychannel) != null) {
-                            salePayments.Find(m => m.salepayment == sale.payway && m.accessno == sale.paychannel).AmountRefunded = sale.amount;
+                        if(salePayments.Find(m => m.paymentcode == sale.paymentCode && !string.IsNullOrEmpty(sale.payVipId) && m.payVipId == sale.payVipId) != null) {
+                            salePayments.Find(m => m.paymentcode == sale.paymentCode && m.payVipId == sale.payVipId).AmountRefunded = Math.Abs(sale.payTotal);
                         }else {
                             //动态生成;
                             salePayments.Add(new PosSalePayment()
                             {
                                 id = -1,
-                                salecode = sale.salecode,
-                                saleid = 0,
-                                salepayment = sale.payway,
-                                paychannel = sale.paychannel,
-                                paywaychannel = sale.paywaychannel,
-                                accessno = sale.paychannel,
+                                salecode = _currentPosSale.salecode,
+                                paymentcode = sale.paymentCode,
+                                payVipId = sale.payVipId,
                                 amount = 0,
                                 localamount = 0,
-                                AmountRefunded = sale.localamount
+                                AmountRefunded = Math.Abs(sale.payTotal)
                             });
                         }
                     });
@@ -369,7 +366,7 @@ namespace belbebex.wpos.App.POS.PosBill
                     // left over goes to the line where the quantity runs out.
                     foreach (var itm in grpDetailList)
                     {
-                        var goods = saleDetails.Where(m => m.productid == itm.productid);
+                        var goods = saleDetails.Where(m => m.goodsid.ToString() == itm.productid);
                         var remainingQty = itm.quantity;
                         var remainingReceivedAmount = itm.receivedAmount;
                         foreach (var goodsitm in goods)
@@ -449,9 +446,9 @@ namespace belbebex.wpos.App.POS.PosBill
                     // absolute quantity, and the prices are zeroed so the money stays on the
                     // package line. For example, a child quantity of 2.5 in a package of quantity
                     // 2 becomes 5.
-                    foreach (var pack in _currentPosSaleDetail.FindAll(m => m.salemode == (int)SaleMode.Package))//所有套餐详情  套餐子项相应的收银会修改
+                    foreach (var pack in _currentPosSaleDetail.FindAll(m => m.packageid != null && m.packageid != 0 && m.parentpackagid == null))//所有套餐详情  套餐子项相应的收银会修改
                     {
-                        _currentPosSaleDetail.FindAll(m => m.packageguid == pack.productguid).ForEach(m =>
+                        _currentPosSaleDetail.FindAll(m => m.parentpackagid == pack.packageid).ForEach(m =>
                         {
                             //套餐子项     套餐//套餐子项数量可能为4/2.5/1.6/0
                             m.quantity = m.quantity * pack.quantity;

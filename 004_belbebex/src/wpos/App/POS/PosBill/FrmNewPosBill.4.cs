@@ -493,7 +493,7 @@ namespace belbebex.wpos.App.POS.PosBill
                                 GetSpecList(item.id,posSaleGoodsSpec),
                                 item.specInfo,
                                 item.VipDscPrice,
-                                item.goodsprice,
+                                item.primeSaleprice,
                                 item.zhengdanzhekou,
                                 item.zhengdanyouhui,
                                 item.discountamount,
@@ -504,10 +504,10 @@ namespace belbebex.wpos.App.POS.PosBill
                                 item.active,
                                 item.isWeigh,
                                 item.goodscode,
-                                item.operatorId,
+                                item.cashier,
                                 item.isTableFee,
-                                item.payStatus,
-                                item.orderstatus,
+                                item.PayType,
+                                item.status,
                                 item.changShiPrachShi
                             });
                         });
@@ -573,23 +573,23 @@ namespace belbebex.wpos.App.POS.PosBill
                                         content += _currentPosSale.TuiJianRen + "|";
                                     }
                                 }
-                                if (p.type == TradePayment.SALEDETAIL_SalePaymentType_CashPayment)
+                                if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_CashPayment)
                                 {
                                     textStr = "现金";
                                 }
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_WechatPayment)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_WechatPayment)
                                 {
                                     textStr = "微信";
                                 }
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_ALiPayment)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_ALiPayment)
                                 {
                                     textStr = "支付宝";
 
                                 } 
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_MemberPayment)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_MemberPayment)
                                 {
                                     textStr = "会员";
-                                    var xfkzfInfo = (XfkZhifu)JsonUtil.JsonToObject(p.paymentDescription, typeof(XfkZhifu));
+                                    var xfkzfInfo = new XfkZhifu { skCardNo = p.payVipCardNo };
                                     if (xfkzfInfo != null)
                                     {
                                         if (CheckNull(xfkzfInfo.skCardNo))
@@ -599,15 +599,15 @@ namespace belbebex.wpos.App.POS.PosBill
 
                                     }
                                 }
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_BankPayment)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_BankPayment)
                                 {
                                     textStr = "银行刷卡";
                                 }
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_XianJinQuan)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_XianJinQuan)
                                 {
                                     textStr = "现金券";
                                 }
-                                else if (p.type == TradePayment.SALEDETAIL_SalePaymentType_MiddlePay)
+                                else if (p.paymentcode == TradePayment.SALEDETAIL_SalePaymentType_MiddlePay)
                                 {
                                     textStr = "其它";
                                 }

@@ -71,8 +71,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             {
                 posSalePayments.AddRange(_posSalePayments.Select(x => new
                 {
-                    payId = x.paytypeid,
-                    total = (x.paytypeactual ?? 0).ToString()
+                    payId = x.pospaymentid,
+                    total = x.amount.ToString()
                 }));
                 var storeId = CurrUserLogin.PosTenantId;
                 var posId = CurrUserLogin.BranchId.ToString();

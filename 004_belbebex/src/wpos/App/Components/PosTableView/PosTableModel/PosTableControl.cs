@@ -30,6 +30,14 @@ namespace belbebex.wpos.App.Components.PosTableView.PosTableModel
         public bool IsOrderTogether { get; set; }
         public bool IsToPay { get; set; }
         public List<ProcessingOrder> processingOrderList { get; set; } = new List<ProcessingOrder>();
+
+        /// <summary>
+        /// 本地堂食单：堂食且开在桌台上(桌台id大于0)
+        /// </summary>
+        public static bool PosSaleOrder_Is_LocalEat(belbebex.pos.model.cashierdb.table.PosSaleOrder order)
+        {
+            return order.salemode == belbebex.wpos.App.Components.PosTrade.PosSaleMode.Food && order.tableid > 0;
+        }
     }
     /// <summary>
     /// One open order on a table. Time values are kept as strings, unlike the DateTime fields

@@ -296,14 +296,14 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 decimal paramDecimal = decimal.Zero;
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.AutomaticPeeling)
                 {
-                    var nGoodsId = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(delegate (Item info) { return info.GoodProperty == (decimal)_rInfo.GoodsId; }).FirstOrDefault();//反称组件
+                    var nGoodsId = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(delegate (Item info) { return info.id == _rInfo.GoodsId; }).FirstOrDefault();//反称组件
                     if(nGoodsId != null)
                     {
                         paramDecimal = Convert.ToDecimal(nGoodsId.GoodTare);
                     }
                 }
                 // The scale's running total drops by the deleted line's weight in kilograms plus
-                // the tare of the goods whose GoodProperty matches this line. For example, 1.5 kg
+                // the tare of this line's goods (matched by id). For example, 1.5 kg
                 // on the line with a 0.2 tare takes 1.7 off BalanceLastWeight.
                 CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalanceLastWeight = CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalanceLastWeight - quantity - paramDecimal;
             }
@@ -316,11 +316,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             }
             _rInfo.TradeFlag = "D";
             _rInfo.IsChange = true;
-            // For buy-and-get-gift lines, the gift line linked through SameDetailId is deleted
+            // For buy-and-get-gift lines, the gift line linked through ParentRetailLocalId is deleted
             // too. If the gift is a package, its package members go with it.
             if (_rInfo.PromotionInfo.PromotionType == 4)
             {
-                RetailProdInfo info = (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.SameDetailId == _rInfo.LsNoSeq) select item).FirstOrDefault<RetailProdInfo>();
+                RetailProdInfo info = (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.ParentRetailLocalId == _rInfo.RetailLocalId) select item).FirstOrDefault<RetailProdInfo>();
                 if (info != null)
                 {
                     info.IsDel = true;
@@ -332,7 +332,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     info.IsChange = true;
                     if (info.IsPackage)
                     {
-                        (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.PackageId == _rInfo.PackageId) select item).ToList().ForEach(delegate (RetailProdInfo item)
+                        (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.ParentRetailLocalId == info.RetailLocalId) select item).ToList().ForEach(delegate (RetailProdInfo item)
                         {
                             item.IsDel = true;
                             if (item.DetailId > 0)
@@ -362,7 +362,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             }
 
             // Every live line that shares this DetailId is deleted as well. A package line also
-            // takes all package members with the same PackageId. Only ids above zero are queued
+            // takes all package members whose ParentRetailLocalId is its RetailLocalId. Only ids above zero are queued
             // for removal from the waiting order.
             foreach (RetailProdInfo info3 in CurrUserLogin.CurrRetailProdInfo.FindAll(delegate (RetailProdInfo item)
             {
@@ -378,7 +378,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 {
                     foreach (RetailProdInfo info4 in CurrUserLogin.CurrRetailProdInfo.FindAll(delegate (RetailProdInfo item)
                     {
-                        return (!item.IsDel && (item.IsPackage && (item.PackageId == info3.PackageId)));
+                        return (!item.IsDel && (item.IsPackage && (item.ParentRetailLocalId == info3.RetailLocalId)));
                     }))
                     {
                         info4.IsDel = true;
@@ -408,13 +408,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             // deleted line.
             List<RetailProdInfo> list2 = (from item in _retailProdInfo.FindAll(delegate (RetailProdInfo item)
             {
-                return (!item.IsDel && (item.PackageId == _rInfo.LsNoSeq));
+                return (!item.IsDel && (item.ParentRetailLocalId == _rInfo.RetailLocalId));
             }) select item).ToList<RetailProdInfo>();
             if ((list2 != null) && (list2.Count > 0))
             {
                 _retailProdInfo.RemoveAll(delegate (RetailProdInfo item)
                 {
-                    return (item.IsDel && (item.PackageId == _rInfo.LsNoSeq));
+                    return (item.IsDel && (item.ParentRetailLocalId == _rInfo.RetailLocalId));
                 });
             }
             if (_rInfo.IsPackage)
@@ -428,7 +428,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             // UpdatePlu and the stock lookups see the deleted line before it is gone.
             _retailProdInfo.RemoveAll(delegate (RetailProdInfo item)
             {
-                return (item.IsDel && (item.LsNoSeq == _rInfo.LsNoSeq));
+                return (item.IsDel && (item.RetailLocalId == _rInfo.RetailLocalId));
             });
             try
             {

@@ -498,7 +498,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 decimal tare = 0;
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.AutomaticPeeling)
                 {
-                    Item tmp_id = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(m => m.GoodId.Trim() == p.HHGoodsCode).FirstOrDefault();
+                    Item tmp_id = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(m => m.goodscode.Trim() == p.GoodsCode).FirstOrDefault();
                     if (tmp_id != null)
                     {
                         tare = Convert.ToDecimal(tmp_id.GoodTare);
@@ -563,7 +563,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 }
             }
             //删除这个商品行下面的配方子行否则报错重复添加销售流水
-            var listRemoveGroup = CurrUserLogin.CurrRetailProdInfo.FindAll(c => c.ParentId.Equals(p.GoodsListId)).ToList();
+            var listRemoveGroup = CurrUserLogin.CurrRetailProdInfo.FindAll(c => c.ParentRetailLocalId == p.RetailLocalId).ToList();
             foreach (var pp in listRemoveGroup)
             {
                 pp.IsDel = true;
@@ -574,7 +574,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                 if (pp.IsPackage)//子行有配方的情况
                 {
-                    foreach (var litem in CurrUserLogin.CurrRetailProdInfo.FindAll(m => m.ParentId.Equals(pp.GoodsListId)))
+                    foreach (var litem in CurrUserLogin.CurrRetailProdInfo.FindAll(m => m.ParentRetailLocalId == pp.RetailLocalId))
                     {
                         litem.IsDel = true;
                         if (litem.DetailId > 0)

@@ -866,6 +866,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Info
         public string corrRetailLocalId { get; set; }
 
         public decimal Tare { set; get; }
+
+        /// <summary>
+        /// 是否鲜食蛋糕行：删除库存商品行时，其数量一并计入锁定数量
+        /// </summary>
+        public bool IsFscake { get; set; }
          
     }
 }
