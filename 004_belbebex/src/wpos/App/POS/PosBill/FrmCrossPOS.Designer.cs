@@ -836,9 +836,6 @@ namespace belbebex.wpos.App.POS.PosBill
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 700);
-            this.Controls.Add(this.pnlBody);
-            this.Controls.Add(this.pnlBottom);
-            this.Controls.Add(this.pnlTop);
             this.KeyPreview = true;
             this.Name = "FrmCrossPOS";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
