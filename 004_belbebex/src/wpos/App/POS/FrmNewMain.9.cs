@@ -6,37 +6,17 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using belbebex.core.ai.api.business;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
-using belbebex.wpos.App.Calss;
 using belbebex.wpos.App.Components;
-using belbebex.wpos.App.Components.FormDesign.Controller;
-using belbebex.wpos.App.Components.FormDesign.Info;
-using belbebex.wpos.App.Components.Member.Entitys;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
-using belbebex.wpos.App.Components.PosTrade.Ctrl;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.Message.Process;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.Components.PosTradeCbd.Service;
-using belbebex.wpos.App.Components.Print.SalePrint;
-using belbebex.wpos.App.Components.Public.Controller;
-using belbebex.wpos.App.Components.Public.Entity;
-using belbebex.wpos.App.Components.STPLaunch;
-using belbebex.wpos.App.Components.STPSystem;
-using belbebex.wpos.App.Components.STPSystem.Info;
-using belbebex.wpos.App.Components.Vip;
-using belbebex.wpos.App.Components.Vip.Info;
-using belbebex.wpos.App.POS.ControlHelper;
-using belbebex.wpos.App.POS.FastFood;
 using belbebex.wpos.App.POS.PosTableView;
-using belbebex.wpos.App.POS.QueryView;
-using belbebex.wpos.App.POS.ShortCutSetting;
 
 
 namespace belbebex.wpos.App.POS

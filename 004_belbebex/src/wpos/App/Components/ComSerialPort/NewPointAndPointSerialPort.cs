@@ -2,30 +2,11 @@ using log4net;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.SystemSetting.Weight;
 using belbebex.wpos.App.Components.systemSetting.Weight;
-using belbebex.wpos.App.Components.systemSetting.Weight.Kuai1_1;
-using belbebex.wpos.App.Components.systemSetting.Weight.Yitong_1;
-using belbebex.wpos.App.config;
-using belbebex.wpos.App.model;
 using belbebex.wpos.App.Properties;
-using belbebex.wpos.App.ui.GoodsKC;
-using belbebex.wpos.App.ui.HangSale;
-using belbebex.wpos.App.ui.ManageShift.xbbCashierDeskAccess;
-using belbebex.wpos.App.ui.MealTicket;
-using belbebex.wpos.App.ui.MemberCard;
-using belbebex.wpos.App.ui.Promotion;
-using belbebex.wpos.App.ui.Report;
-using belbebex.wpos.App.ui.SalesOut;
-using belbebex.wpos.App.ui.SalesStorage;
-using belbebex.wpos.App.ui.systemSetting;
-using belbebex.wpos.App.util;
-using belbebex.wpos.App.views.Checkout;
-using belbebex.wpos.App.views.Restaurant;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using belbebex.pos.constant;
 using belbebex.pos.model;
-using belbebex.pos.utils.Local;
-using belbebex.ui.winforms;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -34,7 +15,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Linq.Expressions;
-using belbebex.wpos.App.util.Aliyun;
 
 
 

@@ -1,5 +1,4 @@
 using log4net;
-using belbebex.core.db.version;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;

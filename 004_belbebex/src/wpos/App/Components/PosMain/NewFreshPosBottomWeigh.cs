@@ -9,7 +9,6 @@ using belbebex.ui.metro;
 using belbebex.wpos.App.Components.Interfaces;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Properties;
-using Util;
 
 namespace belbebex.wpos.App.Components.PosMain
 {

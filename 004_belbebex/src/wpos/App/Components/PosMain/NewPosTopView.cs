@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.BLL;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using log4net;

@@ -1,12 +1,10 @@
 using log4net;
-using belbebex.pos.db.cashier.model;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.UniForms;
 using System;
 using System.ComponentModel;
 using System.Drawing;

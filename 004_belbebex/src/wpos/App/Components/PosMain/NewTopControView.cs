@@ -6,7 +6,6 @@ using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Pages;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

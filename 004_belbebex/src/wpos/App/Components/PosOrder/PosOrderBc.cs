@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.commons.constant;
 using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
@@ -16,9 +15,6 @@ using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.pos.utils;
-using belbebex.pos.utils.Common;
-using belbebex.wpos.App.Components.PosOrder.PrintModle;
-using belbebex.wpos.App.Components.PosTableNo;
 using PaymentTableS = belbebex.wpos.App.Components.PosWeb.Util.PosMemberPay.PaymentTableS;
 
 

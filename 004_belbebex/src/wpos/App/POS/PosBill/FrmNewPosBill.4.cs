@@ -32,17 +32,10 @@ using belbebex.wpos.App.Common.PosPublic;
 
 using System.Collections.Concurrent;
 using System.Linq;
-using DbLinq.Util;
-using belbebex.pos.commons.interIBll;
-using belbebex.pos.Event;
 using belbebex.pos.goods.models;
-using belbebex.pos.model.orderdb.eposdb;
-using belbebex.pos.utils.ssj;
 using belbebex.pos.vip.models;
 using belbebex.wpos.App.Common;
 using belbebex.wpos.App.Components.PosTrade.Info.Payment;
-using belbebex.wpos.App.POS.Hardware;
-using belbebex.wpos.App.POS.PosWaiterOrder;
 
 namespace belbebex.wpos.App.POS.PosBill
 {

@@ -1,9 +1,5 @@
 using log4net;
 using belbebex.core.@extension;
-using belbebex.core.mqtt.Constant;
-using belbebex.pos.mqtt.service;
-using belbebex.pos.mqttmodel.model.bcnotice;
-using belbebex.pos.mqttmodel.model.cashier;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
@@ -16,18 +12,11 @@ using belbebex.wpos.App.Components.PosOrder;
 using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.Print;
 using belbebex.wpos.App.Components.FrmCommonUtil;
-using belbebex.wpos.App.Controllers.Interface;
 using belbebex.wpos.App.POS.POSMain;
-using belbebex.wpos.ExtLib;
-using belbebex.wpos.App.Components.Refund;
 using belbebex.wpos.App.Components.Handlers;
-using belbebex.wpos.App.Components.Statistic;
 using belbebex.wpos.App.POS;
-using belbebex.wpos.model.request;
 using belbebex.ui.metro.Controls;
-using belbebex.ui.winformcontrols.Controls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -35,8 +24,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using belbebex.pos.basic;
-using belbebex.pos.mqtt.client;
 
 namespace belbebex.wpos.App.POS.PosBill
 {

@@ -12,18 +12,9 @@ using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosConfig.View;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.View.AccountingCenter;
 using belbebex.wpos.App.Components.PosTrade.View.Common;
-using belbebex.wpos.App.Components.PosTrade.View.PosBasics;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Main.TestTools;
-using belbebex.wpos.App.MsgSceen.View;
-using belbebex.wpos.App.POS.AccountingCenter;
-using belbebex.wpos.App.POS.PosAC;
-using belbebex.wpos.App.POS.PosSetting;
-using belbebex.wpos.App.POS.PosTest;
 using belbebex.wpos.App.POS.PosTrade;
-using belbebex.wpos.App.POS.PosVIP;
 
 namespace belbebex.wpos.App.POS.PosMessage
 {

@@ -24,7 +24,6 @@ using System.IO;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using Convert = System.Convert;
-using belbebex.pos.entity;
 using belbebex.wpos.App.Components.PosWeb.Util.PosOrder;
 
 namespace belbebex.wpos.App.POS.PosOrder

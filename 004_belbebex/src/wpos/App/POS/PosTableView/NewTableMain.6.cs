@@ -1,42 +1,26 @@
 namespace belbebex.wpos.App.POS.PosTableView
 {
     using log4net;
-    using net.sf.mpos.util;
     using belbebex.pos.@extension;
-    using belbebex.pos.commons;
-    using belbebex.pos.commons.MqttXfkitchen;
-    using belbebex.pos.commons.PosKitchenPrint;
     using belbebex.pos.model.cashierdb.table;
     using belbebex.pos.ui;
     using belbebex.pos.ui.Forms;
     using belbebex.wpos.App.Components.PosBill.View;
-    using belbebex.wpos.App.Components.PosCoupon.Domain;
-    using belbebex.wpos.App.Components.PosCoupon.View;
-    using belbebex.wpos.App.Components.PosData;
-    using belbebex.wpos.App.Components.PosData.Model;
     using belbebex.wpos.App.Components.PosMember;
     using belbebex.wpos.App.Components.PosPrintUtil;
-    using belbebex.wpos.App.Components.PosProduct;
     using belbebex.wpos.App.Components.PosReport;
-    using belbebex.wpos.App.Components.PosTable;
-    using belbebex.wpos.App.Components.PosTable.Controller;
-    using belbebex.wpos.App.Components.PosTable.TableControl;
-    using belbebex.wpos.App.Components.PosTable.View;
     using belbebex.wpos.App.Components.PosTableView;
     using belbebex.wpos.App.Components.PosTableView.PosTableModel;
     using belbebex.wpos.App.Components.PosTrade;
     using belbebex.wpos.App.Components.PosTrade.Controller;
     using belbebex.wpos.App.Components.PosTrade.Info;
     using belbebex.wpos.App.Components.PosWeb;
-    using belbebex.wpos.core.commons.util.http;
-    using belbebex.wpos.parse.domain;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
     using Newtonsoft.Json;
-    using belbebex.jsspos;
     using belbebex.pos.model.orderdb.table;
 
     public partial class NewTableMain : UserControl

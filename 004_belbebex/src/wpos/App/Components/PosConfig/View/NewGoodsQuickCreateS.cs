@@ -8,23 +8,18 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json.Linq;
-using belbebex.pos.cds.qsf.cloud.model.updown;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PoscCommon.Event;
-using belbebex.wpos.App.Components.PoscDiscount.View;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.pos.@extension;
 using belbebex.core.@extension;
 using belbebex.core.diagnostics;
-using belbebex.core.mvc.Controllers;
-using belbebex.pos.common;
 
 namespace belbebex.wpos.App.Components.PosConfig.View
 {

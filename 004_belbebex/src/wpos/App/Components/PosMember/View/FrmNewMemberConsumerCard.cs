@@ -14,7 +14,6 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.Components.PosVipMember.Controller;
 using belbebex.wpos.App.Components.PosWeb;
 using System;
 using System.Collections.Generic;

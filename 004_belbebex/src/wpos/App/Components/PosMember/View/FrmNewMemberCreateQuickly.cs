@@ -12,7 +12,6 @@ using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.PosWeb.ConvertObj;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 
 namespace belbebex.wpos.App.Components.PosMember.View

@@ -14,7 +14,6 @@ using belbebex.wpos.App.Components.SystemSetting.Card;
 using belbebex.core.@extension;
 using belbebex.wpos.App.Components.SystemSetting;
 using System.Threading;
-using belbebex.wpos.App.Components.PosWeb.Entity;
 using System.Drawing;
 using belbebex.ui.metro.Controls;
 using belbebex.pos.ui.Controls;

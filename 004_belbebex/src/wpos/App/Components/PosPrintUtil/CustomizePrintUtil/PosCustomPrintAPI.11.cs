@@ -9,11 +9,9 @@ using belbebex.pos.constant;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Common.PosPublic;
-using belbebex.wpos.App.Components.EPrintService;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Memoire;
 using belbebex.pos.goods.models;
 
 #endregion

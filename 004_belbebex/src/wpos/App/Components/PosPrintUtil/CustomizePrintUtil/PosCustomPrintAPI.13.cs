@@ -4,7 +4,6 @@ using belbebex.pos.constant;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.PosPrintUtil.CombinePrintUtil;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosTrade;
 using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;

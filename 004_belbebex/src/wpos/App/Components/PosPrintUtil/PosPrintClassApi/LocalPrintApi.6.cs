@@ -11,15 +11,7 @@ using belbebex.pos.model.orderdb;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using static belbebex.wpos.App.Components.PosTrade.CurrUserLogin;
-using static belbebex.wpos.App.Components.PosTrade.OrderOpt;
-using belbebex.wpos.App.Model.OuterTrade;
-using belbebex.wpos.App.Model.PosFAXMethod.PosPrintHead;
-using belbebex.wpos.App.Components.PosFAXMethod.CashierWorK;
-using belbebex.pos.model.orderdb.view;
-using belbebex.wpos.App.Components.PosEvent;
-using belbebex.wpos.App.Components.PosEvent.CallbackEvent;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClass;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 using belbebex.pos.context;
 

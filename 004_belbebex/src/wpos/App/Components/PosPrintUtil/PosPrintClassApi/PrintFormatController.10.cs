@@ -16,19 +16,11 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
-using belbebex.wpos.App.Components.PosPrintUtil.LabelTagUtil;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi.Models;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi.Tip;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi.UsbApiHelper.WrapperModel;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosReport.ReportModel;
 using belbebex.wpos.App.Components.PosStock.Model;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.UI;
-using belbebex.wpos.App.Utils;
-using belbebex.wpos.App.UI.Form;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPrint2;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPrintMsgBox;
 using BarcodeLib;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi

@@ -5,25 +5,16 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.cashierdb;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 using belbebex.pos.context;
-using belbebex.wpos.App.Components.PosTrade.CompleteQuery;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using static belbebex.wpos.App.Components.PosMember.View.MemberEntity;
 using System.Drawing.Printing;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.BaseInterface;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
-using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintManager;
-using belbebex.wpos.App.Components.PosPasswordSetting.Managment;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.Dto;
 using System.Threading;
 using System.Threading.Tasks;
-using belbebex.wpos.App.Components.PosPrintUtil.PosPoweclopCP;
-using belbebex.wpos.App.Components.PosPrintUtil.PosKeyModuleCP;
-using belbebex.wpos.App.Components.PosOtherService.OtherService;
 using belbebex.core.diagnostics;
-using belbebex.wpos.App.Components.PosOfflineOrder.Controls.Style;
 using System.Windows.Forms;
 
 namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi

@@ -4,10 +4,8 @@ using belbebex.pos.@extension;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.printer.core;
 using belbebex.pos.utils;
 using belbebex.pos.ui.Forms;
-using belbebex.wpos.App.Components.PosModels;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;
 using belbebex.wpos.App.Components.PosStock.Model;
@@ -18,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using belbebex.pos.outerpayment;
 using belbebex.pos.ui.Controls;
 
 namespace belbebex.wpos.App.Components.PosStock.Services

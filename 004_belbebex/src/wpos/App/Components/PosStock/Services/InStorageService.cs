@@ -1,4 +1,3 @@
-using belbebex.pos.commons.extension;
 using belbebex.pos.extension;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
@@ -10,8 +9,6 @@ using belbebex.wpos.App.Components.PosReport.ReportModel;
 using belbebex.wpos.App.Components.PosStock.Model;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
-using belbebex.wpos.App.Components.Stock;
-using belbebex.wpos.App.ProgramStartBasic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,16 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using belbebex.Global;
-using belbebex.Global.Model;
-using belbebex.Utils;
 using belbebex.pos.ui.Forms;
 using belbebex.ui.metro.Controls;
-using belbebex.wpos.App.POS.common;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.BasePage;
-using belbebex.device.display;
 
 namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
 {

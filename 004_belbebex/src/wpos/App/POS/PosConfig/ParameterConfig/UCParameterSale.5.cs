@@ -1,7 +1,6 @@
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.ui.metro.Controls;
-using belbebex.ui.metro.Forms.Hints;
 using belbebex.ui.metro.Interfaces;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosConfig;
@@ -10,18 +9,12 @@ using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.POS.PosConfig.ParameterConfig.View;
-using belbebex.wpos.App.POS.PosConfig.ParameterConfig.View.RoomLedgerConnect;
 using belbebex.wpos.Service.melnolia.ReadDbService;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
 using belbebex.pos.constant;
-using belbebex.wpos.App.Components.PosMembers.PosMembersBC;
-using belbebex.wpos.App.POS.BaseSettings.Payment;
-using belbebex.wpos.App.Components.BaseSettings.PrintRule.View;
-using belbebex.wpos.App.Components.Utils;
 
 namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
 {

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using belbebex.pos.commons;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.CommonPage;
 using belbebex.wpos.App.POS.PosConfig.PrintNewConfig;
-using belbebex.wpos.App.POS.PosConfig.PrintConfig;
-using belbebex.wpos.App.POS.PosConfig.PrintNewConfig.Controls;
 
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig

@@ -1,19 +1,15 @@
 using BarcodeLib;
 using QRCoder;
-using belbebex.pos.commons.config;
 using belbebex.pos.constant;
-using belbebex.pos.model.cashierdb.order;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.model.orderdb;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
-using belbebex.wpos.App.Components.DriverConfig;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.ui.metro.Controls;
-using belbebex.ui.winforms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -23,17 +19,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using log4net;
 using Newtonsoft.Json;
-using belbebex.core.cds.api;
-using belbebex.pos.commons;
-using belbebex.pos.constant.http;
-using belbebex.pos.driver.printer;
-using belbebex.pos.http.resquest;
 using belbebex.pos.ui;
 using belbebex.wpos.App.Components.PosPrintUtil;
-using belbebex.wpos.App.Components.PosPrintUtil.Model;
 using belbebex.wpos.App.POS;
-using belbebex.wpos.App.POS.Printer;
-using belbebex.wpos.App.POS.PosPay;
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 {

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using belbebex.wpos.App.Components;
-using belbebex.wpos.App.Views;
 using belbebex.wpos.App.Components.PosTrade;
 
 
 using System.Data;
 using System.Data.Linq;
-using DbLinq.Linq.Data.Provider;
 using DbLinq.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;

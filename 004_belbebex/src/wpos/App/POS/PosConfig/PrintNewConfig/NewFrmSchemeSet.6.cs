@@ -11,8 +11,6 @@ using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
-using belbebex.wpos.App.POS.UserControls;
-using belbebex.wpos.App.self;
 
 
 namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig {

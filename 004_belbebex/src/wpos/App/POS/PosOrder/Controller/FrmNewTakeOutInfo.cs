@@ -3,7 +3,6 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components;
-using belbebex.wpos.App.POSUI.Forms;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -17,10 +17,8 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
     using belbebex.wpos.App.Components.FrmCommonUtil;
     using belbebex.wpos.App.Components.PosMember;
     using belbebex.wpos.App.Components.PosMember.View;
-    using belbebex.wpos.App.Components.PosMember.View.NewMember;
     using belbebex.wpos.App.Components.PosOrder;
     using belbebex.wpos.App.Components.PosPayOut.View;
-    using belbebex.wpos.App.Components.PosTable.Frm;
     using belbebex.wpos.App.Components.PosTableView;
     using belbebex.wpos.App.Components.PosTableView.PosTableModel;
     using belbebex.wpos.App.Components.PosTrade;

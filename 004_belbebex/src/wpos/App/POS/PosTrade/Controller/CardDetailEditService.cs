@@ -6,7 +6,6 @@ using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosCashier.Models;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
-using belbebex.wpos.App.Components.PosTrade.TempModels;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -31,8 +31,6 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
     using belbebex.wpos.App.Components.PosConfig.Components;
     using System.Linq.Expressions;
     using belbebex.pos.ui.themes;
-    using belbebex.pos.cds.commons;
-    using belbebex.wpos.App.Components.PosConfig.HardWareConfig.Components;
 
     #endregion
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using belbebex.core.db.sqlite;
-using belbebex.pos.core.utils.sqlite;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.CommonControl;
@@ -9,7 +8,6 @@ using belbebex.wpos.App.Components.PosMember.View;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.Service.melnolia.PosLogin;
-using belbebex.wpos.Service.melnolia.PosLogin.POS;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,9 +16,7 @@ using System.Windows.Forms;
 using log4net;
 using belbebex.core.ai.api;
 using belbebex.core.extension;
-using belbebex.wpos.App.Components.PosMember.Service;
 using belbebex.pos.ui.Forms;
-using belbebex.pos.driver.nfc.alipay.WindowsPayment;
 
 namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
 {
