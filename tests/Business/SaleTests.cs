@@ -33,7 +33,7 @@ namespace belbebex.tests.Business
             File.Copy(schema, Path.Combine(_tmp, "BasicInfor.sql"));
             DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
             SQLiteConnection.ClearAllPools();
-            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database\\BasicInfor.db"), true);
+            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"), true);
 
             CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
             CurrUserLogin.CurrentUserRight = new CashierRight();

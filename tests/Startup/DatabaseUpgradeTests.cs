@@ -15,28 +15,31 @@ namespace belbebex.tests.Startup
 {
     /// <summary>
     /// The start-up step after the settings load: StartingUtil.CheckDbVersion upgrades the database
-    /// created from the shipped schema, on the till's default data source, and saves the level it
-    /// reached in conf/SystemSettings.xml (the test restores that file afterwards).
+    /// created from the shipped schema, where both the till's default data source and ReadAllOpt
+    /// open it (Database/BasicInfor.db beside the program), and saves the level it reached in
+    /// conf/SystemSettings.xml (the test restores that file afterwards).
     /// </summary>
     public class DatabaseUpgradeTests : IDisposable
     {
-        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "till-upgrade-" + Guid.NewGuid().ToString("N"));
-        private static readonly string Basic = Path.Combine(Dir, "BasicInfor.db");
+        private static readonly string Basic = Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db");
+        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-upgrade-" + Guid.NewGuid().ToString("N"));
         private readonly string _savedSettings = File.ReadAllText(SystemFilePath.FilePathSystemSetting);
 
         static DatabaseUpgradeTests()
         {
-            Directory.CreateDirectory(Dir);
-            // CheckDbVersion runs its SQL on the default data source, as WinformsApp registers it.
+            // CheckDbVersion runs its SQL on the default data source, registered as WinformsApp does.
             DataSourcesManager.AddDataSource("_default", new SqliteDataSource(Basic));
         }
 
         public DatabaseUpgradeTests()
         {
+            Directory.CreateDirectory(_tmp);
+            File.Copy(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
+            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
             SQLiteConnection.ClearAllPools();
-            File.Delete(Basic);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(Dir, "BasicInfor.sql"), true);
-            DatabaseCreator.CreateIfMissing(Basic);
+            File.Delete(Basic + "-wal");
+            File.Delete(Basic + "-shm");
+            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Basic, true);
             ServiceLocator.SystemSettings = XmlConfigurationHelper.LoadSystemSettings(SystemFilePath.FilePathSystemSetting);
             CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
         }
@@ -45,6 +48,7 @@ namespace belbebex.tests.Startup
         {
             File.WriteAllText(SystemFilePath.FilePathSystemSetting, _savedSettings);
             SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_tmp, true); } catch (IOException) { }
         }
 
         private static long Scalar(string sql)

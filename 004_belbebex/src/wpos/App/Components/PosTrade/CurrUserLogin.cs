@@ -1189,7 +1189,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         {
             // Same file as EmergencySpaceRelease; this assumes ReadAllOpt.BasicInforConnStr points
             // to it too.
-            string dbPath = Path.Combine(SystemFilePath.DirBin, "Database\\BasicInfor.db");
+            string dbPath = Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db");
 
             try
             {

@@ -579,7 +579,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 // folder. It pools 10 to 100 connections and waits up to 5000 ms on a locked
                 // database. It uses WAL journaling with normal sync, so readers are not blocked by
                 // a writer.
-                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database\\BasicInfor.db"));
+                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
             }
         }
         /// <summary>
@@ -589,7 +589,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         {
             get
             {
-                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database\\BasicInforForOrder.db"));
+                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database", "BasicInforForOrder.db"));
             }
         }
 
@@ -600,7 +600,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         {
             get
             {
-                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database\\BasicInforTest.db"));
+                return string.Format("Data Source =\"{0}\";Version=3;Pooling=True;Max Pool Size=100;Min Pool Size=10;BusyTimeout=5000;Journal Mode=WAL;Synchronous=Normal;Cache Size=10000;Page Size=4096;", Path.Combine(SystemFilePath.DirBin, "Database", "BasicInforTest.db"));
             }
         }
 

@@ -67,7 +67,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             // main categories.
             SmallCat = tamp.FindAll(t => t.parentid != null).Distinct().OrderBy(t => Convert.ToDecimal(t.catcode)).ToList();
 
-            BigCat.ForEach(MatchBigCategory);
+            BigCat.ForEach(dam);
             //保存变量 存放不同的大类小类商品
             List<belbebex.pos.model.cashierdb.table.Category> parentids = new List<belbebex.pos.model.cashierdb.table.Category>();
             List<belbebex.pos.model.cashierdb.table.Category> parentblank = new List<belbebex.pos.model.cashierdb.table.Category>();
