@@ -1,7 +1,7 @@
 -- 收银库 Database/BasicInfor.db 的基础表结构。
 -- 由 belbebex.pos.model.cashierdb 各实体类的 TableAttribute/ColumnAttribute 映射生成一次，取最朴素的形式：
 -- 列类型照搬 DbType，只带主键，不带非空约束与默认值。建库后由 StartingUtil.CheckDbVersion 的升级步骤接着升级。
--- User_ShortCut、Pos_PrintPlan、Pos_PrintTagConfig 不在此建：升级步骤按自己的列顺序建表后按位置插入默认行。
+-- User_ShortCut 的列按建它的升级步骤的顺序排列：该步骤按位置插入默认快捷键。
 
 CREATE TABLE IF NOT EXISTS "bill_scheme" (
     "id" INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1254,6 +1254,37 @@ CREATE TABLE IF NOT EXISTS "Pos_Payment" (
     "voucher_usage_limit_amount" decimal(11, 3)
 );
 
+CREATE TABLE IF NOT EXISTS "Pos_PrintPlan" (
+    "PageColumn" int,
+    "PageColumnDistance" int,
+    "PageRow" int,
+    "PageRowDistance" int,
+    "bottom_blank" int,
+    "columnCount" int,
+    "columnDiatance" int,
+    "ExtraProperties" VARCHAR,
+    "IsCustomizeRowAndColumn" TINYINT(1),
+    "isAutoAddPaint" TINYINT,
+    "is_cancle" TINYINT(1),
+    "isPrintBill" TINYINT,
+    "isPrintDelivery" TINYINT,
+    "IsPrintOtherOrder" int,
+    "isPrintVip" int,
+    "lableHeight" int,
+    "lableWidth" int,
+    "left_margin" int,
+    "local_id" varchar(36) PRIMARY KEY,
+    "paper_type" int,
+    "plan_name" varchar(50),
+    "plan_type" int,
+    "pos_print_id" varchar(36),
+    "printcount" int,
+    "print_id" int,
+    "print_type" int,
+    "SingleOrWhole" TINYINT,
+    "is_Print_By_Category" integer
+);
+
 CREATE TABLE IF NOT EXISTS "Pos_PrintPlan_Good_r" (
     "cat_id" int,
     "choose_id" int,
@@ -1263,6 +1294,24 @@ CREATE TABLE IF NOT EXISTS "Pos_PrintPlan_Good_r" (
     "new_plan_id" varchar(36),
     "plan_id" int,
     "printNUM" string
+);
+
+CREATE TABLE IF NOT EXISTS "Pos_PrintTagConfig" (
+    "autoTxt" VARCHAR(255),
+    "barCode" VARCHAR(255),
+    "heightM" int,
+    "isBargraph" TINYINT(1),
+    "isBold" TINYINT(1),
+    "isdeleted" TINYINT(1),
+    "is_show_lbl_name" tinyint(1),
+    "leftDistance" int,
+    "localid" VARCHAR(255) PRIMARY KEY,
+    "name" VARCHAR(50),
+    "print_plan_id" varchar(36),
+    "size" int,
+    "topDistance" int,
+    "widthM" int,
+    "rowCnt" int
 );
 
 CREATE TABLE IF NOT EXISTS "Pos_Prod_Detail" (
@@ -2511,6 +2560,18 @@ CREATE TABLE IF NOT EXISTS "UserRole2" (
     "ID" INTEGER PRIMARY KEY AUTOINCREMENT,
     "RoleID" INT,
     "UserID" INT
+);
+
+CREATE TABLE IF NOT EXISTS "User_ShortCut" (
+    "id" varchar(36) PRIMARY KEY,
+    "cutName" varchar(50),
+    "name" VARCHAR(50),
+    "baseKey" VARCHAR(10),
+    "isBaseKey" BOOL,
+    "keyValue" INT,
+    "keyCode" VARCHAR(10),
+    "keyString" VARCHAR(50),
+    "create_at" datetime
 );
 
 CREATE TABLE IF NOT EXISTS "Vip_Points_Goods" (

@@ -1,12 +1,22 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
+using belbebex.app.galvivio.application;
 using belbebex.core.socket;
 using belbebex.core.socket.client;
 using belbebex.core.socket.server;
+using belbebex.pos.cds.master;
 using belbebex.pos.cds.models.cart;
 using belbebex.pos.cds.models.screen;
-using belbebex.pos.utils;
+using belbebex.pos.cds.models.store;
+using belbebex.pos.constant;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Info;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -14,142 +24,159 @@ using Xunit;
 namespace belbebex.tests.Cds
 {
     /// <summary>
-    /// 主程序的 SocketServerHelper 与副屏的 belbebex.core.socket 客户端在本机回环上互通
+    /// 收银程序的 CdsMaster 与副屏：CdsMaster 经登录后的同一入口启动 Socket 服务（61106），副屏进程已另行开启时
+    /// 沿用它而不再启动 belbebex-app-cds.exe；副屏一端是 belbebex.core.socket 客户端（副屏 CdsSocketClient 的基类）。
     /// </summary>
-    public class CdsSocketTests : IDisposable
+    public class CdsSocketTests : IClassFixture<CdsSocketTests.TillWithDisplay>
     {
-        private readonly Client _client;
-        private readonly ManualResetEventSlim _connected = new ManualResetEventSlim();
+        private readonly TillWithDisplay _till;
 
-        public CdsSocketTests()
+        public CdsSocketTests(TillWithDisplay till)
         {
-            SocketServerHelper.OnConnected += ServerConnected;
-            // 端口 0：由系统分配空闲端口
-            int port = SocketServerHelper.Start("127.0.0.1", 0);
-            Assert.True(port > 0);
-            Assert.True(SocketServerHelper.IsStarted);
-
-            _client = new Client("127.0.0.1", SocketServerHelper.Port);
-            _client.StartClient();
-            Assert.True(_connected.Wait(5000), "服务端未收到连接");
+            _till = till;
         }
 
-        private void ServerConnected(object sender, Connection e) => _connected.Set();
-
-        public void Dispose()
+        /// <summary>
+        /// 收银程序的副屏设置与启动（同 FrmNewLogin：样式 0），副屏进程以其进程名另行开启
+        /// </summary>
+        public sealed class TillWithDisplay : IDisposable
         {
-            SocketServerHelper.OnConnected -= ServerConnected;
-            _client.StopClient();
-            Assert.True(SocketServerHelper.Stop());
-            Assert.False(SocketServerHelper.IsStarted);
-        }
+            private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-cds-" + Guid.NewGuid().ToString("N"));
+            private readonly Process _display;
 
-        [Fact]
-        public void CartSentByTheTillArrivesWholeAtTheDisplay()
-        {
-            string received = null;
-            var arrived = new ManualResetEventSlim();
-            _client.MessageReceived += (s, e) => { received = e.Message.MessageBody; arrived.Set(); };
+            public Task<bool> Started { get; }
 
-            // 一个跨越多个 TCP 分段的大购物车，商品名为多字节的中文
-            var cart = new ShoppingCart
+            public TillWithDisplay()
             {
-                PackageCount = 2m,
-                Payment = new PaymentInfo { TotalPrice = 1234.5m, DiscountPrice = 12.3m },
-                Items = Enumerable.Range(1, 2000).Select(i => new ShoppingCartItem
+                DatabaseCreator.CreateIfMissing(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
+                CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+                CurrUserLogin.BranchName = "测试门店";
+                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { TradeFlag = "T", PaymentTotalAmount = 1234.5m, DscTotal = 12.3m };
+
+                // 副屏进程（WPF 在 Mono 下不能运行）：一个名为 belbebex-app-cds 的进程，CdsMaster 按进程名找到并沿用它
+                Directory.CreateDirectory(_tmp);
+                string exe = Path.Combine(_tmp, "belbebex-app-cds");
+                File.Copy("/bin/sleep", exe);
+                _display = Process.Start(exe, "120");
+
+                Started = Task.Run(() => CdsMaster.StartCdsApplicationIfNotStarted(0));
+                Assert.True(SpinWait.SpinUntil(() => SocketServerHelper.IsStarted, 10000), "Socket 服务未启动");
+                Assert.Equal(61106, SocketServerHelper.Port);
+            }
+
+            public void Dispose()
+            {
+                Started.Wait(30000);
+                CdsMaster.CloseCdsApplication();
+                Assert.False(SocketServerHelper.IsStarted);
+                Assert.True(_display.HasExited, "副屏进程未被关闭");
+                _display.Dispose();
+                Directory.Delete(_tmp, true);
+            }
+        }
+
+        /// <summary>
+        /// 副屏一端：按到达顺序取出收到的消息
+        /// </summary>
+        private sealed class Display : IDisposable
+        {
+            private readonly BlockingCollection<string> _received = new BlockingCollection<string>();
+
+            public Client Client { get; } = new Client("127.0.0.1", SocketServerHelper.Port);
+
+            public Display()
+            {
+                Client.MessageReceived += (s, e) => _received.Add(e.Message.MessageBody);
+                Client.StartClient();
+            }
+
+            /// <summary>
+            /// 跳过其他消息，取下一条 Token 相符的消息（SaleInfoPageViewModel.OnMessageReceived 的解析方式）
+            /// </summary>
+            public SocketModel WaitFor(string token)
+            {
+                while (_received.TryTake(out string body, 10000))
                 {
-                    Name = "进口红富士苹果" + i,
-                    UnitPrice = "12.80",
-                    Quantity = i,
-                    TotalPrice = i * 12.8m,
-                    DscTotalPrice = i * 12m,
-                    Tags = new[] { "促销" },
-                    SubItems = new[] { new ShoppingCartItem { Name = "套餐子项" + i, Quantity = 1m } },
-                }).ToList(),
-            };
-            // CdsMaster.SendShoppingCartData 的发送方式
-            string sent = JsonUtil.ObjectToJson(new SocketModel<ShoppingCart>(cart), "yyyy-MM-dd HH:mm:ss");
-            SocketServerHelper.SendMessageAsync(sent, null);
+                    var model = JsonConvert.DeserializeObject<SocketModel>(body);
+                    if (model.Token == token) return model;
+                }
+                throw new TimeoutException("副屏未收到 " + token);
+            }
 
-            Assert.True(arrived.Wait(10000), "副屏未收到购物车");
-            Assert.Equal(sent, received);
+            /// <summary>
+            /// CdsSocketClient.SendMessageAsync 的发送方式
+            /// </summary>
+            public void Send(string body)
+            {
+                Client.Connections[Client.ClientName].MessageQueue.Enqueue(new Message(Message.CommandType.SEND, body));
+            }
 
-            // SaleInfoPageViewModel.OnMessageReceived 的解析方式
-            var model = JsonConvert.DeserializeObject<SocketModel>(received);
-            Assert.Equal("ShoppingCart", model.Token);
-            var back = ((JObject)model.Data).ToObject<ShoppingCart>();
-            Assert.Equal(2m, back.PackageCount);
-            Assert.Equal(1234.5m, back.Payment.TotalPrice);
-            Assert.Equal(12.3m, back.Payment.DiscountPrice);
-            var items = back.Items.ToList();
-            Assert.Equal(2000, items.Count);
-            Assert.Equal("进口红富士苹果2000", items[1999].Name);
-            Assert.Equal(2000m * 12.8m, items[1999].TotalPrice);
-            Assert.Equal("套餐子项7", items[6].SubItems.Single().Name);
+            public void Dispose() => Client.StopClient();
+        }
+
+        private static List<RetailProdInfo> Cart(int count)
+        {
+            return Enumerable.Range(1, count).Select(i => new RetailProdInfo
+            {
+                GoodsId = i,
+                GoodsName = "进口红富士苹果" + i,
+                UnitName = "斤",
+                SalePriceActual = 12.8m,
+                Quantity = i,
+                Total = i * 12.8m,
+            }).ToList();
         }
 
         [Fact]
-        public void DisplayMessageReachesOnMessageReceivedAndReplyGoesToItsConnection()
+        public void TheTillPushesItsScreenAndCartToTheDisplayAndAnswersTheDisplaysStyle()
         {
-            SocketBase.MessageEventArgs got = null;
-            var arrived = new ManualResetEventSlim();
-            EventHandler<SocketBase.MessageEventArgs> handler = (s, e) => { got = e; arrived.Set(); };
-            SocketServerHelper.OnMessageReceived += handler;
-            try
+            using (var display = new Display())
             {
-                // CdsSocketClient.SendMessageAsync 的发送方式
-                string body = JsonConvert.SerializeObject(new SocketModel<ScreenStyle>(ScreenStyle.SecondStyle));
-                Assert.True(_client.Connections.TryGetValue(_client.ClientName, out Connection conn));
-                conn.MessageQueue.Enqueue(new Message(Message.CommandType.SEND, body));
+                // 连接后 OnCdsConnected 推送页面样式；启动等待结束后推送双屏配置与门店信息
+                Assert.True(Enum.TryParse(display.WaitFor("ScreenStyle").Data.ToString(), out ScreenStyle style));
+                Assert.Equal(ScreenStyle.FirstStyle, style);
+                Assert.True(_till.Started.Result);
+                Assert.Equal("测试门店", ((JObject)display.WaitFor("ScreenConfig").Data).ToObject<ScreenConfig>().Title);
+                Assert.Equal("测试门店", ((JObject)display.WaitFor("StoreInfo").Data).ToObject<StoreInfo>().StoreName);
 
-                Assert.True(arrived.Wait(5000), "主程序未收到副屏消息");
-                Assert.Equal(body, got.Message.MessageBody);
+                // 一个跨越多个 TCP 分段的大购物车，商品名为多字节的中文
+                CurrUserLogin.CurrRetailProdInfo = Cart(2000);
+                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
 
-                // CdsMaster.OnCdsMessageReceived 的解析方式
-                SocketModel socketModel = JsonUtil.JsonToObject<SocketModel>(got.Message.MessageBody);
-                Assert.Equal("ScreenStyle", socketModel.Token);
-                Assert.True(Enum.TryParse(socketModel.Data.ToString(), out ScreenStyle style));
-                Assert.Equal(ScreenStyle.SecondStyle, style);
+                var cart = ((JObject)display.WaitFor("ShoppingCart").Data).ToObject<ShoppingCart>();
+                Assert.Equal(2000m * 2001m / 2m, cart.PackageCount);
+                Assert.Equal(1234.5m, cart.Payment.TotalPrice);
+                Assert.Equal(12.3m, cart.Payment.DiscountPrice);
+                var items = cart.Items.ToList();
+                Assert.Equal(2000, items.Count);
+                Assert.Equal("进口红富士苹果2000", items[1999].Name);
+                Assert.Equal("12.80/斤", items[1999].UnitPrice);
+                Assert.Equal(25600m, items[1999].TotalPrice);
+
+                // 副屏报告切换到样式一：CdsMaster.OnCdsMessageReceived 向这条连接回发双屏配置
+                display.Send(JsonConvert.SerializeObject(new SocketModel<ScreenStyle>(ScreenStyle.FirstStyle)));
+                Assert.Equal("测试门店", ((JObject)display.WaitFor("ScreenConfig").Data).ToObject<ScreenConfig>().Title);
             }
-            finally
-            {
-                SocketServerHelper.OnMessageReceived -= handler;
-            }
-
-            // 回复只发往发来消息的连接
-            string reply = null;
-            var replied = new ManualResetEventSlim();
-            _client.MessageReceived += (s, e) => { reply = e.Message.MessageBody; replied.Set(); };
-            SocketServerHelper.SendMessageAsync("{\"Token\":\"StoreInfo\"}", got.Connection.ConnectionName);
-            Assert.True(replied.Wait(5000), "副屏未收到回复");
-            Assert.Equal("{\"Token\":\"StoreInfo\"}", reply);
         }
 
         [Fact]
-        public void DisplayRestartedAfterADroppedConnectionStillGetsMessages()
+        public void ADisplayReconnectingAfterItsConnectionDroppedGetsTheStyleAndTheCartAgain()
         {
-            // 副屏进程退出：服务端的连接随之关闭，之后的发送不影响服务
-            _client.StopClient();
-            SocketServerHelper.SendMessageAsync("{\"Token\":\"PaymentInfo\"}", null);
+            CurrUserLogin.CurrRetailProdInfo = Cart(3);
+            using (var first = new Display())
+            {
+                first.WaitFor("ScreenStyle");
+            }
+            // 副屏进程退出：连接随之关闭，之后的发送不影响服务
+            CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
             Assert.True(SocketServerHelper.IsStarted);
 
-            // 副屏重新启动后连接同一端口，收到之后发送的消息
-            _connected.Reset();
-            var restarted = new Client("127.0.0.1", SocketServerHelper.Port);
-            string received = null;
-            var arrived = new ManualResetEventSlim();
-            restarted.MessageReceived += (s, e) => { received = e.Message.MessageBody; arrived.Set(); };
-            restarted.StartClient();
-            try
+            using (var restarted = new Display())
             {
-                Assert.True(_connected.Wait(5000), "服务端未收到新连接");
-                SocketServerHelper.SendMessageAsync("{\"Token\":\"StoreInfo\"}", null);
-                Assert.True(arrived.Wait(5000), "重启后的副屏未收到消息");
-                Assert.Equal("{\"Token\":\"StoreInfo\"}", received);
-            }
-            finally
-            {
-                restarted.StopClient();
+                restarted.WaitFor("ScreenStyle");
+                CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
+                Assert.Equal(3, ((JObject)restarted.WaitFor("ShoppingCart").Data).ToObject<ShoppingCart>().Items.Count());
             }
         }
     }

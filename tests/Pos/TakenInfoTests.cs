@@ -1,31 +1,61 @@
 using System;
-using belbebex.pos.utils;
+using System.Linq;
 using belbebex.pos.web.token;
+using belbebex.tests.Cloud;
+using belbebex.wpos.App.Components.PosWeb;
 using Xunit;
 
 namespace belbebex.tests.Pos
 {
     /// <summary>
-    /// The token rule PosService applies through TakenInfo: a token read from the server's reply is
-    /// held for the whole process until 5 s before its expires_in, and a stale or missing one
-    /// (TakenDateTime earlier than now) makes the next call fetch a new token.
+    /// PosService's token handling through TakenInfo, against the cloud stand-in: a token-bearing call
+    /// fetches a new token once the held one has expired, holds it until 5 s before its expires_in and
+    /// reuses it while valid; an unknown client gets the server's error_description.
     /// </summary>
     public class TakenInfoTests
     {
-        [Fact]
-        public void TokenFromTheReplyIsHeldUntilFiveSecondsBeforeItExpires()
+        private static int IssuedTokens(CloudTill till)
         {
-            var taken = JsonUtil.JsonToObject<Taken>("{\"access_token\":\"abc\",\"token_type\":\"bearer\",\"expires_in\":3600,\"scope\":\"pos\"}");
-            DateTime takenAt = DateTime.Now;
-            TakenInfo.TakenEd = taken;
-            // As PosService stores a token it got (提前5秒为过期).
-            TakenInfo.TakenDateTime = takenAt.AddSeconds(taken.expires_in - 5);
+            return till.Store()["tokens"].Count();
+        }
 
-            Assert.Same(TakenInfo.GetInstance(), TakenInfo.GetInstance());
-            Assert.Equal("abc", TakenInfo.TakenEd.access_token);
-            // PosService fetches a new token when TakenDateTime < now.
-            Assert.False(TakenInfo.TakenDateTime < takenAt.AddSeconds(3594));
-            Assert.True(TakenInfo.TakenDateTime < takenAt.AddSeconds(3596));
+        [Fact]
+        public void AnExpiredTokenIsFetchedAgainAndHeldUntilFiveSecondsBeforeItExpires()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                string oldToken = TakenInfo.TakenEd.access_token;
+                TakenInfo.TakenDateTime = DateTime.Now.AddSeconds(-1);
+                int issued = IssuedTokens(till);
+
+                DateTime before = DateTime.Now;
+                PosApi.GetMaxLsNo();
+                DateTime after = DateTime.Now;
+
+                Assert.NotEqual(oldToken, TakenInfo.TakenEd.access_token);
+                Assert.Equal(issued + 1, IssuedTokens(till));
+                // The stand-in's tokens last 7200 s.
+                Assert.InRange(TakenInfo.TakenDateTime, before.AddSeconds(7195), after.AddSeconds(7195));
+
+                string token = TakenInfo.TakenEd.access_token;
+                PosApi.GetMaxLsNo();
+
+                Assert.Equal(token, TakenInfo.TakenEd.access_token);
+                Assert.Equal(issued + 1, IssuedTokens(till));
+            }
+        }
+
+        [Fact]
+        public void AnUnknownClientGetsTheServersErrorText()
+        {
+            using (new CloudTill())
+            {
+                TakenInfo.PosRegisterEd = new PosRegister { client_id = "unknown", client_secret = "x" };
+
+                Assert.Equal("Bad client credentials", PosService.GetUserTokenAndCheckPosLimit());
+                Assert.Equal("", TakenInfo.TakenEd.access_token);
+            }
         }
     }
 }

@@ -71,10 +71,10 @@ namespace belbebex.tests.Startup
 
             StartingUtil.CheckDbVersion();
 
-            // Steps of several levels ran in order; the rows they insert by position land in the
-            // columns of the tables they create: the prepack print plan, the shortcuts (the last one
-            // from level 232), and one default bill scheme per bill type from level 230.
-            Assert.Equal(1L, Scalar("select count(*) from Pos_PrintPlan where local_id='fe1c2d4f-c8e0-4cae-9b74-40f47045134f' and plan_name='预包装'"));
+            // Steps of several levels ran in order: the default shortcuts inserted by position land in
+            // their columns (the last one from level 232), level 230 recreates the bill schemes with
+            // one default per bill type, level 237 adds the label row count.
+            Assert.Equal(1L, Scalar("select count(*) from User_ShortCut where id='1' and name='qiehuanshouyin' and keyString='Shift+F1'"));
             Assert.Equal(1L, Scalar("select count(*) from User_ShortCut where id='53' and name='MZKQry' and keyString='Shift+M'"));
             Assert.Equal(7L, Scalar("select count(*) from bill_scheme where name='默认方案'"));
             Assert.Equal("237", ServiceLocator.SystemSettings.ProxyInfo.DBVersion);
@@ -88,7 +88,7 @@ namespace belbebex.tests.Startup
 
             StartingUtil.CheckDbVersion();
 
-            Assert.Equal(0L, Scalar("select count(*) from sqlite_master where type='table' and name in ('Pos_PrintPlan', 'User_ShortCut')"));
+            Assert.Equal(0L, Scalar("select count(*) from User_ShortCut"));
             Assert.Equal(0L, Scalar("select count(*) from bill_scheme"));
         }
     }

@@ -11,9 +11,10 @@ namespace belbebex.pos.product
     {
         /// <summary>
         /// Fields are initialized in textual order, so this must stay above the version strings
-        /// that read it. The designer gets a fixed 4.0.0 instead of the entry assembly's version.
+        /// that read it. The designer, and a host with no entry assembly, get a fixed 4.0.0 instead
+        /// of the entry assembly's version.
         /// </summary>
-        private static readonly Version _version = Theme.IsDesignMode(null) ? new Version(4, 0, 0) : Assembly.GetEntryAssembly()?.GetName().Version;
+        private static readonly Version _version = Theme.IsDesignMode(null) ? new Version(4, 0, 0) : Assembly.GetEntryAssembly()?.GetName().Version ?? new Version(4, 0, 0);
 
         /// <summary>
         /// Keeps only the text before the first '-', so "4.2.1-beta" becomes "4.2.1".

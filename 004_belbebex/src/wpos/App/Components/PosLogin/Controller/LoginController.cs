@@ -269,7 +269,7 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
                     _log.Debug($"扫码注册回调返回失败");
                 }
 
-                return "";
+                return result;
             }
             catch (Exception e)
             {

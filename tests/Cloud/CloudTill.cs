@@ -1,0 +1,86 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using belbebex.app.galvivio.application;
+using belbebex.pos.configuration;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.pos.web.token;
+using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosWeb;
+using Newtonsoft.Json.Linq;
+
+namespace belbebex.tests.Cloud
+{
+    /// <summary>
+    /// A new till started as WinformsApp.InitDataSources/LoadConfiguration start it (a fresh BasicInfor.db
+    /// from the shipped schema, the conf/ settings files, PosServiceConfig from Settings.xml, a new
+    /// ReadAllOpt), with PosServiceConfig pointed at a cloud stand-in on its own port. The till's
+    /// SystemSettings.xml, which registration rewrites, is put back when the test ends.
+    /// </summary>
+    public sealed class CloudTill : IDisposable
+    {
+        public const string DeviceCode = "DEV-TEST-1";
+
+        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-cloud-" + Guid.NewGuid().ToString("N"));
+        private readonly string _systemSettingsXml;
+
+        public CloudTill()
+        {
+            log4net.Config.BasicConfigurator.Configure(); //DEBUG
+            Cloud = new CloudStandInServer();
+
+            // InitDataSources: the database from Database/BasicInfor.sql, put where ReadAllOpt opens it.
+            Directory.CreateDirectory(_tmp);
+            File.Copy(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
+            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
+            SQLiteConnection.ClearAllPools();
+            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"), true);
+
+            // LoadConfiguration
+            _systemSettingsXml = File.ReadAllText(SystemFilePath.FilePathSystemSetting);
+            ServiceLocator.SystemConfig = XmlConfigurationHelper.LoadSystemConfig(SystemFilePath.FilePathSystemConfigSetting);
+            ServiceLocator.SystemSettings = XmlConfigurationHelper.LoadSystemSettings(SystemFilePath.FilePathSystemSetting);
+            PosServiceConfig.PosHome = ServiceLocator.SystemConfig.ServerHostName.HostName;
+            PosServiceConfig.PosServicePort = ":" + new Uri(Cloud.Host).Port;
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+
+            // A new till holds no registration or token from an earlier test.
+            TakenInfo.PosRegisterEd = null;
+            TakenInfo.TakenEd = null;
+            TakenInfo.TakenDateTime = DateTime.MinValue;
+            CurrUserLogin.CurrentUserRight = null;
+        }
+
+        public CloudStandInServer Cloud { get; }
+
+        /// <summary>
+        /// Scan registration as the login window runs it: the phone app has bound this device to the
+        /// store's POS 001 (bindDeviceCode), NewShowQRCode's poll reads the register info, and
+        /// LoginController.AfterScanRegSuccess registers. Returns AfterScanRegSuccess's message ("" on success).
+        /// </summary>
+        public string Register()
+        {
+            var store = JObject.Parse(File.ReadAllText(Cloud.StorePath));
+            store["tenants"][0]["poses"][0]["bindDeviceCode"] = DeviceCode;
+            File.WriteAllText(Cloud.StorePath, store.ToString());
+
+            string info = PosService.GetRegisterInfo("?deviceCode=" + DeviceCode, PosServiceConfig.GetPosRegisterInfoUrl);
+            return new LoginController().AfterScanRegSuccess(info, DeviceCode);
+        }
+
+        public JObject Store()
+        {
+            return JObject.Parse(File.ReadAllText(Cloud.StorePath));
+        }
+
+        public void Dispose()
+        {
+            Cloud.Dispose();
+            File.WriteAllText(SystemFilePath.FilePathSystemSetting, _systemSettingsXml);
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_tmp, true); } catch (IOException) { }
+        }
+    }
+}

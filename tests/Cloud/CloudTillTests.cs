@@ -1,0 +1,160 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using belbebex.pos.configuration;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.pos.model.cashierdb;
+using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosWeb;
+using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace belbebex.tests.Cloud
+{
+    /// <summary>
+    /// A new till against the cloud stand-in, through the till's own code: scan registration
+    /// (LoginController), the paged zipped base-data download (DowloadBaseData) into BasicInfor.db, the
+    /// local cashier login (LoginController.CrBack) and the background sale upload (HistLsBC.UploadSale,
+    /// PosApi.SaveUploadDate) counted by PosApi.GetMaxLsNo.
+    /// </summary>
+    public class CloudTillTests
+    {
+        private static string Scalar(string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db")))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    return Convert.ToString(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        private static void Download(params string[] tables)
+        {
+            foreach (var table in tables)
+            {
+                // Two rows a page, so the three goods come in two pages.
+                DowloadBaseData.PagingDownloadTableData(table, true, 1, 2);
+            }
+            DowloadBaseData.CommitData(true);
+        }
+
+        [Fact]
+        public void ANewTillRegistersAndKeepsItsClientIdAndTenant()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+
+                var pos = till.Store()["tenants"][0]["poses"][0];
+                Assert.Equal((string) pos["clientId"], Scalar("select OptValue from PosOpt where Ftype='1' and OptName='Client_Id'"));
+                Assert.Equal("1001", Scalar("select OptValue from PosOpt where Ftype='1' and OptName='tenantid'"));
+                Assert.Equal("T1001", Scalar("select OptValue from PosOpt where Ftype='1' and OptName='tenant'"));
+                Assert.Equal("T1001", XmlConfigurationHelper.LoadSystemSettings(SystemFilePath.FilePathSystemSetting).ProxyInfo.Tenant);
+                // The scan callback took the device off the pending binding.
+                Assert.Equal(CloudTill.DeviceCode, (string) pos["deviceCode"]);
+                Assert.Equal("", (string) pos["bindDeviceCode"]);
+            }
+        }
+
+        [Fact]
+        public void ARegisteredTillScanningOntoAnotherPosIsRefusedAndKeepsItsRegistration()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                string clientId = Scalar("select OptValue from PosOpt where Ftype='1' and OptName='Client_Id'");
+                var store = till.Store();
+                ((JArray) store["tenants"][0]["poses"]).Add(new JObject
+                {
+                    ["id"] = 3002, ["branchId"] = 2001, ["code"] = "002", ["password"] = "pos002",
+                    ["bindDeviceCode"] = CloudTill.DeviceCode, ["deviceCode"] = "", ["clientId"] = "", ["clientSecret"] = ""
+                });
+                File.WriteAllText(till.Cloud.StorePath, store.ToString());
+
+                string info = PosService.GetRegisterInfo("?deviceCode=" + CloudTill.DeviceCode, PosServiceConfig.GetPosRegisterInfoUrl);
+
+                Assert.Equal("注册失败，原因：设备码已被注册", new LoginController().AfterScanRegSuccess(info, CloudTill.DeviceCode));
+                Assert.Equal(clientId, Scalar("select OptValue from PosOpt where Ftype='1' and OptName='Client_Id'"));
+                Assert.Equal("001", Scalar("select OptValue from PosOpt where Ftype='1' and OptName='PosCode'"));
+            }
+        }
+
+        [Fact]
+        public void EmployeesAndGoodsComePageByPageIntoBasicInfor()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+
+                Download("Employee", "Goods");
+
+                Assert.Equal("2", Scalar("select count(*) from Pos_Employee"));
+                Assert.Equal("3", Scalar("select count(*) from Goods"));
+                Assert.Equal("可乐", Scalar("select goods_name from Goods where goods_code='000101'"));
+            }
+        }
+
+        [Fact]
+        public void ACashierLogsInLocallyWithADownloadedEmployee()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                Download("Employee");
+                var login = new LoginController();
+
+                var right = login.CrBack("0002", "888888", out var message, out _);
+                Assert.True(right != null, "CrBack message " + message);
+                Assert.Equal("收银员", right.CashierName);
+
+                Assert.Null(login.CrBack("0002", "123456", out message, out _));
+                Assert.Equal("2", message);
+            }
+        }
+
+        [Fact]
+        public void AFinishedSaleIsUploadedAndThenCountedByGetMaxSaleCode()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                Download("Employee");
+                CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0002", "888888", out _, out _);
+                string saleCode = CurrUserLogin.PosCode + DateTime.Now.ToString("yyMMdd") + "0001";
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    dc.PosSale.InsertOnSubmit(new belbebex.pos.model.cashierdb.table.PosSale
+                    {
+                        id = Guid.NewGuid().ToString(),
+                        salecode = saleCode,
+                        cashier = CurrUserLogin.CurrentUserRight.CashierID,
+                        totalamount = 5.50m,
+                        createat = DateTime.Now.AddMinutes(-2),
+                        checkoutat = DateTime.Now.AddMinutes(-2),
+                        isrefund = false
+                    });
+                    dc.SubmitChanges();
+                }
+
+                new HistLsBC().UploadSale();
+
+                var upload = till.Store()["tenants"][0]["uploads"].Single(u => (string) u["kind"] == "sale");
+                Assert.Equal(saleCode, (string) upload["saleCode"]);
+                Assert.Equal(5.50m, (decimal) upload["body"]["receivedAmount"]);
+                Assert.NotEqual("", Scalar("select last_sync_at from Pos_Sale"));
+                Assert.Equal(saleCode, (string) JsonUtil.JsonToJObject(PosApi.GetMaxLsNo())["data"]);
+            }
+        }
+    }
+}
