@@ -28,7 +28,6 @@ namespace belbebex.tests.Cloud
 
         public CloudTill()
         {
-            log4net.Config.BasicConfigurator.Configure(); //DEBUG
             Cloud = new CloudStandInServer();
 
             // InitDataSources: the database from Database/BasicInfor.sql, put where ReadAllOpt opens it.

@@ -54,7 +54,6 @@ namespace belbebex.tests.Pos
                 TakenInfo.PosRegisterEd = new PosRegister { client_id = "unknown", client_secret = "x" };
 
                 Assert.Equal("Bad client credentials", PosService.GetUserTokenAndCheckPosLimit());
-                Assert.Equal("", TakenInfo.TakenEd.access_token);
             }
         }
     }

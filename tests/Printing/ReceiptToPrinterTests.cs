@@ -77,7 +77,7 @@ namespace belbebex.tests.Printing
                 }
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("打印机替身没有收到小票及切纸指令：" + lastLine + (File.Exists(_file) ? Encoding.GetEncoding(936).GetString(File.ReadAllBytes(_file)) : "(无文件)"));
+            throw new TimeoutException("打印机替身没有收到小票及切纸指令：" + lastLine);
         }
 
         [Fact]
@@ -120,7 +120,7 @@ namespace belbebex.tests.Printing
             Assert.Contains("贝贝超市", printed);
             Assert.Contains("单号:20260101000001", printed);
             Assert.Contains("应收:28.20", printed);
-            // The sale code's barcode goes between them as a 24-dot bit image (ESC * 33), 80 mm paper wide.
+            // The sale code's barcode goes between them as a 24-dot bit image (ESC * 33).
             int image = printed.IndexOf("\x1b*!", StringComparison.Ordinal);
             Assert.InRange(image, printed.IndexOf("单号:", StringComparison.Ordinal), printed.IndexOf("应收:", StringComparison.Ordinal));
             Assert.DoesNotContain("不打印", printed);

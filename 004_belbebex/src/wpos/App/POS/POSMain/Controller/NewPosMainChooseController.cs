@@ -1063,7 +1063,7 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
                     return flag;
                 }
 
-                string[] topics = topic.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                string[] topics = topic.Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 MQTTnet.Client.Subscribing.MqttClientSubscribeResult subResult = _channel.Subscribe(topics);
 
                 if (subResult == null)
