@@ -36,7 +36,6 @@ namespace belbebex.tests.Mqtt
         [Fact]
         public void BdUpdatedPushPullsTheNamedTablesOnceFromTheCloud()
         {
-            log4net.Config.BasicConfigurator.Configure(); //DEBUG
             using (var broker = new MosquittoBroker())
             using (var till = new CloudTill())
             {

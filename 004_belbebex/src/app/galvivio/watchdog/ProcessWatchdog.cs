@@ -260,6 +260,21 @@ namespace belbebex.app.galvivio.watchdog
         }
 
         /// <summary>
+        /// 调 GetGuiResources；没有 User32 的系统（如 Mono）上读不到，返回 -1
+        /// </summary>
+        static int ReadGuiResources(IntPtr processHandle, int uiFlags)
+        {
+            try
+            {
+                return GetGuiResources(processHandle, uiFlags);
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
         /// 获取一个进程的 GDI 对象
         /// 详情参见：http://msdn.microsoft.com/en-us/library/ms725343(VS.85).aspx
         /// </summary>
@@ -273,7 +288,7 @@ namespace belbebex.app.galvivio.watchdog
                 return -1;
             }
 
-            return GetGuiResources(processHandle, GR_GDIOBJECTS);
+            return ReadGuiResources(processHandle, GR_GDIOBJECTS);
         }
 
         /// <summary>
@@ -289,7 +304,7 @@ namespace belbebex.app.galvivio.watchdog
                 return -1;
             }
 
-            return GetGuiResources(processHandle, GR_USEROBJECTS);
+            return ReadGuiResources(processHandle, GR_USEROBJECTS);
         }
 
         /// <summary>
