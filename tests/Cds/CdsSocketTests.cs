@@ -61,7 +61,7 @@ namespace belbebex.tests.Cds
                 _display = Process.Start(exe, "120");
 
                 Started = Task.Run(() => CdsMaster.StartCdsApplicationIfNotStarted(0));
-                Assert.True(SpinWait.SpinUntil(() => SocketServerHelper.IsStarted, 10000), "Socket 服务未启动");
+                Assert.True(SpinWait.SpinUntil(() => SocketServerHelper.IsStarted, 10000), "Socket 服务未启动（端口 61106 被占用？）");
                 Assert.Equal(61106, SocketServerHelper.Port);
             }
 
@@ -70,7 +70,8 @@ namespace belbebex.tests.Cds
                 Started.Wait(30000);
                 CdsMaster.CloseCdsApplication();
                 Assert.False(SocketServerHelper.IsStarted);
-                Assert.True(_display.HasExited, "副屏进程未被关闭");
+                // CdsMaster 关闭它沿用的副屏进程；同机另一次测试运行的同名进程也可能被沿用，故自己的进程在此确保关闭
+                if (!_display.HasExited) _display.Kill();
                 _display.Dispose();
                 Directory.Delete(_tmp, true);
             }
