@@ -27,12 +27,17 @@ namespace belbebex.core.@extension
         {
             try
             {
+                // 已在控件的 UI 线程上时就地执行（.NET 的 EndInvoke 在 UI 线程上也是就地执行排队的调用，Mono 则会一直等下去）
+                if (!self.InvokeRequired)
+                {
+                    func.DynamicInvoke();
+                    return;
+                }
+
                 // EndInvoke blocks until the UI thread has run the delegate, so despite
                 // BeginInvoke this call is synchronous for the caller.
                 IAsyncResult ar = self.BeginInvoke(func);
 
-                // Calling this from the UI thread itself waits on a queued call that needs that
-                // same thread.
                 self.EndInvoke(ar);
 
                 // The wait handle is closed at once so each call does not leave a kernel handle
@@ -64,6 +69,12 @@ namespace belbebex.core.@extension
         {
             try
             {
+                if (!self.InvokeRequired)
+                {
+                    func.DynamicInvoke(args);
+                    return;
+                }
+
                 IAsyncResult ar = self.BeginInvoke(func, args);
 
                 self.EndInvoke(ar);

@@ -424,8 +424,18 @@ namespace belbebex.app.galvivio.watchdog
         /// <param name="requiredSpace">信字节数</param>
         public static void CheckDiskSpace(string driveLetter, long requiredSpace)
         {
-            // DriveInfo accepts a bare letter such as "C".
-            DriveInfo drive = new DriveInfo(driveLetter);
+            // DriveInfo accepts a bare letter such as "C"; a system without that drive (no drive
+            // letters under Mono) is logged like a drive that is not ready.
+            DriveInfo drive;
+            try
+            {
+                drive = new DriveInfo(driveLetter);
+            }
+            catch (ArgumentException)
+            {
+                _log.Info("驱动器 " + driveLetter + " 不存在");
+                return;
+            }
             if (drive.IsReady)
             {
                 long availableSpace = drive.AvailableFreeSpace;

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using belbebex.core.modular;
+using belbebex.pos.configuration;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.tests.Cloud;
+using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosMain;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Info;
+using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.wpos.App.POS;
+using belbebex.wpos.App.POS.PosBill;
+using belbebex.wpos.App.POS.PosConfig;
+using belbebex.wpos.App.POS.PosReport;
+using belbebex.wpos.App.POS.POSMain;
+using Xunit;
+
+namespace belbebex.tests.MainWindow
+{
+    /// <summary>
+    /// After a local cashier login the main window opens as FrmNewLogin.StartMainChooseForm opens it,
+    /// and its left navigation (账单, 设置) and the top bar's menu (FrmMainMenu → 报表) switch pages,
+    /// each through the buttons' own click handlers. With MAINWINDOW_SHOTS set to a folder, the screen
+    /// is saved there (imagemagick import) after each step.
+    /// </summary>
+    public class MainWindowTests
+    {
+        /// <summary>
+        /// The running application the main window registers itself with, as WinformsApp is at start.
+        /// </summary>
+        private sealed class TillApp : App
+        {
+        }
+
+        private static readonly MethodInfo OnClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private static void Click(Control control)
+        {
+            OnClick.Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T) parent.Controls.Find(name, true).Single();
+        }
+
+        private static Control ShownPage(Control pnlControl)
+        {
+            return pnlControl.Controls.OfType<UserControl>().Single(x => x.Visible);
+        }
+
+        private static void Shot(string name)
+        {
+            string dir = Environment.GetEnvironmentVariable("MAINWINDOW_SHOTS");
+            if (string.IsNullOrEmpty(dir))
+            {
+                return;
+            }
+            Application.DoEvents();
+            using (var import = Process.Start("import", "-window root " + System.IO.Path.Combine(dir, name + ".png")))
+            {
+                import.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void AfterLoginTheMainWindowShowsAndItsNavigationAndMenuOpenBillReportAndSettings()
+        {
+            using (var till = new CloudTill())
+            {
+                // The rest of WinformsApp.LoadConfiguration: the settings the main window reads.
+                ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
+                ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
+                Assert.Equal("", till.Register());
+                DowloadBaseData.PagingDownloadTableData("Employee", true, 1, 2);
+                DowloadBaseData.CommitData(true);
+                CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0002", "888888", out var message, out _);
+                Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
+
+                // FrmNewLogin.OnLoginOrRegisterSuccess, then StartMainChooseForm.
+                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo>();
+                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo();
+                CurrUserLogin.LastClerkName = "";
+                new MainChooseBC().UpdateCashierLoginNum();
+                if (ContextHolder.App == null)
+                {
+                    ContextHolder.Create(new TillApp());
+                }
+                var main = new NewFrmMainChoose();
+                try
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var pnlControl = Find<Control>(main, "pnlControl");
+                    Assert.True(main.Visible);
+                    Assert.IsType<FrmNewMain>(ShownPage(pnlControl));
+                    Shot("1-main");
+
+                    Click(Find<Control>(main, "btnBills"));
+                    Assert.IsType<FrmNewPosBill>(ShownPage(pnlControl));
+                    Shot("2-bill");
+
+                    Click(Find<Control>(main, "btnSettings"));
+                    Assert.IsType<NewFrmConfigMain>(ShownPage(pnlControl));
+                    Shot("3-settings");
+
+                    // The menu is shown modal; its 报表 icon is clicked once it is up.
+                    bool menuShown = false;
+                    EventHandler clickReports = null;
+                    clickReports = (sender, e) =>
+                    {
+                        var menu = FrmMainMenu.GetInstance();
+                        if (!menu.Visible)
+                        {
+                            return;
+                        }
+                        Application.Idle -= clickReports;
+                        menuShown = true;
+                        Shot("4-menu");
+                        Click(Find<Control>(menu, "btnReports"));
+                    };
+                    Application.Idle += clickReports;
+                    Click(Find<Control>(main, "btnReturn"));
+                    Assert.True(menuShown);
+                    Assert.IsType<NewFrmPosReport>(ShownPage(pnlControl));
+                    Shot("5-report");
+                }
+                finally
+                {
+                    main.Dispose();
+                    FrmMainMenu.DisposeInstance();
+                }
+            }
+        }
+    }
+}
