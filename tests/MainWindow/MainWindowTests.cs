@@ -81,6 +81,8 @@ namespace belbebex.tests.MainWindow
                 Assert.Equal("", till.Register());
                 DowloadBaseData.PagingDownloadTableData("Employee", true, 1, 2);
                 DowloadBaseData.CommitData(true);
+                // The login window's helper task reads the settings and tables in after the download.
+                ReadAllOpt.InitParam(null);
                 CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0002", "888888", out var message, out _);
                 Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
 
