@@ -8,6 +8,7 @@ using belbebex.core.modular;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
 using belbebex.pos.context;
+using belbebex.pos.ui.Forms;
 using belbebex.tests.Cloud;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosMain;
@@ -96,6 +97,32 @@ namespace belbebex.tests.MainWindow
                 {
                     ContextHolder.Create(new TillApp());
                 }
+                // The till's prompts that come up modal are answered as a cashier would: a new till has
+                // no printer, so the main window asks on load whether to set one up (忽略); the menu
+                // opened from the top bar gets its 报表 icon clicked.
+                bool printerPromptIgnored = false;
+                bool menuShown = false;
+                bool menuArmed = false;
+                EventHandler answer = (sender, e) =>
+                {
+                    var prompt = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
+                    if (prompt != null)
+                    {
+                        printerPromptIgnored = true;
+                        Shot("1-printer-prompt");
+                        Click(Find<Control>(prompt, "btnCancel"));
+                        return;
+                    }
+                    var menu = Application.OpenForms.OfType<FrmMainMenu>().FirstOrDefault(x => x.Visible);
+                    if (menuArmed && menu != null)
+                    {
+                        menuArmed = false;
+                        menuShown = true;
+                        Shot("5-menu");
+                        Click(Find<Control>(menu, "btnReports"));
+                    }
+                };
+                Application.Idle += answer;
                 var main = new NewFrmMainChoose();
                 try
                 {
@@ -103,40 +130,28 @@ namespace belbebex.tests.MainWindow
                     Application.DoEvents();
                     var pnlControl = Find<Control>(main, "pnlControl");
                     Assert.True(main.Visible);
+                    Assert.True(printerPromptIgnored);
                     Assert.IsType<FrmNewMain>(ShownPage(pnlControl));
-                    Shot("1-main");
+                    Shot("2-main");
 
                     Click(Find<Control>(main, "btnBills"));
                     Assert.IsType<FrmNewPosBill>(ShownPage(pnlControl));
-                    Shot("2-bill");
+                    Shot("3-bill");
 
                     Click(Find<Control>(main, "btnSettings"));
                     Assert.IsType<NewFrmConfigMain>(ShownPage(pnlControl));
-                    Shot("3-settings");
+                    Shot("4-settings");
 
-                    // The menu is shown modal; its 报表 icon is clicked once it is up.
-                    bool menuShown = false;
-                    EventHandler clickReports = null;
-                    clickReports = (sender, e) =>
-                    {
-                        var menu = FrmMainMenu.GetInstance();
-                        if (!menu.Visible)
-                        {
-                            return;
-                        }
-                        Application.Idle -= clickReports;
-                        menuShown = true;
-                        Shot("4-menu");
-                        Click(Find<Control>(menu, "btnReports"));
-                    };
-                    Application.Idle += clickReports;
+                    // The menu is shown modal from the top bar's menu button.
+                    menuArmed = true;
                     Click(Find<Control>(main, "btnReturn"));
                     Assert.True(menuShown);
                     Assert.IsType<NewFrmPosReport>(ShownPage(pnlControl));
-                    Shot("5-report");
+                    Shot("6-report");
                 }
                 finally
                 {
+                    Application.Idle -= answer;
                     main.Dispose();
                     FrmMainMenu.DisposeInstance();
                 }

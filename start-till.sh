@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Starts the till under Xvfb with what it needs from stubs/: the cloud back-office stand-in
+# (127.0.0.1:18080, the port conf/Settings.xml names), a local mosquitto (127.0.0.1:1883, the
+# account the stand-in's store hands out) and the stand-in receipt printer (127.0.0.1:9100).
+# Run it after the README's build command. Stops the helpers when the till exits.
+set -eu
+cd "$(dirname "$0")"
+root=$PWD
+out=$root/004_belbebex/bin/Debug
+run=$root/run
+mkdir -p "$run"
+[ -f "$run/cloud-store.json" ] || cp stubs/CloudStandIn/cloud-store.example.json "$run/cloud-store.json"
+printf 'listener 1883 127.0.0.1\nallow_anonymous true\n' > "$run/mosquitto.conf"
+mosquitto -c "$run/mosquitto.conf" > "$run/mosquitto.log" 2>&1 & pids=$!
+mono stubs/CloudStandIn/bin/Debug/CloudStandIn.exe "$run/cloud-store.json" 18080 > "$run/cloud.log" 2>&1 & pids="$pids $!"
+mono stubs/PrinterStandIn/bin/Debug/PrinterStandIn.exe "$run/printer-standin.prn" 9100 > "$run/printer.log" 2>&1 & pids="$pids $!"
+trap 'kill $pids 2>/dev/null || true' EXIT
+cd "$out"
+MONO_IOMAP=all xvfb-run -a -s '-screen 0 1280x800x24' mono belbebex-app-wpos.exe "$@"
