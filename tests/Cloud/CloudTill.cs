@@ -74,6 +74,14 @@ namespace belbebex.tests.Cloud
             return JObject.Parse(File.ReadAllText(Cloud.StorePath));
         }
 
+        /// <summary>Points the store's MQTT account (getClientAccount's connect.tcp) at a local broker's port.</summary>
+        public void UseMqttPort(int port)
+        {
+            var store = Store();
+            store["mqtt"]["port"] = port;
+            File.WriteAllText(Cloud.StorePath, store.ToString());
+        }
+
         public void Dispose()
         {
             Cloud.Dispose();

@@ -12,6 +12,7 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
 using belbebex.tests.Cloud;
+using belbebex.tests.Mqtt;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade;
@@ -73,23 +74,24 @@ namespace belbebex.tests.MainWindow
             }
         }
 
-        // Passes under Xvfb (xunit prints Finished with no failure), but afterwards the main window's MQTT
-        // reconnect loop (NewPosMainChooseController.MQTTConnect, which never reaches a broker here) keeps a
-        // GetClientAccount request in flight and Mono's AppDomain unload hangs the runner, so it is skipped
-        // in the suite; -noappdomain does not help (the fixture reads Database/ beside the runner then).
-        [Fact(Skip = "主窗体的 MQTT 重连循环使 Mono 卸载测试 AppDomain 时挂起")]
+        [Fact]
         public void AfterLoginTheMainWindowShowsAndItsNavigationAndMenuOpenBillReportAndSettings()
         {
+            using (var broker = new MosquittoBroker())
             using (var till = new CloudTill())
             {
                 // The rest of WinformsApp.LoadConfiguration: the settings the main window reads.
                 ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
                 ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
                 Assert.Equal("", till.Register());
+                // The main window connects its push channel on start; the store's account points at a
+                // local plain-TCP broker (the till takes SSL unless its MQTTUseSsl option is 0).
+                till.UseMqttPort(broker.Port);
                 DowloadBaseData.PagingDownloadTableData("Employee", true, 1, 2);
                 DowloadBaseData.CommitData(true);
                 // The login window's helper task reads the settings and tables in after the download.
                 ReadAllOpt.InitParam(null);
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.MQTTUseSsl = false;
                 // The cashier holds the report right (报表) as the cloud's employee rights would give it.
                 using (var conn = ReadAllOpt.GetConnectionNew())
                 using (var dc = new CashierDataContext(conn))
@@ -166,6 +168,10 @@ namespace belbebex.tests.MainWindow
                 finally
                 {
                     Application.Idle -= answer;
+                    // Closed as the till closes it: its OnClosing disconnects MQTT. Under Mono the window stays
+                    // disabled after the modal menu hides itself, and Mono's Close ignores a disabled form.
+                    main.Enabled = true;
+                    main.Close();
                     main.Dispose();
                     FrmMainMenu.DisposeInstance();
                 }

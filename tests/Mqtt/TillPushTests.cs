@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using belbebex.tests.Cloud;
@@ -40,9 +39,7 @@ namespace belbebex.tests.Mqtt
             using (var till = new CloudTill())
             {
                 Assert.Equal("", till.Register());
-                var store = till.Store();
-                store["mqtt"]["port"] = broker.Port;
-                File.WriteAllText(till.Cloud.StorePath, store.ToString());
+                till.UseMqttPort(broker.Port);
                 // Logged in and online, with automatic updates, scale sync and tables on (so all three
                 // topics are subscribed); the stand-in broker is plain TCP (the till takes SSL unless
                 // its MQTTUseSsl option is 0).
