@@ -194,7 +194,7 @@ namespace CloudStandIn
         }
 
         /// <summary>UTF-8 文本 gzip 压缩后 base64（收银机 PosPub.UnZip 的逆过程）</summary>
-        private static string Zip(string text)
+        internal static string Zip(string text)
         {
             byte[] bytes = Encoding.UTF8.GetBytes(text);
             using (var memory = new MemoryStream())

@@ -17,12 +17,14 @@ namespace CloudStandIn
         private readonly CloudStore _store;
         private readonly RegisterApi _register;
         private readonly PosDataApi _posData;
+        private readonly OrderApi _orders;
 
         public Router(CloudStore store)
         {
             _store = store;
             _register = new RegisterApi(store);
             _posData = new PosDataApi(store);
+            _orders = new OrderApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -96,12 +98,32 @@ namespace CloudStandIn
                             return _posData.Upload(tenant, pos, "abnormal", param["paramsJson"], "result");
                         case "rest/posWebService/getMaxSaleCode":
                             return _posData.MaxSaleCode(tenant, pos);
+                        case "pos/api/erp/pos/table/order/detail":
+                            return _orders.TableOrderDetail(tenant, pos, param["paramsJson"]);
                         case "bs/pos/autoInitCallBack":
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
                         case "bs/tenant/branch":
                             // 订阅期限（limitDate）是授权检查：替身一律拒绝
                             return Failure("云端替身不提供授权，订阅期限查询被拒绝");
                     }
+                    break;
+                case "/o2o/listOrderInfoByTelPos":
+                    return _orders.List(tenant, pos, param);
+                case "/o2o/listNewOrderInfoByTelPos":
+                    if (param["acn"] == "all")
+                        return _orders.NewList(tenant, pos, param);
+                    if (param["acn"] == "batchFinished")
+                        return _orders.BatchFinished(tenant, pos, param["paramsJson"]);
+                    break;
+                case "/o2o/showOrderDetailByTelPos":
+                    return _orders.Detail(tenant, pos, param["dietOrderInfoId"]);
+                case "/o2o/changeOrderStatusByTelPos":
+                    return _orders.ChangeStatus(tenant, pos, param);
+                case "/o2o/changePayStatusByTelPos":
+                    return _orders.ChangePayStatus(tenant, pos, param);
+                case "/pos/branch":
+                    if (param["acn"] == "takeoutStatus")
+                        return _orders.TakeoutStatus(tenant, pos, param["status"]);
                     break;
                 case "/api/base/mqtt/getClientAccount":
                     return MqttAccount();

@@ -2,6 +2,8 @@ namespace belbebex.pos.constant
 {
     /// <summary>
     /// 订单状态（orderstatus，存数值）。代码里比较过的数值：1 新订单待接单，2 已接单，10 申请退款，26 已作废（不处理）；
+    /// PosTableBc.ChangeOrderStatusRetry 改状态后读回的数值：接单 2，派送中 3，完成 4、5 或 7，拒单 9，
+    /// 订单页按这些数值走接单、配送、完成（Accepted、Pendeliver 与完成后的三个状态即这些数值）；
     /// 其余成员的数值未见于代码，取不重复的数（跳过 26）。
     /// </summary>
     public enum OrderStatusEnum
@@ -79,13 +81,13 @@ namespace belbebex.pos.constant
         /// </summary>
         Deliver_Myself = 17,
         /// <summary>
-        /// 已受理
+        /// 已受理（同 Received）
         /// </summary>
-        Accepted = 18,
+        Accepted = 2,
         /// <summary>
-        /// 待配送
+        /// 待配送（同 Delivering，配送后）
         /// </summary>
-        Pendeliver = 19,
+        Pendeliver = 3,
         /// <summary>
         /// 已打印标签
         /// </summary>
@@ -107,21 +109,21 @@ namespace belbebex.pos.constant
         /// </summary>
         MakePayment = 24,
         /// <summary>
-        /// 已完成
+        /// 已完成（同 TakedBySelf，外卖、堂食以外的订单完成后）
         /// </summary>
-        Completed = 25,
+        Completed = 7,
         /// <summary>
-        /// 作业完成
+        /// 作业完成（同 Served，堂食订单完成后）
         /// </summary>
-        WorkCompleted = 27,
+        WorkCompleted = 5,
         /// <summary>
         /// 待就餐
         /// </summary>
         WaitEat = 28,
         /// <summary>
-        /// 预订单已确认
+        /// 预订单已确认（同 Delivered，外卖订单完成后）
         /// </summary>
-        PreOrderApproved = 29,
+        PreOrderApproved = 4,
         /// <summary>
         /// 待配送已取消
         /// </summary>

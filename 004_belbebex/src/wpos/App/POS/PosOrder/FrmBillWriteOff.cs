@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using belbebex.pos.model.cashierdb.table;
-using belbebex.pos.utils;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosWeb;
@@ -39,15 +36,9 @@ namespace belbebex.wpos.App.POS.PosOrder
             _order = null;
             try
             {
-                JObject jobj = JsonUtil.JsonToJObject(PosApi.DownloadOrder(DateTime.Today.AddDays(-7), DateTime.Today, 1, "50", true, code));
-                List<PosOrderInfo> orders = new List<PosOrderInfo>();
-                if (jobj != null && "True" == (string)jobj["isSuccess"])
-                {
-                    int nTotal = 0;
-                    bool flag = false;
-                    orders = DownloadPosOrder.ConvertToNewPosOrder(DownloadPosOrder.UnZip((string)jobj["data"]), ref nTotal, ref flag);
-                }
-                _order = orders.FirstOrDefault();
+                // 全部订单的查询（isQueryAll）走订单列表接口，回答与订单页相同，由 ConvertToPosOrder 读
+                int nTotal = 0;
+                _order = DownloadPosOrder.ConvertToPosOrder(PosApi.DownloadOrder(DateTime.Today.AddDays(-7), DateTime.Today, 1, "50", true, code), ref nTotal).FirstOrDefault();
                 if (_order == null)
                 {
                     lblResult.Text = "未找到提货码为 " + code + " 的订单";

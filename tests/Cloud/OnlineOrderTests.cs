@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using belbebex.wpos.App.Components.PosTableView;
+using belbebex.wpos.App.Components.PosWeb;
+using belbebex.wpos.App.Components.PosWeb.Util.PosOrder;
+using belbebex.wpos.App.POS.PosOrder;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace belbebex.tests.Cloud
+{
+    /// <summary>
+    /// The 订单 page's calls against the cloud stand-in's example orders, through the till's own code:
+    /// the page's list (PosApi.DownloadOrder, DownloadPosOrder.ConvertToPosOrder) and detail, the 20-second
+    /// poll (OrderAutoPrint.GetNewPosOrderList) bringing an order that arrives later, and accept/finish
+    /// (PosTableBc.ChangeOrderStatusRetry, as the page's buttons send them) changing the order in the store.
+    /// </summary>
+    public class OnlineOrderTests
+    {
+        [Fact]
+        public void OrdersAreListedANewOneIsPolledAndAcceptingAndFinishingChangeTheStore()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                int total = 0;
+
+                var listed = DownloadPosOrder.ConvertToPosOrder(PosApi.DownloadOrder(DateTime.Now.AddDays(-2), DateTime.Now, 1, "20", true), ref total);
+                Assert.Equal(3, total);
+                Assert.Equal(new[] { "DD00000001", "DD00000002", "DD00000003" }, listed.Select(o => o.ordercode).OrderBy(c => c));
+                var lines = DownloadPosOrder.ConvertPosOrderDetails(PosApi.DownloadOrderDetail("9001"));
+                Assert.Equal(7.00m, lines.Single(l => l.goodsinfoname == "可乐").totalamount);
+
+                var poll = new OrderAutoPrint();
+                Assert.Equal(3, poll.GetNewPosOrderList().Count);
+                var store = till.Store();
+                ((JArray)store["tenants"][0]["orders"]).Add(new JObject
+                {
+                    ["id"] = 9004, ["branchId"] = 2001, ["orderCode"] = "DD00000004", ["orderMode"] = 4, ["orderStatus"] = 1, ["payStatus"] = 1
+                });
+                File.WriteAllText(till.Cloud.StorePath, store.ToString());
+                Assert.Equal("DD00000004", Assert.Single(poll.GetNewPosOrderList()).ordercode);
+
+                var tables = new PosTableBc();
+                Assert.Contains("\"success\":\"true\"", tables.ChangeOrderStatusRetry("9001", "ORDERSTATUS_YIJIEDAN", out _, "1"));
+                Assert.Contains("\"success\":\"true\"", tables.ChangeOrderStatusRetry("9001", "ORDERSTATUS_YIPAISONG", out _));
+
+                var order = till.Store()["tenants"][0]["orders"].Single(o => (int)o["id"] == 9001);
+                Assert.Equal(4, (int)order["orderStatus"]);
+                Assert.Equal("001", (string)order["posCode"]);
+                Assert.Equal("DD00000001", Assert.Single(poll.GetNewPosOrderList()).ordercode);
+            }
+        }
+    }
+}
