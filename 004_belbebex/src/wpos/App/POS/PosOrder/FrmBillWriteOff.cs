@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.utils;
 using belbebex.wpos.App.Components.FrmCommonUtil;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosWeb;
@@ -64,8 +66,9 @@ namespace belbebex.wpos.App.POS.PosOrder
                 return;
             }
             _log.Info("订单核销，订单号：" + _order.ordercode);
-            new PosTableBc().ChangeOrderStatusRetry(_order.id, OrderStatusFinished, out bool isSuccess);
-            if (!isSuccess)
+            // 同订单页的调用处：回答 success 为 "true"，或重试时读回的状态已是完成，都算成功
+            JObject json = JsonUtil.JsonToJObject(new PosTableBc().ChangeOrderStatusRetry(_order.id, OrderStatusFinished, out bool isSuccess));
+            if (!isSuccess && !"true".Equals((string)json["success"]))
             {
                 lblResult.Text = "订单 " + _order.ordercode + " 核销失败，请重试";
                 return;

@@ -1631,7 +1631,9 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
         {
             if (this._dataGridView.RowCount > 0 && this._dataGridView.CurrentRow != null)
             {
-                string ID = _dataGridView.Rows[_dataGridView.CurrentRow.Index].Cells["id"].Value.ToString();
+                // Under Mono, Rows.Add raises CurrentCellChanged before it sets the new row's values, so
+                // the row has no id yet and no order is current.
+                string ID = Convert.ToString(_dataGridView.Rows[_dataGridView.CurrentRow.Index].Cells["id"].Value);
                 return CurrUserLogin.PosOrderInfos.Where(p => p.id == ID).FirstOrDefault<PosOrderInfo>();
             }
             return null;
