@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -39,15 +38,9 @@ namespace belbebex.wpos.App.POS.PosOrder
             _order = null;
             try
             {
-                JObject jobj = JsonUtil.JsonToJObject(PosApi.DownloadOrder(DateTime.Today.AddDays(-7), DateTime.Today, 1, "50", true, code));
-                List<PosOrderInfo> orders = new List<PosOrderInfo>();
-                if (jobj != null && "True" == (string)jobj["isSuccess"])
-                {
-                    int nTotal = 0;
-                    bool flag = false;
-                    orders = DownloadPosOrder.ConvertToNewPosOrder(DownloadPosOrder.UnZip((string)jobj["data"]), ref nTotal, ref flag);
-                }
-                _order = orders.FirstOrDefault();
+                // 全部订单的查询（isQueryAll）走订单列表接口，回答与订单页相同，由 ConvertToPosOrder 读
+                int nTotal = 0;
+                _order = DownloadPosOrder.ConvertToPosOrder(PosApi.DownloadOrder(DateTime.Today.AddDays(-7), DateTime.Today, 1, "50", true, code), ref nTotal).FirstOrDefault();
                 if (_order == null)
                 {
                     lblResult.Text = "未找到提货码为 " + code + " 的订单";
@@ -73,8 +66,9 @@ namespace belbebex.wpos.App.POS.PosOrder
                 return;
             }
             _log.Info("订单核销，订单号：" + _order.ordercode);
-            new PosTableBc().ChangeOrderStatusRetry(_order.id, OrderStatusFinished, out bool isSuccess);
-            if (!isSuccess)
+            // 同订单页的调用处：回答 success 为 "true"，或重试时读回的状态已是完成，都算成功
+            JObject json = JsonUtil.JsonToJObject(new PosTableBc().ChangeOrderStatusRetry(_order.id, OrderStatusFinished, out bool isSuccess));
+            if (!isSuccess && !"true".Equals((string)json["success"]))
             {
                 lblResult.Text = "订单 " + _order.ordercode + " 核销失败，请重试";
                 return;
