@@ -17,12 +17,14 @@ namespace CloudStandIn
         private readonly CloudStore _store;
         private readonly RegisterApi _register;
         private readonly PosDataApi _posData;
+        private readonly RsaApi _rsa;
 
         public Router(CloudStore store)
         {
             _store = store;
             _register = new RegisterApi(store);
             _posData = new PosDataApi(store);
+            _rsa = new RsaApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -102,6 +104,11 @@ namespace CloudStandIn
                             // 订阅期限（limitDate）是授权检查：替身一律拒绝
                             return Failure("云端替身不提供授权，订阅期限查询被拒绝");
                     }
+                    break;
+                case "/pos/rsa":
+                    JObject rsaReply = _rsa.Handle(tenant, pos, param);
+                    if (rsaReply != null)
+                        return rsaReply;
                     break;
                 case "/api/base/mqtt/getClientAccount":
                     return MqttAccount();
