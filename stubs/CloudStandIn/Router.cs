@@ -18,6 +18,7 @@ namespace CloudStandIn
         private readonly RegisterApi _register;
         private readonly PosDataApi _posData;
         private readonly RsaApi _rsa;
+        private readonly MemberApi _members;
 
         public Router(CloudStore store)
         {
@@ -25,6 +26,7 @@ namespace CloudStandIn
             _register = new RegisterApi(store);
             _posData = new PosDataApi(store);
             _rsa = new RsaApi(store);
+            _members = new MemberApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -103,6 +105,19 @@ namespace CloudStandIn
                         case "bs/tenant/branch":
                             // 订阅期限（limitDate）是授权检查：替身一律拒绝
                             return Failure("云端替身不提供授权，订阅期限查询被拒绝");
+                        case "rest/vipInterface/vipStoreV2":
+                        case "o2o/vipInterface/addPosStoreOrder":
+                            // 会员储值与储值订单要收款：同 /pos/pay
+                            return Unpaid();
+                        case "o2o/vipInterface/findVipListForPos":
+                        case "o2o/vipInterface/findVipForPos":
+                        case "pos/vipSettingWS/queryVipTypeList":
+                        case "rest/vipGrade/eidtVipType":
+                        case "rest/vip/listVipStore":
+                        case "rest/vip/addVipScore":
+                        case "pos/vipInterface/storeRule":
+                        case "rest/card/listCardTypes":
+                            return _members.Services(tenant, param);
                     }
                     break;
                 case "/pos/rsa":
@@ -113,8 +128,13 @@ namespace CloudStandIn
                 case "/api/base/mqtt/getClientAccount":
                     return MqttAccount();
                 case "/pos/pay":
-                    // 支付与充值：替身不收款，一律回答未支付
-                    return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["message"] = "未支付：云端替身不收款" };
+                    return Unpaid();
+                case "/pos/vip":
+                    if (param["acn"] == "save")
+                        return _members.Save(tenant, pos, param);
+                    break;
+                case "/pos/vip/qryById":
+                    return _members.QryById(tenant, param["id"]);
             }
             status = 404;
             return new JObject { ["Result"] = "FAILURE", ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = "云端替身没有这个接口：" + path };
@@ -159,6 +179,12 @@ namespace CloudStandIn
                     ["connect"] = new JObject { ["tcp"] = "tcp://" + (host == "" ? "127.0.0.1" : host) + ":" + CloudStore.Str(mqtt["port"]) }
                 }
             };
+        }
+
+        /// <summary>支付与充值：替身不收款，一律回答未支付</summary>
+        private static JObject Unpaid()
+        {
+            return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["message"] = "未支付：云端替身不收款" };
         }
 
         public static JObject Failure(string message)

@@ -1,0 +1,165 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosMember;
+using belbebex.wpos.App.Components.PosMember.Until;
+using belbebex.wpos.App.Components.PosMember.View;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Controller;
+using belbebex.wpos.App.Components.PosTrade.Info;
+using belbebex.wpos.App.Components.PosWeb;
+using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.pos.utils;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace belbebex.tests.Cloud
+{
+    /// <summary>
+    /// The member pages against the cloud stand-in's example store (types 普通会员 with member price and
+    /// 金卡会员 at 90%, members 张三 13800000001 / card 8800000001 and 李四 13900000002), each through the
+    /// till's own calls after a scan registration, the employee and goods download, a local log-in as
+    /// 0001 and 授权 (the employee rights are set here, as the Res table is not in the example store).
+    /// </summary>
+    public class MemberTests
+    {
+        private static CloudTill AuthorisedTill()
+        {
+            var till = new CloudTill();
+            Assert.Equal("", till.Register());
+            DowloadBaseData.PagingDownloadTableData("Employee", true, 1, 20);
+            DowloadBaseData.PagingDownloadTableData("Goods", true, 1, 20);
+            DowloadBaseData.CommitData(true);
+            CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0001", "123456", out var message, out _);
+            Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
+            CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.vipCardAuthorize);
+            CurrUserLogin.SecretKey = "";
+            CurrUserLogin.AuthCard = "";
+            Assert.True(CurrUserLogin.CurrentUserRight.GetSecretKey(true));
+            return till;
+        }
+
+        /// <summary>录入会员 as the cashier's OK button runs it: FrmNewMemberPutIn.GetVipInfo on the typed text.</summary>
+        private static PosMemberUtil PutIn(string text, out bool available)
+        {
+            using (var form = new FrmNewMemberPutIn(CurrUserLogin.CurrReadAllOpt.PosOptPrm))
+            {
+                form.txtCode1.Text = text;
+                var util = (PosMemberUtil) typeof(FrmNewMemberPutIn).GetMethod("GetVipInfo", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { false });
+                available = (bool) typeof(FrmNewMemberPutIn).GetField("_isMemberAvailable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                return util;
+            }
+        }
+
+        private static JObject Vip(string id)
+        {
+            return JsonUtil.JsonToJObject(PosApi.QryVipById(id));
+        }
+
+        [Fact]
+        public void AMemberFoundByPhoneAtTheTillGetsTheMemberPriceForMineralWater()
+        {
+            using (AuthorisedTill())
+            {
+                PosMemberUtil member = PutIn("13800000001", out _);
+                Assert.Equal("张三", member.posMember.vipname);
+                Assert.Equal("普通会员", member.posMemberGrade.gradename);
+                Assert.Equal(60001, PutIn("8800000001", out _).posMember.id);
+
+                // 矿泉水 goes into the sale, then the member is applied as FrmNewMainController.AfterVIPMember does.
+                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { LsNo = "20260101000001", TradeFlag = "T" };
+                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+                int rec = 0;
+                TradeProdBC.Instance.AddEntity(1, PosCalculate.GetGoodTemp("100", null), "6900000000017", false, 2.00m, 1, ref rec);
+                PosCalculate.SetCurrSaleTradeVipInfo(member);
+                RetailProdInfo water = CurrUserLogin.CurrRetailProdInfo.Single();
+                PosCalculate.AfterVIPDealGoods(water, CurrUserLogin.CurrRetailProdInfo, member, new List<RetailProdInfo>(), true);
+
+                Assert.Equal(1.80m, water.SalePrice);
+                Assert.Equal(1.80m, water.Total);
+                Assert.Equal(0.20m, water.VipDscPrice);
+            }
+        }
+
+        [Fact]
+        public void ANewMemberOfAStoreTypeIsAddedOnceAndFoundAgainByPhoneInTheMemberList()
+        {
+            using (var till = AuthorisedTill())
+            {
+                var bc = new PosMemberBC();
+                List<belbebex.pos.model.cashierdb.table.PosMemberGrade> types = bc.GetPosMemberGradesFromLocal();
+                Assert.Equal(new[] { "普通会员", "金卡会员" }, types.Select(t => t.gradename));
+                Assert.NotNull(bc.CheckVipExists("13800000001"));
+                Assert.Null(bc.CheckVipExists("13700000003"));
+
+                JObject saved = JsonUtil.JsonToJObject(PosApi.SaveVip(types[1].id, "王五", 2, "", "13700000003", "", 0, "店长", "", "", "", ""));
+                Assert.Equal("SUCCESS", (string) saved["result"]);
+                Assert.Equal("FAILURE", (string) JsonUtil.JsonToJObject(PosApi.SaveVip(types[0].id, "王五二", 1, "", "13700000003", "", 0, "店长", "", "", "", ""))["result"]);
+                long id = DowloadBaseData.JsonToPosMember((JObject) saved["data"]).id;
+                Assert.Equal("金卡会员", bc.GetPosMemberGrade(types[1].id).gradename);
+
+                JObject list = JsonUtil.JsonToJObject(PosApi.QryVipByText("1370000000", "0", "1", "25"));
+                Assert.Equal(1, (int) list["data"]["total"]);
+                Assert.Equal(id.ToString(), (string) list["data"]["rows"][0]["id"]);
+                Assert.Equal(3, (int) JsonUtil.JsonToJObject(PosApi.QryVipByText("", "0", "1", "25"))["data"]["total"]);
+                Assert.Equal("李四", (string) JsonUtil.JsonToJObject(PosApi.QryVipByText("李", "0", "1", "25"))["data"]["rows"].Single()["vipName"]);
+                Assert.Equal(3, till.Store()["tenants"][0]["vips"].Count());
+            }
+        }
+
+        [Fact]
+        public void AMemberStoppedOnTheCardPageIsRefusedAtTheTillAsStopped()
+        {
+            using (AuthorisedTill())
+            {
+                var li = DowloadBaseData.JsonToPosMember((JObject) Vip("60002")["data"]);
+
+                JObject stopped = JsonUtil.JsonToJObject(PosApi.UpdateVip(li.id, li.gradeid, li.vipname, (int) li.sex, li.birthday, li.phone1, li.email, 1, "店长", "", "", li.cardFaceNum));
+
+                Assert.Equal("SUCCESS", (string) stopped["result"]);
+                Assert.Equal("李四", (string) Vip("60002")["data"]["vipName"]);
+                Assert.Null(PutIn("13900000002", out bool available));
+                Assert.False(available);
+            }
+        }
+
+        [Fact]
+        public void PointsAdjustedOnTheCardPageChangeTheRemainingScoreAndADeductionBeyondItIsRefused()
+        {
+            using (AuthorisedTill())
+            {
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.AddVipScore(3, "10", "赠送", 60001))["result"]);
+                Assert.Equal("FAILURE", (string) JsonUtil.JsonToJObject(PosApi.AddVipScore(2, "61", "", 60001))["result"]);
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.AddVipScore(2, "25", "", 60001))["result"]);
+
+                Assert.Equal(35m, (decimal) Vip("60001")["data"]["remainingScore"]);
+            }
+        }
+
+        [Fact]
+        public void TheCardPageShowsTheStoredValueHistoryAndARechargeIsRefusedAsUnpaid()
+        {
+            using (AuthorisedTill())
+            {
+                // FrmNewMemberManage.ReRreshMsg: the member's two latest stored-value records
+                JObject history = JsonUtil.JsonToJObject(PosApi.checkVipStory("", "", "60001", "1", "2", "", "true"));
+                JToken record = history["jsonMap"]["rows"].Single();
+                Assert.Equal("1", (string) record["storeType"]);
+                Assert.Equal(100m, (decimal) record["vipOperStore"]);
+                Assert.Equal("8800000001", (string) record["cardCode"]);
+                Assert.Empty(JsonUtil.JsonToJObject(PosApi.checkVipStory("", "", "60002", "1", "2", "", "true"))["jsonMap"]["rows"]);
+
+                // FrmNewMemberUpdate: the store's rule, then a cash recharge (vipStoreV2) and a card payment's store order
+                string off = "", fixedStore = "";
+                Assert.Equal(10m, new PosMemberBC().GetStoreRule(60001, 1, ref off, ref fixedStore).Single().presentLimit);
+                JObject recharge = JsonUtil.JsonToJObject(PosApi.VipStore("60001", "100", "1", "", "1", "20260101000000"));
+                Assert.Equal("FAILURE", (string) recharge["result"]);
+                Assert.Contains("未支付", (string) recharge["message"]);
+                Assert.False((bool) JsonUtil.JsonToJObject(PosApi.addPosStoreOrder("60001", "100"))["isSuccess"]);
+                Assert.Equal(100m, (decimal) Vip("60001")["data"]["vipStore"]);
+            }
+        }
+    }
+}
