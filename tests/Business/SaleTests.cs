@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using belbebex.app.galvivio.application;
 using belbebex.pos.constant;
+using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosPayOut;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
@@ -23,17 +23,10 @@ namespace belbebex.tests.Business
     /// </summary>
     public class SaleTests : IDisposable
     {
-        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-sale-" + Guid.NewGuid().ToString("N"));
-
         public SaleTests()
         {
-            // The till's database, created from the shipped schema and put where ReadAllOpt opens it.
-            Directory.CreateDirectory(_tmp);
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql");
-            File.Copy(schema, Path.Combine(_tmp, "BasicInfor.sql"));
-            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
-            SQLiteConnection.ClearAllPools();
-            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"), true);
+            // The till's database after its first start, put where ReadAllOpt opens it.
+            FirstStartDatabase.PutInPlace();
 
             CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
             CurrUserLogin.CurrentUserRight = new CashierRight();
@@ -46,7 +39,19 @@ namespace belbebex.tests.Business
         public void Dispose()
         {
             SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(_tmp, true); } catch (IOException) { }
+        }
+
+        private static string Scalar(string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + FirstStartDatabase.Basic))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    return Convert.ToString(cmd.ExecuteScalar());
+                }
+            }
         }
 
         private static GoodTemp Goods(int id, decimal price)
@@ -94,6 +99,24 @@ namespace belbebex.tests.Business
             Assert.Equal(28.20m, CurrUserLogin.CurrSaleTradeInfo.Total);
             Assert.Equal(3m, CurrUserLogin.CurrSaleTradeInfo.currCount);
             Assert.Equal(2, CurrUserLogin.CurrSaleTradeInfo.CurrCountp);
+        }
+
+        [Fact]
+        public void APaidSaleIsKeptWithItsLinesAndPaymentInTheFirstStartsDatabase()
+        {
+            int rec = 0;
+            TradeProdBC.Instance.AddEntity(1, Goods(1, 12.50m), "", false, 12.50m, 1, ref rec);
+            TradeProdBC.Instance.AddEntity(1, Goods(2, 3.20m), "", false, 3.20m, 1, ref rec);
+            PosCalculate.CalTotal(false, CurrUserLogin.CurrRetailProdInfo);
+            new PosPayOutNewBC().AddPayDetail(new HistLsPayDetailEntityInfo { PayType = "CSH", PayTotal = 20m }, 0);
+            CurrUserLogin.CurrSaleTradeInfo.TotalPay = 20m;
+            CurrUserLogin.CurrSaleTradeInfo.Change = 4.30m;
+
+            Assert.True(PosCalculate.SaveSaleInfoNotTable(CurrUserLogin.CurrRetailProdInfo, null));
+
+            Assert.Equal("15.7|20|4.3", Scalar("select total_amount||'|'||received_amount||'|'||change_amount from Pos_Sale where sale_code='20260101000001'"));
+            Assert.Equal("2|15.7", Scalar("select count(*)||'|'||sum(total_amount) from Pos_Sale_Detail"));
+            Assert.Equal("CSH|20", Scalar("select payment_code||'|'||amount from Pos_Sale_Payment"));
         }
 
         [Fact]

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using belbebex.app.galvivio.application;
+using belbebex.tests.Startup;
 using belbebex.core.socket;
 using belbebex.core.socket.client;
 using belbebex.core.socket.server;
@@ -48,7 +48,7 @@ namespace belbebex.tests.Cds
 
             public TillWithDisplay()
             {
-                DatabaseCreator.CreateIfMissing(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
+                FirstStartDatabase.PutInPlace();
                 CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
                 CurrUserLogin.BranchName = "测试门店";
                 CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();

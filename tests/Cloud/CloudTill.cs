@@ -1,11 +1,11 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
-using belbebex.app.galvivio.application;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
 using belbebex.pos.context;
 using belbebex.pos.web.token;
+using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
@@ -14,8 +14,8 @@ using Newtonsoft.Json.Linq;
 namespace belbebex.tests.Cloud
 {
     /// <summary>
-    /// A new till started as WinformsApp.InitDataSources/LoadConfiguration start it (a fresh BasicInfor.db
-    /// from the shipped schema, the conf/ settings files, PosServiceConfig from Settings.xml, a new
+    /// A new till started as WinformsApp.InitDataSources/LoadConfiguration start it (the first start's
+    /// BasicInfor.db, the conf/ settings files, PosServiceConfig from Settings.xml, a new
     /// ReadAllOpt), with PosServiceConfig pointed at a cloud stand-in on its own port. The till's
     /// SystemSettings.xml, which registration rewrites, is put back when the test ends.
     /// </summary>
@@ -23,19 +23,14 @@ namespace belbebex.tests.Cloud
     {
         public const string DeviceCode = "DEV-TEST-1";
 
-        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-cloud-" + Guid.NewGuid().ToString("N"));
         private readonly string _systemSettingsXml;
 
         public CloudTill()
         {
             Cloud = new CloudStandInServer();
 
-            // InitDataSources: the database from Database/BasicInfor.sql, put where ReadAllOpt opens it.
-            Directory.CreateDirectory(_tmp);
-            File.Copy(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
-            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
-            SQLiteConnection.ClearAllPools();
-            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"), true);
+            // InitDataSources and DatabaseMigration: the first start's database, put where ReadAllOpt opens it.
+            FirstStartDatabase.PutInPlace();
 
             // LoadConfiguration
             _systemSettingsXml = File.ReadAllText(SystemFilePath.FilePathSystemSetting);
@@ -87,7 +82,6 @@ namespace belbebex.tests.Cloud
             Cloud.Dispose();
             File.WriteAllText(SystemFilePath.FilePathSystemSetting, _systemSettingsXml);
             SQLiteConnection.ClearAllPools();
-            try { Directory.Delete(_tmp, true); } catch (IOException) { }
         }
     }
 }

@@ -138,6 +138,7 @@ namespace belbebex.tests.Cloud
                     {
                         id = Guid.NewGuid().ToString(),
                         salecode = saleCode,
+                        poscode = CurrUserLogin.PosCode.ToString(),
                         cashier = CurrUserLogin.CurrentUserRight.CashierID,
                         totalamount = 5.50m,
                         createat = DateTime.Now.AddMinutes(-2),

@@ -3,9 +3,9 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using belbebex.app.galvivio.application;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
+using belbebex.tests.Startup;
 using Xunit;
 
 namespace belbebex.tests.DbLinq
@@ -22,7 +22,6 @@ namespace belbebex.tests.DbLinq
         public SaleTablesSchemaTests()
         {
             Directory.CreateDirectory(_dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(_dir, "BasicInfor.sql"));
         }
 
         public void Dispose()
@@ -35,16 +34,16 @@ namespace belbebex.tests.DbLinq
         public void SaleLineAndPaymentFitTheShippedSchema()
         {
             string path = Path.Combine(_dir, "BasicInfor.db");
-            Assert.True(DatabaseCreator.CreateIfMissing(path));
+            FirstStartDatabase.CopyTo(path);
 
             using (IDbConnection conn = new SQLiteConnection("Data Source=" + path))
             {
                 conn.Open();
                 using (var db = new CashierDataContext(conn))
                 {
-                    db.PosSale.InsertOnSubmit(new PosSale { id = "s1", salecode = "S001", SaleCategory = "3", TuiJianRen = "张三" });
+                    db.PosSale.InsertOnSubmit(new PosSale { id = "s1", salecode = "S001", poscode = "001", SaleCategory = "3", TuiJianRen = "张三" });
                     db.PosSaleDetail.InsertOnSubmit(new PosSaleDetail { saleid = "s1", goodsid = 7, catparid = 2, money = 12.5m, productweight = "0.5", goodscode = "G7", removecount = true });
-                    db.PosSalePayment.InsertOnSubmit(new PosSalePayment { possaleid = "s1", paymentcode = "WX", amount = 30, localamount = 5, AmountRemaining = 10, IsSelected = 1 });
+                    db.PosSalePayment.InsertOnSubmit(new PosSalePayment { possaleid = "s1", salecode = "S001", paymentcode = "WX", amount = 30, localamount = 5, AmountRemaining = 10, IsSelected = 1 });
                     db.SubmitChanges();
                 }
             }

@@ -5,13 +5,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Threading;
-using belbebex.app.galvivio.application;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel;
 using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.tests.Startup;
 using Xunit;
 
 namespace belbebex.tests.Printing
@@ -83,16 +83,15 @@ namespace belbebex.tests.Printing
         [Fact]
         public void ASaleReceiptWithItsBarcodeReachesTheNetworkPrinterInGb2312()
         {
-            // The till's database from the shipped schema, with the printer set up as its settings page saves it.
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
-            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
+            // The till's database after its first start, with the printer set up as its settings page saves it.
+            FirstStartDatabase.CopyTo(Path.Combine(_tmp, "BasicInfor.db"));
             CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
             using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(_tmp, "BasicInfor.db")))
             {
                 conn.Open();
                 using (var cmd = conn.CreateCommand())
                 {
-                    cmd.CommandText = "insert into printer (id, type_id, name, enabled) values (7, 1, @name, 1);"
+                    cmd.CommandText = "insert into printer (id, type_id, name, model_name, enabled) values (7, 1, @name, '', 1);"
                         + "insert into printer_net (printer_id, ip, paper_width, left_margin, bottom_blank_line) values (7, @ip, 1, 0, 0)";
                     cmd.Parameters.AddWithValue("@name", "前台网口打印机");
                     cmd.Parameters.AddWithValue("@ip", "127.0.0.1");

@@ -294,7 +294,7 @@ namespace belbebex.app.galvivio.application
 
         private void DatabaseMigration()
         {
-            StartingUtil.CheckDbVersion();
+            DatabaseCreator.Upgrade(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.db"));
             Logger.Info("初始化数据库完成");
         }
 

@@ -41,17 +41,29 @@ namespace DbLinq.Data.Linq
         }
 
         /// <summary>
-        /// 读出表中（满足 where 条件的）行；已跟踪的行返回原有对象。
+        /// 读出表中（满足 where 条件的）行；已跟踪的行返回原有对象。表里还没有的映射列
+        /// （例如升级步骤之后才加的列）读作 NULL，成员取默认值。
         /// </summary>
         public List<object> Load(DataContext context, string where, List<object> values)
         {
-            string sql = "SELECT " + string.Join(", ", _columns.Select(c => QuoteName(c.MappedName))) + " FROM " + TableName;
-            if (!string.IsNullOrEmpty(where))
-            {
-                sql += " WHERE " + where;
-            }
             return context.Run(() =>
             {
+                var present = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                var args = new List<object>();
+                string table = DataContext.AddParameter(args, _meta.TableName.Split('.').Last().Trim('"', '[', ']'));
+                using (DbCommand cmd = context.CreateCommand("SELECT name FROM pragma_table_info(" + table + ")", args, context.ActiveTransaction))
+                using (DbDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        present.Add(reader.GetString(0));
+                    }
+                }
+                string sql = "SELECT " + string.Join(", ", _columns.Select(c => present.Contains(c.MappedName) ? QuoteName(c.MappedName) : "NULL")) + " FROM " + TableName;
+                if (!string.IsNullOrEmpty(where))
+                {
+                    sql += " WHERE " + where;
+                }
                 var result = new List<object>();
                 using (DbCommand cmd = context.CreateCommand(sql, values, context.ActiveTransaction))
                 using (DbDataReader reader = cmd.ExecuteReader())
