@@ -96,6 +96,8 @@ namespace CloudStandIn
                             return _posData.Upload(tenant, pos, "abnormal", param["paramsJson"], "result");
                         case "rest/posWebService/getMaxSaleCode":
                             return _posData.MaxSaleCode(tenant, pos);
+                        case "rest/storeWS/queryIsAllowSell":
+                            return new StockApi().QueryIsAllowSell(tenant, pos, param["paramsJson"]);
                         case "bs/pos/autoInitCallBack":
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
                         case "bs/tenant/branch":

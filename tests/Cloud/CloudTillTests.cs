@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,8 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Controller;
+using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using Newtonsoft.Json.Linq;
@@ -155,6 +158,80 @@ namespace belbebex.tests.Cloud
                 Assert.Equal(5.50m, (decimal) upload["body"]["receivedAmount"]);
                 Assert.NotEqual("", Scalar("select last_sync_at from Pos_Sale"));
                 Assert.Equal(saleCode, (string) JsonUtil.JsonToJObject(PosApi.GetMaxLsNo())["data"]);
+            }
+        }
+
+        [Fact]
+        public void TheExampleGoodsAreLoadedForSale()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                Download("Goods", "GoodsBarCodeR");
+
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var db = new CashierDataContext(conn))
+                {
+                    db.Connection.Open();
+                    ReadAllOpt.ReadGoodsInfo(db);
+                }
+
+                Assert.Equal(new[] { "6900000000017", "6900000000024", "6900000000031" },
+                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Select(g => g.barcode).OrderBy(b => b));
+            }
+        }
+
+        [Fact]
+        public void TheManagerHoldsEveryRightAndTheCashierOnlyHisFewEvenAfterALaterDownload()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                Download("Employee", "Res");
+                // A later download from the till's own timestamp: the till replaces the whole table
+                // with what comes, so Res must come whole again.
+                DowloadBaseData.PagingDownloadTableData("Res", false, 1, 5000);
+                DowloadBaseData.CommitData(false);
+                var login = new LoginController();
+                CashierRight manager = login.CrBack("0001", "123456", out _, out _);
+                CashierRight cashier = login.CrBack("0002", "888888", out _, out _);
+
+                Assert.True(manager.GetCashierRight(AuthorityRight.gaishu, false));
+                Assert.True(manager.GetCashierRight(AuthorityRight.IsRemind, false));
+                Assert.False(cashier.GetCashierRight(AuthorityRight.gaishu, false));
+                Assert.True(cashier.GetCashierRight(AuthorityRight.jiesuan, false));
+            }
+        }
+
+        [Fact]
+        public void CheckoutIsRefusedOnlyWhenTheStockKeptFallsShortAndTheBranchSellsNoneBelowZero()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                // The main window has found the cloud online; the branch (downloaded) sells no goods below zero.
+                CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect = true;
+                CurrUserLogin.IsAllowNegativeStockSell = false;
+                CurrUserLogin.Mstep = "交易";
+                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>
+                {
+                    new RetailProdInfo { GoodsId = 100, GoodsName = "矿泉水", Quantity = 3 },
+                    new RetailProdInfo { GoodsId = 102, GoodsName = "薯片", Quantity = 15 },
+                    new RetailProdInfo { GoodsId = 102, GoodsName = "薯片", Quantity = 6 },
+                };
+
+                // The store keeps 20 薯片: two lines of 15 and 6 are one request for 21.
+                Assert.False(FrmNewMainController.VerifyStockQuantityGlobal(out string message));
+                Assert.Equal("商品库存不足：薯片(剩余：20),不允许销售", message);
+
+                CurrUserLogin.CurrRetailProdInfo.RemoveAt(2);
+                Assert.True(FrmNewMainController.VerifyStockQuantityGlobal(out message));
+
+                var store = till.Store();
+                store["tenants"][0]["tables"]["Branch"][0]["isAllowNegativeStockSell"] = 1;
+                File.WriteAllText(till.Cloud.StorePath, store.ToString());
+                CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = 102, GoodsName = "薯片", Quantity = 6 });
+                Assert.True(FrmNewMainController.VerifyStockQuantityGlobal(out message));
             }
         }
     }
