@@ -104,6 +104,8 @@ namespace CloudStandIn
                             return _posData.MaxSaleCode(tenant, pos);
                         case "pos/api/erp/pos/table/order/detail":
                             return _orders.TableOrderDetail(tenant, pos, param["paramsJson"]);
+                        case "rest/storeWS/queryIsAllowSell":
+                            return new StockApi().QueryIsAllowSell(tenant, pos, param["paramsJson"]);
                         case "bs/pos/autoInitCallBack":
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
                         case "bs/tenant/branch":
