@@ -2,6 +2,8 @@
 # Starts the till under Xvfb with what it needs from stubs/: the cloud back-office stand-in
 # (127.0.0.1:18080, the port conf/Settings.xml names), a local mosquitto (127.0.0.1:1883, the
 # account the stand-in's store hands out) and the stand-in receipt printer (127.0.0.1:9100).
+# In the Xvfb display a window manager (Debian's openbox, with conf/openbox.xml) maximises, activates
+# and hands back focus as the forms expect.
 # Run it after the README's build command. Stops the helpers when the till exits.
 set -eu
 cd "$(dirname "$0")"
@@ -16,4 +18,5 @@ mono stubs/CloudStandIn/bin/Debug/CloudStandIn.exe "$run/cloud-store.json" 18080
 mono stubs/PrinterStandIn/bin/Debug/PrinterStandIn.exe "$run/printer-standin.prn" 9100 > "$run/printer.log" 2>&1 & pids="$pids $!"
 trap 'kill $pids 2>/dev/null || true' EXIT
 cd "$out"
-MONO_IOMAP=all xvfb-run -a -s '-screen 0 1280x800x24' mono belbebex-app-wpos.exe "$@"
+export run
+MONO_IOMAP=all xvfb-run -a -s '-screen 0 1280x800x24' sh -c 'openbox --config-file conf/openbox.xml > "$run/openbox.log" 2>&1 & exec mono belbebex-app-wpos.exe "$@"' start-till "$@"
