@@ -343,6 +343,20 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         }
 
         /// <summary>
+        /// Under Mono a modal dialog over the pop-up (one its buttons open, say) disables it instead
+        /// of deactivating it, and Close is refused until the dialog ends: it is hidden at once and
+        /// closed when enabled again.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (!Enabled)
+                Hide();
+            else if (!Visible)
+                BeginInvoke(new Action(Close));
+        }
+
+        /// <summary>
         /// Clicking anywhere outside the pop-up deactivates it and closes it.
         /// </summary>
         private void FrmNewBottomControlMore_Deactivate(object sender, EventArgs e)
