@@ -27,9 +27,19 @@ namespace belbebex.wpos.App.Components.PosWeb
         {
             int _lastError;
             var _dwFlag = 0;
+            bool connected;
+            try
+            {
+                connected = InternetGetConnectedState(ref _dwFlag, 0);
+            }
+            catch (DllNotFoundException)
+            {
+                // No winInet.dll (Mono): the machine's own network state answers.
+                return NetworkInterface.GetIsNetworkAvailable();
+            }
             // When wininet reports no connection, the answer falls back to whether any network
             // interface is up, so this can still return true.
-            if (!InternetGetConnectedState(ref _dwFlag, 0))
+            if (!connected)
             {
                 // GetLastError is read straight after the failing call, before logging can
                 // overwrite the thread's error code.
