@@ -80,11 +80,11 @@ namespace belbebex.pos.cds.vmodels.pages
 				_logger.Error("解析 Socket 消息失败", exception);
 				return;
 			}
-			// Every token handled here needs an object payload; scalar or array Data is logged and
-			// ignored.
+			// Every token handled here needs an object payload, but ScreenUpdateType, which CdsMaster
+			// sends as a plain value; other scalar or array Data is logged and ignored.
 			jObject = socketModel.Data as JObject;
 
-			if (jObject == null) {
+			if (jObject == null && socketModel.Token != "ScreenUpdateType") {
 				_logger.Error("接收到不能处理的 Socket 消息：" + e.Message.MessageBody);
 				return;
 			}
@@ -92,7 +92,7 @@ namespace belbebex.pos.cds.vmodels.pages
 			switch (socketModel.Token) {
 				// 处理屏幕更新类型
 				case "ScreenUpdateType":
-					this.OnScreenUpdateTypeReceivedAsync(jObject);
+					this.OnScreenUpdateTypeReceivedAsync(socketModel.Data);
 					break;
 				// 处理商品信息
 				case "GoodsInfo":
@@ -113,12 +113,12 @@ namespace belbebex.pos.cds.vmodels.pages
 		/// 处理收到的更改屏显类型异步
 		/// </summary>
 		/// <param name="data">负载数据</param>
-		private void OnScreenUpdateTypeReceivedAsync(JObject data)
+		private void OnScreenUpdateTypeReceivedAsync(object data)
 		{
 			Task.Factory.StartNew(() => {
 				ScreenUpdateType screenUpdateType;
 				try {
-					screenUpdateType = data.ToObject<ScreenUpdateType>();
+					screenUpdateType = JToken.FromObject(data).ToObject<ScreenUpdateType>();
 
 				} catch (Exception exception) {
 					// Payloads that do not map to the model are dropped silently.
