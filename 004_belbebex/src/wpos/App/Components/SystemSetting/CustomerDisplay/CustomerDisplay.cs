@@ -87,7 +87,7 @@ namespace belbebex.wpos.App.Components.SystemSetting.CustomerDisplay
         {
             if (clear)
                 CustomDisplayClear(false);
-            _log.Debug("客显：" + displayString);
+            _log.Info("客显：" + displayString);
             foreach (var kv in data)
                 Show(kv.Key, kv.Value);
         }
@@ -96,7 +96,7 @@ namespace belbebex.wpos.App.Components.SystemSetting.CustomerDisplay
         {
             lock (_locker)
                 Shown[type] = text;
-            _log.Debug("客显 " + type + "：" + text);
+            _log.Info("客显 " + type + "：" + text);
         }
     }
 }
