@@ -300,7 +300,7 @@ namespace belbebex.wpos.App.POS
                         // If InitPage fails, the error is shown and the method returns early. The
                         // finally block still runs, and because frmRemain exists it sets
                         // currentSum to tag and disposes the form.
-                        if (!frmRemain.InitPage(out var error))
+                        if (!frmRemain.InitPage(out var error, false))
                         {
                             FrmNewConfirmDialog frmNCD1 = new FrmNewConfirmDialog(true, true, false);
                             frmNCD1.SetInit(error, false, false);

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.UserControls;
+using belbebex.ui.metro.Controls;
 using belbebex.wpos.App.Components.PosTrade;
 using log4net;
 
@@ -76,7 +77,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         public Panel pnlMemo;
         public Panel pnlPrint;
 
-        public TextBox txtPayOut;
+        public MetroTextBox txtPayOut;
         public Label labPaymentMethod;
         public Label labTotalConsumption;
         public Label labTotalPreferences;
@@ -240,7 +241,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             // 实收金额、支付方式、快捷金额
             labPaymentMethod = NewLabel("现金", 20, 190, 160);
             labPaymentMethod.Tag = "CSH";
-            txtPayOut = new TextBox { Location = new Point(190, 190), Size = new Size(260, 30), Font = new Font(Font.FontFamily, 16f) };
+            txtPayOut = new MetroTextBox { Location = new Point(190, 190), Size = new Size(260, 30), Font = new Font(Font.FontFamily, 16f) };
             btn10 = NewImageButton("10", "10", 20, 240);
             btn20 = NewImageButton("20", "20", 120, 240);
             btn50 = NewImageButton("50", "50", 220, 240);

@@ -361,12 +361,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 }
             }
 
-            // Every live line that shares this DetailId is deleted as well. A package line also
+            // Every live line that shares this stored DetailId (above 0; new lines have 0) is deleted
+            // as well. A package line also
             // takes all package members whose ParentRetailLocalId is its RetailLocalId. Only ids above zero are queued
             // for removal from the waiting order.
             foreach (RetailProdInfo info3 in CurrUserLogin.CurrRetailProdInfo.FindAll(delegate (RetailProdInfo item)
             {
-                return (!item.IsDel && (item.DetailId == _rInfo.DetailId));
+                return (!item.IsDel && item.DetailId > 0 && (item.DetailId == _rInfo.DetailId));
             }))
             {
                 info3.IsDel = true;
@@ -390,7 +391,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 }
             }
             this.ViaBtnDelete = true;
-            var newRetailProdInfo = _retailProdInfo.Where(item => !item.IsDel).ToList();
+            var newRetailProdInfo = _retailProdInfo.Where(item => !item.IsDel || item == _rInfo).ToList();
             int index = newRetailProdInfo.IndexOf(_rInfo);
             // The caret moves to the row after the deleted one; on the last row it moves to the
             // row before. An empty string is used when this is the only visible row. This list is
