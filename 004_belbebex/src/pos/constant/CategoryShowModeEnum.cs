@@ -22,8 +22,8 @@ namespace belbebex.pos.constant
         /// </summary>
         OnlyLast = 3,
         /// <summary>
-        /// 只显示两级
+        /// 只显示两级（即两级分类，商品缓存按此建两级菜单）
         /// </summary>
-        OnlyTwo = 4,
+        OnlyTwo = MultiLevel,
     }
 }
