@@ -424,18 +424,6 @@ namespace belbebex.wpos.App.POS.PosBill
         }
 
         /// <summary>
-        /// 明细行的口味/规格说明（逗号分隔）；规格读取失败（null）时为空
-        /// </summary>
-        private static string GetSpecList(int saleDetailId, List<PosSaleGoodsSpec> posSaleGoodsSpec)
-        {
-            if (posSaleGoodsSpec == null)
-            {
-                return string.Empty;
-            }
-            return string.Join(",", posSaleGoodsSpec.FindAll(s => s.saledetailid == saleDetailId).Select(s => s.goodsspecdescription));
-        }
-
-        /// <summary>
         /// 字符串有内容时为 true
         /// </summary>
         private static bool CheckNull(string value)
@@ -480,28 +468,10 @@ namespace belbebex.wpos.App.POS.PosBill
                         {
                             metroGrid2.Rows.Add(new object[] {
                                 item.datailname,
-                                item.quantity,
                                 item.saleprice,
                                 item.salepriceactual,
-                                GetSpecList(item.id,posSaleGoodsSpec),
-                                item.specInfo,
-                                item.VipDscPrice,
-                                item.primeSaleprice,
-                                item.zhengdanzhekou,
-                                item.zhengdanyouhui,
-                                item.discountamount,
-                                item.extractPrice > 0 ? Math.Abs(item.totalamount) : item.totalamount,
-                                item.ispackage,
-                                item.isrefund,
-                                item.isfreeofcharge,
-                                item.active,
-                                item.isWeigh,
-                                item.goodscode,
-                                item.cashier,
-                                item.isTableFee,
-                                item.PayType,
-                                item.status,
-                                item.changShiPrachShi
+                                item.quantity,
+                                item.extractPrice > 0 ? Math.Abs(item.totalamount) : item.totalamount
                             });
                         });
                         metroGrid2.ResumeLayout();

@@ -146,7 +146,8 @@ namespace DbLinq.Data.Linq
         }
 
         /// <summary>
-        /// 执行一条 SQL 命令，返回受影响的行数。命令中的 {0}、{1}… 换成对应参数。
+        /// 执行一条 SQL 命令，返回受影响的行数；查询（select，调用方用它取记录数）返回第一行第一列。
+        /// 命令中的 {0}、{1}… 换成对应参数。
         /// </summary>
         public int ExecuteCommand(string command, params object[] parameters)
         {
@@ -160,7 +161,7 @@ namespace DbLinq.Data.Linq
             {
                 using (var cmd = CreateCommand(sql, values, ActiveTransaction))
                 {
-                    return cmd.ExecuteNonQuery();
+                    return Regex.IsMatch(sql, @"^\s*select\b", RegexOptions.IgnoreCase) ? Convert.ToInt32(cmd.ExecuteScalar()) : cmd.ExecuteNonQuery();
                 }
             });
         }
