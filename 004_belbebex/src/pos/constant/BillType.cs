@@ -3,7 +3,7 @@ namespace belbebex.pos.constant
     /// <summary>
     /// 打印的单据类型。自定义打印方案表 bill_scheme.bill_type_id 存的数值：
     /// 1 结账单、2 预打单、3 退款单、4 清单（清台单）、5 出单（出品单）、6 配送单、7 交班对账表；
-    /// 默认值 0 为普通销售小票。其余类型不存数值。
+    /// 默认值 0 为普通销售小票，即结账单（JieZhangDan，打印时按 bill_type_id 1 找方案）。其余类型不存数值。
     /// </summary>
     public enum BillType
     {
@@ -12,9 +12,9 @@ namespace belbebex.pos.constant
         /// </summary>
         ChuShou = 0,
         /// <summary>
-        /// 结账单
+        /// 结账单（同出售：销售小票，店售销售单 salemode 0 重打时也是它）
         /// </summary>
-        JieZhangDan = 1,
+        JieZhangDan = ChuShou,
         /// <summary>
         /// 结算单（同结账单）
         /// </summary>

@@ -388,7 +388,9 @@ namespace belbebex.pos.ui.Forms
                         for (int i = 1; i <= 255; i++)
                         {
                             if (_cts.IsCancellationRequested) { return; }
-                            using (Ping pingSender = new Ping())
+                            // The Ping is disposed by the handler once it has answered, not here
+                            // while the request is still out.
+                            Ping pingSender = new Ping();
                             {
                                 // The handler runs on a pool thread when the reply arrives, not on
                                 // this loop's thread, so anything it touches must tolerate
@@ -432,9 +434,11 @@ namespace belbebex.pos.ui.Forms
         /// <param name="e"></param>
         private void _myPing_PingCompleted(object sender, PingCompletedEventArgs e)
         {
+            ((Ping)sender).Dispose();
             // A successful ping alone does not count as a printer; the host must also accept a TCP
-            // connection on port 9100, the raw print port.
-            if (e.Reply.Status == IPStatus.Success)
+            // connection on port 9100, the raw print port. A ping that failed (Error set) has no
+            // Reply.
+            if (e.Reply?.Status == IPStatus.Success)
             {
                 bool bConnect = false;
                 using (TcpClient _tmpclient = new TcpClient())
