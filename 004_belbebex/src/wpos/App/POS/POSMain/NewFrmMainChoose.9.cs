@@ -574,8 +574,7 @@ namespace belbebex.wpos.App.POS.POSMain
             {
                 using (FrmNewConfirmDialog frm = new FrmNewConfirmDialog(true, true, false))
                 {
-                    // On DialogResult.No the form's Tag holds the message to show. A null Tag
-                    // throws here.
+                    // On DialogResult.No the form's Tag holds the message to show.
                     frm.SetInit(activeProductForm.Tag.ToString(), false, false);
                     frm.ShowDialog(this);
                     frm.Dispose();

@@ -97,8 +97,9 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                             String msgDetail = "";
                             if (string.IsNullOrEmpty(msg))
                             {
-                                // Used only when msg is missing or empty. This value can be null.
-                                msgDetail = (string)jLogin["error"];
+                                // Used only when msg is missing or empty: the server's error, else the
+                                // client's own failure text (Message), else empty, so Tag is never null.
+                                msgDetail = (string)jLogin["error"] ?? (string)jLogin["Message"] ?? "";
                             }
                             else
                             {

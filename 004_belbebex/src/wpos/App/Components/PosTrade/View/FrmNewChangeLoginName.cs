@@ -98,13 +98,14 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             }
 
             // The server is keyed by the employee id converted to an integer, not by the cashier
-            // code; only a "result" of "FAILURE" stops the flow, so any other reply counts as
-            // success.
+            // code; only a "result" of "FAILURE" stops the flow (read whatever the case, so that a
+            // failed call's "Result" from PosService.FormatErrorJson counts), so any other reply
+            // counts as success.
             var Result = JsonUtil.JsonToJObject(PosApi.ResetLoginName(Convert.ToInt32(EMP.id).ToString(), this.txtname.Text));
             
-            if ("FAILURE".Equals((string)Result["result"]))
+            if ("FAILURE".Equals((string)Result.GetValue("result", StringComparison.OrdinalIgnoreCase)))
             {
-                Alert("更新失败 ：" + (string)Result["message"]);
+                Alert("更新失败 ：" + (string)Result.GetValue("message", StringComparison.OrdinalIgnoreCase));
                 return;
             }
 

@@ -150,9 +150,11 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             // the userid goes through Convert.ToInt32 and back to a string, so a non-numeric
             // userid throws here before any request is sent.
             JObject json = JsonUtil.JsonToJObject(PosApi.ResetPassword(txtOldPwd.Text,txtNewPwd.Text, Convert.ToInt32(posEmployee.userid)+""));
-            if ("FAILURE".Equals((string)json["result"]))
+            // The back office answers "result"/"message"; a failed call answers "Result"/"Message"
+            // (PosService.FormatErrorJson), so both are read whatever the case.
+            if ("FAILURE".Equals((string)json.GetValue("result", StringComparison.OrdinalIgnoreCase)))
             {
-                Alert("更新失败 ：" + (string)json["message"]);
+                Alert("更新失败 ：" + (string)json.GetValue("message", StringComparison.OrdinalIgnoreCase));
                 return;
             }
             // The local record changes only after the back office did not answer "FAILURE", so a
