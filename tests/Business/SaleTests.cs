@@ -3,11 +3,20 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using belbebex.app.galvivio.application;
+using belbebex.pos.model.cashierdb;
+using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.configuration;
+using belbebex.pos.context;
+using belbebex.pos.ui.Forms;
+using belbebex.wpos.App.POS;
 using belbebex.pos.constant;
 using belbebex.wpos.App.Components.PosPayOut;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
+using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -159,6 +168,87 @@ namespace belbebex.tests.Business
                 Assert.Equal(0.50m, (decimal)form.frmNewPayOut1.lblStored.Tag);
                 Assert.Equal(13m, (decimal)form.frmNewPayOut1.lblChange.Tag);
             }
+        }
+
+        [Fact]
+        public void TypedCashTakesDigitsAndOneDotWithAtMostTwoDecimals()
+        {
+            using (FrmNewPayMeony form = FrmNewPayMeony.GetInstance(false, false, null, true))
+            {
+                var box = form.frmNewPayOut1.txtPayOut;
+                MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<string, char, bool> refused = (text, key) =>
+                {
+                    box.Text = text;
+                    box.SelectionStart = text.Length;
+                    var e = new KeyPressEventArgs(key);
+                    keyPress.Invoke(box, new object[] { e });
+                    return e.Handled;
+                };
+
+                Assert.False(refused("2", '0'));
+                Assert.False(refused("20", '.'));
+                Assert.False(refused("20.5", '5'));
+                Assert.True(refused("20.55", '5'));
+                Assert.True(refused("20.5", '.'));
+                Assert.True(refused("20", 'a'));
+                Assert.True(refused("", '.'));
+            }
+        }
+
+        [Fact]
+        public void DeletingANewLineTakesThatLineAloneUntilTheCartIsEmpty()
+        {
+            CurrUserLogin.Mstep = "交易";
+            CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.hangqing);
+            // The pay button of an emptied cart reads the guest display setting.
+            ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
+            // The cashier confirms the till's "商品删除成功".
+            EventHandler confirm = (sender, e) => Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible)?.Close();
+            Application.Idle += confirm;
+            try
+            {
+                using (var main = new FrmNewMain())
+                {
+                    main._tradeProdBC = TradeProdBC.Instance;
+                    main.setint();
+                    var cart = main._frmMainController;
+                    foreach (int id in new[] { 1, 2, 3 })
+                    {
+                        cart.AddProd(Goods(id, id));
+                    }
+
+                    // The line just added is the selected one.
+                    cart.DeleteRow(null);
+                    Assert.Equal(new[] { 1, 2 }, CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+                    cart.DeleteRow(null);
+                    cart.DeleteRow(null);
+                    Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel));
+                }
+            }
+            finally
+            {
+                Application.Idle -= confirm;
+            }
+        }
+
+        [Fact]
+        public void TheBillPageCountsTheSalesOfItsDateRange()
+        {
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                foreach (var at in new[] { new DateTime(2026, 3, 1, 9, 0, 0), new DateTime(2026, 3, 1, 18, 30, 0), new DateTime(2026, 3, 2, 8, 0, 0) })
+                {
+                    dc.PosSale.InsertOnSubmit(new PosSale { id = Guid.NewGuid().ToString(), salecode = at.ToString("HHmm"), createat = at, checkoutat = at });
+                }
+                dc.SubmitChanges();
+            }
+
+            var report = new PosReportBC();
+            Assert.Equal(2, report.GetPosSaleAllCount("2026-03-01 00:00:00", "2026-03-01 23:59:59"));
+            Assert.Equal(3, report.GetPosSaleAllCount());
         }
     }
 }

@@ -80,10 +80,14 @@ namespace belbebex.tests.Printing
             throw new TimeoutException("打印机替身没有收到小票及切纸指令：" + lastLine);
         }
 
-        [Fact]
-        public void ASaleReceiptWithItsBarcodeReachesTheNetworkPrinterInGb2312()
+        /// <summary>
+        /// The till's database from the shipped schema, with the network printer (id 7, 127.0.0.1) set up
+        /// as its settings page saves it and what <paramref name="sql"/> adds (its @json parameter is
+        /// <paramref name="json"/>); the till then reads its print settings, printers and receipt plans as
+        /// at log-in.
+        /// </summary>
+        private void TillWithNetworkPrinter(string sql = "", string json = "")
         {
-            // The till's database from the shipped schema, with the printer set up as its settings page saves it.
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
             DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
             CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
@@ -93,17 +97,25 @@ namespace belbebex.tests.Printing
                 using (var cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = "insert into printer (id, type_id, name, enabled) values (7, 1, @name, 1);"
-                        + "insert into printer_net (printer_id, ip, paper_width, left_margin, bottom_blank_line) values (7, @ip, 1, 0, 0)";
+                        + "insert into printer_net (printer_id, ip, paper_width, left_margin, bottom_blank_line) values (7, @ip, 1, 0, 0);" + sql;
                     cmd.Parameters.AddWithValue("@name", "前台网口打印机");
                     cmd.Parameters.AddWithValue("@ip", "127.0.0.1");
+                    cmd.Parameters.AddWithValue("@json", json);
                     cmd.ExecuteNonQuery();
                 }
                 using (var db = new CashierDataContext(conn))
                 {
                     ReadAllOpt.ReadPosConfig(db);
                     ReadAllOpt.ReadPrinters(db);
+                    ReadAllOpt.ReadCustomizePrintPlan(db);
                 }
             }
+        }
+
+        [Fact]
+        public void ASaleReceiptWithItsBarcodeReachesTheNetworkPrinterInGb2312()
+        {
+            TillWithNetworkPrinter();
             var scheme = new BillScheme { id = 3, bill_type_id = (int)PosBillType.结算单, printer_id = 7, print_num = 1, name = "结账单" };
             var receipt = new List<CustomizeSettlementTemplate>
             {
@@ -124,6 +136,26 @@ namespace belbebex.tests.Printing
             int image = printed.IndexOf("\x1b*!", StringComparison.Ordinal);
             Assert.InRange(image, printed.IndexOf("单号:", StringComparison.Ordinal), printed.IndexOf("应收:", StringComparison.Ordinal));
             Assert.DoesNotContain("不打印", printed);
+        }
+
+        [Fact]
+        public void ReprintingACounterSalePrintsItsReceiptWithTheAmountReceived()
+        {
+            // The receipt (结账单, bill type 1) scheme on the printer and a receipt template, as the print
+            // settings page and the cloud's CustomizeBillPrint leave them.
+            TillWithNetworkPrinter("insert into bill_scheme (id, bill_type_id, code, name, printer_id, print_num, template_id) values (3, 1, 'a', '默认方案', 7, 1, 0);"
+                + "insert into bill_scheme_settlement (scheme_id, goods_print_order, package_rule, same_goods_rule, print_page) values (3, 0, 0, 1, 1);"
+                + "insert into CustomizeBillPrint (local_id, type, state, isDeleted, json) values ('t1', 'settlement', 0, 0, @json)",
+                "[{\"id\":\"title-name\",\"orderId\":1,\"text\":[{\"text\":\"结账单\"}]},"
+                + "{\"id\":\"payed\",\"orderId\":2,\"text\":[{\"text\":\"实收金额:\"},{\"value\":\"0\"}]}]");
+            var sale = new PosSale { id = "s1", salecode = "0012601010900000001", salemode = 0, receivedamount = 20m, totalamount = 5.5m, changeamount = 14.5m, payat = DateTime.Now, createat = DateTime.Now };
+            var lines = new List<PosSaleDetail> { new PosSaleDetail { id = 1, saleid = "s1", goodsid = 100, datailname = "矿泉水", quantity = 1, saleprice = 5.5m, salepriceactual = 5.5m, totalamount = 5.5m } };
+            var payments = new List<PosSalePayment> { new PosSalePayment { possaleid = "s1", paymentcode = "CSH", pospaymentname = "现金", amount = 5.5m } };
+
+            // 重打小票 on the last sale (FrmNewBillDetail) prints by the sale's mode.
+            new PosPrintController().ReBillPrint(sale, lines, payments, null, true);
+
+            Assert.Contains("结账单", PrintedUntilCut("实收金额:20"));
         }
     }
 }
