@@ -34,6 +34,10 @@ namespace belbebex.wpos.App.POS.PosBill
         /// 退款金额
         /// </summary>
         public RadiusTextBoxEx txtPrice;
+        /// <summary>
+        /// 第二行：退货数量与退款金额所在的面板（调用方由数量输入框向上三层找到本行）
+        /// </summary>
+        private Panel pnlReturn;
 
         public Refunds()
         {
@@ -48,6 +52,7 @@ namespace belbebex.wpos.App.POS.PosBill
             this.labsubtotal = new Label();
             this.ucQuantity = new UCQuantityAddSub();
             this.txtPrice = new RadiusTextBoxEx();
+            this.pnlReturn = new Panel();
             this.SuspendLayout();
             // 第一行：名称、单价、数量、小计；第二行：退货数量、退款金额
             this.labname.AutoSize = false;
@@ -63,16 +68,19 @@ namespace belbebex.wpos.App.POS.PosBill
             this.labsubtotal.Location = new Point(500, 10);
             this.labsubtotal.Size = new Size(120, 40);
             this.labsubtotal.TextAlign = ContentAlignment.MiddleRight;
-            this.ucQuantity.Location = new Point(10, 65);
+            this.pnlReturn.Location = new Point(0, 55);
+            this.pnlReturn.Size = new Size(640, 55);
+            this.ucQuantity.Location = new Point(10, 10);
             this.ucQuantity.Size = new Size(260, 45);
-            this.txtPrice.Location = new Point(390, 65);
+            this.txtPrice.Location = new Point(390, 10);
             this.txtPrice.Size = new Size(230, 45);
+            this.pnlReturn.Controls.Add(this.ucQuantity);
+            this.pnlReturn.Controls.Add(this.txtPrice);
             this.Controls.Add(this.labname);
             this.Controls.Add(this.labprice);
             this.Controls.Add(this.labquantity);
             this.Controls.Add(this.labsubtotal);
-            this.Controls.Add(this.ucQuantity);
-            this.Controls.Add(this.txtPrice);
+            this.Controls.Add(this.pnlReturn);
             this.Size = new Size(640, 120);
             this.ResumeLayout(false);
         }
