@@ -26,28 +26,9 @@ namespace CloudStandIn
         /// </summary>
         public JObject NewRegister(NameValueCollection param)
         {
-            JObject tenant = null;
-            JObject employee = null;
-            foreach (var t in _store.Tenants)
-            {
-                if (!string.IsNullOrEmpty(param["tenantCode"]) && CloudStore.Str(t["code"]) != param["tenantCode"])
-                {
-                    continue;
-                }
-                employee = CloudStore.Table(t, "Employee").FirstOrDefault(e =>
-                    CloudStore.Str(e["isDeleted"]).ToLower() != "true"
-                    && (string.IsNullOrEmpty(param["username"])
-                        ? CloudStore.Str(e["code"]) == param["empCode"]
-                        : CloudStore.Str(e["loginName"]) == param["username"]));
-                if (employee != null)
-                {
-                    tenant = t;
-                    break;
-                }
-            }
-            string hash = CloudStore.Str(employee?["passwordForLocal"]);
-            string password = param["password"] ?? "";
-            if (employee == null || (hash != Md5(password) && hash != password))
+            JObject tenant;
+            JObject employee = CheckEmployee(param, out tenant);
+            if (employee == null)
             {
                 return new JObject { ["result"] = "FAILURE", ["error"] = "invalid_grant", ["message"] = "账号或密码错误" };
             }
@@ -63,6 +44,36 @@ namespace CloudStandIn
             JObject data = PosData(tenant, pos);
             data["id"] = pos["id"];
             return new JObject { ["result"] = "SUCCESS", ["data"] = data };
+        }
+
+        /// <summary>
+        /// 员工账号与密码：tenantCode+empCode 或 username（员工的 loginName 或 phone）找到未删除的员工，
+        /// 密码（明文或其 MD5）与 passwordForLocal 对上时返回员工，否则返回 null
+        /// </summary>
+        public JObject CheckEmployee(NameValueCollection param, out JObject tenant)
+        {
+            tenant = null;
+            JObject employee = null;
+            foreach (var t in _store.Tenants)
+            {
+                if (!string.IsNullOrEmpty(param["tenantCode"]) && CloudStore.Str(t["code"]) != param["tenantCode"])
+                {
+                    continue;
+                }
+                employee = CloudStore.Table(t, "Employee").FirstOrDefault(e =>
+                    CloudStore.Str(e["isDeleted"]).ToLower() != "true"
+                    && (string.IsNullOrEmpty(param["username"])
+                        ? CloudStore.Str(e["code"]) == param["empCode"]
+                        : CloudStore.Str(e["loginName"]) == param["username"] || CloudStore.Str(e["phone"]) == param["username"]));
+                if (employee != null)
+                {
+                    tenant = t;
+                    break;
+                }
+            }
+            string hash = CloudStore.Str(employee?["passwordForLocal"]);
+            string password = param["password"] ?? "";
+            return employee == null || (hash != Md5(password) && hash != password) ? null : employee;
         }
 
         /// <summary>
@@ -189,7 +200,7 @@ namespace CloudStandIn
         }
 
         /// <summary>收银机比对的密码形式：UTF-8 的 MD5，小写十六进制</summary>
-        private static string Md5(string text)
+        public static string Md5(string text)
         {
             using (var md5 = MD5.Create())
             {

@@ -20,6 +20,9 @@ namespace CloudStandIn
         private readonly OrderApi _orders;
         private readonly RsaApi _rsa;
         private readonly MemberApi _members;
+        private readonly EmployeeApi _employee;
+        private readonly BillApi _bill = new BillApi();
+        private readonly HandoverApi _handover;
 
         public Router(CloudStore store)
         {
@@ -29,6 +32,8 @@ namespace CloudStandIn
             _orders = new OrderApi(store);
             _rsa = new RsaApi(store);
             _members = new MemberApi(store);
+            _employee = new EmployeeApi(store, _register);
+            _handover = new HandoverApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -70,6 +75,8 @@ namespace CloudStandIn
                     return _register.NewRegister(param);
                 case "/pos/register/info":
                     return _register.RegisterInfo(param);
+                case "/login":
+                    return _employee.Login(param);
             }
 
             JObject tenant, pos;
@@ -108,6 +115,19 @@ namespace CloudStandIn
                             return new StockApi().QueryIsAllowSell(tenant, pos, param["paramsJson"]);
                         case "bs/pos/autoInitCallBack":
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
+                        case "rest/employee/changeEmpInfo":
+                            return _employee.ChangeEmpInfo(tenant, param["paramsJson"]);
+                        case "pos/pos/getPosSale":
+                            return _bill.GetPosSale(tenant, param["paramsJson"]);
+                        case "rest/report/saveBalanceReport":
+                            return _handover.SaveBalanceReport(tenant, pos, param["paramsJson"]);
+                        case "pos/api/cache/set":
+                            return _handover.CacheSet(tenant, param["paramsJson"]);
+                        case "pos/api/cache/get":
+                            return _handover.CacheGet(tenant, param["paramsJson"]);
+                        case "portal/order/activateProduct":
+                            // 续费激活是授权检查：替身一律拒绝
+                            return new JObject { ["success"] = false, ["msg"] = "续费失败,error-msg:云端替身不提供续费,error-message:激活码无效" };
                         case "bs/tenant/branch":
                             // 订阅期限（limitDate）是授权检查：替身一律拒绝
                             return Failure("云端替身不提供授权，订阅期限查询被拒绝");
@@ -143,6 +163,10 @@ namespace CloudStandIn
                 case "/pos/branch":
                     if (param["acn"] == "takeoutStatus")
                         return _orders.TakeoutStatus(tenant, pos, param["status"]);
+                    break;
+                case "/pos/set":
+                    if (param["acn"] == "resetPassword")
+                        return _employee.ResetPassword(tenant, param);
                     break;
                 case "/pos/rsa":
                     JObject rsaReply = _rsa.Handle(tenant, pos, param);

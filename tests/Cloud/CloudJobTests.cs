@@ -1,23 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.pos.model.cashierdb;
+using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.settings.user;
+using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosPrintUtil;
+using belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil;
+using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
+using belbebex.wpos.App.Components.PosReport;
+using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace belbebex.tests.Cloud
 {
     /// <summary>
     /// The till's jobs that ask the cloud stand-in, each through the till's own code after a scan
-    /// registration, the employee download and a local log-in.
+    /// registration, the base-data download and a local log-in of 0001.
     /// </summary>
     public class CloudJobTests
     {
-        private static void LogIn(string code, string password)
+        /// <summary>The download after registration, then 0001's log-in as the login window runs it.</summary>
+        private static void LogIn(params string[] tables)
         {
-            DowloadBaseData.PagingDownloadTableData("Employee", true, 1, 20);
+            foreach (var table in new[] { "Employee", "CategoryV2", "Goods" }.Concat(tables))
+            {
+                DowloadBaseData.PagingDownloadTableData(table, true, 1, 20);
+            }
             DowloadBaseData.CommitData(true);
-            CurrUserLogin.CurrentUserRight = new LoginController().CrBack(code, password, out var message, out _);
+            ReadAllOpt.InitParam(null);
+            CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0001", "123456", out var message, out _);
             Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
+            ServiceLocator.CurrentUser = new UserInfo { LoginName = "0001", UserName = CurrUserLogin.CurrentUserRight.CashierName, LoginTime = DateTime.Now.AddMinutes(-10) };
+        }
+
+        private static string Scalar(string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db")))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    return Convert.ToString(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>A finished cash sale (or return of <paramref name="original"/>) of 可乐 lines, as the till stores it.</summary>
+        private static PosSale Sale(string saleCode, string original, params decimal[] quantities)
+        {
+            var sale = new PosSale
+            {
+                id = Guid.NewGuid().ToString(), salecode = saleCode, cashier = CurrUserLogin.CurrentUserRight.CashierID, poscode = CurrUserLogin.PosCode,
+                totalamount = quantities.Sum() * 3.5m, receivedamount = quantities.Sum() * 3.5m, isrefund = original != null, OriginalRefundNumber = original,
+                createat = DateTime.Now.AddMinutes(-2), checkoutat = DateTime.Now.AddMinutes(-2), payat = DateTime.Now.AddMinutes(-2)
+            };
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.PosSale.InsertOnSubmit(sale);
+                foreach (var quantity in quantities)
+                {
+                    dc.PosSaleDetail.InsertOnSubmit(new PosSaleDetail
+                    {
+                        localid = Guid.NewGuid().ToString(), saleid = sale.id, goodsid = 101, datailname = "可乐",
+                        quantity = quantity, saleprice = 3.5m, salepriceactual = 3.5m, totalamount = quantity * 3.5m, receivedamount = quantity * 3.5m,
+                        isrefund = original != null, createat = sale.createat
+                    });
+                }
+                dc.PosSalePayment.InsertOnSubmit(new PosSalePayment
+                {
+                    localid = Guid.NewGuid().ToString(), possaleid = sale.id, salecode = saleCode, paymentcode = "CSH", pospaymentid = 1,
+                    pospaymentname = "现金", amount = (original != null ? -1 : 1) * sale.totalamount, lastupdateat = sale.createat
+                });
+                dc.SubmitChanges();
+            }
+            return sale;
         }
 
         [Fact]
@@ -26,8 +96,7 @@ namespace belbebex.tests.Cloud
             using (var till = new CloudTill())
             {
                 Assert.Equal("", till.Register());
-                LogIn("0001", "123456");
-                CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.vipCardAuthorize);
+                LogIn("Res");
                 CurrUserLogin.SecretKey = "";
                 CurrUserLogin.AuthCard = "";
 
@@ -40,6 +109,182 @@ namespace belbebex.tests.Cloud
                 var card = till.Store()["tenants"][0]["cards"].Single(c => (string) c["type"] == "auth");
                 Assert.Equal("0001", (string) card["employeeCode"]);
                 Assert.Equal("4001", (string) card["holderId"]);
+                // The key request names another POS than the token's: refused.
+                var rsa = JsonUtil.JsonToJObject(PosApi.Rsa());
+                Assert.Equal("FAILURE", (string) JsonUtil.JsonToJObject(PosApi.Aes("T1001", "002", (string) rsa["exponent"], (string) rsa["modulus"]))["Result"]);
+            }
+        }
+
+        [Fact]
+        public void QuickLoginAnswersTheUserIdOfTheLocalEmployeeAndRefusesAWrongPassword()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                var login = JsonUtil.JsonToJObject(PosApi.Login("username=13700000001&password=123456"));
+                Assert.True((bool) login["isSuccess"]);
+                Assert.Equal("0001", Scalar("select code from Pos_Employee where user_id = " + (int) login["data"]["userId"]));
+
+                var refused = JsonUtil.JsonToJObject(PosApi.Login("tenantCode=T1001&empCode=0001&password=000000"));
+                Assert.False((bool) refused["isSuccess"]);
+                Assert.Equal("账号或密码错误", (string) refused["message"]);
+            }
+        }
+
+        [Fact]
+        public void AnUploadedSaleIsFoundForItsReturnAndCountsTheGoodsReturnedInPart()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                var sale = Sale("0012601010001", null, 2, 1);
+                new HistLsBC().UploadSale();
+                var bills = new PosTableBc();
+
+                var found = bills.getCrossPosSale(sale.salecode, true, out var error);
+                Assert.Equal("", error);
+                Assert.Equal(sale.salecode, found.data.sale.saleCode);
+                Assert.Equal(2, found.data.saleDetail.Count);
+                Assert.Empty(found.data.refundList);
+
+                Sale("0012601010002", sale.salecode, 1);
+                new HistLsBC().UploadSale();
+
+                var returned = bills.getCrossPosSale(sale.salecode, false, out error);
+                Assert.Equal(1m, returned.data.refundCount);
+                var line = returned.data.refundList.Single().detailList.Single();
+                Assert.Equal("101", line.goodsId);
+                Assert.Equal(1m, line.quantity);
+                Assert.Equal(3.5m, line.receivedAmount);
+                // 退此单 after a return is refused; an unknown bill is said to be unknown.
+                bills.getCrossPosSale(sale.salecode, true, out error);
+                Assert.Equal("该账单已经退单！请先选择其他账单！", error);
+                bills.getCrossPosSale("0019999999999", true, out error);
+                Assert.Equal("输入的单号不存在！", error);
+            }
+        }
+
+        [Fact]
+        public void ANewPasswordWorksAtTheNextLoginAndAWrongOldOneIsRefused()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                Assert.Equal("FAILURE", (string) JsonUtil.JsonToJObject(PosApi.ResetPassword("111111", "654321", "5001"))["result"]);
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.ResetPassword("123456", "654321", "5001"))["result"]);
+                DowloadBaseData.PagingDownloadTableData("Employee", false, 1, 20);
+                DowloadBaseData.CommitData(false);
+
+                var login = new LoginController();
+                Assert.Null(login.CrBack("0001", "123456", out _, out _));
+                Assert.Equal("0001", login.CrBack("0001", "654321", out _, out _).CashierCode);
+            }
+        }
+
+        [Fact]
+        public void ANewNameIsKeptInTheStoreAndComesBackWithTheEmployees()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.ResetLoginName("4001", "王店长"))["result"]);
+                Assert.Equal("FAILURE", (string) JsonUtil.JsonToJObject(PosApi.ResetLoginName("4999", "王店长"))["result"]);
+                DowloadBaseData.PagingDownloadTableData("Employee", false, 1, 20);
+                DowloadBaseData.CommitData(false);
+
+                Assert.Equal("王店长", Scalar("select name from Pos_Employee where code = '0001'"));
+            }
+        }
+
+        [Fact]
+        public void TheSaleReceiptAndItsReprintAreFilledFromTheStoresSettlementTemplate()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn("CustomizeBillPrint");
+                // 打印设置 links a printer to the default settlement scheme.
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    dc.BillScheme.Single(scheme => scheme.bill_type_id == 1).printer_id = 1;
+                    dc.SubmitChanges();
+                    ReadAllOpt.ReadCustomizePrintPlan(dc);
+                }
+                var sale = Sale("0012601010003", null, 2);
+                var details = new PosReportBC().GetPosSaleDetail(sale.id);
+                var payments = new PosReportBC().GetPosSalePayment(sale.id);
+
+                string receipt = new PosCustomPrintAPI(sale, details, payments, new List<PosSaleGoodsSpec>()) { BillType = BillType.JieZhangDan }.Print(customizeprint: false);
+                string reprint = new PosCustomPrintAPI(sale, details, payments, new List<PosSaleGoodsSpec>(), true) { BillType = BillType.JieZhangDan }.Print(customizeprint: false);
+
+                var lines = JArray.Parse(receipt);
+                Assert.Equal("结账单", (string) lines.Single(l => (string) l["id"] == "title-name")["text"]);
+                Assert.Equal(sale.salecode, (string) lines.Single(l => (string) l["id"] == "base-bill-number")["value"]);
+                Assert.Equal("7", (string) lines.Single(l => (string) l["id"] == "receivable")["value"]);
+                Assert.Equal("结账单-重打", (string) JArray.Parse(reprint).Single(l => (string) l["id"] == "title-name")["text"]);
+            }
+        }
+
+        [Fact]
+        public void TheHandOverReportIsBuiltFromTheStoresTemplateAndKeptInTheStore()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn("CustomizeBillPrint");
+                Sale("0012601010004", null, 2);
+                var printing = new PosPrintController();
+                var cash = new List<PosPrintPayment> { new PosPrintPayment { Id = 1, Paymentname = "现金", Count = 1, Value = 7m } };
+
+                // 交班 → 前往交班 → 交班
+                var report = printing.LoadJiaoBanData(cash, new List<VipTradeHistory>(), null).Item1;
+                printing.UploadDataAsync(report);
+
+                var kept = (JArray) till.Store()["tenants"][0]["balanceReports"].Single()["data"];
+                Assert.Equal("7.00", (string) kept.Single(m => (string) m["id"] == "other-payment-amount")["value"]);
+                Assert.Equal("1", (string) kept.Single(m => (string) m["id"] == "sell-price")["childs"].Single(c => (string) c["id"] == "sell-price-count")["value"]);
+            }
+        }
+
+        [Fact]
+        public void TheFirstDownloadRestoresTheStoresSettingsBackupWithMqttOverPlainTcpAndBacksUpAgain()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                var backup = JsonUtil.JsonToJObject(PosApi.GetRedis());
+                Assert.True(ReadAllOpt.InitParam(((string) backup["data"]).JsonToObject<RedisConfig>(), null));
+                Assert.Equal("0", Scalar("select OptValue from PosOpt where Ftype = '0' and OptName = 'MQTTUseSsl'"));
+
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SetRedis(PosConvert.ConvertToConfig()))["result"]);
+                var kept = JObject.Parse((string) till.Store()["tenants"][0]["cache"]["PRINTERINFOwT100101"]);
+                Assert.Equal("0", (string) kept["Opt"].Single(o => (string) o["name"] == "CUTDEGREE")["value"]);
+            }
+        }
+
+        [Fact]
+        public void RenewalIsRefusedWithAReasonTheTillShows()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                var answer = JsonUtil.JsonToJObject(PosApi.ActivateProduct("ABCD-ABCD-ABCD-ABCD-ABCD"));
+
+                Assert.NotEqual("true", (string) answer["success"]);
+                Assert.Contains("云端替身不提供续费", (string) answer["msg"]);
             }
         }
     }
