@@ -230,6 +230,7 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("结账单", (string) lines.Single(l => (string) l["id"] == "title-name")["text"]);
                 Assert.Equal(sale.salecode, (string) lines.Single(l => (string) l["id"] == "base-bill-number")["value"]);
                 Assert.Equal("7", (string) lines.Single(l => (string) l["id"] == "receivable")["value"]);
+                Assert.Equal("7", (string) lines.Single(l => (string) l["id"] == "pay-list")["value"]);
                 Assert.Equal("结账单-重打", (string) JArray.Parse(reprint).Single(l => (string) l["id"] == "title-name")["text"]);
             }
         }
