@@ -2,6 +2,7 @@ namespace belbebex.core.@extension
 {
     using System;
     using log4net;
+    using System.Threading;
     using System.Windows.Forms;
 
 
@@ -28,7 +29,7 @@ namespace belbebex.core.@extension
             try
             {
                 // 已在控件的 UI 线程上时就地执行（.NET 的 EndInvoke 在 UI 线程上也是就地执行排队的调用，Mono 则会一直等下去）
-                if (!self.InvokeRequired)
+                if (RunsInPlace(self))
                 {
                     func.DynamicInvoke();
                     return;
@@ -69,7 +70,7 @@ namespace belbebex.core.@extension
         {
             try
             {
-                if (!self.InvokeRequired)
+                if (RunsInPlace(self))
                 {
                     func.DynamicInvoke(args);
                     return;
@@ -85,6 +86,27 @@ namespace belbebex.core.@extension
             {
                 _log.Error("InvokeAndClose 异常：func=" + func.Method.Name, ex);
             }
+        }
+
+        /// <summary>
+        /// 是否就地执行（不转到 UI 线程）：控件要转（InvokeRequired）时不是；在没有同步上下文的线程（线程池、计时器）上、
+        /// 控件或它的上级已有句柄时也不是（Mono 在别的线程上对窗体、对还没有句柄的控件的 InvokeRequired 也回答 false）；
+        /// 其余（UI 线程，或无处可转）就地执行。
+        /// </summary>
+        private static bool RunsInPlace(Control self)
+        {
+            if (self.InvokeRequired)
+            {
+                return false;
+            }
+            for (Control control = self; SynchronizationContext.Current == null && control != null; control = control.Parent)
+            {
+                if (control.IsHandleCreated)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>

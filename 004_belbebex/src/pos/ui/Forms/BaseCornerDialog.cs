@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;
@@ -128,6 +129,24 @@ namespace belbebex.pos.ui.Forms
             themeInfo = belbebex.pos.ui.Theme.NormalDialogThemeInfoOf(this);
             SetTheme();
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// 子类设计器写下的按钮位置落在底部按钮栏外（如 -314）时，把看得见的按钮在按钮栏里并排居中
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            var buttons = new[] { btnCancel, btnOK }.Where(b => b.Visible).ToList();
+            if (buttons.Any(b => b.Left < 0 || b.Right > pnlBottom.Width))
+            {
+                int left = (pnlBottom.Width - buttons.Sum(b => b.Width + 14) + 14) / 2;
+                foreach (BtnEx button in buttons)
+                {
+                    button.Left = left;
+                    left += button.Width + 14;
+                }
+            }
+            base.OnShown(e);
         }
 
         /// <summary>

@@ -481,7 +481,6 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
             this.metroGrid1.RowsDefaultCellStyle = dataGridViewCellStyle5;
             this.metroGrid1.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.metroGrid1.RowTemplate.Height = 60;
-            this.metroGrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             this.metroGrid1.Size = new System.Drawing.Size(998, 462);
             this.metroGrid1.TabIndex = 22;
             this.metroGrid1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.metroGrid1_CellEndEdit);
@@ -585,6 +584,8 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
             this.pnlTop.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
+            // 列的 SortMode 设好以后再设（Mono 的 DataGridView 在 BeginInit 期间也检查自动排序列）
+            this.metroGrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             ((System.ComponentModel.ISupportInitialize)(this.metroGrid1)).EndInit();
             this.ResumeLayout(false);
 
