@@ -1,13 +1,14 @@
 namespace belbebex.wpos.App.Components.PosStock.Model
 {
     /// <summary>
-    /// 库存单据状态（Bill.status，int 常量）。审核同 BillStatusEnum.Reviewed 5（审核后界面把状态置 5）。
+    /// 库存单据状态（Bill.status，int 常量）。审核：提交成功后直接审核时单据所处的待审核状态，同
+    /// BillStatusEnum.Submited 0（ReviewBill 只审核状态 0 的单据）。
     /// </summary>
     public static class StockBillStatus
     {
         /// <summary>
-        /// 已审核
+        /// 待审核
         /// </summary>
-        public const int 审核 = 5;
+        public const int 审核 = 0;
     }
 }
