@@ -20,6 +20,7 @@ namespace CloudStandIn
         private readonly OrderApi _orders;
         private readonly RsaApi _rsa;
         private readonly MemberApi _members;
+        private readonly StockBillApi _stockBills;
 
         public Router(CloudStore store)
         {
@@ -29,6 +30,7 @@ namespace CloudStandIn
             _orders = new OrderApi(store);
             _rsa = new RsaApi(store);
             _members = new MemberApi(store);
+            _stockBills = new StockBillApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -125,6 +127,9 @@ namespace CloudStandIn
                         case "rest/card/listCardTypes":
                             return _members.Services(tenant, param);
                     }
+                    JObject stockReply = _stockBills.Services(tenant, pos, param);
+                    if (stockReply != null)
+                        return stockReply;
                     break;
                 case "/o2o/listOrderInfoByTelPos":
                     return _orders.List(tenant, pos, param);

@@ -24,7 +24,7 @@ namespace belbebex.tests.Cloud
     /// </summary>
     public class MemberTests
     {
-        private static CloudTill AuthorisedTill()
+        internal static CloudTill AuthorisedTill()
         {
             var till = new CloudTill();
             Assert.Equal("", till.Register());
