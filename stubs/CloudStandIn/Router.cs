@@ -23,6 +23,7 @@ namespace CloudStandIn
         private readonly EmployeeApi _employee;
         private readonly BillApi _bill = new BillApi();
         private readonly HandoverApi _handover;
+        private readonly StockBillApi _stockBills;
 
         public Router(CloudStore store)
         {
@@ -34,6 +35,7 @@ namespace CloudStandIn
             _members = new MemberApi(store);
             _employee = new EmployeeApi(store, _register);
             _handover = new HandoverApi(store);
+            _stockBills = new StockBillApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -145,6 +147,9 @@ namespace CloudStandIn
                         case "rest/card/listCardTypes":
                             return _members.Services(tenant, param);
                     }
+                    JObject stockReply = _stockBills.Services(tenant, pos, param);
+                    if (stockReply != null)
+                        return stockReply;
                     break;
                 case "/o2o/listOrderInfoByTelPos":
                     return _orders.List(tenant, pos, param);
