@@ -15,5 +15,7 @@ mosquitto -c "$run/mosquitto.conf" > "$run/mosquitto.log" 2>&1 & pids=$!
 mono stubs/CloudStandIn/bin/Debug/CloudStandIn.exe "$run/cloud-store.json" 18080 > "$run/cloud.log" 2>&1 & pids="$pids $!"
 mono stubs/PrinterStandIn/bin/Debug/PrinterStandIn.exe "$run/printer-standin.prn" 9100 > "$run/printer.log" 2>&1 & pids="$pids $!"
 trap 'kill $pids 2>/dev/null || true' EXIT
+# The scale stand-in (stubs/Devices/DingJianPBX.cs) weighs what is written to run/scale-weight (kilograms).
+export BELBEBEX_SCALE_FILE=$run/scale-weight
 cd "$out"
 MONO_IOMAP=all xvfb-run -a -s '-screen 0 1280x800x24' mono belbebex-app-wpos.exe "$@"

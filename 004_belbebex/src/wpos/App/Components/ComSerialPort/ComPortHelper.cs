@@ -13,6 +13,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace belbebex.wpos.App.Components.ComSerialPort
@@ -381,11 +382,12 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                 if (CurrUserLogin.CurrReadAllOpt.isShowHandWeight != 2)//特殊条件自动退出打开电子秤  因为龙飞电子秤的微动开关在内部连接了地线，相当于PC串口的RI引脚被拉低，导致PC认为电子秤在持续发送数据，引发大量数据的接收导致应用程序卡死，需要注意的是龙飞只是微动开关的一端焊接了RI，另一端并未接线，导致每次接收数据还是会发生崩溃！
                 {
                     RequestParameters x = new RequestParameters();//定义一个请求对象
-                    // "COM3" gives port number 3. A port or baud text that is not a number throws
-                    // here, and Connect has no catch, so the exception reaches the caller.
+                    // "COM3" gives port number 3, and Mono's "/dev/ttyS0" gives 0: the digits at the
+                    // end. A port without them or a baud text that is not a number throws here, and
+                    // Connect has no catch, so the exception reaches the caller.
                     ComParameters y = new ComParameters()
                     {
-                        ComNum = Convert.ToUInt32(port.Replace("COM", "")),
+                        ComNum = Convert.ToUInt32(Regex.Match(port, @"\d+$").Value),
                         BaudRate = Convert.ToInt32(baudRate),
                         DataBits = 8,
                         ParityBits = Parity.None,

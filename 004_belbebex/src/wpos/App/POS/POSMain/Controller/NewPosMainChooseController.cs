@@ -189,15 +189,10 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
             // The order flag is cleared on every switch and set again only when the order page is
             // shown.
             CurrUserLogin.CurrReadAllOpt.IsDingDan = false;
-            // The scale weight display runs on every page except the two cashier pages.
-            if (view is FrmNewMain || view is FrmNewFreshMain)
-            {
-                ComPortHelper.Instance.StopWeightDisplay();
-            }
-            else
-            {
-                ComPortHelper.Instance.RestartWeightDisplay();
-            }
+            // The scale weight display runs on every page: the cashier pages' weighing widgets, the
+            // table goods page and the scale test in settings all show it. Only manual weighing
+            // stops it.
+            ComPortHelper.Instance.RestartWeightDisplay();
             if (view is FrmNewMain)
             {
                 _posTopView.toptitle.Text = "收银台";
