@@ -9,7 +9,7 @@ namespace belbebex.pos.ui.Forms
     /// <summary>
     /// 普通界面窗体的基类：无边框，加载时按收银员的主题取 UCNormalTheme 并调用 SetTheme。
     /// 布局（子窗体的设计器在此基础上调整）：顶部标题栏 posTopView1；其下左右和底部留 8 像素边距，
-    /// 上方为 pnlTop（默认高度 0），其余为 pnlBody；pnlBody 内从左到右为 cbLeft、splitLine_V1（默认宽度 0）和 cbBody
+    /// 上方为 pnlTop（默认高度 70，放保存等按钮；不用它的子窗体在设计器里把高度设为 0），其余为 pnlBody；pnlBody 内从左到右为 cbLeft、splitLine_V1（默认宽度 0）和 cbBody
     /// </summary>
     public class BaseForm : Form
     {
@@ -75,7 +75,7 @@ namespace belbebex.pos.ui.Forms
 
             this.pnlTop.BackColor = System.Drawing.Color.Transparent;
             this.pnlTop.Dock = DockStyle.Top;
-            this.pnlTop.Height = 0;
+            this.pnlTop.Height = 70;
             this.pnlTop.Name = "pnlTop";
 
             this.pnlBody.BackColor = System.Drawing.Color.Transparent;
