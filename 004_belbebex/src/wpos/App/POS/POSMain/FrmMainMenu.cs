@@ -250,8 +250,10 @@ namespace belbebex.wpos.App.POS.POSMain
         private void btnMenu_Click(object sender, EventArgs e)
         {
             // The menu hides itself before dispatching, even when no handler is attached or the
-            // table check below refuses entry.
+            // table check below refuses entry. The dialog result ends its ShowDialog as hiding does
+            // on Windows; under Mono a modal form that is only hidden leaves the main window disabled.
             Hide();
+            DialogResult = DialogResult.Cancel;
             if (MenuClickEvent == null)
             {
                 return;

@@ -245,6 +245,9 @@ namespace belbebex.wpos.App.POS.POSMain
                 belbebex.core.@extension.ControlInvokeExtensions.InvokeAndClose(this, new Action<object, EventArgs>(SelfPayment1_FrmClose), new object[] { sender, e });
                 return;
             }
+            // A successful payment has disabled the whole form (DisabledAreas); Mono does not close
+            // a disabled form, so it is enabled again just before closing.
+            Enabled = true;
             Close();
         }
 
