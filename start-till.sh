@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the till under Xvfb with what it needs from stubs/: the cloud back-office stand-in
 # (127.0.0.1:18080, the port conf/Settings.xml names), a local mosquitto (127.0.0.1:1883, the
-# account the stand-in's store hands out) and the stand-in receipt printer (127.0.0.1:9100).
+# account the stand-in's store hands out), the stand-in receipt printer (127.0.0.1:9100) and CUPS.
 # Run it after the README's build command. Stops the helpers when the till exits.
 set -eu
 cd "$(dirname "$0")"
@@ -15,6 +15,13 @@ mosquitto -c "$run/mosquitto.conf" > "$run/mosquitto.log" 2>&1 & pids=$!
 mono stubs/CloudStandIn/bin/Debug/CloudStandIn.exe "$run/cloud-store.json" 18080 > "$run/cloud.log" 2>&1 & pids="$pids $!"
 mono stubs/PrinterStandIn/bin/Debug/PrinterStandIn.exe "$run/printer-standin.prn" 9100 > "$run/printer.log" 2>&1 & pids="$pids $!"
 trap 'kill $pids 2>/dev/null || true' EXIT
+# CUPS with its PDF printer (cups-pdf) stands in for an installed printer: cupsd is started unless one
+# runs, and the queue PDF is added where missing. The PDFs land in ~/PDF.
+if ! lpstat -r 2>/dev/null | grep -qx "scheduler is running"; then
+  /usr/sbin/cupsd -f > "$run/cupsd.log" 2>&1 & pids="$pids $!"
+  for i in $(seq 20); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" && break; sleep 0.5; done
+fi
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 # The scale stand-in (stubs/Devices/DingJianPBX.cs) weighs what is written to run/scale-weight (kilograms).
 export BELBEBEX_SCALE_FILE=$run/scale-weight
 cd "$out"

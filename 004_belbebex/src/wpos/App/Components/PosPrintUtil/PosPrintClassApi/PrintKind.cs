@@ -54,8 +54,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
         /// </summary>
         Str,
         /// <summary>
-        /// 标签打印
+        /// 标签打印：与 UPort 同值。价签方案不绑定打印机时打印方式停在 UPort，标签由所选的驱动打印机打出
         /// </summary>
-        LabelPrint,
+        LabelPrint = UPort,
     }
 }

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using belbebex.app.galvivio.application;
+using belbebex.pos.constant;
+using belbebex.pos.goods.models;
+using belbebex.pos.model.cashierdb.table;
+using belbebex.wpos.App.Components.PosConfig;
+using belbebex.wpos.App.Components.PosPrintUtil;
+using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.POS.PosConfig.PrintNewConfig;
+using Xunit;
+
+namespace belbebex.tests.Printing
+{
+    /// <summary>
+    /// Price tags (菜单 → 货价签打印): a plan drawn in the designer (NewFrmBarCodeOnPaint) is saved by its 保存
+    /// button, and the tags of two goods printed with it through the chosen driver printer, CUPS's PDF queue
+    /// (cupsd is started and the queue added as start-till.sh does), come out as PDF files in ~/PDF.
+    /// </summary>
+    public sealed class PriceTagTests : IDisposable
+    {
+        private readonly string _tmp = Path.Combine(Path.GetTempPath(), "till-tags-" + Guid.NewGuid().ToString("N"));
+        private readonly string _pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+        private Process _cupsd;
+
+        public PriceTagTests()
+        {
+            if (!File.Exists("/usr/lib/cups/backend/cups-pdf"))
+            {
+                throw new InvalidOperationException("CUPS and its PDF printer are not installed: apt-get install -y cups printer-driver-cups-pdf");
+            }
+            if (!Run("lpstat", "-r").StartsWith("scheduler is running"))
+            {
+                _cupsd = Process.Start(new ProcessStartInfo("/usr/sbin/cupsd", "-f") { UseShellExecute = false });
+                for (int i = 0; i < 40 && !Run("lpstat", "-r").StartsWith("scheduler is running"); i++)
+                {
+                    Thread.Sleep(250);
+                }
+            }
+            if (!Run("lpstat", "-p PDF").StartsWith("printer PDF"))
+            {
+                Run("lpadmin", "-p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd");
+            }
+            // The till's database from the shipped schema, where ReadAllOpt opens it.
+            Directory.CreateDirectory(_tmp);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "BasicInfor.sql"), Path.Combine(_tmp, "BasicInfor.sql"));
+            DatabaseCreator.CreateIfMissing(Path.Combine(_tmp, "BasicInfor.db"));
+            SQLiteConnection.ClearAllPools();
+            File.Copy(Path.Combine(_tmp, "BasicInfor.db"), Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"), true);
+        }
+
+        public void Dispose()
+        {
+            if (_cupsd != null && !_cupsd.HasExited)
+            {
+                _cupsd.Kill();
+                _cupsd.WaitForExit();
+            }
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_tmp, true); } catch (IOException) { }
+        }
+
+        private static readonly MethodInfo OnClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>A click on a BtnEx, which raises its BtnClick from the label it is drawn with.</summary>
+        private static void Click(Control button)
+        {
+            OnClick.Invoke(button.Controls.Find("lbl", false).Single(), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static string Run(string program, string arguments)
+        {
+            using (var p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void APlanSavedInTheDesignerPrintsTwoGoodsTagsToThePdfPrinter()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.PrintPlan.PosPrintPlans = new List<PosPrintPlan>();
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<Item>
+            {
+                new Item { id = 100, goodsname = "矿泉水", barcode = "6900000000017", goodscode = "000100", saleprice = 2m, goodsunitname = "瓶" },
+                new Item { id = 103, goodsname = "苹果", barcode = "000103", goodscode = "000103", saleprice = 12.8m, goodsunitname = "千克" },
+            };
+            using (var designer = new NewFrmBarCodeOnPaint())
+            {
+                designer.Show();
+                Application.DoEvents();
+                designer.Controls.Find("metroTextBox2", true).Single().Text = "价签";
+                foreach (var item in new[] { "btnGoodsName", "btnBarCodeImg", "btnSalePrice" })
+                {
+                    Click(designer.Controls.Find(item, true).Single());
+                }
+                // 保存 sits in the form's top panel, inside it and so on screen.
+                var save = designer.Controls.Find("btnSave", true).Single();
+                Assert.True(save.Parent.ClientRectangle.Contains(save.Bounds));
+                Click(save);
+            }
+            var plan = CurrUserLogin.CurrReadAllOpt.PrintPlan.PosPrintPlans.Single(p => p.planname == "价签");
+            Assert.Equal(3, new PosConfigBC().CheckTagConfig(plan.localid).Count);
+
+            var before = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf") : new string[0];
+            new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
+                new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 }, new RowInfo { GoodsId = "103", PrintCount = 1 } });
+            string[] printed = new string[0];
+            for (int i = 0; i < 100 && printed.Length < 2; i++)
+            {
+                Thread.Sleep(200);
+                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Except(before).ToArray() : printed;
+            }
+            Assert.Equal(2, printed.Length);
+            Assert.All(printed, pdf => Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4)));
+        }
+    }
+}
