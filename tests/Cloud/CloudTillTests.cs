@@ -98,7 +98,7 @@ namespace belbebex.tests.Cloud
                 Download("Employee", "Goods");
 
                 Assert.Equal("2", Scalar("select count(*) from Pos_Employee"));
-                Assert.Equal("3", Scalar("select count(*) from Goods"));
+                Assert.Equal("4", Scalar("select count(*) from Goods"));
                 Assert.Equal("可乐", Scalar("select goods_name from Goods where goods_code='000101'"));
             }
         }

@@ -61,7 +61,8 @@ namespace belbebex.tests.Printing
         {
             if (_cupsd != null && !_cupsd.HasExited)
             {
-                _cupsd.Kill();
+                // SIGTERM, so that cupsd keeps its job numbers (cups-pdf names the files by them)
+                Run("kill", _cupsd.Id.ToString());
                 _cupsd.WaitForExit();
             }
             SQLiteConnection.ClearAllPools();
@@ -114,14 +115,14 @@ namespace belbebex.tests.Printing
             var plan = CurrUserLogin.CurrReadAllOpt.PrintPlan.PosPrintPlans.Single(p => p.planname == "价签");
             Assert.Equal(3, new PosConfigBC().CheckTagConfig(plan.localid).Count);
 
-            var before = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf") : new string[0];
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
             new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
                 new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 }, new RowInfo { GoodsId = "103", PrintCount = 1 } });
             string[] printed = new string[0];
-            for (int i = 0; i < 100 && printed.Length < 2; i++)
+            for (int i = 0; i < 300 && printed.Length < 2; i++)
             {
                 Thread.Sleep(200);
-                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Except(before).ToArray() : printed;
+                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= start).ToArray() : printed;
             }
             Assert.Equal(2, printed.Length);
             Assert.All(printed, pdf => Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4)));

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using belbebex.pos.goods.models;
+using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Models;
+using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.Service.melnolia.Cache;
+using Xunit;
+
+namespace belbebex.tests.Weighing
+{
+    /// <summary>
+    /// 条码秤下发 sends each configured scale its weighed goods (BarcodeScaleIndexService.DownPlu, as
+    /// FrmBarCodeScaleIndex.IssueAllPLU does): no scale answers here, so a RongDa scale is reported
+    /// unreachable by its SDK stand-in, and a DingJian LS6X, whose AclasSDK.dll this machine lacks, ends
+    /// with the message the code gives for it instead of taking the till down.
+    /// </summary>
+    public class BarcodeScaleTests
+    {
+        [Fact]
+        public void SendingTheWeighedGoodsReportsEachAbsentScale()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            var apple = new Item { id = 103, goodsname = "苹果", goodscode = "000103", barcode = "000103", weighplu = "1", toweigh = 1, saleprice = 12.8m, goodsunitname = "千克" };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses = new List<Item> { apple };
+            CurrCache.ReCachingPrePack(null, CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses);
+            var service = new BarcodeScaleIndexService();
+
+            string rongDa = service.DownPlu(new BarcodeScaleConfig { Name = "RD1", BarcodeScaleType = "容大条码秤", Ips = new List<string> { "127.0.0.1" }, GoodsIds = "103" }, "0");
+            string dingJian = service.DownPlu(new BarcodeScaleConfig { Name = "DJ1", BarcodeScaleType = "顶尖 LS6X", Ips = new List<string> { "127.0.0.1" }, GoodsIds = "103" }, "0");
+
+            Assert.Contains("设备:127.0.0.1 连接不通", rongDa);
+            Assert.Contains("DJ1", dingJian);
+            Assert.Contains("AclasSDK", dingJian);
+        }
+    }
+}
