@@ -101,7 +101,7 @@ namespace belbebex.tests.Cloud
                 Download("Employee", "Goods");
 
                 Assert.Equal("2", Scalar("select count(*) from Pos_Employee"));
-                Assert.Equal("3", Scalar("select count(*) from Goods"));
+                Assert.Equal("4", Scalar("select count(*) from Goods"));
                 Assert.Equal("可乐", Scalar("select goods_name from Goods where goods_code='000101'"));
             }
         }
@@ -176,7 +176,7 @@ namespace belbebex.tests.Cloud
                     ReadAllOpt.ReadGoodsInfo(db);
                 }
 
-                Assert.Equal(new[] { "6900000000017", "6900000000024", "6900000000031" },
+                Assert.Equal(new[] { "000103", "6900000000017", "6900000000024", "6900000000031" },
                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Select(g => g.barcode).OrderBy(b => b));
             }
         }
