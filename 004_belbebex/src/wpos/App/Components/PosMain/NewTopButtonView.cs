@@ -79,6 +79,20 @@ namespace belbebex.wpos.App.Components.PosMain
         }
 
         /// <summary>
+        /// Under Mono the dialog a menu item opens (修改密码, 修改姓名) disables the menu instead of
+        /// deactivating it, and Close is refused until the dialog ends: it is hidden at once and
+        /// closed when enabled again.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (!Enabled)
+                Hide();
+            else if (!Visible)
+                BeginInvoke(new Action(Close));
+        }
+
+        /// <summary>
         /// Raised from base.OnLoad, so this runs after SetTheme and ResizeForm, and its ClientSize
         /// is applied last.
         /// </summary>

@@ -1,0 +1,60 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using belbebex.app.galvivio.application;
+using belbebex.pos.constant;
+using belbebex.pos.ui.UserControls;
+using belbebex.wpos.App.Components.PosMain;
+using belbebex.wpos.App.Components.PosTrade;
+using Xunit;
+
+namespace belbebex.tests.PosUi
+{
+    /// <summary>
+    /// 顶栏用户菜单（修改密码 / 修改姓名）：菜单项打开的对话框期间菜单随之消失，对话框关闭后菜单关闭
+    /// （Mono 在对话框期间禁用它而不使它失去激活，也拒绝 Close）。
+    /// </summary>
+    public class NewTopButtonViewTests
+    {
+        [Fact]
+        public void TheMenuClosesAfterTheDialogItsItemOpens()
+        {
+            DatabaseCreator.CreateIfMissing(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            using (var main = new Form { Text = "收银台" })
+            {
+                main.Show();
+                var menu = new NewTopButtonView();
+                bool shownUnderDialog = true;
+                // 修改密码 打开它的对话框，对话框里取消
+                menu.btnChangePwd.BtnClick += (sender, e) =>
+                {
+                    using (var dialog = new Form { Text = "修改密码" })
+                    {
+                        dialog.Shown += (s, a) =>
+                        {
+                            shownUnderDialog = menu.Visible;
+                            dialog.Close();
+                        };
+                        dialog.ShowDialog(main);
+                    }
+                };
+                menu.Show(main);
+                Application.DoEvents();
+                typeof(BtnEx).GetMethod("lbl_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(menu.btnChangePwd, new object[] { menu.btnChangePwd, EventArgs.Empty });
+                Assert.False(shownUnderDialog, "对话框打开时菜单仍显示");
+                var watch = Stopwatch.StartNew();
+                while (!menu.IsDisposed)
+                {
+                    Assert.True(watch.ElapsedMilliseconds < 10000, "对话框关闭后菜单未关闭");
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+    }
+}
