@@ -122,5 +122,44 @@ namespace belbebex.tests.Printing
             Assert.Equal(2, printed.Length);
             Assert.All(printed, pdf => Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4)));
         }
+
+        /// <summary>
+        /// A field far from the label's corner (编码 at 23 mm of a 40x30 label) prints where .NET puts it, the
+        /// designer's millimetres as screen pixels in hundredths of an inch (22 mm), inside the label: Mono's
+        /// print graphics took text coordinates as points, 100/72 times further out (31 mm).
+        /// </summary>
+        [Fact]
+        public void AFieldFarFromTheCornerPrintsInsideTheLabel()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<Item>
+            {
+                new Item { id = 100, goodsname = "矿泉水", barcode = "6900000000017", goodscode = "000100", saleprice = 2m, goodsunitname = "瓶" },
+            };
+            var plan = new PosPrintPlan { localid = Guid.NewGuid().ToString(), planname = "价签", lableWidth = 40, lableHeight = 30, columnCount = 1 };
+            var fields = new List<PosPrintTagConfig>
+            {
+                new PosPrintTagConfig { name = "编码", leftDistance = 23, topDistance = 1, widthM = 10, heightM = 10, size = 9, isBold = false, isBargraph = false },
+            };
+
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
+                new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 } }, fields);
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++)
+            {
+                Thread.Sleep(200);
+                pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start) : null;
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(500);
+            // pdftotext -bbox gives each word's box in points
+            string words = Run("pdftotext", "-bbox \"" + pdf + "\" -");
+            var code = System.Text.RegularExpressions.Regex.Match(words, "<word xMin=\"([0-9.]+)\"[^>]*xMax=\"([0-9.]+)\"[^>]*>000100</word>");
+            Assert.True(code.Success, words);
+            double mm = double.Parse(code.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4 / 72;
+            Assert.InRange(mm, 21, 23);
+            Assert.InRange(double.Parse(code.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4 / 72, mm, 40);
+        }
     }
 }

@@ -419,6 +419,14 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
         private void printd_pos_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // Mono's print graphics (libgdiplus on CUPS's page, in points) place shapes and images in
+            // the page unit, hundredths of an inch as .NET does, but text at its coordinates taken as
+            // points, 100/72 times further out: in points scaled to hundredths of an inch both agree.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+            }
             int bitmap = 0;
             int init = 0;
             for (int i = 0; i < ps.Count; i++)
