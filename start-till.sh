@@ -26,6 +26,12 @@ fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 # The scale stand-in (stubs/Devices/DingJianPBX.cs) weighs what is written to run/scale-weight (kilograms).
 export BELBEBEX_SCALE_FILE=$run/scale-weight
+# The till's texts are Chinese and it shows money in the current culture (¥ under zh-CN): Mono takes the
+# culture from LC_ALL or LANG, and its text encoding from the C library, which falls back to ASCII where the
+# locale is missing, so zh_CN.UTF-8 is made from Debian's locales where missing.
+locale -a | grep -qx zh_CN.utf8 || localedef -i zh_CN -f UTF-8 zh_CN.UTF-8
+export LC_ALL=zh_CN.UTF-8
 cd "$out"
 export run
-MONO_IOMAP=all xvfb-run -a -s '-screen 0 1280x800x24' sh -c 'openbox --config-file conf/openbox.xml > "$run/openbox.log" 2>&1 & exec mono belbebex-app-wpos.exe "$@"' start-till "$@"
+# 1920x1080: the largest forms (会员 充值, the 订单 toolbar) need more than 1280x800.
+MONO_IOMAP=all xvfb-run -a -s '-screen 0 1920x1080x24' sh -c 'openbox --config-file conf/openbox.xml > "$run/openbox.log" 2>&1 & exec mono belbebex-app-wpos.exe "$@"' start-till "$@"
