@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using belbebex.ui.metro.Components;
 using belbebex.ui.metro.Drawing;
@@ -18,6 +19,26 @@ namespace belbebex.ui.metro.Controls
         public MetroDateTime()
         {
             base.Font = MetroFonts.ComboBoxFont(ComboBoxFontSize.Medium);
+        }
+
+        /// <summary>
+        /// 日期文字按当前区域设置解析（"1990-05-01 00:00:00" 这样的文字也行），同 .NET 的日期选择框；Mono 的只认它
+        /// 显示用的格式，会员编辑填生日时就出错。空文字照旧交给基类。
+        /// </summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (string.IsNullOrEmpty(value))
+                {
+                    base.Text = value;
+                }
+                else
+                {
+                    Value = DateTime.Parse(value, CultureInfo.CurrentCulture);
+                }
+            }
         }
 
         #region IMetroControl
