@@ -1,6 +1,7 @@
 // 云端后台替身（无法获得的云服务器的替身）的会员接口：会员查询（列表与搜索、按号码、按 id）、新增与修改（/pos/vip）、
-// 会员类型（基础表 VipType，收银机也下载它）、积分调整、储值记录、储值规则与次卡类型。会员存在商户的 vips 中，
-// 储值记录在 vipStores 中，储值规则在 vipStoreRule 中，次卡类型在 cardTypes 中；变化写回存储文件。
+// 会员类型（基础表 VipType，收银机也下载它）、积分调整、消费积分（vipScore）、储值记录、储值规则、次卡类型与会员的次卡、
+// 会员标签。会员存在商户的 vips 中，储值记录在 vipStores 中，储值规则在 vipStoreRule 中，次卡类型在 cardTypes 中，
+// 会员的次卡在 cardAccounts 中，标签组在 vipLabelGroups 中，每单记入的积分在 vipScores 中；变化写回存储文件。
 // 储值充值要收款，由 Router 像 /pos/pay 一样回答未支付。
 using System;
 using System.Collections.Generic;
@@ -64,6 +65,20 @@ namespace CloudStandIn
                     };
                 case "rest/card/listCardTypes":
                     return Page(CloudStore.Items(tenant, "cardTypes").ToList(), args);
+                case "o2o/vipInterface/vipScore":
+                    return Score(tenant, args);
+                case "rest/card/listCardAccounts":
+                    // 会员的次卡（收银机只按会员查，其余条件为空）
+                    return new JObject
+                    {
+                        ["isSuccess"] = true,
+                        ["data"] = new JObject { ["rows"] = new JArray(CloudStore.Items(tenant, "cardAccounts").Where(c => new[] { "vipId", "typeId", "cardCode" }
+                            .All(f => CloudStore.Str(args[f]) == "" || CloudStore.Str(args[f]) == CloudStore.Str(c[f])))) }
+                    };
+                case "rest/vipInterface/qryLabelAndGroup":
+                    return new JObject { ["isSuccess"] = true, ["data"] = new JArray(CloudStore.Items(tenant, "vipLabelGroups")) };
+                case "rest/vipInterface/updateVipLabel":
+                    return UpdateLabel(tenant, args);
             }
             return Router.Failure("会员接口没有这个动作：" + action);
         }
@@ -196,6 +211,89 @@ namespace CloudStandIn
             vip["lastUpdateAt"] = DateTime.Now.ToString(CloudStore.TimeFormat);
             _store.Save();
             return Success(new JObject { ["remainingScore"] = vip["remainingScore"] });
+        }
+
+        /// <summary>
+        /// 消费积分。结账时收银机送来 jsonData（会员、单号、付款），按会员类型的规则记入这一单的积分：toSavePoints 为 1 时，
+        /// 付款方式（Payment 表，按 pospaymentid）标着 isScore 的金额乘以类型的 pointsFactor，取整数（退货单金额为负，积分随之扣回）；
+        /// 积分支付（JF）的金额乘以类型的 scoreUsage 为这一单用掉的积分。同一单再问时不重记，答记下的变化。
+        /// 打印清单、配送单时送来的是 data（zhuhu、orderOrSaleCode、posSalePayments 的 payId 与 total）：只算不记。
+        /// 答新增积分 addScore、用掉的积分 costScore 与会员的积分余额 remainScore。
+        /// </summary>
+        private JObject Score(JObject tenant, JObject args)
+        {
+            var sale = args["jsonData"] as JObject;
+            var print = args["data"] as JObject ?? new JObject();
+            string vipId = CloudStore.Str(sale != null ? sale["vipId"] : print["zhuhu"]);
+            string code = CloudStore.Str(sale != null ? sale["salecode"] : print["orderOrSaleCode"]);
+            JObject vip = Members(tenant).FirstOrDefault(v => CloudStore.Str(v["id"]) == vipId);
+            if (vip == null)
+            {
+                return Router.Failure("会员不存在");
+            }
+            decimal remaining = (decimal?)vip["remainingScore"] ?? 0;
+            JObject booked = CloudStore.Items(tenant, "vipScores").FirstOrDefault(b => CloudStore.Str(b["saleCode"]) == code && CloudStore.Str(b["vipId"]) == vipId);
+            if (booked == null)
+            {
+                JObject type = TypeOf(tenant, CloudStore.Str(vip["typeId"])) ?? new JObject();
+                decimal earning = 0, paidWithPoints = 0;
+                foreach (JObject payment in sale != null ? CloudStore.Items(sale, "payments") : CloudStore.Items(print, "posSalePayments"))
+                {
+                    string paymentId = CloudStore.Str(payment["pospaymentid"] ?? payment["payId"]);
+                    decimal amount;
+                    decimal.TryParse(CloudStore.Str(payment["amount"] ?? payment["total"]), NumberStyles.Number, CultureInfo.InvariantCulture, out amount);
+                    JObject row = CloudStore.Table(tenant, "Payment").FirstOrDefault(p => CloudStore.Str(p["id"]) == paymentId);
+                    if (CloudStore.Str(row?["isScore"]).ToLower() == "true")
+                    {
+                        earning += amount;
+                    }
+                    if (CloudStore.Str(payment["paymentcode"] ?? row?["paymentCode"]) == "JF")
+                    {
+                        paidWithPoints += amount;
+                    }
+                }
+                booked = new JObject
+                {
+                    ["saleCode"] = code, ["vipId"] = vip["id"],
+                    ["addScore"] = ToInt(CloudStore.Str(type["toSavePoints"])) == 1 ? (long)(earning * ((decimal?)type["pointsFactor"] ?? 0)) : 0,
+                    ["costScore"] = (long)(paidWithPoints * ((decimal?)type["scoreUsage"] ?? 0)),
+                    ["createAt"] = DateTime.Now.ToString(CloudStore.TimeFormat)
+                };
+                if (sale != null)
+                {
+                    remaining += (long)booked["addScore"];
+                    vip["remainingScore"] = remaining;
+                    vip["sumScore"] = ((decimal?)vip["sumScore"] ?? 0) + (long)booked["addScore"];
+                    vip["lastUpdateAt"] = booked["createAt"];
+                    CloudStore.Add(tenant, "vipScores", booked);
+                    _store.Save();
+                }
+            }
+            return new JObject
+            {
+                ["isSuccess"] = true,
+                ["data"] = new JObject
+                {
+                    ["addScore"] = CloudStore.Str(booked["addScore"]), ["costScore"] = CloudStore.Str(booked["costScore"]),
+                    ["remainScore"] = remaining.ToString("0.##", CultureInfo.InvariantCulture)
+                }
+            };
+        }
+
+        /// <summary>编辑会员后改它的标签（id 为会员）：labelId 是逗号分隔的标签 id，会员的 labelName 记下它们的名称（逗号分隔）</summary>
+        private JObject UpdateLabel(JObject tenant, JObject args)
+        {
+            JObject vip = Members(tenant).FirstOrDefault(v => CloudStore.Str(v["id"]) == CloudStore.Str(args["id"]));
+            if (vip == null)
+            {
+                return Router.Failure("会员不存在");
+            }
+            var ids = CloudStore.Str(args["labelId"]).Split(',');
+            vip["labelName"] = string.Join(",", CloudStore.Items(tenant, "vipLabelGroups").SelectMany(g => CloudStore.Items(g, "label"))
+                .Where(l => ids.Contains(CloudStore.Str(l["labelId"]))).Select(l => CloudStore.Str(l["labelName"])));
+            vip["lastUpdateAt"] = DateTime.Now.ToString(CloudStore.TimeFormat);
+            _store.Save();
+            return Success(vip["labelName"]);
         }
 
         private static JObject View(JObject tenant, JObject vip)

@@ -24,6 +24,7 @@ namespace CloudStandIn
         private readonly BillApi _bill = new BillApi();
         private readonly HandoverApi _handover;
         private readonly StockBillApi _stockBills;
+        private readonly SmsApi _sms;
 
         public Router(CloudStore store)
         {
@@ -36,6 +37,7 @@ namespace CloudStandIn
             _employee = new EmployeeApi(store, _register);
             _handover = new HandoverApi(store);
             _stockBills = new StockBillApi(store);
+            _sms = new SmsApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -145,6 +147,10 @@ namespace CloudStandIn
                         case "rest/vip/addVipScore":
                         case "pos/vipInterface/storeRule":
                         case "rest/card/listCardTypes":
+                        case "o2o/vipInterface/vipScore":
+                        case "rest/card/listCardAccounts":
+                        case "rest/vipInterface/qryLabelAndGroup":
+                        case "rest/vipInterface/updateVipLabel":
                             return _members.Services(tenant, param);
                     }
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
@@ -177,6 +183,11 @@ namespace CloudStandIn
                     JObject rsaReply = _rsa.Handle(tenant, pos, param);
                     if (rsaReply != null)
                         return rsaReply;
+                    break;
+                case "/pos/sms":
+                    JObject smsReply = _sms.Handle(tenant, param);
+                    if (smsReply != null)
+                        return smsReply;
                     break;
                 case "/api/base/mqtt/getClientAccount":
                     return MqttAccount();

@@ -1,6 +1,7 @@
 // 云端后台替身（无法获得的云服务器的替身）的密钥交换与卡（/pos/rsa）：每个商户一对 1024 位 RSA 密钥和一个 AES 密钥，
 // 收银机用公钥加密请求换得 AES 密钥（以私钥运算返回，收银机用公钥还原）；母卡、授权卡按商户存在 cards 中，
 // 卡请求的 data 是用 AES 密钥（ECB、PKCS7、UTF-8 密钥文本）加密的 JSON。密钥与卡都写回存储文件。
+// 母卡初始化（initMasterCard）要短信验证码（SmsApi），新母卡取代原有的母卡。
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
@@ -60,6 +61,12 @@ namespace CloudStandIn
                         return Fail("商户已有母卡");
                     }
                     return AddCard(tenant, data, new JObject { ["type"] = "master" });
+                case "initMasterCard":
+                    if (!SmsApi.Accept(tenant, CloudStore.Str(data["authCode"])))
+                    {
+                        return Fail("短信验证码不正确");
+                    }
+                    return AddCard(tenant, data, new JObject { ["type"] = "master" }, master);
                 case "initAuthCard":
                     if (master == null || CloudStore.Str(master["code"]) != CloudStore.Str(data["masterCardId"]))
                     {
@@ -144,17 +151,19 @@ namespace CloudStandIn
             return keys;
         }
 
-        private JObject AddCard(JObject tenant, JObject data, JObject card)
+        /// <summary>发卡；replaced 是新卡取代的卡（卡号可以与它相同），发卡成功时从 cards 中去掉</summary>
+        private JObject AddCard(JObject tenant, JObject data, JObject card, JObject replaced = null)
         {
             string code = CloudStore.Str(data["cardId"]);
             if (code == "" || CloudStore.Str(data["tenantCode"]) != CloudStore.Str(tenant["code"]))
             {
                 return Fail("卡号为空或商户号不符");
             }
-            if (CloudStore.Items(tenant, "cards").Any(c => CloudStore.Str(c["code"]) == code))
+            if (CloudStore.Items(tenant, "cards").Any(c => c != replaced && CloudStore.Str(c["code"]) == code))
             {
                 return Fail("卡号已被使用");
             }
+            replaced?.Remove();
             card.AddFirst(new JProperty("code", code));
             card["createAt"] = DateTime.Now.ToString(CloudStore.TimeFormat);
             CloudStore.Add(tenant, "cards", card);

@@ -116,6 +116,30 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void TheMasterCardIsInitialisedOnlyWithTheCodeTheSmsServiceSentAndOnlyOnce()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                // 设置 → 卡片管理 → 母卡初始化 (NewFrmMotherCard): the code is sent, the cashier reads it, the key is fetched
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SendAuthCode())["result"]);
+                string code = (string) till.Store()["tenants"][0]["smsAuthCode"];
+                var rsa = JsonUtil.JsonToJObject(PosApi.Rsa());
+                string exponent = (string) rsa["exponent"], modulus = (string) rsa["modulus"];
+                var aes = JsonUtil.JsonToJObject(PosApi.Aes(CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, exponent, modulus));
+                string key = RSAPrivateKeyCrypto.Decrypt((string) aes["Data"], exponent, modulus);
+                JObject Init(string card, string authCode) => JsonUtil.JsonToJObject(PosApi.InitMasterCard(card, CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, authCode, key));
+
+                Assert.Equal("FAILURE", (string) Init("MC01", code == "000000" ? "000001" : "000000")["Result"]);
+                Assert.Equal("SUCCESS", (string) Init("MC01", code)["Result"]);
+                Assert.Equal("FAILURE", (string) Init("MC02", code)["Result"]);
+                Assert.Equal("MC01", (string) till.Store()["tenants"][0]["cards"].Single(c => (string) c["type"] == "master")["code"]);
+            }
+        }
+
+        [Fact]
         public void QuickLoginAnswersTheUserIdOfTheLocalEmployeeAndRefusesAWrongPassword()
         {
             using (var till = new CloudTill())

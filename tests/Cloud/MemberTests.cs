@@ -5,11 +5,13 @@ using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosMember;
 using belbebex.wpos.App.Components.PosMember.Until;
 using belbebex.wpos.App.Components.PosMember.View;
+using belbebex.wpos.App.Components.PosPrintUtil;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -159,6 +161,35 @@ namespace belbebex.tests.Cloud
                 Assert.Contains("未支付", (string) recharge["message"]);
                 Assert.False((bool) JsonUtil.JsonToJObject(PosApi.addPosStoreOrder("60001", "100"))["isSuccess"]);
                 Assert.Equal(100m, (decimal) Vip("60001")["data"]["vipStore"]);
+            }
+        }
+
+        [Fact]
+        public void AMembersSaleEarnsItsTypesPointsOnThePaidAmountOnceAndTheChangeEarnsNone()
+        {
+            using (AuthorisedTill())
+            {
+                // After a sale the till asks for its points (PosCalculate_SaveSaleInfoNotTable), again for a list ticket or reprint.
+                var sale = new PosSale { salecode = "0012612130001" };
+                var lines = new List<PosSaleDetail> { new PosSaleDetail { goodsid = 101, quantity = 2, receivedamount = 6m }, new PosSaleDetail { goodsid = 100, quantity = 1, receivedamount = 1.8m } };
+                List<PosSalePayment> TenWithChange() => new List<PosSalePayment>
+                {
+                    new PosSalePayment { paymentcode = "CSH", pospaymentid = 1, amount = 10m }, new PosSalePayment { paymentcode = "0", amount = -2.20m }
+                };
+
+                // 张三, 普通会员 at 1 point a yuan, had 50
+                JObject earned = new PosPrintController().getIntegralChange("60001", "2026-12-13 10:00:00", 0, sale, lines, TenWithChange());
+                Assert.Equal("7", (string) earned["addScore"]);
+                Assert.Equal("57", (string) earned["remainScore"]);
+                JObject again = new PosPrintController().getIntegralChange("60001", "2026-12-13 10:00:00", 0, sale, lines, TenWithChange());
+                Assert.Equal("7", (string) again["addScore"]);
+                Assert.Equal(57m, (decimal) Vip("60001")["data"]["remainingScore"]);
+
+                // 李四, 金卡会员 at 2 points a yuan, by bank card
+                JObject gold = new PosPrintController().getIntegralChange("60002", "2026-12-13 10:05:00", 0, new PosSale { salecode = "0012612130002" }, lines,
+                    new List<PosSalePayment> { new PosSalePayment { paymentcode = "YHK", pospaymentid = 2, amount = 7.80m } });
+                Assert.Equal("15", (string) gold["addScore"]);
+                Assert.Equal(15m, (decimal) Vip("60002")["data"]["remainingScore"]);
             }
         }
     }
