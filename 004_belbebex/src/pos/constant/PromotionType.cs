@@ -6,7 +6,7 @@ namespace belbebex.pos.constant
     /// 7 满减（PosDietPromotionSatisfyReduce）、9 整单满减（PosDietPromotionTotalReduce）、11 单品特价（PosDietPromotionSpecial）、
     /// 16 数量促销（PosDietPromotionQuantity）；同一数值的别名并存。Plu 同快餐界面里的字面量 11；
     /// PromotionTypeThreeToRecieveOne/Buy3Give1 同快餐界面“奇偶促销不允许改数”的 6；转菜提示“奇偶促销数量促销买赠促销”
-    /// 依次对应 Buy3Give1 6、MemberBuy3Give1 16、SpecailBuy3Give1 4（后两者的对应顺序是推断）。其余成员的数值未见于代码，取不重复的数。
+    /// 依次对应 Buy3Give1 6、MemberBuy3Give1 16、SpecailBuy3Give1 4（后两者的对应顺序是推断）。促销算法里 Reduce（减价优惠）读 PosDietPromotionSpecial，取 11；Equal（再买优惠）读 PosDietPromotionDiscount，取 6。其余成员的数值未见于代码，取不重复的数。
     /// </summary>
     public enum PromotionType
     {
@@ -115,13 +115,13 @@ namespace belbebex.pos.constant
         /// </summary>
         下指定会员折 = 11,
         /// <summary>
-        /// 减价优惠
+        /// 减价优惠（单品特价，同 SPECIFIED_PRODUCT）
         /// </summary>
-        Reduce = 12,
+        Reduce = 11,
         /// <summary>
-        /// 再买优惠
+        /// 再买优惠（买第二份享折扣，同 PARITY）
         /// </summary>
-        Equal = 13,
+        Equal = 6,
         /// <summary>
         /// PLU促销
         /// </summary>
