@@ -56,7 +56,7 @@ namespace belbebex.tests.Business
             return new PosPromotion
             {
                 id = id, promotiontype = type, promotionstatus = 0, branchids = "2001", effectrule = 1,
-                startdate = "2026-01-01 00:00:00", enddate = "2099-12-31 23:59:59", starttime = "00:00", endtime = "23:59",
+                startdate = "2026-01-01 00:00:00", enddate = "2099-12-31 23:59:59", starttime = "00:00", endtime = "23:59:59",
                 isDaySet = true, applytomon = true, applytotue = true, applytowed = true, applytothu = true,
                 applytofri = true, applytosat = true, applytosun = true
             };
