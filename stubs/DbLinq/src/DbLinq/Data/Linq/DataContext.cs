@@ -185,7 +185,7 @@ namespace DbLinq.Data.Linq
         }
 
         /// <summary>
-        /// 依次写入插入、修改、删除。没有调用方事务时自开一个事务，全部成功才提交。
+        /// 依次写入删除、插入、修改。没有调用方事务时自开一个事务，全部成功才提交。
         /// 按主键更新与删除，不做并发冲突检查，故 failureMode 不影响结果。
         /// </summary>
         public void SubmitChanges(ConflictMode failureMode)
@@ -212,7 +212,11 @@ namespace DbLinq.Data.Linq
                 return 0;
             });
 
-            // 写入成功后才更新跟踪状态，失败时变更仍待提交
+            // 写入成功后才更新跟踪状态，失败时变更仍待提交；与写入同序，先放下删掉的旧行
+            foreach (var entity in changes.Deletes)
+            {
+                GetEntityTable(entity.GetType()).Detach(entity);
+            }
             foreach (var entity in changes.Inserts)
             {
                 GetEntityTable(entity.GetType()).Attach(entity);
@@ -220,10 +224,6 @@ namespace DbLinq.Data.Linq
             foreach (var entity in changes.Updates)
             {
                 GetEntityTable(entity.GetType()).Attach(entity);
-            }
-            foreach (var entity in changes.Deletes)
-            {
-                GetEntityTable(entity.GetType()).Detach(entity);
             }
             _inserts.Clear();
             _deletes.Clear();
@@ -231,6 +231,11 @@ namespace DbLinq.Data.Linq
 
         private void Write(ChangeSet changes, DbTransaction tran)
         {
+            // 先删：调用方删掉旧行、再插入带同一主键的新行（同步时按云端 id 替换本地行）
+            foreach (var entity in changes.Deletes)
+            {
+                GetEntityTable(entity.GetType()).Delete(this, tran, entity);
+            }
             foreach (var entity in changes.Inserts)
             {
                 GetEntityTable(entity.GetType()).Insert(this, tran, entity);
@@ -238,10 +243,6 @@ namespace DbLinq.Data.Linq
             foreach (var entity in changes.Updates)
             {
                 GetEntityTable(entity.GetType()).Update(this, tran, entity);
-            }
-            foreach (var entity in changes.Deletes)
-            {
-                GetEntityTable(entity.GetType()).Delete(this, tran, entity);
             }
         }
 
