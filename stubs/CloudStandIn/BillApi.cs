@@ -1,5 +1,6 @@
 // 云端后台替身（无法获得的云服务器的替身）的账单查询（/services pos/pos/getPosSale）：从收银机上传的销售中
-// 找到单号对应的销售，连同以它为原单（saleOrderCode）上传的退货单一起回答，供账单页退单、退货核对已退数量与金额。
+// 找到单号对应的销售，连同以它为原单（saleOrderCode）上传的退货单一起回答，供账单页退单、退货核对已退数量与金额；
+// 明细带上商户 Goods 表中的商品名称。
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -37,7 +38,7 @@ namespace CloudStandIn
                     ["sale"] = sale,
                     ["saleDetail"] = new JArray((body["detailList"] ?? new JArray()).Select(d => Pick(d, "goodsId", "quantity", "salePrice", "salePriceActual",
                         "totalAmount", "receivedAmount", "discountAmount", "isRefund", "isFreeOfCharge", "memo", "batchId", "localId", "specAmount", "guideId"))
-                        .Select(d => { d["saleCode"] = saleCode; d["localSign"] = d["localId"]; d["createAt"] = checkoutAt; return d; })),
+                        .Select(d => { d["saleCode"] = saleCode; d["localSign"] = d["localId"]; d["createAt"] = checkoutAt; d["datailname"] = GoodsName(tenant, d); return d; })),
                     ["salePayment"] = new JArray((body["payList"] ?? new JArray()).Select(p => Pick(p, "paymentCode", "paymentId", "amount", "payTotal",
                         "isRefund", "localId", "payVipId", "memo", "otherCode", "otherCode1"))
                         .Select(p => { p["saleCode"] = saleCode; p["createAt"] = checkoutAt; return p; })),
@@ -60,6 +61,12 @@ namespace CloudStandIn
                     ["refundCount"] = refunds.Count
                 }
             };
+        }
+
+        /// <summary>明细的商品名称（上传的明细不带名称）：商户 Goods 表中这件商品的 goodsName</summary>
+        private static string GoodsName(JObject tenant, JObject detail)
+        {
+            return CloudStore.Str(CloudStore.Table(tenant, "Goods").FirstOrDefault(g => CloudStore.Str(g["id"]) == CloudStore.Str(detail["goodsId"]))?["goodsName"]);
         }
 
         /// <summary>上传内容中与账单查询字段同名同型的那些</summary>

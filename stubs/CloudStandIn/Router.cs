@@ -24,6 +24,7 @@ namespace CloudStandIn
         private readonly BillApi _bill = new BillApi();
         private readonly HandoverApi _handover;
         private readonly StockBillApi _stockBills;
+        private readonly GoodsApi _goods;
 
         public Router(CloudStore store)
         {
@@ -36,6 +37,7 @@ namespace CloudStandIn
             _employee = new EmployeeApi(store, _register);
             _handover = new HandoverApi(store);
             _stockBills = new StockBillApi(store);
+            _goods = new GoodsApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -106,7 +108,7 @@ namespace CloudStandIn
                     switch (param["appName"] + "/" + param["controllerName"] + "/" + param["actionName"])
                     {
                         case "pos/api/pos/data/upload":
-                            return _posData.Upload(tenant, pos, "sale", param["paramsJson"], "result");
+                            return _goods.UploadSale(tenant, pos, _posData, param["paramsJson"]);
                         case "pos/api/pos/data/upload/abnormal":
                             return _posData.Upload(tenant, pos, "abnormal", param["paramsJson"], "result");
                         case "rest/posWebService/getMaxSaleCode":
@@ -119,6 +121,14 @@ namespace CloudStandIn
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
                         case "rest/employee/changeEmpInfo":
                             return _employee.ChangeEmpInfo(tenant, param["paramsJson"]);
+                        case "rest/goods/insertDefaultSaleGoods":
+                            return _goods.InsertDefaultSaleGoods(tenant);
+                        case "rest/goods/addGoodsAndMenu":
+                            return _goods.AddGoodsAndMenu(tenant, pos, param["paramsJson"]);
+                        case "rest/goods/getBarCode":
+                            return _goods.GetBarCode(tenant);
+                        case "rest/goods/getNextPlu":
+                            return _goods.GetNextPlu(tenant);
                         case "pos/pos/getPosSale":
                             return _bill.GetPosSale(tenant, param["paramsJson"]);
                         case "rest/report/saveBalanceReport":
@@ -158,6 +168,8 @@ namespace CloudStandIn
                         return _orders.NewList(tenant, pos, param);
                     if (param["acn"] == "batchFinished")
                         return _orders.BatchFinished(tenant, pos, param["paramsJson"]);
+                    if (param["acn"] == "qryGoodsStock" || param["acn"] == "goodsStockSetup")
+                        return _goods.OnlineGoodsStock(tenant, pos, param);
                     break;
                 case "/o2o/showOrderDetailByTelPos":
                     return _orders.Detail(tenant, pos, param["dietOrderInfoId"]);

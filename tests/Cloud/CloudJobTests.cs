@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using belbebex.pos.constant;
 using belbebex.pos.context;
+using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.settings.user;
@@ -164,6 +165,46 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("该账单已经退单！请先选择其他账单！", error);
                 bills.getCrossPosSale("0019999999999", true, out error);
                 Assert.Equal("输入的单号不存在！", error);
+            }
+        }
+
+        /// <summary>商品 → 编辑 → 保存 of 可乐 at a price with its extra barcodes, then 同步 of the goods and barcodes.</summary>
+        private static void SaveColaAndSync(decimal price, params string[][] barCodes)
+        {
+            Item cola;
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                cola = dc.GetTable<Item>().Single(g => g.id == 101);
+            }
+            cola.saleprice = price;
+            // NewGoodsQuickCreateS.SetGoodsInfo sets the two switches as bool texts
+            cola.isAllowChangePrice = false.ToString();
+            cola.isAllowVipDiscount = true.ToString();
+            Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SaveGoods(cola, "", barCodes.ToList()))["result"]);
+            DowloadBaseData.PagingDownloadTableData("Goods", false, 1, 20);
+            DowloadBaseData.PagingDownloadTableData("GoodsBarCodeR", false, 1, 20);
+            DowloadBaseData.CommitData(false);
+        }
+
+        [Fact]
+        public void AGoodsPriceAndBarcodeChangedOnTheGoodsPageReachTheTillAtTheNextSync()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn("GoodsBarCodeR");
+
+                SaveColaAndSync(4.50m, new[] { "", "2000000000015" });
+                Assert.Equal("4.5", Scalar("select sale_price from Goods where id = 101"));
+                string added = Scalar("select id from GoodsBarCodeR where goodsId = 101 and barCode = '2000000000015'");
+
+                // the added barcode's number changed: the till replaces its row (a second later: the store's times are whole seconds)
+                System.Threading.Thread.Sleep(1100);
+                SaveColaAndSync(4.80m, new[] { added, "2000000000022" });
+                Assert.Equal("4.8", Scalar("select sale_price from Goods where id = 101"));
+                Assert.Equal("2000000000022", Scalar("select barCode from GoodsBarCodeR where id = " + added));
+                Assert.Equal("2", Scalar("select count(*) from GoodsBarCodeR where goodsId = 101"));
             }
         }
 

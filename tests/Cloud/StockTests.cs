@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -6,8 +8,10 @@ using belbebex.pos.model.cashierdb.table;
 using belbebex.wpos.App.Components.PosStock.Model;
 using belbebex.wpos.App.Components.PosStock.Services;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.POS.POSMain.Controller;
 using belbebex.wpos.Service.melnolia.Cache;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace belbebex.tests.Cloud
@@ -84,6 +88,60 @@ namespace belbebex.tests.Cloud
             var view = new StockSearchIndexViewModel();
             view.RequestModel.GoodsNameOrCodeLike = goodsName;
             return new StockSearchService().GetPageList(view).Single().StockQuantity;
+        }
+
+        /// <summary>A finished cash sale (or return of <paramref name="original"/>) of the given lines as the till stores it, then uploaded.</summary>
+        private static void SaleUploaded(string saleCode, string original, params (int goodsId, string name, decimal quantity, decimal price)[] lines)
+        {
+            decimal total = lines.Sum(l => l.quantity * l.price);
+            var sale = new PosSale
+            {
+                id = Guid.NewGuid().ToString(), salecode = saleCode, cashier = CurrUserLogin.CurrentUserRight.CashierID, poscode = CurrUserLogin.PosCode,
+                totalamount = total, receivedamount = total, isrefund = original != null, OriginalRefundNumber = original,
+                createat = DateTime.Now.AddMinutes(-2), checkoutat = DateTime.Now.AddMinutes(-2), payat = DateTime.Now.AddMinutes(-2)
+            };
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.PosSale.InsertOnSubmit(sale);
+                foreach (var line in lines)
+                {
+                    dc.PosSaleDetail.InsertOnSubmit(new PosSaleDetail
+                    {
+                        localid = Guid.NewGuid().ToString(), saleid = sale.id, goodsid = line.goodsId, datailname = line.name, quantity = line.quantity,
+                        saleprice = line.price, salepriceactual = line.price, totalamount = line.quantity * line.price, receivedamount = line.quantity * line.price,
+                        isrefund = original != null, createat = sale.createat
+                    });
+                }
+                dc.PosSalePayment.InsertOnSubmit(new PosSalePayment
+                {
+                    localid = Guid.NewGuid().ToString(), possaleid = sale.id, salecode = saleCode, paymentcode = "CSH", pospaymentid = 1,
+                    pospaymentname = "现金", amount = (original != null ? -1 : 1) * total, lastupdateat = sale.createat
+                });
+                dc.SubmitChanges();
+            }
+            new HistLsBC().UploadSale();
+        }
+
+        [Fact]
+        public void ASaleTakesStockKeptGoodsFromTheStockSoTheNextSaleIsRefusedAndItsReturnPutsThemBack()
+        {
+            using (var till = Till())
+            {
+                SaleUploaded("0012601010001", null, (102, "薯片", 20m, 6.00m), (103, "苹果", 1.5m, 12.80m));
+
+                Assert.Equal(0m, StockShown("薯片"));
+                var refused = JObject.Parse(PosApi.QueryIsAllowSell(new Dictionary<string, decimal> { { "102", 1m }, { "103", 1m } }));
+                Assert.Equal("102", (string) refused["data"].Single()["goodsId"]);
+                // 苹果 keeps no stock, so the sale books none for it
+                Assert.DoesNotContain(till.Store()["tenants"][0]["stock"], s => (int) s["goodsId"] == 103);
+
+                SaleUploaded("0012601010002", "0012601010001", (102, "薯片", 5m, 6.00m));
+
+                Assert.Equal(5m, StockShown("薯片"));
+                Assert.Empty(JObject.Parse(PosApi.QueryIsAllowSell(new Dictionary<string, decimal> { { "102", 5m } }))["data"]);
+            }
         }
 
         [Fact]
