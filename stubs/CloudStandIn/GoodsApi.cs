@@ -23,8 +23,25 @@ namespace CloudStandIn
             _store = store;
         }
 
+        /// <summary>/services 的商品动作（rest/goods/...）；不是商品动作时返回 null</summary>
+        public JObject Services(JObject tenant, JObject pos, NameValueCollection param)
+        {
+            switch (param["appName"] + "/" + param["controllerName"] + "/" + param["actionName"])
+            {
+                case "rest/goods/insertDefaultSaleGoods":
+                    return InsertDefaultSaleGoods(tenant);
+                case "rest/goods/addGoodsAndMenu":
+                    return AddGoodsAndMenu(tenant, pos, param["paramsJson"]);
+                case "rest/goods/getBarCode":
+                    return GetBarCode(tenant);
+                case "rest/goods/getNextPlu":
+                    return GetNextPlu(tenant);
+            }
+            return null;
+        }
+
         /// <summary>无码商品（rest/goods/insertDefaultSaleGoods）：商户还没有编码 00000000 的商品时新建，data 为这一行</summary>
-        public JObject InsertDefaultSaleGoods(JObject tenant)
+        private JObject InsertDefaultSaleGoods(JObject tenant)
         {
             JObject goods = CloudStore.Table(tenant, "Goods").FirstOrDefault(g => CloudStore.Str(g["goodsCode"]) == UncodedGoodsCode);
             if (goods == null)
@@ -49,7 +66,7 @@ namespace CloudStandIn
         /// 商品新增与修改（rest/goods/addGoodsAndMenu）：带 id 时改那一行，否则新建一行（商品编码为六位流水）；
         /// barCodeList 中没有 id 的条码新建、有 id 的改，delBarCodeList 中的标为删除。新建的管库存商品按 store 记下本门店的库存。
         /// </summary>
-        public JObject AddGoodsAndMenu(JObject tenant, JObject pos, string paramsJson)
+        private JObject AddGoodsAndMenu(JObject tenant, JObject pos, string paramsJson)
         {
             string json = paramsJson ?? "{}";
             JObject args = JObject.Parse(json.TrimStart().StartsWith("{") ? json : HttpUtility.UrlDecode(json));
@@ -151,7 +168,7 @@ namespace CloudStandIn
         }
 
         /// <summary>新条码（rest/goods/getBarCode）：店内码段 200 开头、带校验位、还没有商品用过的第一个 13 位条码</summary>
-        public JObject GetBarCode(JObject tenant)
+        private static JObject GetBarCode(JObject tenant)
         {
             var used = CloudStore.Table(tenant, "GoodsBarCodeR").Select(b => CloudStore.Str(b["barCode"]))
                 .Concat(CloudStore.Table(tenant, "Goods").Select(g => CloudStore.Str(g["barCode"]))).ToList();
@@ -168,7 +185,7 @@ namespace CloudStandIn
         }
 
         /// <summary>称重 PLU（rest/goods/getNextPlu）：商户商品已用的最大 weighPlu 加一</summary>
-        public JObject GetNextPlu(JObject tenant)
+        private static JObject GetNextPlu(JObject tenant)
         {
             int next = CloudStore.Table(tenant, "Goods").Select(g => ToInt(CloudStore.Str(g["weighPlu"]))).DefaultIfEmpty(0).Max() + 1;
             return new JObject { ["result"] = "SUCCESS", ["isSuccess"] = true, ["data"] = next.ToString() };

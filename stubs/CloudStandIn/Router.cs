@@ -121,14 +121,6 @@ namespace CloudStandIn
                             return _register.AutoInitCallBack(pos, param["paramsJson"]);
                         case "rest/employee/changeEmpInfo":
                             return _employee.ChangeEmpInfo(tenant, param["paramsJson"]);
-                        case "rest/goods/insertDefaultSaleGoods":
-                            return _goods.InsertDefaultSaleGoods(tenant);
-                        case "rest/goods/addGoodsAndMenu":
-                            return _goods.AddGoodsAndMenu(tenant, pos, param["paramsJson"]);
-                        case "rest/goods/getBarCode":
-                            return _goods.GetBarCode(tenant);
-                        case "rest/goods/getNextPlu":
-                            return _goods.GetNextPlu(tenant);
                         case "pos/pos/getPosSale":
                             return _bill.GetPosSale(tenant, param["paramsJson"]);
                         case "rest/report/saveBalanceReport":
@@ -160,6 +152,9 @@ namespace CloudStandIn
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
+                    JObject goodsReply = _goods.Services(tenant, pos, param);
+                    if (goodsReply != null)
+                        return goodsReply;
                     break;
                 case "/o2o/listOrderInfoByTelPos":
                     return _orders.List(tenant, pos, param);
