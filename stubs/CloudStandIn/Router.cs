@@ -25,6 +25,7 @@ namespace CloudStandIn
         private readonly HandoverApi _handover;
         private readonly StockBillApi _stockBills;
         private readonly SmsApi _sms;
+        private readonly GoodsApi _goods;
 
         public Router(CloudStore store)
         {
@@ -38,6 +39,7 @@ namespace CloudStandIn
             _handover = new HandoverApi(store);
             _stockBills = new StockBillApi(store);
             _sms = new SmsApi(store);
+            _goods = new GoodsApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -108,7 +110,7 @@ namespace CloudStandIn
                     switch (param["appName"] + "/" + param["controllerName"] + "/" + param["actionName"])
                     {
                         case "pos/api/pos/data/upload":
-                            return _posData.Upload(tenant, pos, "sale", param["paramsJson"], "result");
+                            return _goods.UploadSale(tenant, pos, _posData, param["paramsJson"]);
                         case "pos/api/pos/data/upload/abnormal":
                             return _posData.Upload(tenant, pos, "abnormal", param["paramsJson"], "result");
                         case "rest/posWebService/getMaxSaleCode":
@@ -156,6 +158,9 @@ namespace CloudStandIn
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
+                    JObject goodsReply = _goods.Services(tenant, pos, param);
+                    if (goodsReply != null)
+                        return goodsReply;
                     break;
                 case "/o2o/listOrderInfoByTelPos":
                     return _orders.List(tenant, pos, param);
@@ -164,6 +169,8 @@ namespace CloudStandIn
                         return _orders.NewList(tenant, pos, param);
                     if (param["acn"] == "batchFinished")
                         return _orders.BatchFinished(tenant, pos, param["paramsJson"]);
+                    if (param["acn"] == "qryGoodsStock" || param["acn"] == "goodsStockSetup")
+                        return _goods.OnlineGoodsStock(tenant, pos, param);
                     break;
                 case "/o2o/showOrderDetailByTelPos":
                     return _orders.Detail(tenant, pos, param["dietOrderInfoId"]);
