@@ -189,6 +189,9 @@ namespace CloudStandIn
                 case "/pos/vip/qryById":
                     return _members.QryById(tenant, param["id"]);
             }
+            JObject platformReply = new PlatformApi(_store, _posData).Handle(path, tenant, pos, param);
+            if (platformReply != null)
+                return platformReply;
             status = 404;
             return new JObject { ["Result"] = "FAILURE", ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = "云端替身没有这个接口：" + path };
         }
