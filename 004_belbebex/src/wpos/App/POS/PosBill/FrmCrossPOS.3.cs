@@ -293,6 +293,7 @@ namespace belbebex.wpos.App.POS.PosBill
 
         protected override void Dispose(bool disposing)
         {
+            belbebex.wpos.App.Components.PosTrade.Event.posEvent.RefundDetail -= AddGoodsRow;
             if (disposing && (components != null))
             {
                 components.Dispose();

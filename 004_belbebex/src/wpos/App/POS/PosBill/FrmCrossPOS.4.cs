@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -55,6 +56,14 @@ namespace belbebex.wpos.App.POS.PosBill
             // The amount is formatted with "C2", so the currency symbol and separators come from
             // the current culture, e.g. -12.5 may show as "-¥12.50" or "(¥12.50)".
             CreatePaymentTypePanel(paymentname, (payments.amount.ToString("C2")));
+        }
+
+        /// <summary>
+        /// 退款明细事件：账单显示的商品行加入商品列表（商品名称、数量、小计）
+        /// </summary>
+        void AddGoodsRow(PosSale posSale, PosSaleDetail posSaleDetail, List<PosSalePayment> posSalePayments)
+        {
+            metroGrid2.Rows.Add(posSaleDetail.datailname, posSaleDetail.quantity, (posSaleDetail.receivedamount ?? 0).ToString("C2"));
         }
     }
 }

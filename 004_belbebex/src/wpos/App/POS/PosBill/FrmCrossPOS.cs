@@ -158,6 +158,7 @@ namespace belbebex.wpos.App.POS.PosBill
             btnReturntoRefund.BtnClick += BtnReturntoRefund_BtnClick;
             btnConfirmrefund.BtnClick += BtnConfirmrefund_BtnClick;
             btnpaymentnext.BtnClick += Btnpaymentnext_BtnClick;
+            posEvent.RefundDetail += AddGoodsRow;
 
             // The three step panels are placed exactly over the grid, so each refund step replaces
             // the grid in the same space.
@@ -461,6 +462,7 @@ namespace belbebex.wpos.App.POS.PosBill
                         _currentPosSalePayments.ForEach(m => m.IsSelected = 0); //退款用到
 
                         // The payment panel is built only when the sale has at least one payment.
+                        _currentPosSalePayments.ForEach(AddPaymentTypePanel);
                         CreatePaymentTypePanel("", "");
                     }
                     try
