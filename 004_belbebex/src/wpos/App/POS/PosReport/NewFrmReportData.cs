@@ -1795,11 +1795,11 @@ namespace belbebex.wpos.App.POS.PosReport
                 h.Visible = false;
                 i.Visible = false;
 
-                e.Width = 0;
-                f.Width = 0;
-                g.Width = 0;
-                h.Width = 0;
-                i.Width = 0;
+                e.Width = e.MinimumWidth;
+                f.Width = f.MinimumWidth;
+                g.Width = g.MinimumWidth;
+                h.Width = h.MinimumWidth;
+                i.Width = i.MinimumWidth;
             }
             else if ("tuicai".Equals(this.Tag as string))
             {
@@ -1809,7 +1809,7 @@ namespace belbebex.wpos.App.POS.PosReport
                 a.Width = (metroGrid1.Width / 19);
                 a.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 b.HeaderText = " 商品Id";
-                b.Width = 1;
+                b.Width = b.MinimumWidth;
                 b.Visible = false;
                 if (CurrUserLogin.Business == "1")
                 {
@@ -1850,7 +1850,7 @@ namespace belbebex.wpos.App.POS.PosReport
                 a.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 a.Width = metroGrid1.Width / 13;
                 b.HeaderText =  " 商品Id";
-                b.Width = 1;
+                b.Width = b.MinimumWidth;
                 b.Visible = false;
                 c.HeaderText = " 商品名";
                 c.Width = (metroGrid1.Width * 2) / 13;
@@ -1893,7 +1893,7 @@ namespace belbebex.wpos.App.POS.PosReport
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
 
                 d.HeaderText = "商品名";
-                d.Width = 0;
+                d.Width = d.MinimumWidth;
                 d.Visible = false;
 
                 topDateTimeView1.btnPrint.Visible = true;
@@ -1907,12 +1907,12 @@ namespace belbebex.wpos.App.POS.PosReport
                     e.HeaderText = "赠送时间";
                     f.HeaderText = "赠送原因";
                 }
-                e.Width = 0;
-                f.Width = 0;
+                e.Width = e.MinimumWidth;
+                f.Width = f.MinimumWidth;
                 e.Visible = false;
                 f.Visible = false;
                 g.HeaderText = "操作员";
-                g.Width = 0;
+                g.Width = g.MinimumWidth;
                 g.Visible = false;
             }
             else if ("销售报表".Equals(this.Tag as string))
@@ -1974,11 +1974,11 @@ namespace belbebex.wpos.App.POS.PosReport
                 f.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 g.HeaderText =  " 优惠金额";
-                g.Width = 0;
+                g.Width = g.MinimumWidth;
                 g.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 g.Visible = false;
                 h.HeaderText =  " 实收金额";
-                h.Width = 0;
+                h.Width = h.MinimumWidth;
                 h.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 h.Visible = false;
             }
