@@ -67,7 +67,9 @@ namespace belbebex.pos.ui.Forms
                 // Once closing has begun the labels may already be gone, so only the field is
                 // updated.
                 if (inFormClosing || this.Disposing) { return; }
-                if (lblReScan.InvokeRequired)
+                // The scan thread asks the form, not the labels: Mono answers InvokeRequired false
+                // for a hidden label whose handle is not made yet, and showing it there throws.
+                if (InvokeRequired)
                 {
                     lblReScan.InvokeAndClose(() => { lblReScan.Visible = !value; });
                 }
@@ -75,7 +77,7 @@ namespace belbebex.pos.ui.Forms
                 {
                     lblReScan.Visible = !value;
                 }
-                if (lblResultTip.InvokeRequired)
+                if (InvokeRequired)
                 {
                     lblResultTip.InvokeAndClose(() => { lblResultTip.Visible = !value; });
                 }
@@ -83,7 +85,7 @@ namespace belbebex.pos.ui.Forms
                 {
                     lblResultTip.Visible = !value;
                 }
-                if (lblScanTip.InvokeRequired)
+                if (InvokeRequired)
                 {
                     lblScanTip.InvokeAndClose(() => { lblScanTip.Visible = value; });
                 }
@@ -93,7 +95,7 @@ namespace belbebex.pos.ui.Forms
                 }
                 if (!value)
                 {
-                    if (lblResultTip.InvokeRequired)
+                    if (InvokeRequired)
                     {
                         // Runs when a scan ends, so the count reflects the buttons added during
                         // that scan.
