@@ -193,13 +193,15 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
         private static BtnEx NewBtnEx(string text, int x, int y, int width = 110)
         {
-            return new BtnEx { Text = text, Location = new Point(x, y), Size = new Size(width, 44) };
+            return new BtnEx { Text = text, Location = new Point(x, y), Size = new Size(width, 44), ThemeColor = belbebex.pos.ui.ThemeColorEnum.Default };
         }
 
         private void InitializeComponent()
         {
             SuspendLayout();
-            BackColor = Color.FromArgb(244, 246, 250);
+            // 深色底、白字：控制器给支付方式按钮、翻页按钮和已付明细的都是白字（白主题下结算窗体也把这里设成 53,55,64）
+            BackColor = Color.FromArgb(53, 55, 64);
+            ForeColor = Color.White;
             Size = new Size(1024, 768);
 
             // 顶部：合计、优惠、抹零、应收、未付
