@@ -461,7 +461,12 @@ namespace belbebex.wpos.App.POS.POSMain
                 {
                     if (!string.IsNullOrEmpty(x.Result))
                     {
-                        this.SafeInvokeAndClose(() =>
+                        // Posted once more from the UI thread: at start this form is shown inside
+                        // the login window's ShowDialog, whose loop Mono ends with a WM_QUIT posted
+                        // when the login window is disposed. A dialog opened before that loop has
+                        // taken it ends at once and takes the quit, leaving the main window dead;
+                        // posted again, the dialog opens after it, in the main loop.
+                        this.SafeInvokeAndClose(() => this.BeginInvoke(new Action(() =>
                         {
                             // If the user chooses OK, the purchase stock page opens, subject to
                             // the permission check in DirectOpenStockPage.
@@ -473,7 +478,7 @@ namespace belbebex.wpos.App.POS.POSMain
                             {
                                 _log.Debug("当前窗体没有焦点不弹出库存预警");
                             }
-                        });
+                        })));
                     }
                 }, _ctsCheckWeb.Token));
         }

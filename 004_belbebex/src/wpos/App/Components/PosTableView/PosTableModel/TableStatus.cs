@@ -6,14 +6,14 @@ namespace belbebex.wpos.App.Components.PosTableView.PosTableModel
     public class TableStatus
     {
         /// <summary>
-        /// 出品单的菜品状态（打印出品单时的 dishStatus，默认 0）
+        /// 出品单的菜品状态（PayOut 与打印出品单时的 dishStatus：0 落单，1 起菜，3 等叫）
         /// </summary>
         public enum orderStatus
         {
             /// <summary>
-            /// 结账
+            /// 结账（起菜：结账与起菜按钮都以 1 保存、打印待起菜的菜品）
             /// </summary>
-            Settle = 0,
+            Settle = 1,
         }
 
         /// <summary>
