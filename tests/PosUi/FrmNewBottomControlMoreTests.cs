@@ -35,7 +35,7 @@ namespace belbebex.tests.PosUi
         /// <summary>
         /// Debian 的 openbox，启动完成（--startup）后才返回；测试结束时关闭
         /// </summary>
-        private sealed class Openbox : IDisposable
+        internal sealed class Openbox : IDisposable
         {
             private readonly Process _process;
 
