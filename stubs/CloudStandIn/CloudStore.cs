@@ -98,6 +98,18 @@ namespace CloudStandIn
             return token.ToString();
         }
 
+        public static decimal Dec(JToken token)
+        {
+            decimal value;
+            return decimal.TryParse(Str(token), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        public static int ToInt(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
+        }
+
         public static DateTime? ParseTime(string text)
         {
             DateTime value;

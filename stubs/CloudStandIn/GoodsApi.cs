@@ -89,7 +89,7 @@ namespace CloudStandIn
             }
             if (goods == null)
             {
-                int code = CloudStore.Table(tenant, "Goods").Select(g => ToInt(CloudStore.Str(g["goodsCode"])))
+                int code = CloudStore.Table(tenant, "Goods").Select(g => CloudStore.ToInt(CloudStore.Str(g["goodsCode"])))
                     .Where(c => c < 1000000).DefaultIfEmpty(0).Max() + 1;
                 goods = new JObject
                 {
@@ -102,25 +102,25 @@ namespace CloudStandIn
                 {
                     CloudStore.Add(tenant, "stock", new JObject
                     {
-                        ["branchId"] = pos["branchId"], ["goodsId"] = goods["id"], ["quantity"] = Dec(args["store"])
+                        ["branchId"] = pos["branchId"], ["goodsId"] = goods["id"], ["quantity"] = CloudStore.Dec(args["store"])
                     });
                 }
             }
             goods["goodsName"] = args["goodsName"];
             goods["barCode"] = barCode;
-            goods["categoryId"] = ToInt(CloudStore.Str(args["categoryId"]));
-            goods["goodsUnitId"] = ToInt(CloudStore.Str(args["goodsUnitId"]));
+            goods["categoryId"] = CloudStore.ToInt(CloudStore.Str(args["categoryId"]));
+            goods["goodsUnitId"] = CloudStore.ToInt(CloudStore.Str(args["goodsUnitId"]));
             goods["goodsUnitName"] = CloudStore.Table(tenant, "GoodsUnit").FirstOrDefault(u => CloudStore.Str(u["id"]) == CloudStore.Str(args["goodsUnitId"]))?["unitName"] ?? "";
             foreach (string price in new[] { "salePrice", "vipPrice", "vipPrice1", "vipPrice2", "vipPrice3", "vipPrice4", "shippingPrice1", "purchasingPrice", "tare", "unitRelation" })
             {
                 if (args[price] != null)
                 {
-                    goods[price] = Dec(args[price]);
+                    goods[price] = CloudStore.Dec(args[price]);
                 }
             }
             foreach (string flag in new[] { "goodsStatus", "isForPoints", "isTakeout", "isStore", "isWeigh", "isPricetag", "isRecommended", "isNewgood", "isChangeprice", "priceType" })
             {
-                goods[flag] = ToInt(CloudStore.Str(args[flag]));
+                goods[flag] = CloudStore.ToInt(CloudStore.Str(args[flag]));
             }
             // 收银机读这两项为 "true"/"false"
             goods["isAllowChangePrice"] = IsTrue(args["isAllowChangePrice"]);
@@ -187,7 +187,7 @@ namespace CloudStandIn
         /// <summary>称重 PLU（rest/goods/getNextPlu）：商户商品已用的最大 weighPlu 加一</summary>
         private static JObject GetNextPlu(JObject tenant)
         {
-            int next = CloudStore.Table(tenant, "Goods").Select(g => ToInt(CloudStore.Str(g["weighPlu"]))).DefaultIfEmpty(0).Max() + 1;
+            int next = CloudStore.Table(tenant, "Goods").Select(g => CloudStore.ToInt(CloudStore.Str(g["weighPlu"]))).DefaultIfEmpty(0).Max() + 1;
             return new JObject { ["result"] = "SUCCESS", ["isSuccess"] = true, ["data"] = next.ToString() };
         }
 
@@ -207,11 +207,11 @@ namespace CloudStandIn
                     JObject row = CloudStore.Items(tenant, "goodsStock").FirstOrDefault(s => CloudStore.Str(s["branchId"]) == branchId && CloudStore.Str(s["goodsId"]) == goodsId);
                     if (row == null)
                     {
-                        row = new JObject { ["branchId"] = pos["branchId"], ["goodsId"] = ToInt(goodsId) };
+                        row = new JObject { ["branchId"] = pos["branchId"], ["goodsId"] = CloudStore.ToInt(goodsId) };
                         CloudStore.Add(tenant, "goodsStock", row);
                     }
-                    row["stockDeductWay"] = ToInt(CloudStore.Str(setup["onlineStockDeductWay"]));
-                    row["stock"] = ToInt(CloudStore.Str(setup["onlineGoodsStock"]));
+                    row["stockDeductWay"] = CloudStore.ToInt(CloudStore.Str(setup["onlineStockDeductWay"]));
+                    row["stock"] = CloudStore.ToInt(CloudStore.Str(setup["onlineGoodsStock"]));
                 }
                 _store.Save();
                 return new JObject { ["result"] = "SUCCESS", ["isSuccess"] = true };
@@ -263,8 +263,8 @@ namespace CloudStandIn
                     stock = new JObject { ["branchId"] = pos["branchId"], ["goodsId"] = goods["id"], ["quantity"] = 0 };
                     CloudStore.Add(tenant, "stock", stock);
                 }
-                decimal quantity = Math.Abs(Dec(line["quantity"]));
-                stock["quantity"] = Dec(stock["quantity"]) + (refundSale || IsTrue(line["isRefund"]) ? quantity : -quantity);
+                decimal quantity = Math.Abs(CloudStore.Dec(line["quantity"]));
+                stock["quantity"] = CloudStore.Dec(stock["quantity"]) + (refundSale || IsTrue(line["isRefund"]) ? quantity : -quantity);
             }
             _store.Save();
             return reply;
@@ -279,7 +279,7 @@ namespace CloudStandIn
 
         private static int NextId(JObject tenant, string tableName)
         {
-            return CloudStore.Table(tenant, tableName).Select(r => ToInt(CloudStore.Str(r["id"]))).DefaultIfEmpty(0).Max() + 1;
+            return CloudStore.Table(tenant, tableName).Select(r => CloudStore.ToInt(CloudStore.Str(r["id"]))).DefaultIfEmpty(0).Max() + 1;
         }
 
         private static bool IsTrue(JToken token)
@@ -291,18 +291,6 @@ namespace CloudStandIn
         private static JObject Fail(string message)
         {
             return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["error"] = message, ["message"] = message };
-        }
-
-        private static decimal Dec(JToken token)
-        {
-            decimal value;
-            return decimal.TryParse(CloudStore.Str(token), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0;
-        }
-
-        private static int ToInt(string text)
-        {
-            int value;
-            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }

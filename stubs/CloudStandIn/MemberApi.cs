@@ -124,13 +124,13 @@ namespace CloudStandIn
                 };
                 CloudStore.Add(tenant, "vips", vip);
             }
-            vip["typeId"] = ToInt(param["typeId"]);
+            vip["typeId"] = CloudStore.ToInt(param["typeId"]);
             vip["vipName"] = name;
-            vip["sex"] = ToInt(param["sex"]);
+            vip["sex"] = CloudStore.ToInt(param["sex"]);
             vip["birthday"] = param["birthday"] ?? "";
             vip["phone"] = phone;
             vip["email"] = param["email"] ?? "";
-            vip["status"] = ToInt(param["status"]);
+            vip["status"] = CloudStore.ToInt(param["status"]);
             vip["memo"] = param["memo"] ?? "";
             vip["cardFaceNum"] = param["cardFaceNum"] ?? "";
             if (!string.IsNullOrEmpty(param["passwordForTrading"]))
@@ -190,7 +190,7 @@ namespace CloudStandIn
         private JObject AddScore(JObject tenant, JObject args)
         {
             JObject vip = Members(tenant).FirstOrDefault(v => CloudStore.Str(v["id"]) == CloudStore.Str(args["vipId"]));
-            int bookType = ToInt(CloudStore.Str(args["bookType"]));
+            int bookType = CloudStore.ToInt(CloudStore.Str(args["bookType"]));
             decimal amount;
             if (vip == null || !decimal.TryParse(CloudStore.Str(args["amount"]), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || amount <= 0
                 || bookType < 2 || bookType > 4)
@@ -255,7 +255,7 @@ namespace CloudStandIn
                 booked = new JObject
                 {
                     ["saleCode"] = code, ["vipId"] = vip["id"],
-                    ["addScore"] = ToInt(CloudStore.Str(type["toSavePoints"])) == 1 ? (long)(earning * ((decimal?)type["pointsFactor"] ?? 0)) : 0,
+                    ["addScore"] = CloudStore.ToInt(CloudStore.Str(type["toSavePoints"])) == 1 ? (long)(earning * ((decimal?)type["pointsFactor"] ?? 0)) : 0,
                     ["costScore"] = (long)(paidWithPoints * ((decimal?)type["scoreUsage"] ?? 0)),
                     ["createAt"] = DateTime.Now.ToString(CloudStore.TimeFormat)
                 };
@@ -326,8 +326,8 @@ namespace CloudStandIn
         /// <summary>按 page、rows（没有或为空时全部）取一页，放在 jsonMap 的 rows 中，total 为总数</summary>
         private static JObject Page(List<JObject> rows, JObject args)
         {
-            int page = Math.Max(1, ToInt(CloudStore.Str(args["page"])));
-            int size = ToInt(CloudStore.Str(args["rows"]));
+            int page = Math.Max(1, CloudStore.ToInt(CloudStore.Str(args["page"])));
+            int size = CloudStore.ToInt(CloudStore.Str(args["rows"]));
             var shown = size > 0 ? rows.Skip((page - 1) * size).Take(size) : rows;
             return new JObject { ["isSuccess"] = true, ["jsonMap"] = new JObject { ["total"] = rows.Count, ["rows"] = new JArray(shown) } };
         }
@@ -335,12 +335,6 @@ namespace CloudStandIn
         private static JObject Success(JToken data)
         {
             return new JObject { ["result"] = "SUCCESS", ["isSuccess"] = true, ["data"] = data };
-        }
-
-        private static int ToInt(string text)
-        {
-            int value;
-            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }

@@ -87,9 +87,9 @@ namespace CloudStandIn
             switch (action)
             {
                 case "storeOrder/getNextCode":
-                    return NextCode(tenant, ToInt(Arg(args, "BillType")));
+                    return NextCode(tenant, CloudStore.ToInt(Arg(args, "BillType")));
                 case "storeOrder/queryOrderPager":
-                    return Page(Bills(tenant, args, ToInt(Arg(args, "billType"))).Where(b => Arg(b, "branchId") == Arg(args, "branchId")
+                    return Page(Bills(tenant, args, CloudStore.ToInt(Arg(args, "billType"))).Where(b => Arg(b, "branchId") == Arg(args, "branchId")
                         && Arg(b, "code").Contains(Arg(args, "code"))).Select(b => Row(tenant, b)), args, "page", "limit");
                 case "storeOrder/saveCgOrder":
                 case "storeOrder/updateCgOrder":
@@ -125,14 +125,14 @@ namespace CloudStandIn
                     // 选单（配送出库选要货单）带 yhBranchId：那个门店向 psBranchId 要货、已审核的要货单；否则本门店的要货单
                     bool forDelivery = Arg(args, "yhBranchId") != "";
                     return Page(Bills(tenant, args, 10).Where(b => forDelivery
-                            ? Arg(b, "branchId") == Arg(args, "yhBranchId") && Arg(b, "targetBranchId") == Arg(args, "psBranchId") && ToInt(Arg(b, "status")) == Audited
+                            ? Arg(b, "branchId") == Arg(args, "yhBranchId") && Arg(b, "targetBranchId") == Arg(args, "psBranchId") && CloudStore.ToInt(Arg(b, "status")) == Audited
                             : Arg(b, "branchId") == Arg(args, "branchId") && Arg(b, "code").Contains(Arg(args, "orderCode")))
                         .Select(b => Row(tenant, b)), args, "page", "rows");
                 case "yhOrder/queryPsOrderPager":
                     // 选单（配送入库选出库单）：branchId 门店发往 requestBranchId、已审核、还没有入库单收货的出库单
-                    var received = CloudStore.Items(tenant, "stockBills").Where(b => ToInt(Arg(b, "billType")) == 8).Select(b => Arg(b, "requireGoodsCode")).ToList();
+                    var received = CloudStore.Items(tenant, "stockBills").Where(b => CloudStore.ToInt(Arg(b, "billType")) == 8).Select(b => Arg(b, "requireGoodsCode")).ToList();
                     return Page(Bills(tenant, args, 9).Where(b => Arg(b, "branchId") == Arg(args, "branchId") && Arg(b, "targetBranchId") == Arg(args, "requestBranchId")
-                        && ToInt(Arg(b, "status")) == Audited && !received.Contains(Arg(b, "code"))).Select(b => Row(tenant, b)), args, "pageIndex", "pageSize");
+                        && CloudStore.ToInt(Arg(b, "status")) == Audited && !received.Contains(Arg(b, "code"))).Select(b => Row(tenant, b)), args, "pageIndex", "pageSize");
                 case "yhOrder/queryYhGoodsPager":
                     return Page(StockGoods(tenant).Select(g => GoodsRow(tenant, g)), args, "page", "rows");
                 case "store/queryStorePager":
@@ -143,10 +143,10 @@ namespace CloudStandIn
                         ["branchId"] = s["branchId"], ["branchCode"] = Arg(BranchOf(tenant, Arg(s, "branchId")), "code"),
                         ["branchName"] = Arg(BranchOf(tenant, Arg(s, "branchId")), "name"), ["quantity"] = s["quantity"]
                     }).ToList();
-                    return Success(new JObject { ["list"] = new JArray(list), ["footer"] = new JObject { ["quantity"] = list.Sum(s => Dec(s["quantity"])) } });
+                    return Success(new JObject { ["list"] = new JArray(list), ["footer"] = new JObject { ["quantity"] = list.Sum(s => CloudStore.Dec(s["quantity"])) } });
                 case "reportWebService/storeWarningReport":
                     // 库存不足（storeStatus 0）：本门店库存数量不大于 0 的商品
-                    return Page(CloudStore.Items(tenant, "stock").Where(s => Arg(s, "branchId") == branchId && Dec(s["quantity"]) <= 0)
+                    return Page(CloudStore.Items(tenant, "stock").Where(s => Arg(s, "branchId") == branchId && CloudStore.Dec(s["quantity"]) <= 0)
                         .Select(s => StockRow(tenant, s)).Where(s => s != null), args, "page", "rows");
                 case "employee/queryGuide":
                     // 导购员：本门店未删除的员工，guideName 不空时姓名含有它的；state 1 为启用
@@ -175,7 +175,7 @@ namespace CloudStandIn
             {
                 return Fail("单据类型不正确");
             }
-            int next = ToInt(Arg(tenant, "stockBillNo")) + 1;
+            int next = CloudStore.ToInt(Arg(tenant, "stockBillNo")) + 1;
             tenant["stockBillNo"] = next;
             _store.Save();
             return Success(CodePrefixes[codeType] + DateTime.Now.ToString("yyyyMMdd") + next.ToString("D4"));
@@ -199,18 +199,18 @@ namespace CloudStandIn
             }
             if (isNew)
             {
-                int orderId = CloudStore.Items(tenant, "stockBills").Select(b => ToInt(Arg(b, "orderId"))).DefaultIfEmpty(0).Max() + 1;
+                int orderId = CloudStore.Items(tenant, "stockBills").Select(b => CloudStore.ToInt(Arg(b, "orderId"))).DefaultIfEmpty(0).Max() + 1;
                 bill = new JObject
                 {
-                    ["orderId"] = orderId, ["code"] = code, ["billType"] = billType, ["branchId"] = ToInt(Arg(args, "branchId")), ["status"] = Submitted,
-                    ["version"] = 0, ["makeBy"] = ToInt(Arg(args, "makeEmpId", "operatorId", "cashierId", "cashier")),
+                    ["orderId"] = orderId, ["code"] = code, ["billType"] = billType, ["branchId"] = CloudStore.ToInt(Arg(args, "branchId")), ["status"] = Submitted,
+                    ["version"] = 0, ["makeBy"] = CloudStore.ToInt(Arg(args, "makeEmpId", "operatorId", "cashierId", "cashier")),
                     ["makeAt"] = DateTime.Now.ToString(CloudStore.TimeFormat)
                 };
                 CloudStore.Add(tenant, "stockBills", bill);
             }
             else
             {
-                bill["version"] = ToInt(Arg(bill, "version")) + 1;
+                bill["version"] = CloudStore.ToInt(Arg(bill, "version")) + 1;
             }
             foreach (string field in new[] { "targetBranchId", "yhBranchId", "supplierId", "supplierName", "requireGoodsCode", "isUpdatePrice" })
             {
@@ -221,13 +221,13 @@ namespace CloudStandIn
             }
             bill["details"] = new JArray(lines.Select(l =>
             {
-                decimal quantity = Dec(Arg(l, "quantity", "planQuantity")), price = Dec(Arg(l, "price", "distributionPrice"));
+                decimal quantity = CloudStore.Dec(Arg(l, "quantity", "planQuantity")), price = CloudStore.Dec(Arg(l, "price", "distributionPrice"));
                 string amount = Arg(l, "totalAmount", "amount");
                 return new JObject
                 {
-                    ["goodsId"] = ToInt(Arg(l, "goodsId")), ["quantity"] = quantity, ["price"] = price,
-                    ["amount"] = amount == "" ? Math.Round(quantity * price, 2) : Dec(amount),
-                    ["unitType"] = Math.Max(1, ToInt(Arg(l, "unitType"))), ["unitRelation"] = Dec(Arg(l, "unitRelation")), ["memo"] = Arg(l, "memo")
+                    ["goodsId"] = CloudStore.ToInt(Arg(l, "goodsId")), ["quantity"] = quantity, ["price"] = price,
+                    ["amount"] = amount == "" ? Math.Round(quantity * price, 2) : CloudStore.Dec(amount),
+                    ["unitType"] = Math.Max(1, CloudStore.ToInt(Arg(l, "unitType"))), ["unitRelation"] = CloudStore.Dec(Arg(l, "unitRelation")), ["memo"] = Arg(l, "memo")
                 };
             }));
             _store.Save();
@@ -246,11 +246,11 @@ namespace CloudStandIn
             {
                 return Fail(refused);
             }
-            int billType = ToInt(Arg(bill, "billType"));
+            int billType = CloudStore.ToInt(Arg(bill, "billType"));
             foreach (JObject line in bill["details"].OfType<JObject>())
             {
                 JObject stock = Stock(tenant, Arg(bill, "branchId"), Arg(line, "goodsId"), true);
-                decimal before = Dec(stock["quantity"]);
+                decimal before = CloudStore.Dec(stock["quantity"]);
                 decimal quantity = BaseQuantity(line);
                 switch (billType)
                 {
@@ -270,7 +270,7 @@ namespace CloudStandIn
                 }
             }
             bill["status"] = Audited;
-            bill["auditBy"] = ToInt(Arg(args, "cashierId", "operatorId"));
+            bill["auditBy"] = CloudStore.ToInt(Arg(args, "cashierId", "operatorId"));
             bill["auditAt"] = DateTime.Now.ToString(CloudStore.TimeFormat);
             _store.Save();
             return Success(null);
@@ -297,23 +297,23 @@ namespace CloudStandIn
             {
                 return "单据不存在";
             }
-            if (ToInt(Arg(bill, "status")) != Submitted)
+            if (CloudStore.ToInt(Arg(bill, "status")) != Submitted)
             {
                 return "单据已审核";
             }
             string version = Arg(args, "version");
-            return version != "" && ToInt(version) != ToInt(Arg(bill, "version")) ? "单据已被修改，请刷新后重试" : null;
+            return version != "" && CloudStore.ToInt(version) != CloudStore.ToInt(Arg(bill, "version")) ? "单据已被修改，请刷新后重试" : null;
         }
 
         /// <summary>单据明细：各单据的收银机按自己的字段名读数量、单价与金额（要货单的 amount 是数量，subtotal 是金额）</summary>
         private static JObject Info(JObject tenant, JObject bill)
         {
-            int billType = ToInt(Arg(bill, "billType"));
+            int billType = CloudStore.ToInt(Arg(bill, "billType"));
             var details = new JArray();
             foreach (JObject line in bill["details"].OfType<JObject>())
             {
                 JObject goods = GoodsOf(tenant, Arg(line, "goodsId")) ?? new JObject();
-                decimal quantity = Dec(line["quantity"]);
+                decimal quantity = CloudStore.Dec(line["quantity"]);
                 var detail = new JObject
                 {
                     ["goodsId"] = line["goodsId"], ["goodsName"] = goods["goodsName"], ["goodsCode"] = goods["goodsCode"], ["barCode"] = goods["barCode"],
@@ -330,7 +330,7 @@ namespace CloudStandIn
                         break;
                     case 7:
                         detail["reallyQuantity"] = quantity;
-                        detail["checkQuantity"] = line["checkQuantity"] ?? quantity - Dec(Stock(tenant, Arg(bill, "branchId"), Arg(line, "goodsId"), false)?["quantity"]);
+                        detail["checkQuantity"] = line["checkQuantity"] ?? quantity - CloudStore.Dec(Stock(tenant, Arg(bill, "branchId"), Arg(line, "goodsId"), false)?["quantity"]);
                         break;
                     case 10:
                         detail["amount"] = quantity;
@@ -364,7 +364,7 @@ namespace CloudStandIn
                 ["branchId"] = bill["branchId"], ["branchName"] = branchName, ["targetBranchId"] = bill["targetBranchId"],
                 ["yhBranchId"] = bill["branchId"], ["yhBranchName"] = branchName, ["psBranchId"] = bill["targetBranchId"], ["psBranchName"] = targetName,
                 ["supplierId"] = bill["supplierId"], ["supplierName"] = bill["supplierName"], ["requireGoodsCode"] = bill["requireGoodsCode"],
-                ["quantity"] = lines.Sum(l => Dec(l["quantity"])), ["amount"] = lines.Sum(l => Dec(l["amount"])), ["totalAmount"] = lines.Sum(l => Dec(l["amount"])),
+                ["quantity"] = lines.Sum(l => CloudStore.Dec(l["quantity"])), ["amount"] = lines.Sum(l => CloudStore.Dec(l["amount"])), ["totalAmount"] = lines.Sum(l => CloudStore.Dec(l["amount"])),
                 ["makeBy"] = bill["makeBy"], ["makeEmpId"] = bill["makeBy"], ["empName"] = maker, ["makeName"] = maker, ["makeEmpName"] = maker, ["makeempname"] = maker,
                 ["makeAt"] = bill["makeAt"], ["auditBy"] = bill["auditBy"], ["auditEmpId"] = bill["auditBy"], ["auditEmpName"] = auditor,
                 ["auditName"] = auditor, ["auditempname"] = auditor, ["auditAt"] = bill["auditAt"]
@@ -376,9 +376,9 @@ namespace CloudStandIn
         {
             DateTime from = (CloudStore.ParseTime(Arg(args, "startDate")) ?? DateTime.MinValue).Date;
             DateTime to = (CloudStore.ParseTime(Arg(args, "endDate", "endTime")) ?? DateTime.MaxValue.Date).Date;
-            return CloudStore.Items(tenant, "stockBills").Where(b => ToInt(Arg(b, "billType")) == billType)
+            return CloudStore.Items(tenant, "stockBills").Where(b => CloudStore.ToInt(Arg(b, "billType")) == billType)
                 .Where(b => CloudStore.ParseTime(Arg(b, "makeAt"))?.Date >= from && CloudStore.ParseTime(Arg(b, "makeAt"))?.Date <= to)
-                .OrderByDescending(b => ToInt(Arg(b, "orderId")));
+                .OrderByDescending(b => CloudStore.ToInt(Arg(b, "orderId")));
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace CloudStandIn
             string like = Arg(args, "goodsNameOrCodeLike").ToUpper();
             List<JObject> rows = CloudStore.Items(tenant, "stock").Where(s => Arg(s, "branchId") == branchId).Select(s => StockRow(tenant, s))
                 .Where(r => r != null && new[] { "goodsName", "goodsCode", "barCode", "mnemonic" }.Any(f => Arg(r, f).ToUpper().Contains(like))).ToList();
-            decimal quantity = rows.Sum(r => Dec(r["quantity"])), amount = rows.Sum(r => Dec(r["storeAmount"]));
+            decimal quantity = rows.Sum(r => CloudStore.Dec(r["quantity"])), amount = rows.Sum(r => CloudStore.Dec(r["storeAmount"]));
             JObject page = Page(rows, args, "currPage", "pageSize");
             page["data"]["footer"] = new JArray(new JObject
             {
@@ -406,7 +406,7 @@ namespace CloudStandIn
             {
                 return null;
             }
-            decimal cost = Dec(goods["purchasingPrice"]), quantity = Dec(stock["quantity"]);
+            decimal cost = CloudStore.Dec(goods["purchasingPrice"]), quantity = CloudStore.Dec(stock["quantity"]);
             JObject category = CloudStore.Table(tenant, "CategoryV2").FirstOrDefault(c => Arg(c, "id") == Arg(goods, "categoryId"));
             return new JObject
             {
@@ -440,7 +440,7 @@ namespace CloudStandIn
             JObject stock = CloudStore.Items(tenant, "stock").FirstOrDefault(s => Arg(s, "branchId") == branchId && Arg(s, "goodsId") == goodsId);
             if (stock == null && create)
             {
-                stock = new JObject { ["branchId"] = ToInt(branchId), ["goodsId"] = ToInt(goodsId), ["quantity"] = 0 };
+                stock = new JObject { ["branchId"] = CloudStore.ToInt(branchId), ["goodsId"] = CloudStore.ToInt(goodsId), ["quantity"] = 0 };
                 CloudStore.Add(tenant, "stock", stock);
             }
             return stock;
@@ -449,8 +449,8 @@ namespace CloudStandIn
         /// <summary>按基本单位计的数量：包装单位（unitType 2）的数量乘单位关系</summary>
         private static decimal BaseQuantity(JObject line)
         {
-            decimal relation = Dec(line["unitRelation"]);
-            return Dec(line["quantity"]) * (ToInt(Arg(line, "unitType")) == 2 && relation > 0 ? relation : 1);
+            decimal relation = CloudStore.Dec(line["unitRelation"]);
+            return CloudStore.Dec(line["quantity"]) * (CloudStore.ToInt(Arg(line, "unitType")) == 2 && relation > 0 ? relation : 1);
         }
 
         private static JObject Find(JObject tenant, JObject args)
@@ -482,7 +482,7 @@ namespace CloudStandIn
         private static JObject Page(IEnumerable<JObject> rows, JObject args, string pageName, string sizeName)
         {
             List<JObject> all = rows.ToList();
-            int page = Math.Max(1, ToInt(Arg(args, pageName))), size = ToInt(Arg(args, sizeName));
+            int page = Math.Max(1, CloudStore.ToInt(Arg(args, pageName))), size = CloudStore.ToInt(Arg(args, sizeName));
             return Success(new JObject { ["total"] = all.Count, ["rows"] = new JArray(size > 0 ? all.Skip((page - 1) * size).Take(size) : all) });
         }
 
@@ -500,18 +500,6 @@ namespace CloudStandIn
         private static JObject Fail(string message)
         {
             return new JObject { ["code"] = 1, ["result"] = "FAILURE", ["isSuccess"] = false, ["message"] = message };
-        }
-
-        private static decimal Dec(JToken token)
-        {
-            decimal value;
-            return decimal.TryParse(CloudStore.Str(token), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0;
-        }
-
-        private static int ToInt(string text)
-        {
-            int value;
-            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }
