@@ -146,12 +146,11 @@ namespace belbebex.tests.Cloud
                     Assert.Equal(new[] { 2m.ToString("C2"), 6m.ToString("C2") }, rows.Select(r => r.Cells[2].Value));
                     Assert.Contains("现金", Field<FlowLayoutPanel>(form, "flpInfoPanel").Controls.Cast<Control>().Select(p => p.Controls[0].Text));
 
-                    // 部分退款: − on the 矿泉水 line, + on the 薯片 line (both start at 1), 下一步 with the one cash payment, saved.
+                    // 部分退款: + on the 薯片 line only (every line starts at 0), 下一步 with the one cash payment, saved.
                     Call(form, "btnRefundPart_Click", null, EventArgs.Empty);
                     Pump();
                     var cards = Field<List<Refunds>>(form, "_mRefunds");
                     Assert.Equal(2, cards.Count);
-                    Call(cards[0].ucQuantity, "BtnSub_BtnClick", null, EventArgs.Empty);
                     Call(cards[1].ucQuantity, "BtnAdd_BtnClick", null, EventArgs.Empty);
                     Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Call(form, "SaveBill", Field<PosSale>(form, "_currentPosSale"), 1);

@@ -72,6 +72,8 @@ namespace belbebex.wpos.App.POS.PosBill
             this.pnlReturn.Size = new Size(640, 55);
             this.ucQuantity.Location = new Point(10, 10);
             this.ucQuantity.Size = new Size(260, 45);
+            // 退货数量从 0 开始，同退款窗体的合计（数量：0、应退：0）：只退加上数量的商品
+            this.ucQuantity.InputValue = 0;
             this.txtPrice.Location = new Point(390, 10);
             this.txtPrice.Size = new Size(230, 45);
             this.pnlReturn.Controls.Add(this.ucQuantity);
