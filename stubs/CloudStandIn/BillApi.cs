@@ -42,7 +42,9 @@ namespace CloudStandIn
                     ["salePayment"] = new JArray((body["payList"] ?? new JArray()).Select(p => Pick(p, "paymentCode", "paymentId", "amount", "payTotal",
                         "isRefund", "localId", "payVipId", "memo", "otherCode", "otherCode1"))
                         .Select(p => { p["saleCode"] = saleCode; p["createAt"] = checkoutAt; return p; })),
-                    ["promotionList"] = body["promotionList"] ?? new JArray(),
+                    // 每条促销以 saleDetailLocalSign 指向它那行明细的 localSign（上传时为 detailLocalId）
+                    ["promotionList"] = new JArray((body["promotionList"] ?? new JArray()).OfType<JObject>()
+                        .Select(p => { var q = (JObject)p.DeepClone(); q["saleDetailLocalSign"] = p["detailLocalId"]; return q; })),
                     ["refundList"] = new JArray(refunds.Select(r => new JObject
                     {
                         ["detailList"] = new JArray((r["detailList"] ?? new JArray()).Select(d => new JObject
