@@ -118,7 +118,7 @@ namespace belbebex.tests.MainWindow
                 }) { IsBackground = true };
                 windows.SetApartmentState(ApartmentState.STA);
                 windows.Start();
-                Assert.True(windows.Join(60000), "the login window's loop did not end");
+                Assert.True(windows.Join(90000), "the login window's loop did not end");
                 if (failure != null)
                     throw new Exception("on the windows' thread", failure);
                 Assert.StartsWith("以下商品库存不足", warning);
@@ -179,6 +179,15 @@ namespace belbebex.tests.MainWindow
                 {
                     if (main != null)
                     {
+                        // The main window's MQTT loop retries (5, 10, 30 s apart) until it connects, also after the window
+                        // closes, and would then take the next test's broker under the same client id: it is let connect
+                        // here, and Close disconnects it.
+                        var connecting = Stopwatch.StartNew();
+                        while (main.PosMainChooseController?.GetMessageChannel()?.IsConnected != true && connecting.ElapsedMilliseconds < 20000)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(50);
+                        }
                         main.Close();
                         main.Dispose();
                     }
