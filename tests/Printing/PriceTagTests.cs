@@ -29,6 +29,9 @@ namespace belbebex.tests.Printing
     public sealed class PriceTagTests : IDisposable
     {
         private readonly string _pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+
+        /// <summary>A PDF that cups-pdf has finished writing (it appears empty first).</summary>
+        private static bool Whole(string pdf) => File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF");
         private Process _cupsd;
 
         public PriceTagTests()
@@ -117,7 +120,7 @@ namespace belbebex.tests.Printing
             for (int i = 0; i < 300 && printed.Length < 2; i++)
             {
                 Thread.Sleep(200);
-                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= start).ToArray() : printed;
+                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)).ToArray() : printed;
             }
             Assert.Equal(2, printed.Length);
             Assert.All(printed, pdf => Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4)));
@@ -149,7 +152,7 @@ namespace belbebex.tests.Printing
             for (int i = 0; i < 300 && pdf == null; i++)
             {
                 Thread.Sleep(200);
-                pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start) : null;
+                pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)) : null;
             }
             Assert.NotNull(pdf);
             Thread.Sleep(500);
