@@ -1,5 +1,5 @@
 // 云端后台替身（无法获得的云服务器的替身）的商品接口：无码商品（insertDefaultSaleGoods）、商品新增与修改
-// （addGoodsAndMenu，连同条码）、新条码与称重 PLU 的取号，线上点餐沽清（qryGoodsStock/goodsStockSetup，存在商户的
+// （addGoodsAndMenu，连同条码）、新条码与称重 PLU 的取号，商品库按条码查商品（getGoodsByBarcode，存储的 goodsLibrary），线上点餐沽清（qryGoodsStock/goodsStockSetup，存在商户的
 // goodsStock 中），以及上传的销售与退货按收银机所在门店记入商户 stock 中管库存（isStore）商品的库存。
 // 商品与条码就是商户 tables 的 Goods、GoodsBarCodeR 行，改过的行记上此刻的 lastUpdateAt，下一次同步就下发。
 using System;
@@ -36,6 +36,8 @@ namespace CloudStandIn
                     return GetBarCode(tenant);
                 case "rest/goods/getNextPlu":
                     return GetNextPlu(tenant);
+                case "goods/libGoodsQuery/getGoodsByBarcode":
+                    return GetGoodsByBarcode(param["paramsJson"]);
             }
             return null;
         }
@@ -182,6 +184,26 @@ namespace CloudStandIn
                     return new JObject { ["result"] = "SUCCESS", ["isSuccess"] = true, ["data"] = code };
                 }
             }
+        }
+
+        /// <summary>
+        /// 商品库按条码查商品（goods/libGoodsQuery/getGoodsByBarcode，paramsJson 的 barcode）：存储的 goodsLibrary 中
+        /// 这个条码的 name、price、categoryName、unitName，收银机拿来预填快速建档；查不到时 result 为 "false"，收银员自己填
+        /// </summary>
+        private JObject GetGoodsByBarcode(string paramsJson)
+        {
+            string json = paramsJson ?? "{}";
+            string barcode = CloudStore.Str(JObject.Parse(json.TrimStart().StartsWith("{") ? json : HttpUtility.UrlDecode(json))["barcode"]).Trim();
+            JObject goods = CloudStore.Items(_store.Root, "goodsLibrary").FirstOrDefault(g => barcode != "" && CloudStore.Str(g["barCode"]) == barcode);
+            if (goods == null)
+            {
+                return new JObject { ["result"] = "false", ["isSuccess"] = false, ["message"] = "商品库中没有条码 " + barcode };
+            }
+            return new JObject
+            {
+                ["result"] = "true", ["isSuccess"] = true,
+                ["data"] = new JObject { ["name"] = goods["name"], ["price"] = goods["price"], ["categoryName"] = goods["categoryName"], ["unitName"] = goods["unitName"] }
+            };
         }
 
         /// <summary>称重 PLU（rest/goods/getNextPlu）：商户商品已用的最大 weighPlu 加一</summary>
