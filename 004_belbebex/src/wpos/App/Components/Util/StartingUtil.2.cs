@@ -489,8 +489,8 @@ namespace belbebex.wpos.App.Components.Util
                     // This runs the same ALTER a second time, so the second run meets a column
                     // that already exists.
                     isGfit = AddTable(hegih_sql, "自定义快捷键表初始化数据");
-                    isGfit = AddTable(@"ALTER TABLE  Pos_PrintPlan  ADD    columnCount int", "打印方案表增加标签列数");
                     isGfit = AddTable(@"ALTER TABLE  Pos_PrintPlan  ADD    columnDiatance int", "打印方案表增加标签列间距");
+                    isGfit = AddTable(@"ALTER TABLE  Pos_PrintPlan  ADD    columnCount int", "打印方案表增加标签列数");
                     
 
                     isGfit = AddTable(@"CREATE TABLE Pos_PrintTagConfig (
