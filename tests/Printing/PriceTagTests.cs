@@ -127,6 +127,45 @@ namespace belbebex.tests.Printing
         }
 
         /// <summary>
+        /// The first start's default plans print 矿泉水 with every field: 标记标价签 (80x40, one column) its four
+        /// names, barcode and price; 空白标签 (30x20, three columns) the whole name in each column, though
+        /// Mono measures the wrapping width in pixels whatever the millimetres asked for.
+        /// </summary>
+        [Fact]
+        public void TheDefaultPlansPrintEveryFieldAndWholeNames()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<Item>
+            {
+                new Item { id = 100, goodsname = "矿泉水", barcode = "6900000000017", goodscode = "000100", saleprice = 2m, goodsunitname = "瓶" },
+            };
+            foreach (var expected in new[] { new { plan = "标记标价签", names = 4, fields = new[] { "6900000000017", "2.00" } },
+                new { plan = "空白标签", names = 3, fields = new[] { "2.00", "瓶" } } })
+            {
+                PosPrintPlan plan;
+                using (var conn = new SQLiteConnection("Data Source=" + FirstStartDatabase.Basic))
+                {
+                    conn.Open();
+                    plan = new belbebex.pos.model.cashierdb.CashierDataContext(conn).PosPrintPlan.Single(p => p.planname == expected.plan);
+                }
+                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
+                    new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 } });
+                string pdf = null;
+                for (int i = 0; i < 300 && pdf == null; i++)
+                {
+                    Thread.Sleep(200);
+                    pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)) : null;
+                }
+                Assert.NotNull(pdf);
+                string text = Run("pdftotext", "\"" + pdf + "\" -");
+                Assert.True(expected.names == System.Text.RegularExpressions.Regex.Matches(text, "矿泉水").Count, expected.plan + ": " + text);
+                Assert.All(expected.fields, field => Assert.Contains(field, text));
+                Thread.Sleep(1100);
+            }
+        }
+
+        /// <summary>
         /// A field far from the label's corner (编码 at 23 mm of a 40x30 label) prints where .NET puts it, the
         /// designer's millimetres as screen pixels in hundredths of an inch (22 mm), inside the label: Mono's
         /// print graphics took text coordinates as points, 100/72 times further out (31 mm).

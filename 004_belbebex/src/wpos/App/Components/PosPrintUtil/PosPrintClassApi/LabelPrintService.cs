@@ -869,7 +869,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 Font font = new Font("微软雅黑", (float)printInformation.FontSize, printInformation.IsBold ? FontStyle.Bold : FontStyle.Regular);
                                 // Line height comes from one wide CJK glyph, and every wrapped
                                 // line is placed one such height lower.
-                                SizeF size = _graphics.MeasureString("微", font);
+                                SizeF size = MeasureMillimeters("微", font, _graphics);
                                 var WidthMax = labelPageW - printInformation.LeftDistance;
                                 var OkStr = content;
                                 var countnum = 0;
@@ -917,8 +917,22 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 
         {
 
-            return g.MeasureString(str, f).Width;
+            return MeasureMillimeters(str, f, g).Width;
 
+        }
+
+        /// <summary>
+        /// The size in millimetres, the PageUnit the callers set: Mono's MeasureString answers in the
+        /// graphics' pixels whatever its PageUnit.
+        /// </summary>
+        private static SizeF MeasureMillimeters(string str, Font f, Graphics g)
+        {
+            SizeF size = g.MeasureString(str, f);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                size = new SizeF(size.Width * 25.4f / g.DpiX, size.Height * 25.4f / g.DpiY);
+            }
+            return size;
         }
 
         /// <summary>
@@ -1296,7 +1310,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         {
                             _graphics.PageUnit = GraphicsUnit.Millimeter;//设置绘图单位为毫米。。。  
                             Font font = new Font(fontName, (float)printInformation.FontSize, printInformation.IsBold ? FontStyle.Bold : FontStyle.Regular);
-                            SizeF size = _graphics.MeasureString("微", font);
+                            SizeF size = MeasureMillimeters("微", font, _graphics);
                             var WidthMax = labelPageW - printInformation.LeftDistance;
                             var OkStr = content;
                             var countnum = 0;
