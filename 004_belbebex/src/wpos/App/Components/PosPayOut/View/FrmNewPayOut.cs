@@ -204,17 +204,19 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             ForeColor = Color.White;
             Size = new Size(1024, 768);
 
-            // 顶部：合计、优惠、抹零、应收、未付
+            // 顶部：合计、优惠、抹零、应收、未付、找零，各在其标题之后（金额标签只放数字，控制器按数字读回）
             bgplnTop = new Panel { Dock = DockStyle.Top, Height = 168 };
             labBillNumber = NewLabel("", 20, 8, 300);
-            labTotalConsumption = NewLabel("0.00", 20, 40);
-            labTotalPreferences = NewLabel("0.00", 200, 40);
-            labScrub = NewLabel("0.00", 380, 40);
-            labReceivable = NewLabel("0.00", 20, 80);
-            labUnpaid = NewLabel("0.00", 200, 80);
-            labChange = NewLabel("0.00", 380, 80);
+            labTotalConsumption = NewLabel("0.00", 70, 40, 110);
+            labTotalPreferences = NewLabel("0.00", 250, 40, 110);
+            labScrub = NewLabel("0.00", 430, 40, 110);
+            labReceivable = NewLabel("0.00", 70, 80, 110);
+            labUnpaid = NewLabel("0.00", 250, 80, 110);
+            labChange = NewLabel("0.00", 430, 80, 110);
             labMessage = NewLabel("", 20, 120, 500);
-            bgplnTop.Controls.AddRange(new Control[] { labBillNumber, labTotalConsumption, labTotalPreferences, labScrub, labReceivable, labUnpaid, labChange, labMessage });
+            bgplnTop.Controls.AddRange(new Control[] { labBillNumber, labTotalConsumption, labTotalPreferences, labScrub, labReceivable, labUnpaid, labChange, labMessage,
+                NewLabel("合计", 20, 40, 50), NewLabel("优惠", 200, 40, 50), NewLabel("抹零", 380, 40, 50),
+                NewLabel("应收", 20, 80, 50), NewLabel("未付", 200, 80, 50), NewLabel("找零", 380, 80, 50) });
 
             // 会员
             picVipIcon = new PictureBox { Location = new Point(600, 8), Size = new Size(32, 32), Cursor = Cursors.Hand };
