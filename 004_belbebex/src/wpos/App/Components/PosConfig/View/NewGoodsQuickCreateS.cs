@@ -1991,8 +1991,8 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // 
             // pnlBody
             // 
-            this.pnlBody.Controls.Add(this.pnlKeyBoard);
             this.pnlBody.Controls.Add(this.pnlBodyTop);
+            this.pnlBody.Controls.Add(this.pnlKeyBoard);
             this.pnlBody.Size = new System.Drawing.Size(984, 638);
             // 
             // pnlBottom
@@ -2017,7 +2017,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // 
             this.pnlBodyTop.BackColor = System.Drawing.Color.Transparent;
             this.pnlBodyTop.Controls.Add(this.flpBodyTop);
-            this.pnlBodyTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlBodyTop.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBodyTop.Location = new System.Drawing.Point(0, 0);
             this.pnlBodyTop.Name = "pnlBodyTop";
             this.pnlBodyTop.Size = new System.Drawing.Size(984, 392);
@@ -3568,7 +3568,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // NewGoodsQuickCreateS
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Name = "NewGoodsQuickCreateS";
             this.ShowInTaskbar = false;
