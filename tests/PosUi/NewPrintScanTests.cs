@@ -25,6 +25,15 @@ namespace belbebex.tests.PosUi
             {
                 Label Label(string name) => (Label)typeof(NewPrintScan).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scan);
                 scan.Show();
+                while (!scan.Scanning) { Application.DoEvents(); }
+                // 发过 ping 的扫描线程带着 Ping.SendAsync 留下的普通 SynchronizationContext；扫描线程自己一秒后才开始
+                var pinged = new Thread(() => { SynchronizationContext.SetSynchronizationContext(new SynchronizationContext()); scan.Scanning = false; });
+                pinged.Start();
+                while (pinged.IsAlive) { Application.DoEvents(); }
+                Application.DoEvents();
+                // Mono 在别的线程上显示标签时先记下 Visible 再建句柄出错：句柄才说明它显示了出来
+                Assert.True(Label("lblReScan").IsHandleCreated, "发过 ping 的线程结束扫描时“重新扫描”未显示");
+                Assert.True(Label("lblResultTip").IsHandleCreated);
                 var watch = Stopwatch.StartNew();
                 while (scan.Scanning || watch.ElapsedMilliseconds < 2000)
                 {

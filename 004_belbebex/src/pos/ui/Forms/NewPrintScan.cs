@@ -67,11 +67,13 @@ namespace belbebex.pos.ui.Forms
                 // Once closing has begun the labels may already be gone, so only the field is
                 // updated.
                 if (inFormClosing || this.Disposing) { return; }
-                // The scan thread asks the form, not the labels: Mono answers InvokeRequired false
-                // for a hidden label whose handle is not made yet, and showing it there throws.
+                // The scan thread asks and invokes through the form, not the labels: Mono answers
+                // InvokeRequired false for a hidden label whose handle is not made yet, and once a
+                // ping has left a SynchronizationContext on the scan thread InvokeAndClose would show
+                // it there, which throws.
                 if (InvokeRequired)
                 {
-                    lblReScan.InvokeAndClose(() => { lblReScan.Visible = !value; });
+                    this.InvokeAndClose(() => { lblReScan.Visible = !value; });
                 }
                 else
                 {
@@ -79,7 +81,7 @@ namespace belbebex.pos.ui.Forms
                 }
                 if (InvokeRequired)
                 {
-                    lblResultTip.InvokeAndClose(() => { lblResultTip.Visible = !value; });
+                    this.InvokeAndClose(() => { lblResultTip.Visible = !value; });
                 }
                 else
                 {
@@ -87,7 +89,7 @@ namespace belbebex.pos.ui.Forms
                 }
                 if (InvokeRequired)
                 {
-                    lblScanTip.InvokeAndClose(() => { lblScanTip.Visible = value; });
+                    this.InvokeAndClose(() => { lblScanTip.Visible = value; });
                 }
                 else
                 {
@@ -99,7 +101,7 @@ namespace belbebex.pos.ui.Forms
                     {
                         // Runs when a scan ends, so the count reflects the buttons added during
                         // that scan.
-                        lblResultTip.InvokeAndClose(() => { lblResultTip.Text = $"已完成搜索，共搜索出{_lstBtn.Count.ToString()}台打印机"; });
+                        this.InvokeAndClose(() => { lblResultTip.Text = $"已完成搜索，共搜索出{_lstBtn.Count.ToString()}台打印机"; });
                     }
                     else
                     {
@@ -399,7 +401,9 @@ namespace belbebex.pos.ui.Forms
                                 // concurrent calls; AddPrinterBtn serialises them with _locker.
                                 pingSender.PingCompleted += new PingCompletedEventHandler(_myPing_PingCompleted);
                                 string ipStr = subStr + "." + i.ToString();
-                                pingSender.SendAsync(ipStr, 1000, null);
+                                // The address, not the string: Mono looks a string up by reverse DNS
+                                // first and throws for an address without a name, ending the scan.
+                                pingSender.SendAsync(IPAddress.Parse(ipStr), 1000, null);
                             }
                             if (!inFormClosing && !this.Disposing) { Thread.Sleep(10); } else { return; }
                         }
