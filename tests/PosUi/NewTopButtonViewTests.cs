@@ -44,6 +44,7 @@ namespace belbebex.tests.PosUi
                 };
                 menu.Show(main);
                 Application.DoEvents();
+                Assert.True(menu.btnChangeName.Bottom <= menu.ClientSize.Height, "修改姓名 没有整个显示");
                 typeof(BtnEx).GetMethod("lbl_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(menu.btnChangePwd, new object[] { menu.btnChangePwd, EventArgs.Empty });
                 Assert.False(shownUnderDialog, "对话框打开时菜单仍显示");

@@ -102,8 +102,9 @@ namespace belbebex.wpos.App.Components.PosMain
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.DoubleBuffer, true);
             AutoScaleDimensions = new SizeF(6F, 12F);
-            AutoScaleMode = AutoScaleMode.Font;
-            // Fits both buttons: the second starts at y=53 and is 47 high, ending at 100.
+            AutoScaleMode = AutoScaleMode.None;
+            // Fits both buttons: the second starts at y=53 and is 47 high, ending at 100. No
+            // scaling, as this size is not scaled: under Mono the font's scaling moved the buttons down.
             this.ClientSize = new Size(200, 100);
         }
 
@@ -212,7 +213,7 @@ namespace belbebex.wpos.App.Components.PosMain
             // NewTopButtonView
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(33, 38, 44);
             this.BackgroundImage = Properties.Resources.新版系统弹窗背景图;
             this.BackgroundImageLayout = ImageLayout.Stretch;
