@@ -263,7 +263,7 @@ namespace CloudStandIn
 
         public static JObject Failure(string message)
         {
-            return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = message };
+            return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = message, ["message"] = message };
         }
 
         /// <summary>查询串与表单体合在一起（收银机把令牌和公共参数接在表单或查询串后面）</summary>
