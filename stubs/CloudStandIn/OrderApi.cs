@@ -1,5 +1,5 @@
 // 云端后台替身（无法获得的云服务器的替身）的线上订单接口：订单页的订单列表、20 秒一次的新订单轮询、
-// 批量完成、订单明细、接单/拒单/配送/完成/退款的状态修改、支付状态修改、按 id 查订单，以及门店的外卖开关。
+// 批量完成、按平台的完成订单金额、订单明细、接单/拒单/配送/完成/退款的状态修改、支付状态修改、按 id 查订单，以及门店的外卖开关。
 // 订单存在商户的 orders 中（字段即收银机读的字段，明细在 dietOrderDetailShowVoList，branchId 为空的订单
 // 属全商户）；没有 createAt 的订单视为此刻到达，第一次被读到时记上 createAt 与 lastUpdateAt。
 // 订单状态：1 待接单，2 已接单，3 派送中，4 已派送，5 已上菜，6 已关闭，7 已自提，9 已拒绝，10 申请退款；
@@ -84,6 +84,40 @@ namespace CloudStandIn
                 ["result"] = "SUCCESS",
                 ["data"] = new JObject { ["successNum"] = count, ["message"] = count == 0 ? "没有未完成的订单" : "批量完成" + count + "条订单" }
             };
+        }
+
+        /// <summary>
+        /// 线上订单金额（acn=allByTypeAmount，日结、交班对账单读）：本门店 startDate～endDate（到秒，含 endDate 这一秒）间
+        /// 完成（已派送、已上菜、已自提，完成的时刻即 lastUpdateAt）的订单，按平台（订单的 takeOutIdent、takeOutName；
+        /// 没有的是商户自有的微信订单 ownOrder）分组，每个平台的单数 total、订单金额 totalAmount、商户实收 income
+        /// （receivedAmount）；footer 中是全部的单数与实收。
+        /// </summary>
+        public JObject AmountByPlatform(JObject tenant, JObject pos, NameValueCollection param)
+        {
+            DateTime from = CloudStore.ParseTime(param["startDate"]) ?? DateTime.MinValue;
+            DateTime to = CloudStore.ParseTime(param["endDate"]) ?? DateTime.MaxValue.AddSeconds(-1);
+            List<JObject> finished = Orders(tenant, pos)
+                .Where(o => (Status(o) == 4 || Status(o) == 5 || Status(o) == 7) && UpdatedAt(o) >= from && UpdatedAt(o) < to.AddSeconds(1)).ToList();
+            var platforms = new JArray();
+            foreach (var platform in finished.GroupBy(o => CloudStore.Str(o["takeOutIdent"]) == "" ? "ownOrder" : CloudStore.Str(o["takeOutIdent"])))
+            {
+                string name = CloudStore.Str(platform.First()["takeOutName"]);
+                platforms.Add(new JObject
+                {
+                    ["takeOutIdent"] = platform.Key,
+                    ["takeOutName"] = name == "" ? "微信" : name,
+                    ["total"] = platform.Count(),
+                    ["totalAmount"] = platform.Sum(o => CloudStore.Dec(o["totalAmount"])).ToString("F2"),
+                    ["income"] = platform.Sum(o => CloudStore.Dec(o["receivedAmount"])).ToString("F2")
+                });
+            }
+            var footer = new JObject
+            {
+                ["total"] = finished.Count,
+                ["receivedAmount"] = finished.Sum(o => CloudStore.Dec(o["receivedAmount"])),
+                ["takeOutIdentList"] = platforms
+            };
+            return new JObject { ["isSuccess"] = true, ["data"] = new JObject { ["footer"] = footer } };
         }
 
         /// <summary>订单明细（showOrderDetailByTelPos?dietOrderInfoId=）：订单连同明细行，行金额为单价乘数量</summary>

@@ -169,6 +169,8 @@ namespace CloudStandIn
                         return _orders.NewList(tenant, pos, param);
                     if (param["acn"] == "batchFinished")
                         return _orders.BatchFinished(tenant, pos, param["paramsJson"]);
+                    if (param["acn"] == "allByTypeAmount")
+                        return _orders.AmountByPlatform(tenant, pos, param);
                     if (param["acn"] == "qryGoodsStock" || param["acn"] == "goodsStockSetup")
                         return _goods.OnlineGoodsStock(tenant, pos, param);
                     break;

@@ -52,5 +52,40 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("DD00000001", Assert.Single(poll.GetNewPosOrderList()).ordercode);
             }
         }
+
+        /// <summary>
+        /// The online-order amounts 日结 and the 交班对账单 read (PosApi.DownloadownOrderAmount): only orders finished
+        /// in the window count, by platform; an order with no takeOutIdent is the tenant's own (ownOrder).
+        /// </summary>
+        [Fact]
+        public void OrderAmountsCountTheOrdersFinishedInTheWindowByPlatform()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                var store = till.Store();
+                var orders = (JArray)store["tenants"][0]["orders"];
+                foreach (var finishedAt in new[] { DateTime.Now, DateTime.Now.AddDays(-1) })
+                {
+                    orders.Add(new JObject
+                    {
+                        ["id"] = 9100 + orders.Count, ["branchId"] = 2001, ["orderStatus"] = 4, ["takeOutIdent"] = "meituan", ["takeOutName"] = "美团",
+                        ["totalAmount"] = 20, ["receivedAmount"] = 18, ["createAt"] = finishedAt.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+                        ["lastUpdateAt"] = finishedAt.ToString("yyyy-MM-dd HH:mm:ss")
+                    });
+                }
+                File.WriteAllText(till.Cloud.StorePath, store.ToString());
+                var tables = new PosTableBc();
+                tables.ChangeOrderStatusRetry("9001", "ORDERSTATUS_YIJIEDAN", out _, "1");
+                tables.ChangeOrderStatusRetry("9001", "ORDERSTATUS_YIPAISONG", out _);
+                tables.ChangeOrderStatusRetry("9002", "ORDERSTATUS_YIPAISONG", out _);
+
+                var footer = JObject.Parse(PosApi.DownloadownOrderAmount(DateTime.Today, DateTime.Now))["data"]["footer"];
+                Assert.Equal(3, (int)footer["total"]);
+                Assert.Equal(40m, (decimal)footer["receivedAmount"]);
+                Assert.Equal(new[] { "ownOrder 微信 2 19.00 22.00", "meituan 美团 1 20.00 18.00" }, footer["takeOutIdentList"].Select(p =>
+                    string.Join(" ", p["takeOutIdent"], p["takeOutName"], p["total"], p["totalAmount"], p["income"])));
+            }
+        }
     }
 }
