@@ -169,6 +169,8 @@ namespace CloudStandIn
                         return _orders.NewList(tenant, pos, param);
                     if (param["acn"] == "batchFinished")
                         return _orders.BatchFinished(tenant, pos, param["paramsJson"]);
+                    if (param["acn"] == "allByTypeAmount")
+                        return _orders.AmountByPlatform(tenant, pos, param);
                     if (param["acn"] == "qryGoodsStock" || param["acn"] == "goodsStockSetup")
                         return _goods.OnlineGoodsStock(tenant, pos, param);
                     break;
@@ -263,7 +265,7 @@ namespace CloudStandIn
 
         public static JObject Failure(string message)
         {
-            return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = message };
+            return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["Message"] = message, ["message"] = message };
         }
 
         /// <summary>查询串与表单体合在一起（收银机把令牌和公共参数接在表单或查询串后面）</summary>
