@@ -32,6 +32,9 @@ namespace belbebex.tests.Printing
 
         /// <summary>A PDF that cups-pdf has finished writing (it appears empty first).</summary>
         private static bool Whole(string pdf) => File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF");
+
+        /// <summary>The PDFs in ~/PDF: a test takes the one that was not there before it printed.</summary>
+        private string[] Pdfs() => Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf") : new string[0];
         private Process _cupsd;
 
         public PriceTagTests()
@@ -113,14 +116,14 @@ namespace belbebex.tests.Printing
             var plan = CurrUserLogin.CurrReadAllOpt.PrintPlan.PosPrintPlans.Single(p => p.planname == "价签");
             Assert.Equal(3, new PosConfigBC().CheckTagConfig(plan.localid).Count);
 
-            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            var before = Pdfs();
             new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
                 new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 }, new RowInfo { GoodsId = "103", PrintCount = 1 } });
             string[] printed = new string[0];
             for (int i = 0; i < 300 && printed.Length < 2; i++)
             {
                 Thread.Sleep(200);
-                printed = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").Where(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)).ToArray() : printed;
+                printed = Pdfs().Where(f => !before.Contains(f) && Whole(f)).ToArray();
             }
             Assert.Equal(2, printed.Length);
             Assert.All(printed, pdf => Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4)));
@@ -148,14 +151,14 @@ namespace belbebex.tests.Printing
                     conn.Open();
                     plan = new belbebex.pos.model.cashierdb.CashierDataContext(conn).PosPrintPlan.Single(p => p.planname == expected.plan);
                 }
-                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                var before = Pdfs();
                 new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
                     new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 } });
                 string pdf = null;
                 for (int i = 0; i < 300 && pdf == null; i++)
                 {
                     Thread.Sleep(200);
-                    pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)) : null;
+                    pdf = Pdfs().FirstOrDefault(f => !before.Contains(f) && Whole(f));
                 }
                 Assert.NotNull(pdf);
                 string text = Run("pdftotext", "\"" + pdf + "\" -");
@@ -184,14 +187,14 @@ namespace belbebex.tests.Printing
                 new PosPrintTagConfig { name = "编码", leftDistance = 23, topDistance = 1, widthM = 10, heightM = 10, size = 9, isBold = false, isBargraph = false },
             };
 
-            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            var before = Pdfs();
             new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
                 new List<RowInfo> { new RowInfo { GoodsId = "100", PrintCount = 1 } }, fields);
             string pdf = null;
             for (int i = 0; i < 300 && pdf == null; i++)
             {
                 Thread.Sleep(200);
-                pdf = Directory.Exists(_pdfs) ? Directory.GetFiles(_pdfs, "*.pdf").FirstOrDefault(f => File.GetLastWriteTimeUtc(f) >= start && Whole(f)) : null;
+                pdf = Pdfs().FirstOrDefault(f => !before.Contains(f) && Whole(f));
             }
             Assert.NotNull(pdf);
             Thread.Sleep(500);
