@@ -455,8 +455,16 @@ namespace belbebex.wpos.App.Components
             get
             {
                 byte[] keyState = new byte[256];
-                //得到键盘
-                GetKeyboardState(keyState);
+                try
+                {
+                    //得到键盘
+                    GetKeyboardState(keyState);
+                }
+                catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+                {
+                    // 没有 user32（如 Mono）时，由 Windows Forms 读取大小写锁定键的状态
+                    return Control.IsKeyLocked(Keys.CapsLock);
+                }
                 //判断Caps lock 是否已经开启  GetKeyboardState静态方法 ，调用win32 API
                 return (keyState[20] == 1);
             }

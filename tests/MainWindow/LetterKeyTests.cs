@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using belbebex.core.modular;
+using belbebex.pos.configuration;
+using belbebex.pos.constant;
+using belbebex.pos.context;
+using belbebex.tests.Cloud;
+using belbebex.tests.Mqtt;
+using belbebex.wpos.App.Components.PosLogin.Controller;
+using belbebex.wpos.App.Components.PosMain;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Info;
+using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.wpos.App.POS.POSMain;
+using Xunit;
+
+namespace belbebex.tests.MainWindow
+{
+    /// <summary>
+    /// On the 收银 screen a cashier types a good's mnemonic (矿泉水 is KQS in the example store) and Enter: each letter
+    /// goes through the main window's key delay timer, whose tick asks ShortCutList.CapsLockStatus whether the letter
+    /// is a shortcut. Under Mono there is no user32 to read Caps Lock from.
+    /// </summary>
+    public class LetterKeyTests
+    {
+        private sealed class TillApp : App
+        {
+        }
+
+        private static readonly MethodInfo OnKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>A key pressed on the main window, then its delay timer let tick.</summary>
+        private static void Press(Form main, Keys key)
+        {
+            OnKeyDown.Invoke(main, new object[] { new KeyEventArgs(key) });
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 300)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void TypingKqsThenEnterOnTheCashierScreenPutsTheMineralWaterInTheCart()
+        {
+            using (var broker = new MosquittoBroker())
+            using (var till = new CloudTill())
+            {
+                ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
+                ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
+                Assert.Equal("", till.Register());
+                till.UseMqttPort(broker.Port);
+                foreach (var table in new[] { "Employee", "Goods", "GoodsBarCodeR" })
+                {
+                    DowloadBaseData.PagingDownloadTableData(table, true, 1, 100);
+                }
+                DowloadBaseData.CommitData(true);
+                ReadAllOpt.InitParam(null);
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.MQTTUseSsl = false;
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsFirstLogin = false;
+                CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0001", "123456", out var message, out _);
+                Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
+                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo>();
+                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo();
+                new MainChooseBC().UpdateCashierLoginNum();
+                if (ContextHolder.App == null)
+                {
+                    ContextHolder.Create(new TillApp());
+                }
+
+                var main = new NewFrmMainChoose();
+                try
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    foreach (var key in new[] { Keys.K, Keys.Q, Keys.S, Keys.Return })
+                    {
+                        Press(main, key);
+                    }
+                    Assert.Equal(new[] { "矿泉水" }, CurrUserLogin.CurrRetailProdInfo.Select(x => x.GoodsName));
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            }
+        }
+    }
+}
