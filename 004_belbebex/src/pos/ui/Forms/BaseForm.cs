@@ -36,6 +36,12 @@ namespace belbebex.pos.ui.Forms
 
         protected override void OnLoad(EventArgs e)
         {
+            // Windows 上最大化的窗体 Load 时已是最大化的大小；Mono 下窗口管理器显示后才最大化，
+            // 先取屏幕工作区的大小，让 Load 中按尺寸排版的页面（如打印机设置的卡片）按最大化后的大小排
+            if (WindowState == FormWindowState.Maximized && Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Bounds = Screen.FromControl(this).WorkingArea;
+            }
             themeInfo = belbebex.pos.ui.Theme.UcNormalThemeInfoOf(this);
             SetTheme();
             base.OnLoad(e);
