@@ -51,6 +51,11 @@ namespace belbebex.wpos.App.POS.PosTrade
         private bool inMenu;
 
         /// <summary>
+        /// 窗体处于禁用中（Mono 的 ShowDialog 在模态窗显示期间禁用其所有者窗体，关闭后再启用）
+        /// </summary>
+        private bool _formDisabled;
+
+        /// <summary>
         /// 原始明细
         /// </summary>
         private RetailProdInfo _orgCardRetail;
@@ -1611,6 +1616,12 @@ namespace belbebex.wpos.App.POS.PosTrade
         #region txtPrice_EnabledChanged
         private void txtPrice_EnabledChanged(object sender, EventArgs e)
         {
+            // 窗体自身禁用、启用引起的变化不是单价框的变化，不再询问授权
+            if (!Enabled || _formDisabled)
+            {
+                _formDisabled = !Enabled;
+                return;
+            }
             if (!inMenu && txtPrice.Enabled && CurrUserLogin.CurrentUserRight.GetCashierRight(AuthorityRight.zhekou_changePrice))
             {
                 chkUpdatePrice.Visible = true;

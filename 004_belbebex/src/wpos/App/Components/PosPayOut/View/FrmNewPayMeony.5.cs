@@ -40,6 +40,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             {
                 var DscPer = -1.0m;
                 var DscAmt = -1.0m;
+                PosEmployee dscAuth = null;
                 #region 已付一部分金额验证
 
                 var histPaylist =
@@ -134,6 +135,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     }
                     DscPer = frm.DscPer;
                     DscAmt = frm.DscAmt;
+                    // 他人授权的优惠已在优惠窗口按授权人的权限校验
+                    dscAuth = frm.DscAuth;
                     // The amount taken from the dialog is clamped to the current Total. The check
                     // on the next lines reads frm.DscAmt again, so it still sees the unclamped
                     // value.
@@ -210,8 +213,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         {
                             // DscPer is the percentage still charged, so a lower value is a deeper
                             // discount. HDscRate is the lowest rate this cashier may give. With
-                            // HDscRate 80, a DscPer of 70 is refused.
-                            if (DscPer.CompareTo(CurrUserLogin.CurrentUserRight.HDscRate) < 0)
+                            // HDscRate 80, a DscPer of 70 is refused, unless another employee granted it
+                            // in the dialog.
+                            if (DscPer.CompareTo(CurrUserLogin.CurrentUserRight.HDscRate) < 0 && dscAuth == null)
                             {
                                 string _msgInfo = "折扣率过大，已超过本收款员的权限！";
                                 FrmNewConfirmDialog _msgcDialog = new FrmNewConfirmDialog(true, true, false);
@@ -354,8 +358,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         if (decPerAmt.CompareTo(0) > 0) //优惠金额大于0
                         {
                             // HDscAmount is the largest single amount discount this cashier may
-                            // give. It is not checked for refunds ("退货") or for a zero amount.
-                            if (CurrUserLogin.CurrentUserRight.HDscAmount.CompareTo((decPerAmt)) < 0) //折扣金额优惠权限
+                            // give. It is not checked for refunds ("退货"), for a zero amount or for an
+                            // amount another employee granted in the dialog.
+                            if (CurrUserLogin.CurrentUserRight.HDscAmount.CompareTo((decPerAmt)) < 0 && dscAuth == null) //折扣金额优惠权限
                             {
                                 string _msgInfo = "优惠额过大，已超过本收款员的权限！";
                                 FrmNewConfirmDialog _msgcDialog = new FrmNewConfirmDialog(true, true, false);

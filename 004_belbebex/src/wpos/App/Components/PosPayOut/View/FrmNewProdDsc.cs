@@ -29,6 +29,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
 		public decimal DscAmt = decimal.MinusOne;
 
+		// 超出收款员权限时授权本次优惠的员工，未授权为 null
+		public PosEmployee DscAuth;
+
 		private bool InTxtChanged;
 
 		private decimal CmpMaxDsc;
@@ -355,6 +358,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				}
 				DscAmt = num2;
 			}
+			DscAuth = discauth;
 			base.DialogResult = DialogResult.OK;
 		}
 
