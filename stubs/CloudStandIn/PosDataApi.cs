@@ -66,7 +66,7 @@ namespace CloudStandIn
 
         /// <summary>
         /// 上传（销售 data/upload、异常 data/upload/abnormal、acn=PosUpload 流水）：按收银机存下；
-        /// 同一收银机同一 localId（无 localId 时同一 saleCode）的重传替换旧的。
+        /// 同一收银机同一 localId（无 localId 时同一 requestBatchId，再无时同一 saleCode）的重传替换旧的。
         /// </summary>
         public JObject Upload(JObject tenant, JObject pos, string kind, string json, string resultKey)
         {
@@ -81,10 +81,13 @@ namespace CloudStandIn
             }
             string localId = CloudStore.Str((body as JObject)?["localId"]);
             string saleCode = CloudStore.Str((body as JObject)?["saleCode"]);
+            string batchId = CloudStore.Str((body as JObject)?["requestBatchId"]);
             string posId = CloudStore.Str(pos["id"]);
             foreach (var same in CloudStore.Items(tenant, "uploads").Where(u =>
                          CloudStore.Str(u["kind"]) == kind && CloudStore.Str(u["posId"]) == posId
-                         && (localId != "" ? CloudStore.Str(u["localId"]) == localId : saleCode != "" && CloudStore.Str(u["saleCode"]) == saleCode)))
+                         && (localId != "" ? CloudStore.Str(u["localId"]) == localId
+                             : batchId != "" ? CloudStore.Str(u["body"]?["requestBatchId"]) == batchId
+                             : saleCode != "" && CloudStore.Str(u["saleCode"]) == saleCode)))
             {
                 same.Remove();
             }

@@ -101,7 +101,7 @@ namespace belbebex.tests.Cloud
                 Download("Employee", "Goods");
 
                 Assert.Equal("2", Scalar("select count(*) from Pos_Employee"));
-                Assert.Equal("4", Scalar("select count(*) from Goods"));
+                Assert.Equal("5", Scalar("select count(*) from Goods"));
                 Assert.Equal("可乐", Scalar("select goods_name from Goods where goods_code='000101'"));
             }
         }
@@ -162,6 +162,39 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void EachAbnormalRecordOfOneSaleIsKeptByTheCloud()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                // 手动单品优惠 (8) and 手动整单优惠 (9) of one sale: two records, each with its own batch id.
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    foreach (long type in new long[] { 8, 9 })
+                    {
+                        dc.SaleAbnormal.InsertOnSubmit(new belbebex.pos.model.cashierdb.table.SaleAbnormal
+                        {
+                            localId = Guid.NewGuid().ToString(),
+                            saleCode = "0012612140001",
+                            requestBatchId = 1000 + type,
+                            abnormalType = type,
+                            details = "[]",
+                            createdMillis = PosConvert.DatetimeToTimeStamp(DateTime.Now.AddMinutes(-2))
+                        });
+                    }
+                    dc.SubmitChanges();
+                }
+
+                new HistLsBC().UploadSale();
+
+                Assert.Equal(new[] { 8L, 9L }, till.Store()["tenants"][0]["uploads"]
+                    .Where(u => (string) u["kind"] == "abnormal").Select(u => (long) u["body"]["abnormalType"]).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void TheExampleGoodsAreLoadedForSale()
         {
             using (var till = new CloudTill())
@@ -176,7 +209,7 @@ namespace belbebex.tests.Cloud
                     ReadAllOpt.ReadGoodsInfo(db);
                 }
 
-                Assert.Equal(new[] { "000103", "6900000000017", "6900000000024", "6900000000031" },
+                Assert.Equal(new[] { "000103", "6900000000017", "6900000000024", "6900000000031", "6900000000038" },
                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Select(g => g.barcode).OrderBy(b => b));
             }
         }
