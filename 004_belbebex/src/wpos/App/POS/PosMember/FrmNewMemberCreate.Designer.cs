@@ -1385,9 +1385,9 @@ namespace belbebex.wpos.App.POS.PosMember
             this.lblClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblClose.Font = new System.Drawing.Font("微软雅黑", 24F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lblClose.ForeColor = System.Drawing.Color.White;
-            this.lblClose.Location = new System.Drawing.Point(936, 4);
+            this.lblClose.Location = new System.Drawing.Point(936, 1);
             this.lblClose.Name = "lblClose";
-            this.lblClose.Size = new System.Drawing.Size(45, 37);
+            this.lblClose.Size = new System.Drawing.Size(45, 43);
             this.lblClose.TabIndex = 37;
             this.lblClose.Text = "×";
             this.lblClose.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1438,7 +1438,7 @@ namespace belbebex.wpos.App.POS.PosMember
             // FrmNewMemberCreate
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Name = "FrmNewMemberCreate";
             this.ShowInTaskbar = false;
