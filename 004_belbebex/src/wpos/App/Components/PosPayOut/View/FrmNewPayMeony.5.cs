@@ -133,6 +133,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         CurrTradeInfoRecover();
                         return;
                     }
+                    // Mono 下授权窗口关闭后优惠窗口随即关闭时，焦点已随两个窗口销毁而为空，窗口管理器这时
+                    // 短暂交给主窗口的 FocusIn 会让 Mono 记主窗口为活动窗口；收款窗口关闭后主窗口因此收不到
+                    // 激活，也就不再取回焦点，键盘输入全部丢失。先把焦点交回收款框。
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        frmNewPayOut1.txtPayOut.Focus();
+                    }
                     DscPer = frm.DscPer;
                     DscAmt = frm.DscAmt;
                     // 他人授权的优惠已在优惠窗口按授权人的权限校验
