@@ -5,21 +5,14 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using belbebex.core.modular;
-using belbebex.pos.configuration;
-using belbebex.pos.constant;
 using belbebex.pos.context;
 using belbebex.pos.ui.UserControls;
 using belbebex.tests.Cloud;
 using belbebex.tests.Mqtt;
 using belbebex.tests.PosUi;
-using belbebex.wpos.App.Components.PosLogin.Controller;
-using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosTrade;
-using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.View;
-using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.POS.POSMain;
 using Xunit;
 
@@ -33,10 +26,6 @@ namespace belbebex.tests.MainWindow
     /// </summary>
     public class GrantedOrderDiscountKeyTests
     {
-        private sealed class TillApp : App
-        {
-        }
-
         private static readonly MethodInfo BtnClick = typeof(BtnEx).GetMethod("lbl_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
 
         private static void Type(params string[] args)
@@ -72,28 +61,7 @@ namespace belbebex.tests.MainWindow
             using (var till = new CloudTill())
             using (new FrmNewBottomControlMoreTests.Openbox())
             {
-                ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
-                ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
-                Assert.Equal("", till.Register());
-                till.UseMqttPort(broker.Port);
-                foreach (var table in new[] { "Employee", "Res", "Payment", "Goods", "GoodsBarCodeR" })
-                {
-                    DowloadBaseData.PagingDownloadTableData(table, true, 1, 100);
-                }
-                DowloadBaseData.CommitData(true);
-                ReadAllOpt.InitParam(null);
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.MQTTUseSsl = false;
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsFirstLogin = false;
-                CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0002", "888888", out var message, out _);
-                Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
-                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
-                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo>();
-                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo();
-                new MainChooseBC().UpdateCashierLoginNum();
-                if (ContextHolder.App == null)
-                {
-                    ContextHolder.Create(new TillApp());
-                }
+                LetterKeyTests.LogIn(till, broker, "0002", "888888", "Employee", "Res", "Payment", "Goods", "GoodsBarCodeR");
 
                 // Each window is answered once it is the active one, in the cashier's order: 优惠 in the payment window,
                 // 0001's grant, 立减 1, 0001's grant, then 返回 in the payment window (showing 优惠 1.00).

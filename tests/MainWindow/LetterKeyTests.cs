@@ -44,34 +44,40 @@ namespace belbebex.tests.MainWindow
             }
         }
 
+        /// <summary>The registered till's employees and goods downloaded, the employee logged in as the login window does.</summary>
+        internal static void LogIn(CloudTill till, MosquittoBroker broker, string code, string password, params string[] tables)
+        {
+            ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
+            ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
+            Assert.Equal("", till.Register());
+            till.UseMqttPort(broker.Port);
+            foreach (var table in tables)
+            {
+                DowloadBaseData.PagingDownloadTableData(table, true, 1, 100);
+            }
+            DowloadBaseData.CommitData(true);
+            ReadAllOpt.InitParam(null);
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.MQTTUseSsl = false;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsFirstLogin = false;
+            CurrUserLogin.CurrentUserRight = new LoginController().CrBack(code, password, out var message, out _);
+            Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
+            CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+            CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo>();
+            CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo();
+            new MainChooseBC().UpdateCashierLoginNum();
+            if (ContextHolder.App == null)
+            {
+                ContextHolder.Create(new TillApp());
+            }
+        }
+
         [Fact]
         public void TypingKqsThenEnterOnTheCashierScreenPutsTheMineralWaterInTheCart()
         {
             using (var broker = new MosquittoBroker())
             using (var till = new CloudTill())
             {
-                ServiceLocator.CustomSettings = XmlConfigurationHelper.LoadCustomSetting(SystemFilePath.FilePathCustomSetting);
-                ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
-                Assert.Equal("", till.Register());
-                till.UseMqttPort(broker.Port);
-                foreach (var table in new[] { "Employee", "Goods", "GoodsBarCodeR" })
-                {
-                    DowloadBaseData.PagingDownloadTableData(table, true, 1, 100);
-                }
-                DowloadBaseData.CommitData(true);
-                ReadAllOpt.InitParam(null);
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.MQTTUseSsl = false;
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsFirstLogin = false;
-                CurrUserLogin.CurrentUserRight = new LoginController().CrBack("0001", "123456", out var message, out _);
-                Assert.True(CurrUserLogin.CurrentUserRight != null, "CrBack message " + message);
-                CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
-                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo>();
-                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo();
-                new MainChooseBC().UpdateCashierLoginNum();
-                if (ContextHolder.App == null)
-                {
-                    ContextHolder.Create(new TillApp());
-                }
+                LogIn(till, broker, "0001", "123456", "Employee", "Goods", "GoodsBarCodeR");
 
                 var main = new NewFrmMainChoose();
                 try
