@@ -26,6 +26,7 @@ namespace CloudStandIn
         private readonly StockBillApi _stockBills;
         private readonly SmsApi _sms;
         private readonly GoodsApi _goods;
+        private readonly BackOfficeApi _backOffice;
 
         public Router(CloudStore store)
         {
@@ -40,6 +41,7 @@ namespace CloudStandIn
             _stockBills = new StockBillApi(store);
             _sms = new SmsApi(store);
             _goods = new GoodsApi(store);
+            _backOffice = new BackOfficeApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -92,6 +94,9 @@ namespace CloudStandIn
                 status = 401;
                 return unauthorized;
             }
+            JObject backOfficeReply = _backOffice.Handle(path, tenant, pos, param);
+            if (backOfficeReply != null)
+                return backOfficeReply;
             switch (path)
             {
                 case "/pos/api/data":
