@@ -201,13 +201,13 @@ namespace CloudStandIn
             return Change(order, Status(order));
         }
 
-        /// <summary>按 id 查订单（/services pos api/erp/pos table/order/detail，paramsJson 中的 orderId）</summary>
+        /// <summary>按 id 查订单（/services pos api/erp/pos table/order/detail，paramsJson 中的 orderId），连同明细</summary>
         public JObject TableOrderDetail(JObject tenant, JObject pos, string paramsJson)
         {
             JObject order = Find(tenant, pos, CloudStore.Str(JObject.Parse(paramsJson ?? "{}")["orderId"]));
             return order == null
                 ? new JObject { ["isSuccess"] = false, ["message"] = "订单不存在" }
-                : new JObject { ["isSuccess"] = true, ["data"] = Row(order) };
+                : new JObject { ["isSuccess"] = true, ["data"] = TableRow(order) };
         }
 
         /// <summary>门店外卖开关（/pos/branch acn=takeoutStatus，status 1 开启、2 关闭）：写进本门店 Branch 行，随基础数据下发</summary>
@@ -282,6 +282,14 @@ namespace CloudStandIn
             {
                 row[flag] = row[flag] ?? false;
             }
+            return row;
+        }
+
+        /// <summary>table/order/detail 的订单：订单行连同明细 dietOrderDetails（桌台订单的菜，TableApi 记在 dietOrderDetailShowVoList）</summary>
+        private static JObject TableRow(JObject order)
+        {
+            JObject row = Row(order);
+            row["dietOrderDetails"] = order["dietOrderDetailShowVoList"]?.DeepClone() ?? new JArray();
             return row;
         }
 

@@ -26,6 +26,7 @@ namespace CloudStandIn
         private readonly StockBillApi _stockBills;
         private readonly SmsApi _sms;
         private readonly GoodsApi _goods;
+        private readonly TableApi _tables;
 
         public Router(CloudStore store)
         {
@@ -40,6 +41,7 @@ namespace CloudStandIn
             _stockBills = new StockBillApi(store);
             _sms = new SmsApi(store);
             _goods = new GoodsApi(store);
+            _tables = new TableApi(store, _orders);
         }
 
         public void Handle(HttpListenerContext context)
@@ -158,6 +160,9 @@ namespace CloudStandIn
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
+                    JObject tableReply = _tables.Services(tenant, pos, param["appName"] + "/" + param["controllerName"] + "/" + param["actionName"], param["paramsJson"]);
+                    if (tableReply != null)
+                        return tableReply;
                     JObject goodsReply = _goods.Services(tenant, pos, param);
                     if (goodsReply != null)
                         return goodsReply;

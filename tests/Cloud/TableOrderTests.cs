@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Linq;
+using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosTableView;
+using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosWeb;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace belbebex.tests.Cloud
+{
+    /// <summary>
+    /// Table mode with cloud ordering, through the till's own calls as PosTableBc sends them: 开台 (table/order/create),
+    /// 落单 (table/order/update), 转台 (changeTable) and 关台 (close); the order's lines come back from table/order/detail,
+    /// and each table's list (table) holds the order while it is open, on the table it was moved to.
+    /// </summary>
+    public class TableOrderTests
+    {
+        [Fact]
+        public void ATableOrderIsOpenedOrderedMovedAndClosedWithTheTablesFollowingIt()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                string orderId = (string)JsonUtil.JsonToJObject(PosApi.TableOrderCreate("A01", 2, 0))["data"]["orderId"];
+                PosApi.TableOrderUpdate(JsonUtil.ObjectToJson(new TableOrderGoods
+                {
+                    orderId = orderId, tableCode = "A01", eatPeople = 2, clientType = "POS",
+                    goodsInfos = new List<TableGoodsInfo> { new TableGoodsInfo { goodsId = 100, goodsName = "矿泉水", quantity = 2, salePrice = 2, goodsStatus = 2 } }
+                }));
+
+                TableOrderDetail detail = new PosTableBc().QueryTableOrderDetail(int.Parse(orderId));
+                Assert.Equal(4m, detail.totalAmount);
+                Assert.Equal("100", Assert.Single(detail.dietOrderDetails).goodsId);
+                Assert.Equal(new[] { orderId }, OpenOrders("A01"));
+
+                Assert.True((bool)JsonUtil.JsonToJObject(PosApi.OrderChangeTable(orderId, "A01", "A02"))["isSuccess"]);
+                Assert.Empty(OpenOrders("A01"));
+                Assert.Equal(new[] { orderId }, OpenOrders("A02"));
+
+                Assert.True((bool)JsonUtil.JsonToJObject(PosApi.OrderClose(orderId))["isSuccess"]);
+                Assert.Empty(OpenOrders("A02"));
+                var kept = till.Store()["tenants"][0]["orders"].Single(o => (string)o["id"] == orderId);
+                Assert.Equal("A02 6 1", string.Join(" ", kept["tableCode"], kept["orderStatus"], kept["dietOrderDetailShowVoList"].Count()));
+            }
+        }
+
+        private static IEnumerable<string> OpenOrders(string tableCode)
+        {
+            JToken table = JsonUtil.JsonToJObject(PosApi.TableFindAll("", tableCode))["data"].Single(t => (string)t["code"] == tableCode);
+            return table["processingOrderList"].Select(o => (string)o["orderId"]).ToList();
+        }
+    }
+}
