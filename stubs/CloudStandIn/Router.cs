@@ -27,6 +27,7 @@ namespace CloudStandIn
         private readonly SmsApi _sms;
         private readonly GoodsApi _goods;
         private readonly BackOfficeApi _backOffice;
+        private readonly TableApi _tables;
 
         public Router(CloudStore store)
         {
@@ -42,6 +43,7 @@ namespace CloudStandIn
             _sms = new SmsApi(store);
             _goods = new GoodsApi(store);
             _backOffice = new BackOfficeApi(store);
+            _tables = new TableApi(store, _orders);
         }
 
         public void Handle(HttpListenerContext context)
@@ -163,6 +165,9 @@ namespace CloudStandIn
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
+                    JObject tableReply = _tables.Services(tenant, pos, param["appName"] + "/" + param["controllerName"] + "/" + param["actionName"], param["paramsJson"]);
+                    if (tableReply != null)
+                        return tableReply;
                     JObject goodsReply = _goods.Services(tenant, pos, param);
                     if (goodsReply != null)
                         return goodsReply;
