@@ -26,6 +26,7 @@ namespace CloudStandIn
         private readonly StockBillApi _stockBills;
         private readonly SmsApi _sms;
         private readonly GoodsApi _goods;
+        private readonly WalletApi _wallet;
 
         public Router(CloudStore store)
         {
@@ -40,6 +41,7 @@ namespace CloudStandIn
             _stockBills = new StockBillApi(store);
             _sms = new SmsApi(store);
             _goods = new GoodsApi(store);
+            _wallet = new WalletApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -155,6 +157,9 @@ namespace CloudStandIn
                         case "rest/vipInterface/updateVipLabel":
                             return _members.Services(tenant, param);
                     }
+                    JObject walletReply = _wallet.Services(tenant, param);
+                    if (walletReply != null)
+                        return walletReply;
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
@@ -206,6 +211,8 @@ namespace CloudStandIn
                     if (param["acn"] == "save")
                         return _members.Save(tenant, pos, param);
                     break;
+                case "/pos/vip/uploadGlide":
+                    return _wallet.UploadGlide(tenant, param["token"] ?? "", param["jsonData"]);
                 case "/pos/vip/qryById":
                     return _members.QryById(tenant, param["id"]);
             }
