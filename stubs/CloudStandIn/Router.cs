@@ -28,6 +28,7 @@ namespace CloudStandIn
         private readonly GoodsApi _goods;
         private readonly BackOfficeApi _backOffice;
         private readonly TableApi _tables;
+        private readonly WalletApi _wallet;
 
         public Router(CloudStore store)
         {
@@ -44,6 +45,7 @@ namespace CloudStandIn
             _goods = new GoodsApi(store);
             _backOffice = new BackOfficeApi(store);
             _tables = new TableApi(store, _orders);
+            _wallet = new WalletApi(store);
         }
 
         public void Handle(HttpListenerContext context)
@@ -162,6 +164,9 @@ namespace CloudStandIn
                         case "rest/vipInterface/updateVipLabel":
                             return _members.Services(tenant, param);
                     }
+                    JObject walletReply = _wallet.Services(tenant, param);
+                    if (walletReply != null)
+                        return walletReply;
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
@@ -216,6 +221,8 @@ namespace CloudStandIn
                     if (param["acn"] == "save")
                         return _members.Save(tenant, pos, param);
                     break;
+                case "/pos/vip/uploadGlide":
+                    return _wallet.UploadGlide(tenant, param["token"] ?? "", param["jsonData"]);
                 case "/pos/vip/qryById":
                     return _members.QryById(tenant, param["id"]);
             }
