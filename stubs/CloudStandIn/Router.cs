@@ -141,6 +141,9 @@ namespace CloudStandIn
                         case "o2o/vipInterface/addPosStoreOrder":
                             // 会员储值与储值订单要收款：同 /pos/pay
                             return Unpaid();
+                        case "rest/vip/refundVipStore":
+                        case "rest/vip/refundCard":
+                            return new MemberCardApi(_store).Services(tenant, pos, param);
                         case "o2o/vipInterface/findVipListForPos":
                         case "o2o/vipInterface/findVipForPos":
                         case "pos/vipSettingWS/queryVipTypeList":

@@ -1,7 +1,7 @@
 // 云端后台替身（无法获得的云服务器的替身）的密钥交换与卡（/pos/rsa）：每个商户一对 1024 位 RSA 密钥和一个 AES 密钥，
 // 收银机用公钥加密请求换得 AES 密钥（以私钥运算返回，收银机用公钥还原）；母卡、授权卡按商户存在 cards 中，
 // 卡请求的 data 是用 AES 密钥（ECB、PKCS7、UTF-8 密钥文本）加密的 JSON。密钥与卡都写回存储文件。
-// 母卡初始化（initMasterCard）要短信验证码（SmsApi），新母卡取代原有的母卡。
+// 母卡初始化（initMasterCard）要短信验证码（SmsApi），新母卡取代原有的母卡。会员卡的动作由 MemberCardApi 回答。
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
@@ -80,7 +80,7 @@ namespace CloudStandIn
                     }
                     return AddCard(tenant, data, new JObject { ["type"] = "auth", ["masterCardId"] = master["code"], ["employeeCode"] = employee["code"], ["holderId"] = employee["id"] });
             }
-            return null;
+            return new MemberCardApi(_store).Handle(tenant, param["acn"], data);
         }
 
         /// <summary>
@@ -172,12 +172,12 @@ namespace CloudStandIn
         }
 
         /// <summary>找到的卡放在 Card 中（卡对象的 JSON 文本）</summary>
-        private static JObject Found(JObject card, string missing = "")
+        internal static JObject Found(JObject card, string missing = "")
         {
             return card == null ? Fail(missing) : new JObject { ["Result"] = "SUCCESS", ["Card"] = card.ToString(Formatting.None) };
         }
 
-        private static JObject Fail(string message)
+        internal static JObject Fail(string message)
         {
             return new JObject { ["Result"] = "FAILURE", ["Message"] = message };
         }

@@ -43,7 +43,7 @@ namespace belbebex.tests.Cloud
         }
 
         /// <summary>录入会员 as the cashier's OK button runs it: FrmNewMemberPutIn.GetVipInfo on the typed text.</summary>
-        private static PosMemberUtil PutIn(string text, out bool available)
+        internal static PosMemberUtil PutIn(string text, out bool available)
         {
             using (var form = new FrmNewMemberPutIn(CurrUserLogin.CurrReadAllOpt.PosOptPrm))
             {
