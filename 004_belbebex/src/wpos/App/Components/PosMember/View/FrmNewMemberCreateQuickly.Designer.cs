@@ -437,7 +437,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
             // FrmNewMemberCreateQuickly
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(939, 618);
             this.KeyPreview = true;
             this.Name = "FrmNewMemberCreateQuickly";

@@ -756,7 +756,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
             // FrmNewMemberEditor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Name = "FrmNewMemberEditor";
             this.ShowInTaskbar = false;

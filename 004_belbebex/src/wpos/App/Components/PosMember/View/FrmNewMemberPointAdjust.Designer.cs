@@ -510,7 +510,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
             // FrmNewMemberPointAdjust
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 770);
             this.Name = "FrmNewMemberPointAdjust";
             this.ShowInTaskbar = false;

@@ -1507,9 +1507,9 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 			this.metroLabel2.FontShape = belbebex.ui.metro.LabelFontShape.Regular;
 			this.metroLabel2.FontSize = belbebex.ui.metro.LabelFontSize.Tall;
 			this.metroLabel2.ForeColor = Color.White;
-			this.metroLabel2.Location = new Point(23, 14);
+			this.metroLabel2.Location = new Point(3, 14);
 			this.metroLabel2.Name = "metroLabel2";
-			this.metroLabel2.Size = new Size(124, 34);
+			this.metroLabel2.Size = new Size(144, 34);
 			this.metroLabel2.TabIndex = 12;
 			this.metroLabel2.Text = "会员验证信息：";
 			this.metroLabel2.TextAlign = ContentAlignment.MiddleRight;
@@ -1580,10 +1580,10 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 			this.metroLabel4.FontShape = belbebex.ui.metro.LabelFontShape.Regular;
 			this.metroLabel4.FontSize = belbebex.ui.metro.LabelFontSize.Tall;
 			this.metroLabel4.ForeColor = Color.White;
-			this.metroLabel4.Location = new Point(147, 339);
+			this.metroLabel4.Location = new Point(137, 339);
 			this.metroLabel4.Margin = new Padding(0);
 			this.metroLabel4.Name = "metroLabel4";
-			this.metroLabel4.Size = new Size(222, 34);
+			this.metroLabel4.Size = new Size(232, 34);
 			this.metroLabel4.TabIndex = 50;
 			this.metroLabel4.Text = "余额不足时，请储值后支付";
 			this.metroLabel4.TextAlign = ContentAlignment.MiddleRight;
@@ -1714,7 +1714,7 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 			// NewMemberPay
 			// 
 			this.AutoScaleDimensions = new SizeF(6F, 12F);
-			this.AutoScaleMode = AutoScaleMode.Font;
+			this.AutoScaleMode = AutoScaleMode.None;
 			this.BackColor = Color.FromArgb(56, 60, 67);
 			this.BackgroundImageLayout = ImageLayout.Stretch;
 			this.ClientSize = new Size(898, 758);
