@@ -1710,6 +1710,7 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 			this.keyBoardAll1.TabIndex = 0;
 			this.keyBoardAll1.ThemeColor = ThemeColorEnum.Default;
 			this.keyBoardAll1.UnCodeGoods = "无码商品";
+			this.keyBoardAll1.FoldUpClick += new System.EventHandler(this.keyBoardAll1_FoldUpClick);
 			// 
 			// NewMemberPay
 			// 
