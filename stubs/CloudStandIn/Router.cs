@@ -155,6 +155,9 @@ namespace CloudStandIn
                         case "rest/vipInterface/updateVipLabel":
                             return _members.Services(tenant, param);
                     }
+                    JObject couponReply = new CouponApi(_store).Services(tenant, param);
+                    if (couponReply != null)
+                        return couponReply;
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;

@@ -379,6 +379,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             IsTranCancle = false;
             _clickCount = 0;
             canClose = false;
+            // The window is reused from sale to sale: a coupon used or returned before does not block this one.
+            IsUserCoupon = false;
+            frmNewPayOut1.bgPnlCoupon.Visible = false;
 
             // The payment rows are copied to a list before they are disposed, because disposing a
             // control removes it from the Controls collection being read.

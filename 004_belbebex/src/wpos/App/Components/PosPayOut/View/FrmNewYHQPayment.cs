@@ -295,7 +295,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                 viewModel.PayInfo.OutTradeNo = viewModel.TradeNo;
                                 viewModel.PayInfo.PayTotal = viewModel.CouponAmount;
                                 viewModel.PayInfo.OldBalance = allMoney - djMoney - viewModel.CouponAmount;
-                                DialogResult = DialogResult.OK;
+                                // Closed on the UI thread: closing from this worker aborts it inside FormClosing under Mono, and the dialog stays open.
+                                this.InvokeAndClose((ThreadStart)delegate { DialogResult = DialogResult.OK; });
                             }
                             else if (!string.IsNullOrEmpty((string)resultObj["Message"])) //超时
                             {
@@ -320,7 +321,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                     viewModel.PayInfo.OutTradeNo = viewModel.TradeNo;
                                     viewModel.PayInfo.PayTotal = viewModel.CouponAmount;
                                     viewModel.PayInfo.OldBalance = allMoney - djMoney - viewModel.CouponAmount;
-                                    DialogResult = DialogResult.OK;
+                                    this.InvokeAndClose((ThreadStart)delegate { DialogResult = DialogResult.OK; });
                                 }
                                 else
                                 {
