@@ -170,6 +170,9 @@ namespace CloudStandIn
                     JObject walletReply = _wallet.Services(tenant, param);
                     if (walletReply != null)
                         return walletReply;
+                    JObject couponReply = new CouponApi(_store).Services(tenant, param);
+                    if (couponReply != null)
+                        return couponReply;
                     JObject stockReply = _stockBills.Services(tenant, pos, param);
                     if (stockReply != null)
                         return stockReply;
