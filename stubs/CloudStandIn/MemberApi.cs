@@ -2,7 +2,7 @@
 // 会员类型（基础表 VipType，收银机也下载它）、积分调整、消费积分（vipScore）、储值记录、储值规则、次卡类型与会员的次卡、
 // 会员标签。会员存在商户的 vips 中，储值记录在 vipStores 中，储值规则在 vipStoreRule 中，次卡类型在 cardTypes 中，
 // 会员的次卡在 cardAccounts 中，标签组在 vipLabelGroups 中，每单记入的积分在 vipScores 中；变化写回存储文件。
-// 储值充值要收款，由 Router 像 /pos/pay 一样回答未支付。
+// 储值充值、冲正与次卡购买、消费在 VipStoreApi 中。
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -158,7 +158,7 @@ namespace CloudStandIn
         }
 
         /// <summary>
-        /// 储值记录（新的在前）：可按会员、业务类型（storeType）、createAt 的起止时间筛选，带上会员的姓名、手机号、会员号与卡号
+        /// 储值记录（新的在前）：可按会员、业务类型（storeType）、createAt 的起止时间筛选，带上会员的姓名、手机号、会员号、卡号与当前余额（vipStore）
         /// </summary>
         private static JObject StoreHistory(JObject tenant, JObject args)
         {
@@ -175,7 +175,7 @@ namespace CloudStandIn
                     continue;
                 }
                 var row = (JObject)store.DeepClone();
-                foreach (string field in new[] { "vipName", "phone", "vipCode", "cardCode" })
+                foreach (string field in new[] { "vipName", "phone", "vipCode", "cardCode", "vipStore" })
                 {
                     row[field] = vip[field];
                 }

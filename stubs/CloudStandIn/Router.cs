@@ -139,8 +139,14 @@ namespace CloudStandIn
                             return Failure("云端替身不提供授权，订阅期限查询被拒绝");
                         case "rest/vipInterface/vipStoreV2":
                         case "o2o/vipInterface/addPosStoreOrder":
-                            // 会员储值与储值订单要收款：同 /pos/pay
-                            return Unpaid();
+                        case "rest/vip/correctStoreHistory":
+                        case "rest/vip/queryGiftScoreOrGiftCouponsNames":
+                        case "rest/card/createTimesCard":
+                        case "rest/card/updateCardAccount":
+                        case "rest/vipInterface/restVipPwd":
+                        case "rest/vipInterface/qryLabelCode":
+                        case "rest/vipInterface/addLabelFromPos":
+                            return new VipStoreApi(_store).Services(tenant, param);
                         case "o2o/vipInterface/findVipListForPos":
                         case "o2o/vipInterface/findVipForPos":
                         case "pos/vipSettingWS/queryVipTypeList":
@@ -257,7 +263,7 @@ namespace CloudStandIn
             };
         }
 
-        /// <summary>支付与充值：替身不收款，一律回答未支付</summary>
+        /// <summary>扫码支付：替身不收款，一律回答未支付</summary>
         private static JObject Unpaid()
         {
             return new JObject { ["result"] = "FAILURE", ["isSuccess"] = false, ["message"] = "未支付：云端替身不收款" };

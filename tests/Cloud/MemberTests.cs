@@ -141,7 +141,7 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
-        public void TheCardPageShowsTheStoredValueHistoryAndARechargeIsRefusedAsUnpaid()
+        public void ACashRechargeAddsItsRuleGiftOnceShowsInTheHistoryAndIsCorrectedOffTheBalance()
         {
             using (AuthorisedTill())
             {
@@ -153,14 +153,39 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("8800000001", (string) record["cardCode"]);
                 Assert.Empty(JsonUtil.JsonToJObject(PosApi.checkVipStory("", "", "60002", "1", "2", "", "true"))["jsonMap"]["rows"]);
 
-                // FrmNewMemberUpdate: the store's rule, then a cash recharge (vipStoreV2) and a card payment's store order
-                string off = "", fixedStore = "";
-                Assert.Equal(10m, new PosMemberBC().GetStoreRule(60001, 1, ref off, ref fixedStore).Single().presentLimit);
-                JObject recharge = JsonUtil.JsonToJObject(PosApi.VipStore("60001", "100", "1", "", "1", "20260101000000"));
-                Assert.Equal("FAILURE", (string) recharge["result"]);
-                Assert.Contains("未支付", (string) recharge["message"]);
-                Assert.False((bool) JsonUtil.JsonToJObject(PosApi.addPosStoreOrder("60001", "100"))["isSuccess"]);
+                // FrmNewMemberUpdate: 50 in cash (the fixed rule's gift left to the store: 50 gives 5), sent twice under one token as its retry does
+                Assert.Equal(155m, (decimal) JsonUtil.JsonToJObject(PosApi.VipStore("60001", "50", "1", "", "1", "20260101000000"))["data"]["vipStore"]);
+                JObject again = JsonUtil.JsonToJObject(PosApi.VipStore("60001", "50", "1", "", "1", "20260101000000"));
+                Assert.Equal(5m, (decimal) again["data"]["storeHistory"]["storeGift"]);
+                Assert.Equal(155m, (decimal) Vip("60001")["data"]["vipStore"]);
+                Assert.Contains("未支付", (string) JsonUtil.JsonToJObject(PosApi.VipStore("60001", "50", "3", "", "5", "20260101000001"))["message"]);
+                Assert.True((bool) JsonUtil.JsonToJObject(PosApi.addPosStoreOrder("60001", "100"))["isSuccess"]);
+
+                // NewFrmReportData: 重打 reads the gift back, 冲正 takes at most the top-up (50 + 5) off, once
+                JToken topUp = JsonUtil.JsonToJObject(PosApi.checkVipStory("", "", "60001", "", "", "", ""))["jsonMap"]["rows"].First();
+                Assert.Equal(155m, (decimal) topUp["vipStore"]);
+                Assert.Equal("10", (string) JsonUtil.JsonToJObject(PosApi.checkVipPointAndCoupon((int) topUp["id"]))["data"]["giftScore"]);
+                Assert.False((bool) JsonUtil.JsonToJObject(PosApi.correctStoreHistory("60001", "55.01", (string) topUp["id"], "1"))["isSuccess"]);
+                Assert.True((bool) JsonUtil.JsonToJObject(PosApi.correctStoreHistory("60001", "55.00", (string) topUp["id"], "1"))["isSuccess"]);
+                Assert.False((bool) JsonUtil.JsonToJObject(PosApi.correctStoreHistory("60001", "55.00", (string) topUp["id"], "1"))["isSuccess"]);
                 Assert.Equal(100m, (decimal) Vip("60001")["data"]["vipStore"]);
+            }
+        }
+
+        [Fact]
+        public void ABoughtTimesCardIsUsedDownByItsCountsAndAUseBeyondWhatIsLeftIsRefused()
+        {
+            using (AuthorisedTill())
+            {
+                // FrmNewMemberUpdate 次卡购买 of 可乐次卡 (5 uses) in cash, then FrmNewMemberConsumerCard's 确定
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.BuyTimesCard("60001", "", "4", "13800000001", "1"))["result"]);
+                JToken card = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "", ""))["data"]["rows"].Single(c => (string) c["typeId"] == "4");
+                string Use(int count) => "[{\"TimesCardId\":\"" + card["id"] + "\",\"Count\":\"" + count + "\"}]";
+
+                Assert.False((bool) JsonUtil.JsonToJObject(PosApi.UpdateOrRefundCheckTimesCard(Use(6), "2", ""))["isSuccess"]);
+                Assert.True((bool) JsonUtil.JsonToJObject(PosApi.UpdateOrRefundCheckTimesCard(Use(2), "2", ""))["isSuccess"]);
+
+                Assert.Equal(3, (int) JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "4", ""))["data"]["rows"].Single()["tmRemainTimes"]);
             }
         }
 
