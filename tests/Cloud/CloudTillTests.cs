@@ -101,7 +101,7 @@ namespace belbebex.tests.Cloud
                 Download("Employee", "Goods");
 
                 Assert.Equal("2", Scalar("select count(*) from Pos_Employee"));
-                Assert.Equal("5", Scalar("select count(*) from Goods"));
+                Assert.Equal("6", Scalar("select count(*) from Goods"));
                 Assert.Equal("可乐", Scalar("select goods_name from Goods where goods_code='000101'"));
             }
         }
@@ -209,7 +209,7 @@ namespace belbebex.tests.Cloud
                     ReadAllOpt.ReadGoodsInfo(db);
                 }
 
-                Assert.Equal(new[] { "000103", "6900000000017", "6900000000024", "6900000000031", "6900000000038" },
+                Assert.Equal(new[] { "000103", "6900000000017", "6900000000024", "6900000000031", "6900000000038", "6900000000069" },
                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Select(g => g.barcode).OrderBy(b => b));
             }
         }
