@@ -2047,6 +2047,9 @@ namespace belbebex.wpos.App.POS.PosReport
             else if ("chuzhi".Equals(this.Tag as string))
             {
                 topDateTimeView1.btnCorrect.Visible = true;
+                // 冲正 sits beside 重打 as designed: Mono does not move a hidden right-anchored button
+                // as its parent widens, so it came up under the date panel.
+                topDateTimeView1.btnCorrect.Left = topDateTimeView1.btnRePrint.Right - 1;
                 topDateTimeView1.txtnum.Visible = true;
                 topDateTimeView1.btnSearch.Visible = true;
                 topDateTimeView1.btnSearch.BtnClick += BtnSearch_Click;
