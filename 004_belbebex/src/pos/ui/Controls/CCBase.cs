@@ -20,8 +20,9 @@ namespace belbebex.pos.ui.Controls
         private int _rectWidth = 1;
         private Color _rectColor = Color.FromArgb(198, 199, 202);
         private Color _rectColorChecked = Color.FromArgb(42, 149, 255);
-        private Color _backColorDefault = Color.White;
-        private Color _backColorChecked = Color.White;
+        //默认不填背景(露出父容器)，选中时填选中边框的蓝色：未设背景色的按钮(如新增分类的上级分类)沿用窗体的前景色(深色对话框上为白色)
+        private Color _backColorDefault = Color.Transparent;
+        private Color _backColorChecked = Color.FromArgb(42, 149, 255);
         private string _bubbleText = string.Empty;
         private BubbleAlignEnum _bubbleAlign = BubbleAlignEnum.TopRight;
         private Size _sizeBubble = new Size(20, 18);

@@ -187,7 +187,7 @@ namespace belbebex.wpos.App.POS.PosStock
             // FrmInputQuantity
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(390, 439);
             this.Name = "FrmInputQuantity";
             this.Padding = new System.Windows.Forms.Padding(20, 0, 20, 20);

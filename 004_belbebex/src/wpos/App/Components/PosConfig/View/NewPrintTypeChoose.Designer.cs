@@ -1119,7 +1119,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // NewPrintTypeChoose
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(35, 41, 57);
             this.BackgroundImage = global::belbebex.wpos.Properties.Resources.新版系统弹窗背景图;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

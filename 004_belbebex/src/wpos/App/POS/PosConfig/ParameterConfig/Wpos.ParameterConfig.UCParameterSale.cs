@@ -1600,7 +1600,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
 			this.label37.TabIndex = 11;
 			this.label37.Text = "系统语音控制";
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
+			base.AutoScaleMode = AutoScaleMode.None;
 			this.AutoScroll = true;
 			this.BackColor = Color.Turquoise;
 			base.Controls.Add(this.pnlPayment);
