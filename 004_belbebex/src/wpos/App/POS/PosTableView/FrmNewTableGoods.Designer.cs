@@ -35,7 +35,6 @@ namespace belbebex.wpos.App.POS.PosTableView
             // 
             // newPosTopView1
             // 
-            this.newPosTopView1.BackColor = System.Drawing.Color.Transparent;
             this.newPosTopView1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("newPosTopView1.BackgroundImage")));
             this.newPosTopView1.Dock = System.Windows.Forms.DockStyle.Top;
             this.newPosTopView1.Location = new System.Drawing.Point(0, 0);

@@ -288,6 +288,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     panel3.Visible = false;
                     tableLayoutPanel1.RowCount = 1;
                     Height = 77;
+                    // Mono's TableLayoutPanel still keeps a row for the hidden panel3 (its cell is row 1), which took
+                    // the 50 px of its style and left the bill row squeezed under the title bar
+                    tableLayoutPanel1.RowStyles[1].Height = 0;
                 }
 
             }
