@@ -207,6 +207,10 @@ namespace CloudStandIn
             {
                 vip["sumScore"] = ((decimal?)vip["sumScore"] ?? 0) + amount;
             }
+            if (bookType == 4)
+            {
+                WalletApi.PointsGivenBack(tenant, CloudStore.Str(args["token"]));
+            }
             vip["lastUpdateBy"] = args["createBy"];
             vip["lastUpdateAt"] = DateTime.Now.ToString(CloudStore.TimeFormat);
             _store.Save();

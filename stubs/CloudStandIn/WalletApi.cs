@@ -1,8 +1,9 @@
 // 云端后台替身（无法获得的云服务器的替身）的会员钱包与积分支付：会员支付流水上传（/pos/vip/uploadGlide）从付款会员的
 // 储值余额（HYQB）或可用积分（JF）扣下每行的金额，不许多于余额或积分，按流水令牌记在商户的 vipGlides 中；取消会员交易
-// （cancelVipTrade）把一笔流水退回；积分支付查询（scorePayQuery）按令牌回答是否已付；会员付款码校验（checkVipCodeForPos）
-// 按码里的会员作答；积分抵扣规则（qryVipScoreRule）取会员类型的 scoreUsage（几分抵 1 元）；退货的储值冲正
-// （vipStoreCorrectForPos）把退款金额加回会员余额，不多于原单从钱包付的，记在 vipStoreCorrects 中。变化写回存储文件。
+// （cancelVipTrade）把一笔流水退回；积分行的单笔取消（addVipScore bookType 4，带令牌）加回积分后把那笔积分流水记为已取消；
+// 积分支付查询（scorePayQuery）按令牌回答是否已付；会员付款码校验（checkVipCodeForPos）按码里的会员作答；积分抵扣规则
+// （qryVipScoreRule）取会员类型的 scoreUsage（几分抵 1 元）；退货的储值冲正（vipStoreCorrectForPos）把退款金额加回会员余额，
+// 不多于原单从钱包付的，记在 vipStoreCorrects 中。变化写回存储文件。
 using System;
 using System.Collections.Specialized;
 using System.Linq;
@@ -118,6 +119,17 @@ namespace CloudStandIn
                 _store.Save();
             }
             return Success(new JObject { ["token"] = token });
+        }
+
+        /// <summary>积分支付取消（rest/vip/addVipScore bookType 4，收银机单笔取消积分行时送来那笔支付的流水令牌）：积分已由
+        /// addVipScore 加回，这笔积分流水记为已取消，不再答已付，也不再被 cancelVipTrade 退第二次</summary>
+        public static void PointsGivenBack(JObject tenant, string token)
+        {
+            JObject glide = GlideOf(tenant, token);
+            if (glide != null && CloudStore.Str(glide["status"]) == "paid" && CloudStore.Items(glide, "lines").All(l => CloudStore.Str(l["paymentCode"]) == "JF"))
+            {
+                glide["status"] = "cancelled";
+            }
         }
 
         /// <summary>

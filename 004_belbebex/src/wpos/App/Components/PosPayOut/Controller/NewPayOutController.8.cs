@@ -474,8 +474,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 }
 
                 string lsNo = CurrUserLogin.CurrSaleTradeInfo.LsNo;
-                // The refund is keyed by member, sale number and the payment's token memo.
-                if (_posPayOutNewBc.HyqbRefund(vipId4String, lsNo, pp.TokenMemo))
+                // The refund is keyed by member, sale number and the payment's token memo; the
+                // cancel is waited for, as its result decides whether the line is taken off.
+                if (_posPayOutNewBc.HyqbRefund(vipId4String, lsNo, pp.TokenMemo, true))
                 {
                     _log.Debug("会员储值退款成功，交易号为：" + lsNo);
                     try

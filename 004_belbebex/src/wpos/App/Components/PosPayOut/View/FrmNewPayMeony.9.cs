@@ -583,7 +583,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1024, 768);
+			this.ClientSize = new System.Drawing.Size(1244, 768);
 			this.Controls.Add(this.frmNewPayOut1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.KeyPreview = true;

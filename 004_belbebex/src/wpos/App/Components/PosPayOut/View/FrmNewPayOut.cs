@@ -202,7 +202,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             // 深色底、白字：控制器给支付方式按钮、翻页按钮和已付明细的都是白字（白主题下结算窗体也把这里设成 53,55,64）
             BackColor = Color.FromArgb(53, 55, 64);
             ForeColor = Color.White;
-            Size = new Size(1024, 768);
+            Size = new Size(1244, 768);
 
             // 顶部：合计、优惠、抹零、应收、未付、找零，各在其标题之后（金额标签只放数字，控制器按数字读回）
             bgplnTop = new Panel { Dock = DockStyle.Top, Height = 168 };
@@ -286,17 +286,17 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             btnDaBao.BtnClick += (s, e) => JiuCanButtonClick(2);
             btnWaiMai.BtnClick += (s, e) => JiuCanButtonClick(3);
 
-            // 已付明细
-            payInfoDetail = new Panel { Location = new Point(20, 545), Size = new Size(480, 120), AutoScroll = true };
+            // 已付明细（控制器按 (宽 - 40) / 2 排两列，每行名称、金额、结果和取消键占 318，故宽 700）
+            payInfoDetail = new Panel { Location = new Point(20, 545), Size = new Size(700, 120), AutoScroll = true };
 
             // 支付方式按钮区（由控制器动态生成按钮，最后一行为翻页）
-            paymentPanel = new Panel { Location = new Point(520, 190), Size = new Size(480, 400) };
+            paymentPanel = new Panel { Location = new Point(740, 190), Size = new Size(480, 400) };
             PrePageButton = NewImageButton("上一页", "PrePage", 0, 300, 240, 100);
             NextPageButton = NewImageButton("下一页", "NextPage", 240, 300, 240, 100);
             paymentPanel.Controls.AddRange(new Control[] { PrePageButton, NextPageButton });
 
             // 底部按钮
-            pnlBtn = new Panel { Location = new Point(520, 600), Size = new Size(480, 50) };
+            pnlBtn = new Panel { Location = new Point(740, 600), Size = new Size(480, 50) };
             btnYouhui = NewBtnEx("优惠", 0, 3);
             btnCoupon = NewBtnEx("券", 120, 3);
             btnOPenMoneyBox = NewBtnEx("开现金盒", 240, 3);
@@ -304,9 +304,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             pnlPrint = new Panel { Location = new Point(268, 680), Size = new Size(240, 40) };
             lblPrintTip = NewLabel("打印小票", 0, 6, 200);
             pnlPrint.Controls.Add(lblPrintTip);
-            btnCashCfg = NewImageButton("设置", "CashCfg", 520, 670, 100);
-            btnReturns = NewImageButton("返回", "Return", 680, 670, 140, 60);
-            btnSure = NewImageButton("确认收款", "Sure", 840, 670, 160, 60);
+            btnCashCfg = NewImageButton("设置", "CashCfg", 740, 670, 100);
+            btnReturns = NewImageButton("返回", "Return", 900, 670, 140, 60);
+            btnSure = NewImageButton("确认收款", "Sure", 1060, 670, 160, 60);
 
             Controls.AddRange(new Control[] { bgplnTop, labPaymentMethod, txtPayOut, btn10, btn20, btn50, btn100, pnlChange, pnlIndx, pnlGuide, pnlMemo,
                 btnTangShi, btnDaBao, btnWaiMai, payInfoDetail, paymentPanel, pnlBtn, pnlPrint, btnCashCfg, btnReturns, btnSure });
