@@ -135,6 +135,11 @@ namespace belbebex.pos.ui.Controls
             {
                 //水印内容
                 _promptText = value;
+                // Mono 下画在窗口上的旧提示不随窗体刷新擦掉，换提示时新旧两句叠在一起：让输入框整个重画一次
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Invalidate();
+                }
                 // Draws the hint at once on a handle-based Graphics instead of waiting for a
                 // repaint.
                 OnPaint(null);

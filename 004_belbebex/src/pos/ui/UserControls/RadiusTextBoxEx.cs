@@ -709,6 +709,16 @@ namespace belbebex.pos.ui.UserControls
             }
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            // Mono 下输入框只有字体的 19 px 高，放大后又被锚定挪到框顶，字和提示的上沿被切掉：放在框的竖直中间
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                txt.Top = (Height - txt.Height) / 2;
+            }
+        }
+
         private void GoodsSearchTypeSizeChanged(object sender, EventArgs e)
         {
             if (IsGoodSearch == true)

@@ -214,7 +214,7 @@ namespace belbebex.wpos.App.POS.PosBill
             lblTitle.Size = new Size(58, 21);
             lblTitle.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
 
-            lblContent.Location = new Point(175, 0);
+            lblContent.Location = new Point(170, 0);
             lblContent.Size = new Size(140, 21);
             lblContent.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
 

@@ -54,8 +54,8 @@ namespace belbebex.wpos.App.Components.PosBill.View
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 27.77778F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.22222F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel2.Controls.Add(this.labelPrice, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.labelEx3, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.labelPrice, 2, 0);
+            this.tableLayoutPanel2.Controls.Add(this.labelEx3, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.labpaymentmethod, 0, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);

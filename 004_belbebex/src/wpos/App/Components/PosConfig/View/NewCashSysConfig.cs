@@ -219,8 +219,12 @@ namespace belbebex.wpos.App.Components.PosConfig.View
 			SetStyle(ControlStyles.UserPaint, true);
 			SetStyle(ControlStyles.AllPaintingInWmPaint, true);
 			SetStyle(ControlStyles.DoubleBuffer, true);
-			base.AutoScaleDimensions = new SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
+			// Mono 下再设一次会按 14 px 默认字体再放大一次，而窗口高度已取自放大过的收款窗口，底部便落到屏幕外。
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+			{
+				base.AutoScaleDimensions = new SizeF(6f, 12f);
+				base.AutoScaleMode = AutoScaleMode.Font;
+			}
 			// The flag is cleared in finally so a failed SetInit cannot leave the boxes ignoring
 			// every later edit.
 			onReadOpt = true;

@@ -48,6 +48,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
         public void SetLblCode(string lbl)
         {
             this.lblCode.Text = lbl;
+            // 标签随字宽自动变宽（Mono 下字体比设计时宽），会压到输入框上：输入框让到标签右边
+            if (this.lblCode.Right > this.txtCode.Left)
+            {
+                this.txtCode.Width -= this.lblCode.Right - this.txtCode.Left;
+                this.txtCode.Left = this.lblCode.Right;
+            }
         }
 
         public void SetTxtType(TxtInputType Type)

@@ -1221,7 +1221,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 			lbl1.ForeColor = System.Drawing.Color.White;
 			lbl1.Location = new System.Drawing.Point(15, 85);
 			lbl1.Name = "lbl1";
-			lbl1.Size = new System.Drawing.Size(90, 21);
+			lbl1.Size = new System.Drawing.Size(110, 21);
 			lbl1.TabIndex = 150;
 			lbl1.Text = "优惠前金额";
 			lbl1.UseCustomBackColor = true;
@@ -1326,7 +1326,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 			btnQic3.MouseLeave += new System.EventHandler(btnQic_MouseLeave);
 			btnQic3.MouseMove += new System.Windows.Forms.MouseEventHandler(btnQic_MouseMove);
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			BackgroundImage = global::belbebex.wpos.Properties.Resources.新版系统弹窗背景图;
 			BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			base.ClientSize = new System.Drawing.Size(438, 608);

@@ -56,6 +56,11 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             //改变TEXT 上下两边距 2020/5/14
             this.metroLabel1.Top -= 5;
             this.metroLabel1.Height += 10;
+            // Mono 下这句提示按 14 px 字体折成三行，第二句落到工号框下看不到：提示取面板全宽，高到工号框为止
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                this.metroLabel1.Bounds = new Rectangle(0, 0, this.metroPanel1.ClientSize.Width, this.txtCode.Top);
+            }
 
             this.lblShowQRCode.Visible = false;
             setInit();
