@@ -24,8 +24,9 @@ namespace CloudStandIn
             var router = new Router(store);
             while (true)
             {
+                // 每个请求在线程池里处理：一个请求体迟迟不到时，其余请求照常应答（分派本身在 Router 里逐个进行）
                 HttpListenerContext context = listener.GetContext();
-                router.Handle(context);
+                System.Threading.ThreadPool.QueueUserWorkItem(_ => router.Handle(context));
             }
         }
     }

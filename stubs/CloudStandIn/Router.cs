@@ -56,8 +56,11 @@ namespace CloudStandIn
             NameValueCollection param = ReadParams(context.Request);
             try
             {
-                _store.ReloadIfChanged();
-                reply = Dispatch(path, param, ref status);
+                lock (_store)
+                {
+                    _store.ReloadIfChanged();
+                    reply = Dispatch(path, param, ref status);
+                }
             }
             catch (Exception ex)
             {
