@@ -139,8 +139,8 @@ namespace belbebex.wpos.App.Components.PosMember.View
             this.pnlPayWay.Controls.Add(this.metroLabel6);
             this.pnlPayWay.Controls.Add(this.labScorePayMax);
             this.pnlPayWay.Controls.Add(this.txtCode);
-            this.pnlPayWay.Controls.Add(this.metroLabel5);
             this.pnlPayWay.Controls.Add(this.labCanUseMoney);
+            this.pnlPayWay.Controls.Add(this.metroLabel5);
             this.pnlPayWay.Controls.Add(this.metroLabel3);
             this.pnlPayWay.Controls.Add(this.metroLabel2);
             this.pnlPayWay.Controls.Add(this.metroLabel1);
