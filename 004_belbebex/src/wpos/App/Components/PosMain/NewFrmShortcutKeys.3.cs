@@ -164,9 +164,9 @@ namespace belbebex.wpos.App.Components.PosMain
                     }
                     else
                     {
-                        // Declining clears this box and keeps focus here, so the old owner keeps
-                        // the key.
-                        txt.Text = "";
+                        // Declining cancels this entry: the box gets its stored key back and
+                        // keeps focus, and the old owner keeps the key.
+                        txt.Text = util.KeyString;
                         txt.Focus();
                         isAllowTurnPage = false;
                         return;

@@ -12,7 +12,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 {
     /// <summary>
     /// 桌台退菜/转菜选菜窗体。列出当前桌台已下单、未退的菜品，由收银员勾选并填写数量。
-    /// SetInit(0) 退菜：确定后为每个选中的菜品生成退菜行（IsRefund、thisReturn），加入当前菜品列表；
+    /// SetInit(0) 退菜：确定后为每个选中的菜品生成退菜行（IsRefund、thisReturn），加入当前菜品列表，已点的行少去退掉的数量；
     /// SetInit(1) 转菜：确定后把选中的菜品标记为 isTransferDishes。
     /// 确定以 DialogResult.OK 关闭，调用方随后保存并刷新。
     /// </summary>
@@ -97,6 +97,12 @@ namespace belbebex.wpos.App.Components.PosTableView
                 {
                     int before = CurrUserLogin.CurrRetailProdInfo.Count;
                     _posTableBc.GetReturnRetailProdInfo(item.Key, item.Value, CurrUserLogin.CurrRetailProdInfo, CurrUserLogin.CurrSaleTradeInfo.VipID > 0);
+                    // 合计只算未退的行，退菜行只记下退了什么：已点的行少去退掉的数量（全退为 0），金额按比例减
+                    decimal ordered = item.Key.Quantity, left = ordered - item.Value;
+                    item.Key.Quantity = left;
+                    item.Key.Total = Math.Round(item.Key.Total * left / ordered, 2, MidpointRounding.AwayFromZero);
+                    item.Key.DscTotal = Math.Round(item.Key.DscTotal * left / ordered, 2, MidpointRounding.AwayFromZero);
+                    item.Key.MljTotal = Math.Round(item.Key.MljTotal * left / ordered, 2, MidpointRounding.AwayFromZero);
                     // 新加入的退菜行（含套餐明细）即本次退货
                     for (int i = before; i < CurrUserLogin.CurrRetailProdInfo.Count; i++)
                     {

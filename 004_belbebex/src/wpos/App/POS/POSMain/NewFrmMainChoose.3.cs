@@ -104,6 +104,14 @@ namespace belbebex.wpos.App.POS.POSMain
                     else
                         btnControlMore.pnlBody.Controls.Remove(btnControlMore.btnChangePrice);
 
+                    if (!_formMain.newTableBottomFunction1.btndelete.Visible)
+                    {
+                        btnControlMore.btndelete.BtnClick -= _formMain.Btn_Delete;
+                        btnControlMore.btndelete.BtnClick += _formMain.Btn_Delete;
+                    }
+                    else
+                        btnControlMore.pnlBody.Controls.Remove(btnControlMore.btndelete);
+
                     // The count is taken after the removals above, so the height covers only the
                     // buttons still in the panel.
                     int count = btnControlMore.pnlBody.Controls.OfType<BtnEx>().Count();
@@ -137,6 +145,14 @@ namespace belbebex.wpos.App.POS.POSMain
                         btnControlMore.btnChangePrice.BtnClick += btnDiscount_Click;
                     else
                         btnControlMore.pnlBody.Controls.Remove(btnControlMore.btnChangePrice);
+
+                    if (!_formMain.posBottomFunction1.btndelete.Visible)
+                    {
+                        btnControlMore.btndelete.BtnClick -= _formMain.Btn_Delete;
+                        btnControlMore.btndelete.BtnClick += _formMain.Btn_Delete;
+                    }
+                    else
+                        btnControlMore.pnlBody.Controls.Remove(btnControlMore.btndelete);
                     int count = btnControlMore.pnlBody.Controls.OfType<BtnEx>().Count();
                     int row = count / 2;
                     if (count % 2 > 0) row++;

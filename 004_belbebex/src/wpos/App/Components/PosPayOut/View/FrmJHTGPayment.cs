@@ -156,8 +156,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         }
         void FrmJHTGPayment_Shown(object sender, EventArgs e)
         {
-            // Selects the first channel when the form is shown. This relies on Load having closed
-            // the form when no channels came back, so lstBtn is not empty here.
+            // Selects the first channel when the form is shown. Load closes the form when no
+            // channels came back; under Mono Shown is still raised then, with lstBtn empty.
+            if (lstBtn.Count == 0)
+                return;
             btn_Click(lstBtn[0], null);
         }
 

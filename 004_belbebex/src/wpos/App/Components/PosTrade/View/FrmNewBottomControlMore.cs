@@ -256,6 +256,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             themeInfo = new MoreDialogTheme(Theme.CurrentTheme);
         }
 
+        /// <summary>The pop-up last shown, disposed when another one is shown.</summary>
+        static FrmNewBottomControlMore shown;
+
         protected override void OnLoad(EventArgs e)
         {
             // Replaces the theme built in the constructor; the result may be null, which
@@ -275,6 +278,15 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             RefreshButtonCtlName(
                 btnAuthorize, btnTakeOut, btnTableStand, btnReturnGoods, btnOpenMeonyBox, btnInstructor,
                 btnTasteIncrease, btnQuickCreate, btnDiscount, btnSpecification, btnPresent, btnChangePrice);
+
+            // Deactivate is not raised under Mono: a choice closes the pop-up (after the caller's
+            // handlers, wired before Show), and a new pop-up disposes one still open (Mono refuses
+            // Close while a modal form, such as the table order page, is active).
+            if (shown != null && !shown.IsDisposed)
+                shown.Dispose();
+            shown = this;
+            foreach (BtnEx btn in pnlBody.Controls.OfType<BtnEx>())
+                btn.BtnClick += (s, a) => Close();
 
             base.OnLoad(e);
         }

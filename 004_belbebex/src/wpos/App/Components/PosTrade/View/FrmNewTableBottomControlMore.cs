@@ -229,6 +229,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             }
         }
 
+        /// <summary>The pop-up last shown, disposed when another one is shown.</summary>
+        static FrmNewTableBottomControlMore shown;
+
         /// <summary>
         /// 打开
         /// </summary>
@@ -238,6 +241,17 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             // The theme is read again here, after the constructor has already applied the
             // background. Buttons built by ReSortBtn after load use this value.
             themeInfo = Theme.MoreDialogThemeInfoOf(this);
+            // Deactivate is not raised under Mono: a choice closes the pop-up (after the caller's
+            // handlers, wired before Show), and a new pop-up disposes one still open (Mono refuses
+            // Close while a modal form, such as the table order page, is active).
+            if (shown != null && !shown.IsDisposed)
+                shown.Dispose();
+            shown = this;
+            foreach (BtnEx btn in tableLayoutPanel1.Controls.OfType<BtnEx>())
+                btn.BtnClick += (s, a) => Close();
+            // Nor does it close with the order page that owns it, so it would stay over the next one.
+            if (Owner != null)
+                Owner.FormClosed += (s, a) => Dispose();
             base.OnLoad(e);
             // This forces a resize pass so the layout reflects any height change made before the
             // form was shown.

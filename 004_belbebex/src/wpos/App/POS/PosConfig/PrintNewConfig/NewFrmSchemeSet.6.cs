@@ -67,7 +67,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig {
             }
             int sch_id = Convert.ToInt32(_SchemeID);
             using (FrmNewConfirmDialog dlg = new FrmNewConfirmDialog(true, true, false)) {
-                dlg.SetInit("是否确认除当前打印方案?", "提示", "确定", "取消", true, false, false, false, 10);
+                dlg.SetInit("是否确认删除当前打印方案?", "提示", "确定", "取消", true, false, false, false, 10);
                 if (dlg.ShowDialog(this) == DialogResult.Cancel) {
                     return;
                 };
