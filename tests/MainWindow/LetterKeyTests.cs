@@ -34,7 +34,7 @@ namespace belbebex.tests.MainWindow
         private static readonly MethodInfo OnKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>A key pressed on the main window, then its delay timer let tick.</summary>
-        private static void Press(Form main, Keys key)
+        internal static void Press(Form main, Keys key)
         {
             OnKeyDown.Invoke(main, new object[] { new KeyEventArgs(key) });
             var watch = Stopwatch.StartNew();
