@@ -212,7 +212,7 @@ namespace belbebex.tests.Cloud
 
                 // 李四, 金卡会员 at 2 points a yuan, by bank card
                 JObject gold = new PosPrintController().getIntegralChange("60002", "2026-12-13 10:05:00", 0, new PosSale { salecode = "0012612130002" }, lines,
-                    new List<PosSalePayment> { new PosSalePayment { paymentcode = "YHK", pospaymentid = 2, amount = 7.80m } });
+                    new List<PosSalePayment> { new PosSalePayment { paymentcode = "CRD", pospaymentid = 2, amount = 7.80m } });
                 Assert.Equal("15", (string) gold["addScore"]);
                 Assert.Equal(15m, (decimal) Vip("60002")["data"]["remainingScore"]);
             }
