@@ -55,8 +55,9 @@ namespace CloudStandIn
         }
 
         /// <summary>
-        /// 电话外卖（json 为 OrderInfoS：订单头与 JsonMap 中的明细）：按商户订单的最大 id 加一记成本门店的外卖订单（订单号、状态、
-        /// 支付状态照收银机送来的，收银机送已接单、未支付），明细记成 dietOrderDetailShowVoList（单价为实计销售价）
+        /// 电话外卖（json 为 OrderInfoS：订单头与 JsonMap 中的明细）：按商户订单的最大 id 加一记成本门店的外卖订单（订单号、支付状态
+        /// 照收银机送来的，未支付）；门店自己送，记为派送中（3）、来源收银机（orderResource 2），订单页对这样的外卖单才给“结算”，
+        /// 收款后“完成”；明细记成 dietOrderDetailShowVoList（单价为实计销售价）
         /// </summary>
         private JObject SaveTakeoutOrder(JObject tenant, JObject pos, string json)
         {
@@ -71,7 +72,7 @@ namespace CloudStandIn
             {
                 ["id"] = CloudStore.Items(tenant, "orders").Select(o => CloudStore.ToInt(CloudStore.Str(o["id"]))).DefaultIfEmpty(9000).Max() + 1,
                 ["branchId"] = pos["branchId"], ["orderCode"] = body["orderCode"], ["orderMode"] = body["orderMode"] ?? 4,
-                ["orderStatus"] = body["orderStatus"] ?? 2, ["payStatus"] = body["payStatus"] ?? 0, ["posCode"] = pos["code"], ["confirmOrderSource"] = "1",
+                ["orderStatus"] = 3, ["payStatus"] = body["payStatus"] ?? 0, ["posCode"] = pos["code"], ["confirmOrderSource"] = "1", ["orderResource"] = "2",
                 ["cashier"] = body["cashier"], ["consignee"] = body["consignee"], ["mobilePhone"] = body["mobilePhone"],
                 ["vipAddressName"] = body["vipAddressName"], ["allocationDate"] = body["allocationDate"], ["remark"] = body["remark"] ?? "",
                 ["vipId"] = body["vipId"], ["amount"] = body["amount"], ["totalAmount"] = body["totalAmount"], ["receivedAmount"] = body["receivedAmount"],

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +12,7 @@ using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
@@ -190,6 +192,60 @@ namespace belbebex.tests.Cloud
                     new List<PosSalePayment> { new PosSalePayment { paymentcode = "YHK", pospaymentid = 2, amount = 7.80m } });
                 Assert.Equal("15", (string) gold["addScore"]);
                 Assert.Equal(15m, (decimal) Vip("60002")["data"]["remainingScore"]);
+            }
+        }
+
+        /// <summary>酸奶 for 张三 as the payment window works it out (FrmNewPayMeony: the member limits asked of the cloud).</summary>
+        private static RetailProdInfo PayForYoghurt(PosMemberUtil member)
+        {
+            CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { LsNo = "20260101000001", TradeFlag = "T" };
+            CurrUserLogin.CurrRetailProdInfo = new List<RetailProdInfo>();
+            int rec = 0;
+            TradeProdBC.Instance.AddEntity(1, PosCalculate.GetGoodTemp("105", null), "6900000000069", false, 5.00m, 1, ref rec);
+            PosCalculate.SetCurrSaleTradeVipInfo(member);
+            PromotionUtil.Instance.RecalcPromotionAfterVip(CurrUserLogin.CurrRetailProdInfo, true, true, false, member.posMember.id, true);
+            return CurrUserLogin.CurrRetailProdInfo.Single();
+        }
+
+        [Fact]
+        public void AMemberWhoBoughtTheDailyLimitOfAMemberPromotionPaysTheFullPriceInTheNextSale()
+        {
+            using (AuthorisedTill())
+            {
+                DowloadBaseData.PagingDownloadTableData("DietPromotion", true, 1, 20);
+                DowloadBaseData.PagingDownloadTableData("DietPromotionSpecial", true, 1, 20);
+                DowloadBaseData.CommitData(true);
+                ReadAllOpt.InitParam(null);
+                PosMemberUtil member = PutIn("13800000001", out _);
+                Assert.Equal(3.00m, PayForYoghurt(member).SalePriceActual);
+
+                // An earlier sale today of 2 酸奶 to 张三 under promotion 503 (3.00 for at most 2 a member a day), uploaded.
+                var sale = new PosSale
+                {
+                    id = Guid.NewGuid().ToString(), salecode = CurrUserLogin.PosCode + "2601010001", cashier = CurrUserLogin.CurrentUserRight.CashierID,
+                    poscode = CurrUserLogin.PosCode, vipid = member.posMember.id, totalamount = 6m, receivedamount = 6m, discountamount = 4m,
+                    createat = DateTime.Now.AddMinutes(-2), checkoutat = DateTime.Now.AddMinutes(-2), payat = DateTime.Now.AddMinutes(-2)
+                };
+                var line = new PosSaleDetail
+                {
+                    localid = Guid.NewGuid().ToString(), saleid = sale.id, goodsid = 105, datailname = "酸奶", quantity = 2, saleprice = 5m,
+                    salepriceactual = 3m, totalamount = 10m, receivedamount = 6m, isrefund = false, createat = sale.createat
+                };
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    dc.PosSale.InsertOnSubmit(sale);
+                    dc.PosSaleDetail.InsertOnSubmit(line);
+                    dc.PromotionList.InsertOnSubmit(new PromotionList
+                    {
+                        localId = Guid.NewGuid().ToString(), detailLocalId = line.localid, goodsId = 105, promotionId = 503, quantity = 2, discountAmount = 4m, type = 1, memo = ""
+                    });
+                    dc.SubmitChanges();
+                }
+                new HistLsBC().UploadSale();
+
+                Assert.Equal(5.00m, PayForYoghurt(member).SalePriceActual);
             }
         }
     }

@@ -215,10 +215,9 @@ namespace belbebex.wpos.App.POS.PosTrade
                                         FrmHelper.ShowOkDialog(this, "新增分类成功,正在执行自动更新，数据无需手动更新！");
                                     });
 
-                                    // DialogResult is set from the worker thread; the dialog
-                                    // closes on OK only after the success message has been shown
-                                    // through InvokeMethod.
-                                    DialogResult = DialogResult.OK;
+                                    // The dialog closes on OK only after the success message has
+                                    // been shown through InvokeMethod.
+                                    InvokeMethod(() => DialogResult = DialogResult.OK);
                                     return;
                                 }
 
@@ -241,7 +240,7 @@ namespace belbebex.wpos.App.POS.PosTrade
                                     FrmHelper.GetInstance().LoadingClose();
                                     FrmHelper.ShowOkDialog(this, "添加分类成功！");
                                 });
-                                DialogResult = DialogResult.OK;
+                                InvokeMethod(() => DialogResult = DialogResult.OK);
                             }
                         }
                     }
