@@ -473,8 +473,9 @@ namespace belbebex.wpos.App.Components.PosMain
                     {
                         // Only Shift+F1–F12 is written in full, for example "Shift+F5". Other
                         // Shift keys leave "Shift+" for KeyPress to complete with the typed
-                        // character.
-                        if (e.KeyValue >= 112 && e.KeyValue <= 123)
+                        // character. The key code is read without the modifiers (Mono's KeyValue
+                        // carries them).
+                        if (e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12)
                         {
                             txt.Text = e.Modifiers + "+" + e.KeyCode.ToString();
                             txt.SelectionStart = txt.Text.Length;
