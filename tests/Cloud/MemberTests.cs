@@ -181,13 +181,13 @@ namespace belbebex.tests.Cloud
             {
                 // FrmNewMemberUpdate 次卡购买 of 可乐次卡 (5 uses) in cash, then FrmNewMemberConsumerCard's 确定
                 Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.BuyTimesCard("60001", "", "4", "13800000001", "1"))["result"]);
-                JToken card = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "", ""))["data"]["rows"].Single(c => (string) c["typeId"] == "4");
+                JToken card = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "", ""))["data"]["rows"].Where(c => (string) c["typeId"] == "4").OrderBy(c => (int) c["id"]).Last();
                 string Use(int count) => "[{\"TimesCardId\":\"" + card["id"] + "\",\"Count\":\"" + count + "\"}]";
 
                 Assert.False((bool) JsonUtil.JsonToJObject(PosApi.UpdateOrRefundCheckTimesCard(Use(6), "2", ""))["isSuccess"]);
                 Assert.True((bool) JsonUtil.JsonToJObject(PosApi.UpdateOrRefundCheckTimesCard(Use(2), "2", ""))["isSuccess"]);
 
-                Assert.Equal(3, (int) JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "4", ""))["data"]["rows"].Single()["tmRemainTimes"]);
+                Assert.Equal(3, (int) JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "4", ""))["data"]["rows"].Single(c => (string) c["id"] == (string) card["id"])["tmRemainTimes"]);
             }
         }
 

@@ -119,7 +119,7 @@ namespace belbebex.tests.MainWindow
                     }
                     finally
                     {
-                        main.Close();
+                        LetterKeyTests.CloseConnected(main);
                         main.Dispose();
                     }
                 }

@@ -66,7 +66,7 @@ namespace belbebex.tests.MainWindow
                                     look.Dispose();
                                     upAfterwards = main.Visible && !main.IsDisposed;
                                     cart = CurrUserLogin.CurrRetailProdInfo.Where(x => !x.IsDel).Select(x => x.GoodsName).ToArray();
-                                    main.Close();
+                                    LetterKeyTests.CloseConnected(main);
                                 };
                                 look.Start();
                             }));

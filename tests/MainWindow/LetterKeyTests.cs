@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using belbebex.core.modular;
 using belbebex.pos.configuration;
@@ -42,6 +43,22 @@ namespace belbebex.tests.MainWindow
             {
                 Application.DoEvents();
             }
+        }
+
+        /// <summary>
+        /// The main window closed once its MQTT loop has connected: the loop retries (5, 10, 30 s apart) until it connects,
+        /// also after the window closes, and would then take the next test's broker under the same client id, or hang in a
+        /// request to a stand-in that is gone; Close disconnects it.
+        /// </summary>
+        internal static void CloseConnected(NewFrmMainChoose main)
+        {
+            var connecting = Stopwatch.StartNew();
+            while (main.PosMainChooseController?.GetMessageChannel()?.IsConnected != true && connecting.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            main.Close();
         }
 
         /// <summary>The registered till's employees and goods downloaded, the employee logged in as the login window does.</summary>
@@ -92,7 +109,7 @@ namespace belbebex.tests.MainWindow
                 }
                 finally
                 {
-                    main.Close();
+                    CloseConnected(main);
                     main.Dispose();
                 }
             }

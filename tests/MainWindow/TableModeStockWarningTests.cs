@@ -184,16 +184,7 @@ namespace belbebex.tests.MainWindow
                 {
                     if (main != null)
                     {
-                        // The main window's MQTT loop retries (5, 10, 30 s apart) until it connects, also after the window
-                        // closes, and would then take the next test's broker under the same client id: it is let connect
-                        // here, and Close disconnects it.
-                        var connecting = Stopwatch.StartNew();
-                        while (main.PosMainChooseController?.GetMessageChannel()?.IsConnected != true && connecting.ElapsedMilliseconds < 20000)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(50);
-                        }
-                        main.Close();
+                        LetterKeyTests.CloseConnected(main);
                         main.Dispose();
                     }
                 }

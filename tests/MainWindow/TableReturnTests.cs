@@ -37,7 +37,7 @@ namespace belbebex.tests.MainWindow
                 }
                 finally
                 {
-                    main.Close();
+                    LetterKeyTests.CloseConnected(main);
                     main.Dispose();
                 }
                 // 落单: the two bottles are ordered.

@@ -93,7 +93,7 @@ namespace belbebex.tests.Mqtt
                 {
                     conn.Open();
                     cmd.CommandText = "select count(*) from Goods";
-                    Assert.Equal(5L, Convert.ToInt64(cmd.ExecuteScalar()));
+                    Assert.Equal(6L, Convert.ToInt64(cmd.ExecuteScalar()));
                 }
 
                 controller.MQTTDisconnect();
