@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using belbebex.pos.ui.Forms;
 using belbebex.pos.ui.UserControls;
@@ -32,60 +31,43 @@ namespace belbebex.tests.MainWindow
                 string refusal = null;
                 bool upAfterwards = false;
                 string[] cart = null;
-                Exception failure = null;
-                bool checkCrossThreadCalls = Control.CheckForIllegalCrossThreadCalls;
-                Control.CheckForIllegalCrossThreadCalls = false;
-                var windows = new Thread(() =>
+                LetterKeyTests.OnWindowsThread(() =>
                 {
-                    try
+                    var main = new NewFrmMainChoose();
+                    using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
                     {
-                        var main = new NewFrmMainChoose();
-                        using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+                        answer.Tick += (sender, e) =>
                         {
-                            answer.Tick += (sender, e) =>
+                            var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
+                            if (dialog == null)
+                                return;
+                            refusal = dialog.Controls.Find("lblText", true).Single().Text;
+                            dialog.DialogResult = DialogResult.OK;
+                        };
+                        main.Shown += (sender, e) => main.BeginInvoke(new Action(() =>
+                        {
+                            foreach (var key in new[] { Keys.K, Keys.Q, Keys.S, Keys.Return })
                             {
-                                var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
-                                if (dialog == null)
-                                    return;
-                                refusal = dialog.Controls.Find("lblText", true).Single().Text;
-                                dialog.DialogResult = DialogResult.OK;
+                                LetterKeyTests.Press(main, key);
+                            }
+                            answer.Start();
+                            typeof(NewFrmMainChoose).GetMethod("btnTGCheck_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(main, new object[] { new BtnEx { BtnText = "团购前置核销" }, EventArgs.Empty });
+                            answer.Stop();
+                            var look = new System.Windows.Forms.Timer { Interval = 1500 };
+                            look.Tick += (s, a) =>
+                            {
+                                look.Dispose();
+                                upAfterwards = main.Visible && !main.IsDisposed;
+                                cart = CurrUserLogin.CurrRetailProdInfo.Where(x => !x.IsDel).Select(x => x.GoodsName).ToArray();
+                                LetterKeyTests.CloseConnected(main);
                             };
-                            main.Shown += (sender, e) => main.BeginInvoke(new Action(() =>
-                            {
-                                foreach (var key in new[] { Keys.K, Keys.Q, Keys.S, Keys.Return })
-                                {
-                                    LetterKeyTests.Press(main, key);
-                                }
-                                answer.Start();
-                                typeof(NewFrmMainChoose).GetMethod("btnTGCheck_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                                    .Invoke(main, new object[] { new BtnEx { BtnText = "团购前置核销" }, EventArgs.Empty });
-                                answer.Stop();
-                                var look = new System.Windows.Forms.Timer { Interval = 1500 };
-                                look.Tick += (s, a) =>
-                                {
-                                    look.Dispose();
-                                    upAfterwards = main.Visible && !main.IsDisposed;
-                                    cart = CurrUserLogin.CurrRetailProdInfo.Where(x => !x.IsDel).Select(x => x.GoodsName).ToArray();
-                                    LetterKeyTests.CloseConnected(main);
-                                };
-                                look.Start();
-                            }));
-                            Application.Run(main);
-                        }
-                        main.Dispose();
+                            look.Start();
+                        }));
+                        Application.Run(main);
                     }
-                    catch (Exception e)
-                    {
-                        failure = e;
-                    }
-                }) { IsBackground = true };
-                windows.SetApartmentState(ApartmentState.STA);
-                windows.Start();
-                bool ended = windows.Join(90000);
-                Control.CheckForIllegalCrossThreadCalls = checkCrossThreadCalls;
-                Assert.True(ended, "the main window's loop did not end");
-                if (failure != null)
-                    throw new Exception("on the windows' thread", failure);
+                    main.Dispose();
+                }, "main window's");
                 Assert.Equal("获取团购渠道服务返回失败。", refusal);
                 Assert.True(upAfterwards, "the till did not stay up after 团购前置核销");
                 Assert.Equal(new[] { "矿泉水" }, cart);

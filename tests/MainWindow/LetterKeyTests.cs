@@ -61,6 +61,36 @@ namespace belbebex.tests.MainWindow
             main.Close();
         }
 
+        /// <summary>
+        /// Runs the windows on a thread of their own, so that a window loop that never ends fails the test after a minute and
+        /// a quit posted to a loop ends only that thread. Mono's X11 driver hands that thread the events of the earlier
+        /// tests' windows too, which its cross-thread check would refuse.
+        /// </summary>
+        internal static void OnWindowsThread(Action run, string loop)
+        {
+            bool checkCrossThreadCalls = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = false;
+            Exception failure = null;
+            var windows = new Thread(() =>
+            {
+                try
+                {
+                    run();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            }) { IsBackground = true };
+            windows.SetApartmentState(ApartmentState.STA);
+            windows.Start();
+            bool ended = windows.Join(90000);
+            Control.CheckForIllegalCrossThreadCalls = checkCrossThreadCalls;
+            Assert.True(ended, "the " + loop + " loop did not end");
+            if (failure != null)
+                throw new Exception("on the windows' thread", failure);
+        }
+
         /// <summary>The registered till's employees and goods downloaded, the employee logged in as the login window does.</summary>
         internal static void LogIn(CloudTill till, MosquittoBroker broker, string code, string password, params string[] tables)
         {

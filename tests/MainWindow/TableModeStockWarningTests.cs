@@ -101,31 +101,8 @@ namespace belbebex.tests.MainWindow
                     ContextHolder.Create(new TillApp());
                 }
 
-                // The windows run on a thread of their own, so that should the login window's loop never end the test
-                // fails after a minute rather than waiting for it. Mono's X11 driver hands that thread the events of
-                // the earlier tests' windows too, which its cross-thread check would refuse.
                 string warning = null;
-                bool checkCrossThreadCalls = Control.CheckForIllegalCrossThreadCalls;
-                Control.CheckForIllegalCrossThreadCalls = false;
-                Exception failure = null;
-                var windows = new Thread(() =>
-                {
-                    try
-                    {
-                        warning = ShowMainWindowAndCloseTheWarning();
-                    }
-                    catch (Exception e)
-                    {
-                        failure = e;
-                    }
-                }) { IsBackground = true };
-                windows.SetApartmentState(ApartmentState.STA);
-                windows.Start();
-                bool ended = windows.Join(90000);
-                Control.CheckForIllegalCrossThreadCalls = checkCrossThreadCalls;
-                Assert.True(ended, "the login window's loop did not end");
-                if (failure != null)
-                    throw new Exception("on the windows' thread", failure);
+                LetterKeyTests.OnWindowsThread(() => warning = ShowMainWindowAndCloseTheWarning(), "login window's");
                 Assert.StartsWith("以下商品库存不足", warning);
                 Assert.Contains("薯片", warning);
             }
