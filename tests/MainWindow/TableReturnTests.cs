@@ -60,6 +60,8 @@ namespace belbebex.tests.MainWindow
                 Assert.Equal(1m, refund.Quantity);
                 Assert.True(refund.thisReturn);
                 Assert.Equal(1m, ordered.Quantity);
+                // the new count goes to a cloud-ordered table's order with the next TableOrderUpdate (updateDetails)
+                Assert.Equal(1, ordered.orderRowChanged);
                 Assert.Equal(bottle, PosCalculate.GetTotal(CurrUserLogin.CurrRetailProdInfo));
             }
         }

@@ -103,6 +103,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                     item.Key.Total = Math.Round(item.Key.Total * left / ordered, 2, MidpointRounding.AwayFromZero);
                     item.Key.DscTotal = Math.Round(item.Key.DscTotal * left / ordered, 2, MidpointRounding.AwayFromZero);
                     item.Key.MljTotal = Math.Round(item.Key.MljTotal * left / ordered, 2, MidpointRounding.AwayFromZero);
+                    // 云端点餐时已落单的行（OrderRowID）把新数量随 TableOrderUpdate 的 updateDetails 送上去，否则转台等重读订单时退掉的又算回来
+                    item.Key.orderRowChanged = 1;
                     // 新加入的退菜行（含套餐明细）即本次退货
                     for (int i = before; i < CurrUserLogin.CurrRetailProdInfo.Count; i++)
                     {
