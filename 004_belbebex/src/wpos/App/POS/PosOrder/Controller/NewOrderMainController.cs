@@ -1137,6 +1137,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                                 CurrUserLogin.CurrSaleTradeInfo.AutoDscTotal = 0;
                                 CurrUserLogin.CurrSaleTradeInfo.Total = 0;
                                 CurrUserLogin.CurrReadAllOpt.IsOrderTrade = false;
+                                string payLsNo = CurrUserLogin.CurrSaleTradeInfo.LsNo;
                                 new Thread(() =>
                                 {
                                     _log.DebugFormat("Thread start: '{0}'", "QueRenClick PAYSTATUS_YES");
@@ -1146,6 +1147,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                                     if (isRetry || "true".Equals((string)json["success"]))
                                     {
                                         _posOrderBc.SaveSale(posSale, currPosOrderDetails);//保存 餐厅订单基本信息_餐厅订单商品详情信息 及 修改餐厅订单基本信息_餐厅订单支付方式信息
+                                        CurrTransactionInfo.DelCurrTransactionInfo(payLsNo);
                                         posSale.paystatus = (int)PayStatusEnum.Paid;
                                         belbebex.wpos.App.Components.PosPrintUtil.PosPrintController posPrintCtr = new belbebex.wpos.App.Components.PosPrintUtil.PosPrintController();
                                         posPrintCtr.OrderPrint(posSale, PosConvert.ConvertToListObject(currPosOrderDetails), 0, false, true, posSalePaymentList);
