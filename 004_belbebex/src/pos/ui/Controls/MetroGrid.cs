@@ -71,6 +71,30 @@ namespace belbebex.pos.ui.Controls
             ApplyMetroColors();
         }
 
+        /// <summary>
+        /// Mono 画按钮单元格时不看 FlatStyle，也不看单元格样式的底色，总画系统的按钮面（米色），深色表格的浅色字
+        /// （如商品页的零售价）在上面读不出。Mono 下 Flat、Popup 按钮列在这里按单元格样式铺底（选中行用选中底色），
+        /// 加一道字色细框，如 Windows 的平面按钮；字和其余部分仍由单元格自己画。
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || Environment.OSVersion.Platform != PlatformID.Unix || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            DataGridViewButtonColumn column = Columns[e.ColumnIndex] as DataGridViewButtonColumn;
+            if (column == null || (column.FlatStyle != FlatStyle.Flat && column.FlatStyle != FlatStyle.Popup))
+                return;
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (SolidBrush back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                e.Graphics.FillRectangle(back, e.CellBounds);
+            Rectangle face = new Rectangle(e.CellBounds.X + e.CellStyle.Padding.Left + 1, e.CellBounds.Y + e.CellStyle.Padding.Top + 1,
+                e.CellBounds.Width - e.CellStyle.Padding.Horizontal - 2, e.CellBounds.Height - e.CellStyle.Padding.Vertical - 2);
+            using (Pen border = new Pen(selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
+                e.Graphics.DrawRectangle(border, face.X, face.Y, face.Width - 1, face.Height - 1);
+            e.Paint(e.ClipBounds, e.PaintParts & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground));
+            e.Handled = true;
+        }
+
         /// <summary>按主题、强调色和三个 UseXxx 设置给表格上色；窗体设过的颜色不动</summary>
         private void ApplyMetroColors()
         {
