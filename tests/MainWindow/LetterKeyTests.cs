@@ -64,7 +64,8 @@ namespace belbebex.tests.MainWindow
         /// <summary>
         /// Runs the windows on a thread of their own, so that a window loop that never ends fails the test after a minute and
         /// a quit posted to a loop ends only that thread. Mono's X11 driver hands that thread the events of the earlier
-        /// tests' windows too, which its cross-thread check would refuse.
+        /// tests' windows too, which its cross-thread check would refuse; the check stays off while they run, as the till's own
+        /// controls (the number keyboard, the order page) turn it back on when they are made.
         /// </summary>
         internal static void OnWindowsThread(Action run, string loop)
         {
@@ -84,7 +85,11 @@ namespace belbebex.tests.MainWindow
             }) { IsBackground = true };
             windows.SetApartmentState(ApartmentState.STA);
             windows.Start();
-            bool ended = windows.Join(90000);
+            bool ended;
+            using (new System.Threading.Timer(state => Control.CheckForIllegalCrossThreadCalls = false, null, 0, 5))
+            {
+                ended = windows.Join(90000);
+            }
             Control.CheckForIllegalCrossThreadCalls = checkCrossThreadCalls;
             Assert.True(ended, "the " + loop + " loop did not end");
             if (failure != null)
