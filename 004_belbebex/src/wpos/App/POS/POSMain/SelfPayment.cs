@@ -1792,7 +1792,7 @@ namespace belbebex.wpos.App.POS.POSMain
             this.lblLuRuVip.ForeColor = System.Drawing.Color.FromArgb(155, 81, 6);
             this.lblLuRuVip.Location = new System.Drawing.Point(160, 22);
             this.lblLuRuVip.Name = "lblLuRuVip";
-            this.lblLuRuVip.Size = new System.Drawing.Size(74, 21);
+            this.lblLuRuVip.Size = new System.Drawing.Size(100, 21);
             this.lblLuRuVip.TabIndex = 66;
             this.lblLuRuVip.Text = "录入会员";
             this.lblLuRuVip.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2170,9 +2170,9 @@ namespace belbebex.wpos.App.POS.POSMain
             this.metroLabel10.FontShape = ui.metro.LabelFontShape.Transparent;
             this.metroLabel10.FontSize = ui.metro.LabelFontSize.Tallest;
             this.metroLabel10.ForeColor = System.Drawing.Color.White;
-            this.metroLabel10.Location = new System.Drawing.Point(101, 0);
+            this.metroLabel10.Location = new System.Drawing.Point(0, 0);
             this.metroLabel10.Name = "metroLabel10";
-            this.metroLabel10.Size = new System.Drawing.Size(151, 26);
+            this.metroLabel10.Size = new System.Drawing.Size(352, 26);
             this.metroLabel10.TabIndex = 101;
             this.metroLabel10.Text = " 请出示付款码";
             this.metroLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -2331,9 +2331,9 @@ namespace belbebex.wpos.App.POS.POSMain
             this.lblPayStatus.FontShape = ui.metro.LabelFontShape.Transparent;
             this.lblPayStatus.FontSize = ui.metro.LabelFontSize.Tallest;
             this.lblPayStatus.ForeColor = System.Drawing.Color.White;
-            this.lblPayStatus.Location = new System.Drawing.Point(101, 0);
+            this.lblPayStatus.Location = new System.Drawing.Point(0, 0);
             this.lblPayStatus.Name = "lblPayStatus";
-            this.lblPayStatus.Size = new System.Drawing.Size(151, 26);
+            this.lblPayStatus.Size = new System.Drawing.Size(352, 26);
             this.lblPayStatus.TabIndex = 101;
             this.lblPayStatus.Text = "正在支付中... ...";
             this.lblPayStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
