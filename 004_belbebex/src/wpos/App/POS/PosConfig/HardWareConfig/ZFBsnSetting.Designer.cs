@@ -191,7 +191,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
             // ZFBsnSetting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "ZFBsnSetting";
