@@ -331,12 +331,12 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // 
             this.metroLabel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(47)))), ((int)(((byte)(57)))), ((int)(((byte)(70)))));
             this.metroLabel1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
-            this.metroLabel1.FontSize = belbebex.ui.metro.LabelFontSize.Font3;
+            this.metroLabel1.FontSize = belbebex.ui.metro.LabelFontSize.Medium;
             this.metroLabel1.FontShape = belbebex.ui.metro.LabelFontShape.Bold;
             this.metroLabel1.ForeColor = System.Drawing.Color.White;
             this.metroLabel1.Location = new System.Drawing.Point(3, 34);
             this.metroLabel1.Name = "metroLabel1";
-            this.metroLabel1.Size = new System.Drawing.Size(61, 41);
+            this.metroLabel1.Size = new System.Drawing.Size(72, 41);
             this.metroLabel1.TabIndex = 7;
             this.metroLabel1.Text = "激活码：";
             this.metroLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
