@@ -220,7 +220,8 @@ namespace CloudStandIn
         /// <summary>
         /// 消费积分。结账时收银机送来 jsonData（会员、单号、付款），按会员类型的规则记入这一单的积分：toSavePoints 为 1 时，
         /// 付款方式（Payment 表，按 pospaymentid）标着 isScore 的金额乘以类型的 pointsFactor，取整数（退货单金额为负，积分随之扣回）；
-        /// 积分支付（JF）的金额乘以类型的 scoreUsage 为这一单用掉的积分。同一单再问时不重记，答记下的变化。
+        /// 积分支付（JF）的金额乘以类型的 scoreUsage 为这一单用掉的积分：销售单的这些积分付款时已由会员支付流水（uploadGlide）
+        /// 扣下，这里不再扣；退货单（costScore 为负）没有流水，它退回的积分在这里加回。同一单再问时不重记，答记下的变化。
         /// 打印清单、配送单时送来的是 data（zhuhu、orderOrSaleCode、posSalePayments 的 payId 与 total）：只算不记。
         /// 答新增积分 addScore、用掉的积分 costScore 与会员的积分余额 remainScore。
         /// </summary>
@@ -265,7 +266,7 @@ namespace CloudStandIn
                 };
                 if (sale != null)
                 {
-                    remaining += (long)booked["addScore"];
+                    remaining += (long)booked["addScore"] - Math.Min((long)booked["costScore"], 0);
                     vip["remainingScore"] = remaining;
                     vip["sumScore"] = ((decimal?)vip["sumScore"] ?? 0) + (long)booked["addScore"];
                     vip["lastUpdateAt"] = booked["createAt"];

@@ -32,7 +32,7 @@ namespace belbebex.tests.Cloud
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        private static void LogIn()
+        internal static void LogIn()
         {
             foreach (var table in new[] { "Employee", "CategoryV2", "Goods", "Payment", "Res" })
             {

@@ -60,6 +60,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
             this.btnExchange.BorderColor = System.Drawing.Color.Empty;
             this.btnExchange.BorderWidth = 1;
             this.btnExchange.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.btnExchange.ForeColor = System.Drawing.Color.Black;
             this.btnExchange.ForeColorSelected = System.Drawing.Color.White;
             this.btnExchange.IsApplyTheme = false;
             this.btnExchange.IsShowArc = false;
