@@ -2052,7 +2052,6 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(1024, 1100);
             this.ControlBox = false;
             this.ForeColor = System.Drawing.SystemColors.Control;
