@@ -62,7 +62,7 @@ namespace belbebex.wpos.App.Components.Handlers
 
         /// <summary>
         /// 没有设置组合键的快捷键：按键值相同，且修饰键不单是 Alt、Shift 或 Control；
-        /// 设置了组合键的：修饰键等于该组合键且按键值相同
+        /// 设置了组合键的：修饰键等于该组合键且按键值相同。按键值取不含修饰键的键码（Mono 的 KeyValue 带着修饰键）
         /// </summary>
         private static bool IsMatch(ShortCutUtil shortCut, KeyEventArgs e)
         {
@@ -71,8 +71,8 @@ namespace belbebex.wpos.App.Components.Handlers
                 return false;
             }
             bool isFnKeyPress = e.Modifiers != Keys.Alt && e.Modifiers != Keys.Shift && e.Modifiers != Keys.Control;
-            return (shortCut.KeyValue == e.KeyValue && isFnKeyPress && !shortCut.IsBaseKey)
-                || (shortCut.IsBaseKey && e.Modifiers == shortCut.BaseKey && shortCut.KeyValue == e.KeyValue);
+            return (shortCut.KeyValue == (int)e.KeyCode && isFnKeyPress && !shortCut.IsBaseKey)
+                || (shortCut.IsBaseKey && e.Modifiers == shortCut.BaseKey && shortCut.KeyValue == (int)e.KeyCode);
         }
     }
 }

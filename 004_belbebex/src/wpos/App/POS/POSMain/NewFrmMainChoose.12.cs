@@ -356,8 +356,9 @@ namespace belbebex.wpos.App.POS.POSMain
                             var scu = Components.PosTrade.CurrUserLogin.GetShortCutByName("qiehuanshouyin");
                             // There are two ways to match. A shortcut without a base key must be
                             // pressed with no modifier. A shortcut with a base key must use
-                            // exactly that modifier plus the same key value.
-                            if ((scu.KeyValue == e.KeyValue && isYes1 && !scu.IsBaseKey) || (scu.IsBaseKey && e.Modifiers == scu.BaseKey && scu.KeyValue == e.KeyValue))
+                            // exactly that modifier plus the same key value. The key value is the
+                            // key code without the modifiers (Mono's KeyValue carries them).
+                            if ((scu.KeyValue == (int)e.KeyCode && isYes1 && !scu.IsBaseKey) || (scu.IsBaseKey && e.Modifiers == scu.BaseKey && scu.KeyValue == (int)e.KeyCode))
                             {
                                 Switch2PageCashiering(pos.constant.MenuPageNameEnum.Cashiering, false);
                                 // After any page or function shortcut, the scan text appended

@@ -230,8 +230,9 @@ namespace belbebex.wpos.App.POS.POSMain
                 bool isFnKeyPress = e.Modifiers != Keys.Alt && e.Modifiers != Keys.Shift && e.Modifiers != Keys.Control;
                 // A shortcut without a base key matches on the key value alone during a
                 // function-key press. A shortcut with a base key needs its modifier to match
-                // exactly along with the key value.
-                if ((stcut.KeyValue == e.KeyValue && isFnKeyPress && !stcut.IsBaseKey) || (stcut.IsBaseKey && e.Modifiers == stcut.BaseKey && stcut.KeyValue == e.KeyValue))
+                // exactly along with the key value, the key code without the modifiers (Mono's
+                // KeyValue carries them).
+                if ((stcut.KeyValue == (int)e.KeyCode && isFnKeyPress && !stcut.IsBaseKey) || (stcut.IsBaseKey && e.Modifiers == stcut.BaseKey && stcut.KeyValue == (int)e.KeyCode))
                 {
                     ishandled = true;
 

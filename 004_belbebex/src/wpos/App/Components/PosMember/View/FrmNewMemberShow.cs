@@ -926,33 +926,34 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 // A shortcut matches in one of two ways. If it has no base key, its key must be
                 // pressed with no modifier. If it has a base key, the modifiers must equal that
                 // base key and the key value must match. The same pattern repeats for every
-                // shortcut below.
-                if (CurrUserLogin.GetShortCutByName("huiyuantuika").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("huiyuantuika").IsBaseKey || CurrUserLogin.GetShortCutByName("huiyuantuika").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("huiyuantuika").BaseKey && CurrUserLogin.GetShortCutByName("huiyuantuika").KeyValue == e.KeyValue)
+                // shortcut below. The key value is the key code without the modifiers (Mono's
+                // KeyValue carries them).
+                if (CurrUserLogin.GetShortCutByName("huiyuantuika").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("huiyuantuika").IsBaseKey || CurrUserLogin.GetShortCutByName("huiyuantuika").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("huiyuantuika").BaseKey && CurrUserLogin.GetShortCutByName("huiyuantuika").KeyValue == (int)e.KeyCode)
                 {
                     this.btnMemberRefundCard_Click(this, EventArgs.Empty);
                     return;
                 }
-                else if (CurrUserLogin.GetShortCutByName("kawujifentiaozheng").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("kawujifentiaozheng").IsBaseKey || CurrUserLogin.GetShortCutByName("kawujifentiaozheng").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("kawujifentiaozheng").BaseKey && CurrUserLogin.GetShortCutByName("kawujifentiaozheng").KeyValue == e.KeyValue)
+                else if (CurrUserLogin.GetShortCutByName("kawujifentiaozheng").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("kawujifentiaozheng").IsBaseKey || CurrUserLogin.GetShortCutByName("kawujifentiaozheng").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("kawujifentiaozheng").BaseKey && CurrUserLogin.GetShortCutByName("kawujifentiaozheng").KeyValue == (int)e.KeyCode)
                 {
                     this.btnPointsAdjustment_Click(this, EventArgs.Empty);
                     return;
                 }
-                else if (CurrUserLogin.GetShortCutByName("kawuchongzhi").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("kawuchongzhi").IsBaseKey || CurrUserLogin.GetShortCutByName("kawuchongzhi").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("kawuchongzhi").BaseKey && CurrUserLogin.GetShortCutByName("kawuchongzhi").KeyValue == e.KeyValue)
+                else if (CurrUserLogin.GetShortCutByName("kawuchongzhi").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("kawuchongzhi").IsBaseKey || CurrUserLogin.GetShortCutByName("kawuchongzhi").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("kawuchongzhi").BaseKey && CurrUserLogin.GetShortCutByName("kawuchongzhi").KeyValue == (int)e.KeyCode)
                 {
                     this.btnMemberStock_Click(this, EventArgs.Empty);
                     return;
                 }
-                else if (CurrUserLogin.GetShortCutByName("VipTimesCard").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("VipTimesCard").IsBaseKey || CurrUserLogin.GetShortCutByName("VipTimesCard").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipTimesCard").BaseKey && CurrUserLogin.GetShortCutByName("VipTimesCard").KeyValue == e.KeyValue)
+                else if (CurrUserLogin.GetShortCutByName("VipTimesCard").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("VipTimesCard").IsBaseKey || CurrUserLogin.GetShortCutByName("VipTimesCard").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipTimesCard").BaseKey && CurrUserLogin.GetShortCutByName("VipTimesCard").KeyValue == (int)e.KeyCode)
                 {
                     btnMenberQuery_Click(this, EventArgs.Empty);
                     return;
                 }
-                else if (CurrUserLogin.GetShortCutByName("VipEdit").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("VipEdit").IsBaseKey || CurrUserLogin.GetShortCutByName("VipEdit").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipEdit").BaseKey && CurrUserLogin.GetShortCutByName("VipEdit").KeyValue == e.KeyValue)
+                else if (CurrUserLogin.GetShortCutByName("VipEdit").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("VipEdit").IsBaseKey || CurrUserLogin.GetShortCutByName("VipEdit").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipEdit").BaseKey && CurrUserLogin.GetShortCutByName("VipEdit").KeyValue == (int)e.KeyCode)
                 {
                     btnNewMembers_Click(this, EventArgs.Empty);
                     return;
                 }
-                else if (CurrUserLogin.GetShortCutByName("yhq").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("yhq").IsBaseKey || CurrUserLogin.GetShortCutByName("yhq").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("yhq").BaseKey && CurrUserLogin.GetShortCutByName("yhq").KeyValue == e.KeyValue)
+                else if (CurrUserLogin.GetShortCutByName("yhq").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("yhq").IsBaseKey || CurrUserLogin.GetShortCutByName("yhq").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("yhq").BaseKey && CurrUserLogin.GetShortCutByName("yhq").KeyValue == (int)e.KeyCode)
                 {
                     btnYHQ_BtnClick(this, EventArgs.Empty);
                     return;
@@ -962,7 +963,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 // label built in SetInit.
                 if (ShowVipForCancel)
                 {
-                    if (CurrUserLogin.GetShortCutByName("VipLogOut").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("VipLogOut").IsBaseKey || CurrUserLogin.GetShortCutByName("VipLogOut").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipLogOut").BaseKey && CurrUserLogin.GetShortCutByName("VipLogOut").KeyValue == e.KeyValue)
+                    if (CurrUserLogin.GetShortCutByName("VipLogOut").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("VipLogOut").IsBaseKey || CurrUserLogin.GetShortCutByName("VipLogOut").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipLogOut").BaseKey && CurrUserLogin.GetShortCutByName("VipLogOut").KeyValue == (int)e.KeyCode)
                     {
                         btnMemberConsumptionOrCancellation_Click(this.btnMemberConsumptionOrCancellation, EventArgs.Empty);
                         return;
@@ -973,7 +974,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 // visible, that is, while the member has no card code or no face number.
                 if (btnRepair.Visible)
                 {
-                    if (CurrUserLogin.GetShortCutByName("VipLoseCard").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("VipLoseCard").IsBaseKey || CurrUserLogin.GetShortCutByName("VipLoseCard").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipLoseCard").BaseKey && CurrUserLogin.GetShortCutByName("VipLoseCard").KeyValue == e.KeyValue)
+                    if (CurrUserLogin.GetShortCutByName("VipLoseCard").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("VipLoseCard").IsBaseKey || CurrUserLogin.GetShortCutByName("VipLoseCard").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipLoseCard").BaseKey && CurrUserLogin.GetShortCutByName("VipLoseCard").KeyValue == (int)e.KeyCode)
                     {
                         btnRepair_BtnClick(this, EventArgs.Empty);
                         return;
@@ -981,7 +982,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 }
                 if (btnCardFaceNum.Visible)
                 {
-                    if (CurrUserLogin.GetShortCutByName("VipCardNo").KeyValue == e.KeyValue && noModifier && !CurrUserLogin.GetShortCutByName("VipCardNo").IsBaseKey || CurrUserLogin.GetShortCutByName("VipCardNo").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipCardNo").BaseKey && CurrUserLogin.GetShortCutByName("VipCardNo").KeyValue == e.KeyValue)
+                    if (CurrUserLogin.GetShortCutByName("VipCardNo").KeyValue == (int)e.KeyCode && noModifier && !CurrUserLogin.GetShortCutByName("VipCardNo").IsBaseKey || CurrUserLogin.GetShortCutByName("VipCardNo").IsBaseKey && e.Modifiers == CurrUserLogin.GetShortCutByName("VipCardNo").BaseKey && CurrUserLogin.GetShortCutByName("VipCardNo").KeyValue == (int)e.KeyCode)
                     {
                         btnCardFaceNum_BtnClick(this, EventArgs.Empty);
                         return;

@@ -24,7 +24,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         /// </summary>
         private void FrmPayMeony_KeyDown(object sender, KeyEventArgs e)
         {
-            int KeyValue = e.KeyValue;
+            // The shortcuts are matched on the key code without the modifiers (Mono's KeyValue
+            // carries them).
+            int KeyValue = (int)e.KeyCode;
             // The arrow keys are handled and returned here, before the scan buffer and shortcut
             // checks. They never reset the scan timer and never match a shortcut.
             if (e.KeyValue == 38)

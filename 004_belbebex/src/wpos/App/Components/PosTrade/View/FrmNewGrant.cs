@@ -56,11 +56,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             //改变TEXT 上下两边距 2020/5/14
             this.metroLabel1.Top -= 5;
             this.metroLabel1.Height += 10;
-            // Mono 下这句提示按 14 px 字体折成三行，第二句落到工号框下看不到：提示取面板全宽，高到工号框为止
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                this.metroLabel1.Bounds = new Rectangle(0, 0, this.metroPanel1.ClientSize.Width, this.txtCode.Top);
-            }
+            FitPromptOnMono();
 
             this.lblShowQRCode.Visible = false;
             setInit();
@@ -81,6 +77,29 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             themeInfo = ThemeHelper.GetSampleInputDialogTheme(Theme.CurrentTheme);
 
             _type = type;
+            FitPromptOnMono();
+        }
+
+        /// <summary>
+        /// Mono 下提示按 14 px 字体折行，设计器的提示框放不下（权限提示右边被截、第二行看不到）：提示取面板全宽，高到工号框为止；
+        /// 折出的行多于这个高度（如“您的折扣上限：【10】折，……”第一句折成两行，共三行），工号、密码两行随之下移
+        /// </summary>
+        private void FitPromptOnMono()
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                return;
+            }
+            this.metroLabel1.Bounds = new Rectangle(0, 0, this.metroPanel1.ClientSize.Width, this.txtCode.Top);
+            int more = this.metroLabel1.GetPreferredSize(new Size(this.metroLabel1.Width, 0)).Height - this.metroLabel1.Height;
+            if (more > 0)
+            {
+                foreach (Control control in new Control[] { this.txtCode, this.metroLabel2, this.txtpwd, this.metroLabel3 })
+                {
+                    control.Top += more;
+                }
+                this.metroLabel1.Height += more;
+            }
         }
 
         protected override void OnLoad(EventArgs e)

@@ -274,6 +274,20 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         #endregion
 
         #region 更多面板控件关闭
+        /// <summary>
+        /// Under Mono a modal dialog over the pop-up (one its buttons open, say) disables it instead
+        /// of deactivating it, and Close is refused until the dialog ends: it is hidden at once and
+        /// closed when enabled again.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (!Enabled)
+                Hide();
+            else if (!Visible)
+                BeginInvoke(new Action(Close));
+        }
+
         private void FrmNewTableBottomControlMore_Deactivate(object sender, EventArgs e)
         {
             // The panel is a pop-up, so losing focus, for example by a click on the checkout
