@@ -1,0 +1,37 @@
+using System;
+using System.Data.SQLite;
+using System.Windows.Forms;
+using belbebex.tests.Startup;
+using belbebex.wpos.App.Components;
+using belbebex.wpos.App.Components.Handlers;
+using belbebex.wpos.App.Components.PosTrade;
+using Xunit;
+
+namespace belbebex.tests.PosUi
+{
+    /// <summary>
+    /// 快捷键：锁屏是首次启动写入 User_ShortCut 的 Shift+F2（组合键 Shift，按键值 113）。Mono 的
+    /// KeyEventArgs.KeyValue 带着修饰键（Shift+F2 为 65649），按键值要按不含修饰键的键码比较。
+    /// </summary>
+    public class HotKeyHandlerTests : IDisposable
+    {
+        public HotKeyHandlerTests()
+        {
+            FirstStartDatabase.PutInPlace();
+            CurrUserLogin.ShortCuts = new ShortCutList();
+        }
+
+        public void Dispose()
+        {
+            CurrUserLogin.ShortCuts = null;
+            SQLiteConnection.ClearAllPools();
+        }
+
+        [Fact]
+        public void ShiftF2IsTheLockScreenKey()
+        {
+            Assert.True(HotKeyHandler.VerifyKey("suoping", new KeyEventArgs(Keys.Shift | Keys.F2)));
+            Assert.False(HotKeyHandler.VerifyKey("suoping", new KeyEventArgs(Keys.F2)));
+        }
+    }
+}
