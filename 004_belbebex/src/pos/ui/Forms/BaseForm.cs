@@ -103,6 +103,7 @@ namespace belbebex.pos.ui.Forms
             this.cbBody.Name = "cbBody";
 
             this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.BackColor = System.Drawing.Color.FromArgb(33, 38, 44);
             this.Controls.Add(pnlMain);
             this.Controls.Add(this.posTopView1);
             this.pnlBody.ResumeLayout(false);
