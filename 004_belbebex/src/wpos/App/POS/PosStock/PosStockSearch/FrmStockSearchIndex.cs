@@ -111,6 +111,9 @@ namespace belbebex.wpos.App.POS.PosStock.PosStockSearch
             SuspendLayout();
             txtGoods.Name = "txtGoods";
             txtGoods.PromptText = "商品名称/编码/条码";
+            // 与设计器里的输入框一样：不显示图标（输入框宽为框宽减 10），用主题的输入框底色和字色
+            txtGoods.IsShowIcon = false;
+            txtGoods.IsThemeTxt = true;
             txtGoods.Location = new Point(20, 12);
             txtGoods.Size = new Size(260, 40);
             btnSearch.Name = "btnSearch";
