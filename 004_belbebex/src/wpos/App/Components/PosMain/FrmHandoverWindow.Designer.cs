@@ -77,7 +77,7 @@ namespace belbebex.wpos.App.Components.PosMain
             this.cboxPrintReport.AutoSize = true;
             this.cboxPrintReport.BackColor = System.Drawing.Color.Transparent;
             this.cboxPrintReport.FontSize = belbebex.ui.metro.CheckBoxFontSize.Medium;
-            this.cboxPrintReport.ForeColor = System.Drawing.Color.DimGray;
+            this.cboxPrintReport.ForeColor = System.Drawing.Color.DarkGray;
             this.cboxPrintReport.Location = new System.Drawing.Point(30, 23);
             this.cboxPrintReport.Name = "cboxPrintReport";
             this.cboxPrintReport.Size = new System.Drawing.Size(161, 25);
@@ -93,7 +93,7 @@ namespace belbebex.wpos.App.Components.PosMain
             this.cboxPrintReportDetail.AutoSize = true;
             this.cboxPrintReportDetail.BackColor = System.Drawing.Color.Transparent;
             this.cboxPrintReportDetail.FontSize = belbebex.ui.metro.CheckBoxFontSize.Medium;
-            this.cboxPrintReportDetail.ForeColor = System.Drawing.Color.DimGray;
+            this.cboxPrintReportDetail.ForeColor = System.Drawing.Color.DarkGray;
             this.cboxPrintReportDetail.Location = new System.Drawing.Point(205, 23);
             this.cboxPrintReportDetail.Name = "cboxPrintReportDetail";
             this.cboxPrintReportDetail.Size = new System.Drawing.Size(104, 25);
