@@ -25,7 +25,7 @@ using Xunit;
 namespace belbebex.tests.Cloud
 {
     /// <summary>
-    /// 账单 → 跨POS退单 and the 退货、赠送、支付方式 report pages, each opened as the till opens it,
+    /// 账单, 账单 → 跨POS退单 and the 退货、赠送、支付方式 report pages, each opened as the till opens it,
     /// after a scan registration, the base-data download and a local log-in of 0001.
     /// </summary>
     public class BillScreenTests
@@ -165,6 +165,37 @@ namespace belbebex.tests.Cloud
                 new HistLsBC().UploadSale();
                 var upload = till.Store()["tenants"][0]["uploads"].Single(u => (string) u["localId"] == refundId);
                 Assert.True((bool) upload["body"]["isRefund"]);
+            }
+        }
+
+        [Fact]
+        public void TheBillCurrentWhenTheBillPageOpensShowsItsLines()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                Sale("0012601010001", null, (100, 2m, 1m, null), (102, 6m, 1m, null));
+
+                using (var form = new Form { Size = new System.Drawing.Size(1600, 900) })
+                using (var page = new FrmNewPosBill { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(page);
+                    Show(form);
+                    // As the main window's 账单 button enters the page: the day's bills are read on a thread.
+                    page.SetInit();
+                    var bills = Field<MetroGrid>(page, "metroGrid1");
+                    var watch = Stopwatch.StartNew();
+                    while (bills.Rows.Count == 0 && watch.ElapsedMilliseconds < 5000)
+                    {
+                        Pump();
+                    }
+
+                    // The only bill is current, and its two lines (their amounts) show without another click.
+                    Assert.Equal(0, bills.CurrentRow.Index);
+                    var lines = Field<MetroGrid>(page, "metroGrid2").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                    Assert.Equal(new[] { 2m, 6m }, lines.Select(r => Convert.ToDecimal(r.Cells[4].Value)));
+                }
             }
         }
 

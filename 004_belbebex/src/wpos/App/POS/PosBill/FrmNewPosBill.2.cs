@@ -332,6 +332,12 @@ namespace belbebex.wpos.App.POS.PosBill
                             metroGrid1.Rows[i - 1].DefaultCellStyle.SelectionForeColor = Color.Red;
                         }
                     });
+                    // Mono makes the first added row current and raises SelectionChanged before it sets the
+                    // row's values, so no sale was found then: the current row's details are shown now.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix && metroGrid1.CurrentRow != null)
+                    {
+                        metroGrid1_SelectionChanged(metroGrid1, EventArgs.Empty);
+                    }
                 }
             }));
         }

@@ -179,6 +179,9 @@ namespace belbebex.wpos.App.POS.PosOrder
             this.txtLookUp.PromptText = "请输入订单号";
             this.txtLookUp.Location = new Point(10, 10);
             this.txtLookUp.Size = new Size(220, 40);
+            // 与设计器里的输入框一样用主题的输入框底色和字色；显示查询图标（输入框宽为框宽减 60）
+            this.txtLookUp.IsThemeTxt = true;
+            this.txtLookUp.IsShowIcon = true;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.BtnText = "刷新";
             this.btnRefresh.Location = new Point(240, 10);
