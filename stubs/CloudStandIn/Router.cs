@@ -191,6 +191,9 @@ namespace CloudStandIn
                     JObject goodsReply = _goods.Services(tenant, pos, param);
                     if (goodsReply != null)
                         return goodsReply;
+                    JObject mallReply = new MallOrderApi(_store).Services(tenant, pos, param);
+                    if (mallReply != null)
+                        return mallReply;
                     break;
                 case "/o2o/listOrderInfoByTelPos":
                     return _orders.List(tenant, pos, param);
