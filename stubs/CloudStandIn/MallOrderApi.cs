@@ -37,7 +37,8 @@ namespace CloudStandIn
 
         /// <summary>
         /// 订单下载：acn=all 时本门店全部订单（新单在前），否则 updatedAt 晚于 timestamp 的（按修改先后）；按 page/rows 分页，
-        /// flag 表示还有下一页；取到最后一页时 timestamp 回答其中最晚的 updatedAt，此前原样回答。
+        /// flag 表示还有下一页；取到最后一页时 timestamp 回答其中最晚的 updatedAt，此前原样回答。acn=all 的 timestamp 也原样
+        /// 回答：收银机把它记作轮询的时间戳，回答最晚的 updatedAt 会让轮询越过订单页先取到的未打印新单，新单就不再自动打印。
         /// data 为 {flag,total,timestamp,rows} 的 gzip 再 base64。
         /// </summary>
         private JObject List(JObject tenant, JObject pos, JObject json)
@@ -60,7 +61,7 @@ namespace CloudStandIn
             {
                 ["flag"] = more,
                 ["total"] = orders.Count,
-                ["timestamp"] = more || orders.Count == 0 ? since : orders.Max(o => Time(o, "updatedAt")).ToString(StampFormat),
+                ["timestamp"] = more || orders.Count == 0 || CloudStore.Str(json["acn"]) == "all" ? since : orders.Max(o => Time(o, "updatedAt")).ToString(StampFormat),
                 ["rows"] = new JArray(orders.Skip((page - 1) * rows).Take(rows).Select(o => o.DeepClone()))
             };
             return new JObject { ["isSuccess"] = true, ["data"] = PosDataApi.Zip(body.ToString(Formatting.None)) };
