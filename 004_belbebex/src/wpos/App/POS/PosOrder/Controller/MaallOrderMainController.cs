@@ -239,6 +239,12 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                     _labPrompt.Visible = false;
                     _detailGridView.Visible = true;
                     act(list);
+                    // Mono makes the first added row current and raises CurrentCellChanged before it sets the
+                    // row's values, so that order's details were not shown then: they are shown now.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix && _dataGridView.CurrentRow != null)
+                    {
+                        ShowDetailLink();
+                    }
                 }
                 else
                 {
