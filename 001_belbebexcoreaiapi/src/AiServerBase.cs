@@ -66,8 +66,8 @@ namespace belbebex.core.ai.api
         [MethodImpl(MethodImplOptions.Synchronized)]
         public virtual bool Start()
         {
-            // Each call starts a new process and replaces the reference without stopping the
-            // previous one.
+            // Each call stops any previous process before starting a new one.
+            Stop();
             _process = ProgramUtil.StartProcess(_exePath);
             return _process != null;
         }
@@ -82,10 +82,19 @@ namespace belbebex.core.ai.api
             {
                 // Kill before waiting; the wait is capped at 5000 ms, and Close releases the
                 // handle even if the process is still exiting.
-                _process.Kill();
-                _process.WaitForExit(5000);
-                _process.Close();
-                _process = null;
+                try
+                {
+                    _process.Kill();
+                    _process.WaitForExit(5000);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                finally
+                {
+                    _process.Close();
+                    _process = null;
+                }
             }
 
             // Always true, including when nothing was running.
