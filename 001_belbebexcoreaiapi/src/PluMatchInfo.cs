@@ -1,6 +1,7 @@
 namespace belbebex.core.ai.api
 {
     using System.Collections.Generic;
+    using System.Linq;
 
     /// <summary>
     /// Indicate the PLU match status.
@@ -101,8 +102,15 @@ namespace belbebex.core.ai.api
                 && Name == other.Name
                 && IsSale == other.IsSale
                 && IsLock == other.IsLock
-                && Equals(IconList, other.IconList)
+                && IconListEquals(IconList, other.IconList)
                 && SessionId == other.SessionId;
+        }
+
+        private static bool IconListEquals(List<string> a, List<string> b)
+        {
+            if (a == null || b == null)
+                return a == b;
+            return a.SequenceEqual(b);
         }
 
         public override int GetHashCode()
@@ -116,7 +124,8 @@ namespace belbebex.core.ai.api
             hash ^= IsSale.GetHashCode();
             hash ^= IsLock.GetHashCode();
             if (IconList != null)
-                hash ^= IconList.GetHashCode();
+                foreach (string icon in IconList)
+                    hash = hash * 31 + (icon == null ? 0 : icon.GetHashCode());
             if (SessionId.Length != 0)
                 hash ^= SessionId.GetHashCode();
 
