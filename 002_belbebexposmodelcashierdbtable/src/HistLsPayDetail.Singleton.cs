@@ -220,10 +220,10 @@ public System.Nullable<decimal> OldAmount
 }
 
 /// <summary>
-/// Marked both primary key and database generated, with AutoSync.Never, so a generated value is not
-/// read back into the object after insert.
+/// Marked primary key and set in code, with AutoSync.Never, so no value is read back into the
+/// object after insert.
 /// </summary>
-[Column(Storage="_organID", Name="OrganID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+[Column(Storage="_organID", Name="OrganID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 [global::System.Diagnostics.DebuggerNonUserCode()]
 public int OrganID
 {
@@ -303,7 +303,7 @@ public decimal platDiscountAmount
 /// Same key and generation flags as OrganID; with AutoSync.Never the value set in code is the one
 /// kept in memory.
 /// </summary>
-[Column(Storage="_posid", Name="POSID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+[Column(Storage="_posid", Name="POSID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 [global::System.Diagnostics.DebuggerNonUserCode()]
 public int POSID
 {
@@ -341,7 +341,7 @@ public decimal receiptAmount
     }
 }
 
-[Column(Storage="_storeID", Name="StoreID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+[Column(Storage="_storeID", Name="StoreID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 [global::System.Diagnostics.DebuggerNonUserCode()]
 public int StoreID
 {
