@@ -243,11 +243,11 @@ public string LsNo
 }
 
         /// <summary>
-        /// Part of the composite key and marked database generated, yet with AutoSync.Never the
-        /// generated value is not copied back after insert.
+        /// Part of the composite key and set by the program, so it is written on insert like the
+        /// other columns.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [Column(Storage="_organID", Name="OrganID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+        [Column(Storage="_organID", Name="OrganID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 public int OrganID
 {
     get
@@ -266,7 +266,7 @@ public int OrganID
 }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [Column(Storage="_posid", Name="POSID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+        [Column(Storage="_posid", Name="POSID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 public int POSID
 {
     get
@@ -308,7 +308,7 @@ public string sDateTime
 }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [Column(Storage="_storeID", Name="StoreID", DbType="Int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+        [Column(Storage="_storeID", Name="StoreID", DbType="Int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 public int StoreID
 {
     get
