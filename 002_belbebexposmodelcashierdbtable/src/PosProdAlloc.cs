@@ -56,11 +56,10 @@ namespace belbebex.pos.model.cashierdb.table
 		}
 		
 		/// <summary>
-		/// PosID and ProdID together form a composite key, and both are flagged as database
-		/// generated with AutoSync.Never, so values produced on insert are not read back into this
-		/// object.
+		/// PosID and ProdID together form a composite key, and both are supplied by the caller on
+		/// insert; with AutoSync.Never no values are read back into this object.
 		/// </summary>
-		[Column(Storage="_posID", Name="PosID", DbType="INT", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never)]
+		[Column(Storage="_posID", Name="PosID", DbType="INT", IsPrimaryKey=true, AutoSync=AutoSync.Never)]
 		[DebuggerNonUserCode()]
 		public System.Nullable<int> PosID
 		{
@@ -81,7 +80,7 @@ namespace belbebex.pos.model.cashierdb.table
 			}
 		}
 		
-		[Column(Storage="_prodID", Name="ProdID", DbType="INT", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never)]
+		[Column(Storage="_prodID", Name="ProdID", DbType="INT", IsPrimaryKey=true, AutoSync=AutoSync.Never)]
 		[DebuggerNonUserCode()]
 		public System.Nullable<int> ProdID
 		{
