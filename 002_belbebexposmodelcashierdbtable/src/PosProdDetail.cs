@@ -235,8 +235,8 @@ namespace belbebex.pos.model.cashierdb.table
 		}
 		
 		/// <summary>
-		/// AutoSync.Never is set on every column, so no member is refreshed from the database after
-		/// an insert or update. Values the database changes by itself stay stale in memory.
+		/// AutoSync.Never is set on every column except id, so no other member is refreshed from the
+		/// database after an insert or update. Values the database changes by itself stay stale in memory.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_barcode", Name="barcode", DbType="VARCHAR(18)", AutoSync=AutoSync.Never)]
 		[DebuggerNonUserCode()]
@@ -573,13 +573,12 @@ namespace belbebex.pos.model.cashierdb.table
 		}
 		
 		/// <summary>
-		/// This is the primary key, and the database fills it in on insert. AutoSync.Never means
-		/// the mapping does not copy the generated key back into this member after an insert. A new
-		/// row keeps the id it had in memory, 0 by default, until it is read again from the
-		/// database. Because the setter is public, the key can also be changed by hand, which the
-		/// tracker then sees as an edit.
+		/// This is the primary key, and the database fills it in on insert. AutoSync.OnInsert means
+		/// the mapping copies the generated key back into this member after an insert. Before the
+		/// insert, a new row holds 0 by default. Because the setter is public, the key can also be
+		/// changed by hand, which the tracker then sees as an edit.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="integer", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="integer", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
 		[DebuggerNonUserCode()]
 		public int id
 		{
