@@ -59,10 +59,10 @@ namespace belbebex.pos.model.cashierdb.table
 		}
 		
 		/// <summary>
-		/// catid and promotionid together make up a composite key. Both are marked IsDbGenerated,
-		/// yet AutoSync.Never means generated values are not read back after an insert.
+		/// catid and promotionid together make up a composite key. Both are set by the caller,
+		/// and AutoSync.Never means no values are read back after an insert.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_catid", Name="cat_id", DbType="INT", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_catid", Name="cat_id", DbType="INT", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 		[DebuggerNonUserCode()]
 		public int catid
 		{
@@ -199,7 +199,7 @@ namespace belbebex.pos.model.cashierdb.table
 		/// This is the second half of the composite key. With catid, the pair must be unique, so a
 		/// promotion can have at most one rate per category.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_promotionid", Name="promotion_id", DbType="INT", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_promotionid", Name="promotion_id", DbType="INT", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 		[DebuggerNonUserCode()]
 		public int promotionid
 		{
