@@ -226,11 +226,10 @@ namespace belbebex.pos.model.cashierdb.table
 		}
 		
 		/// <summary>
-		/// Marked both primary key and database generated while also being half of a composite key.
-		/// An inserted row may therefore not carry the id assigned here, and with AutoSync.Never
-		/// the generated value is not read back into the object after an insert.
+		/// Marked primary key as half of a composite key and not database generated, so an
+		/// inserted row carries the id assigned here.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_goodsid", Name="goods_id", DbType="int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_goodsid", Name="goods_id", DbType="int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public int goodsid
 		{
@@ -357,7 +356,7 @@ namespace belbebex.pos.model.cashierdb.table
 		/// The same composite key and generation settings as goodsid apply here, so changing one of
 		/// the two key settings without the other alters how rows are identified.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_promotionid", Name="promotion_id", DbType="int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_promotionid", Name="promotion_id", DbType="int", IsPrimaryKey=true, AutoSync=AutoSync.Never, CanBeNull=false)]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public int promotionid
 		{
