@@ -66,10 +66,10 @@ namespace System.Windows.Forms
             var ExecutePath = new ProcessStartInfo();
             try
             {
-                // The path is built from the current working directory, so if that directory has
-                // changed Process.Start throws, the error is logged and this instance keeps
+                // The path is built from the application's startup directory; if Process.Start
+                // throws, the error is logged and this instance keeps
                 // running.
-                ExecutePath.FileName = Directory.GetCurrentDirectory() + "\\belbebex-app-wpos.exe";
+                ExecutePath.FileName = Application.StartupPath + "\\belbebex-app-wpos.exe";
                 _log.Info("正在重新启动主程序，路径为：" + ExecutePath.FileName);
                 ExecutePath.Arguments = "";
                 ExecutePath.WindowStyle = ProcessWindowStyle.Maximized;
