@@ -31,34 +31,38 @@ namespace belbebex.core.diagnostics
             /// <summary>
             /// 总的物理内存大小
             /// </summary>
-            internal uint dwTotalPhys;
+            internal ulong dwTotalPhys;
             /// <summary>
             /// 可用物理内存大小
             /// </summary>
-            internal uint dwAvailPhys;
+            internal ulong dwAvailPhys;
             /// <summary>
             /// 总的提交虚拟内存大小
             /// </summary>
-            internal uint dwTotalPageFile;
+            internal ulong dwTotalPageFile;
             /// <summary>
             /// 剩余的提交虚拟内存大小
             /// </summary>
-            internal uint dwAvailPageFile;
+            internal ulong dwAvailPageFile;
             /// <summary>
             /// 总的用户区域虚拟内存大小
             /// </summary>
-            internal uint dwTotalVirtual;
+            internal ulong dwTotalVirtual;
             /// <summary>
             /// 剩余的用户区域虚拟内存大小
             /// </summary>
-            internal uint dwAvailVirtual;
+            internal ulong dwAvailVirtual;
+            /// <summary>
+            /// 保留字段
+            /// </summary>
+            internal ulong ullAvailExtendedVirtual;
         }
 
         /// <summary>
         /// 取得当前系统的内存状态
         /// </summary>
         /// <param name="lpBuffer"></param>
-        [DllImport("kernel32.dll ", EntryPoint = "GlobalMemoryStatus")]
+        [DllImport("kernel32.dll ", EntryPoint = "GlobalMemoryStatusEx")]
         private static extern void GlobalMemoryStatus(ref LPMEMORYSTATUS lpBuffer);
 
         /// <summary>
@@ -133,8 +137,7 @@ namespace belbebex.core.diagnostics
                 // Both readings are taken before collecting, so they decide whether a collection
                 // is needed.
                 long startMemorySize = process.WorkingSet64;
-                // The free memory value is read from a 32-bit field, so it cannot show more than
-                // about 4 GB.
+                // The free memory value is read from a 64-bit field.
                 long startMemoryFree = GetFreePhysicalMemory();
 
                 // belbebex-h5来回切换导致内存不停增大，导致 galvivio 死掉问题。经验验证暂时规避一下 GC.Collect()兼容处理问题。
@@ -174,8 +177,8 @@ namespace belbebex.core.diagnostics
             _log.Debug(string.Format("系统总虚拟内存：  {0,15:###,###,###,###,###}", meminfo.dwTotalVirtual));
             _log.Debug(string.Format("系统可用虚拟内存：{0,15:###,###,###,###,###}", meminfo.dwAvailVirtual));
 
-            // The unsigned 32-bit field widens to long with no sign change.
-            return meminfo.dwAvailPhys;
+            // The unsigned 64-bit field is converted to long.
+            return (long)meminfo.dwAvailPhys;
         }
 
         /// <summary>
