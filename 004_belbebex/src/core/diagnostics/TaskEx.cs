@@ -18,8 +18,8 @@ namespace belbebex.core.diagnostics
         {
             try
             {
-                // OnlyOnFaulted means the continuation runs only when the task faults, so
-                // t.Exception is set there; the null check is a guard.
+                // The continuation runs for every outcome, so t.Exception is null when the
+                // task did not fault; the null check skips logging in that case.
                 return task.ContinueWith(t =>
                 {
                     if (t.Exception == null)
@@ -33,7 +33,7 @@ namespace belbebex.core.diagnostics
                     {
                         _log.Error("Task AggregateException", ex);
                     }
-                }, TaskContinuationOptions.OnlyOnFaulted);
+                }, TaskContinuationOptions.None);
             }
             catch (AggregateException ae)
             {
