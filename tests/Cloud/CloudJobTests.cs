@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using belbebex.pos.constant;
@@ -229,6 +230,26 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("4.8", Scalar("select sale_price from Goods where id = 101"));
                 Assert.Equal("2000000000022", Scalar("select barCode from GoodsBarCodeR where id = " + added));
                 Assert.Equal("2", Scalar("select count(*) from GoodsBarCodeR where goodsId = 101"));
+            }
+        }
+
+        [Fact]
+        public void TheFirstDownloadStoresTheGoodsPricesUnderACommaDecimalCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                try
+                {
+                    CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                    LogIn();
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+                Assert.Equal("3.5", Scalar("select sale_price from Goods where id = 101"));
             }
         }
 

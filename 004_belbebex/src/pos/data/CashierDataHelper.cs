@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -186,9 +187,9 @@ namespace belbebex.pos.data
                     t = "'" + Convert.ToDateTime(t).ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
 
-                // Numbers and other types are written using ToString, so their text depends on the
-                // current culture.
-                sb.Append(t == null ? "NULL" : t);
+                // Numbers and other types are written using the invariant culture, so their text does
+                // not depend on the current culture.
+                sb.Append(t == null ? "NULL" : Convert.ToString(t, CultureInfo.InvariantCulture));
 
                 if (j < meta.RowType.PersistentDataMembers.Count - 1)
                 {
