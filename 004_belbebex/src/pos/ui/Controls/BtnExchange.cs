@@ -149,7 +149,7 @@ namespace belbebex.pos.ui.Controls
             }
         }
 
-        private bool rightSelected = true;
+        private bool rightSelected = false;
         [Description("右侧是否选中")]
         [Category("自定义-布局")]
         public bool RightSelected
