@@ -449,9 +449,13 @@ namespace belbebex.pos.ui.Controls
                 // The picture is a square of side Height placed at (-2,-2), one pixel taller, so
                 // it bleeds past the rounded region edge; a 80px tall tile draws it over 80x81.
                 RectangleF destRect = new RectangleF(new Point(-2, -2), new Size(Height, (Height + 1)));
-                // img must be non-null in this layout; the Img setter only fills it (using the
-                // default picture on null) while ShowMode is not Normal_No_Img, so set ShowMode
-                // before Img.
+                // The default picture is used here when img is still null; the Img setter only
+                // fills it (using the default picture on null) while ShowMode is not
+                // Normal_No_Img, so set ShowMode before Img.
+                if (img == null)
+                {
+                    img = Properties.Resources.新版商品全图默认图;
+                }
                 G.DrawImage(img, destRect, new RectangleF(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
 
                 // Text starts right of the square image; the name gets the height left above the
