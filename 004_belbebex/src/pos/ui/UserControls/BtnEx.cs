@@ -341,7 +341,7 @@ namespace belbebex.pos.ui.UserControls
                     return;
                 }
                 btnType = value;
-                belbebex.pos.ui.ThemeColorEnum themeColor = belbebex.pos.ui.ThemeColorEnum.Default;
+                belbebex.pos.ui.ThemeColorEnum themeColor = _themeColor;
                 // A Normal button with no image style is turned into a default image button both
                 // in the designer and under the default theme; under any other theme an Img button
                 // with no image style falls back to Normal instead.
@@ -367,7 +367,7 @@ namespace belbebex.pos.ui.UserControls
                     btnImgType = belbebex.pos.ui.themes.BtnImgType.Default;
                     base.IsRadius = false;
                 }
-                // themeColor is always Default at this point, whatever _themeColor holds.
+                // themeColor holds the stored _themeColor at this point.
                 themeInfo = new belbebex.pos.ui.themes.ButtonTheme(themeColor, btnType, btnImgType);
                 ReSetTheme();
             }
