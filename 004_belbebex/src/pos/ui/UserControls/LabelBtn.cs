@@ -79,12 +79,12 @@ namespace belbebex.pos.ui.UserControls
         [Description("字体颜色")]
         [Category("自定义")]
         public Color BtnForeColor
-        { get { return _btnForeColor; } set { _btnForeColor = value; } }
+        { get { return _btnForeColor; } set { _btnForeColor = value; SetCheckedStyle(); } }
 
         [Description("字体颜色_选中")]
         [Category("自定义")]
         public Color BtnForeColor_Move
-        { get { return _btnForeColorMove; } set { _btnForeColorMove = value; } }
+        { get { return _btnForeColorMove; } set { _btnForeColorMove = value; SetCheckedStyle(); } }
 
 
         bool _isAllowClickCancel = false;
