@@ -249,10 +249,9 @@ namespace belbebex.pos.ui.UserControls
                     this.btnType = value;
                     try
                     {
+                        // Under a non-Normal configured theme tempThemeEnum takes the configured
+                        // theme; otherwise it stays Normal.
                         ThemeColorEnum tempThemeEnum = ThemeColorEnum.Normal;
-                        // This local hides the themeColor field and is always Normal, so
-                        // tempThemeEnum stays Normal on every path through this block.
-                        ThemeColorEnum themeColor = ThemeColorEnum.Normal;
                         if (PosTrade.CurrUserLogin.CurrReadAllOpt != null && PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor.Str2ThemeColorEnum() != ThemeColorEnum.Normal)
                         {
                             // Under a non-Normal configured theme, a default-image button is
@@ -261,7 +260,7 @@ namespace belbebex.pos.ui.UserControls
                             {
                                 this.btnType = BtnType.Normal;
                             }
-                            tempThemeEnum = themeColor;
+                            tempThemeEnum = PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor.Str2ThemeColorEnum();
                         }
                         else if (tempThemeEnum == ThemeColorEnum.Normal && this.BtnImgType == BtnImgType.Default && this.btnType == BtnType.Normal)
                         {
@@ -684,7 +683,7 @@ namespace belbebex.pos.ui.UserControls
             lblTips.ForeColor = this.tipsForeColor;
             lblTips.BackColor = this.tipsBackColor;
             // The badge images are swapped only when the theme supplies both of them.
-            if (this.themeInfo.BackImgTips != null && this.themeInfo.BackImgTips_Checked != null)
+            if (this.themeInfo != null && this.themeInfo.BackImgTips != null && this.themeInfo.BackImgTips_Checked != null)
             {
                 if (this.isChecked_Tips)
                 {
