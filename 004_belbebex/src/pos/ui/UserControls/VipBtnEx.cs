@@ -171,9 +171,9 @@ namespace belbebex.pos.ui.UserControls
                                 btnType = BtnType.Normal;
                             }
 
-                            // The theme for this button is always built from the default theme
-                            // colour here, whatever the shop theme is.
-                            themeColorEnum = ThemeColorEnum.默认主题;
+                            // The theme for this button is built from the shop theme colour here.
+                            themeColorEnum = ThemeHelper.Str2ThemeColorEnum(PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm
+                                    .ThemeColor);
                         }
                         else if (BtnImgType == BtnImgType.Default && btnType == BtnType.Normal)
                         {
