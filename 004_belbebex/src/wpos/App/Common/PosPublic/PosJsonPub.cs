@@ -800,7 +800,7 @@ namespace belbebex.wpos.App.Common.PosPublic
                     // type still goes through the converter.
                     if (curPropertyInfo.PropertyType == typeof(int?) || curPropertyInfo.PropertyType == typeof(long?))
                     {
-                        if (jo[jsonName].Type == JTokenType.Null)
+                        if (jo[jsonName] == null || jo[jsonName].Type == JTokenType.Null)
                         {
                             curPropertyInfo.SetValue(entity, null, null);
                             continue;
