@@ -75,6 +75,10 @@ namespace belbebex.wpos.App.Common.PosPublic
                 {
                     returnweight = weight * 1000;
                 }
+                else if (unit.Equals("两"))
+                {
+                    returnweight = weight * 20;
+                }
                 return returnweight;
             }
             catch
@@ -105,6 +109,10 @@ namespace belbebex.wpos.App.Common.PosPublic
                 else if (unit.Equals("g"))
                 {
                     temp_GoodTare = temp_GoodTare * 1000;
+                }
+                else if (unit.Equals("两"))
+                {
+                    temp_GoodTare = temp_GoodTare * 20;
                 }
                 // The tare is subtracted only when positive; a zero or negative tare leaves the
                 // weight as given.
