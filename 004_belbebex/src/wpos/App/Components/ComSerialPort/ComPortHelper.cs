@@ -766,7 +766,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                     //解析称体状态
                                     CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLibraIstable = VerifyStability(info);
                                     CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsPeeling = false;
-                                    CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsZero = info.Equals("0.000");
+                                    CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsZero = Convert.ToDecimal(info) == 0;
                                     break;
                                 }
                                 catch (Exception ex)
