@@ -148,9 +148,12 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                 // below fails and the queue is flushed.
                                 byte[] by = new byte[nProtocol];
 
-                                for (int i = 0; i < nProtocol; i++)
+                                lock (obj)
                                 {
-                                    by[i] = mQueueCacheByte.Dequeue();
+                                    for (int i = 0; i < nProtocol; i++)
+                                    {
+                                        by[i] = mQueueCacheByte.Dequeue();
+                                    }
                                 }
 
                                 if (ReviceMsg != null)
@@ -174,7 +177,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                             // discarded and the loop waits. Framing then restarts
                                             // from whatever arrives next. The wait is 100, 300 or
                                             // 500 ms depending on the frame length.
-                                            mQueueCacheByte = new Queue<byte>();
+                                            lock (obj) { mQueueCacheByte = new Queue<byte>(); }
                                             Thread.Sleep(100);
                                         }
                                     }
@@ -186,7 +189,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                         }
                                         else
                                         {
-                                            mQueueCacheByte = new Queue<byte>();
+                                            lock (obj) { mQueueCacheByte = new Queue<byte>(); }
                                             Thread.Sleep(300);
                                         }
                                     }
@@ -198,7 +201,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                         }
                                         else
                                         {
-                                            mQueueCacheByte = new Queue<byte>();
+                                            lock (obj) { mQueueCacheByte = new Queue<byte>(); }
                                             Thread.Sleep(500);
                                         }
                                     }
@@ -260,15 +263,18 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                         {
                             // Bytes are kept only while a ReviceMsg subscriber exists; before that
                             // they are discarded.
-                            if (mQueueCacheByte != null && ReviceMsg != null)
+                            lock (obj)
                             {
-                                mQueueCacheByte.Enqueue(by);//--存取缓存数据
+                                if (mQueueCacheByte != null && ReviceMsg != null)
+                                {
+                                    mQueueCacheByte.Enqueue(by);//--存取缓存数据
+                                }
                             }
                         }
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception("PointAndPointSerialPort->Initialize 事件处理", ex);
+                        _log.Error("PointAndPointSerialPort->Initialize 事件处理", ex);
                     }
                 });
                 // Returns true whether this call opened the port or it was already open.
