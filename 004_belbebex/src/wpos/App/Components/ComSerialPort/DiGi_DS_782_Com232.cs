@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -318,7 +319,8 @@ namespace belbebex.wpos.App.Components.ComSerialPort
 
                         while (true)
                         {
-                            if (DicComNum.TryRemove(StrGuid, out TemCom))
+                            if (((ICollection<KeyValuePair<string, DiGi_DS_782_Com232>>)DicComNum).Remove(new KeyValuePair<string, DiGi_DS_782_Com232>(StrGuid, this))
+                                || !DicComNum.TryGetValue(StrGuid, out TemCom) || !ReferenceEquals(TemCom, this))
                             {
                                 break;
                             }
@@ -522,24 +524,24 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                     // 25 and the total at 33, so a frame needs at least 39 bytes or Array.Copy
                     // throws.
                     Array.Copy(Protocol, iStart + 4, WeightData, 0, 6);
-                    // Convert.ToSingle uses the current culture, so the decimal separator in the
-                    // frame must match it or parsing throws.
-                    this.Weight = Convert.ToSingle(Encoding.UTF8.GetString(WeightData));
+                    // Convert.ToSingle uses the invariant culture, so the decimal separator in the
+                    // frame is read as a dot whatever the current culture is.
+                    this.Weight = Convert.ToSingle(Encoding.UTF8.GetString(WeightData), CultureInfo.InvariantCulture);
 
                     //皮重
                     byte[] TareData = new byte[6];
                     Array.Copy(Protocol, iStart + 4 + 6 + 2, TareData, 0, 6);
-                    this.TareWeight = Convert.ToSingle(Encoding.UTF8.GetString(TareData));
+                    this.TareWeight = Convert.ToSingle(Encoding.UTF8.GetString(TareData), CultureInfo.InvariantCulture);
 
                     //单价
                     byte[] UnitPriceData = new byte[6];
                     Array.Copy(Protocol, iStart + 4 + 6 + 2 + 6 + 2, UnitPriceData, 0, 6);
-                    this.UnitPrice = Convert.ToSingle(Encoding.UTF8.GetString(UnitPriceData));
+                    this.UnitPrice = Convert.ToSingle(Encoding.UTF8.GetString(UnitPriceData), CultureInfo.InvariantCulture);
 
                     //总价
                     byte[] TotalPriceData = new byte[6];
                     Array.Copy(Protocol, iStart + 4 + 6 + 2 + 6 + 2 + 6 + 2, TotalPriceData, 0, 6);
-                    this.TotalPrice = Convert.ToSingle(Encoding.UTF8.GetString(TotalPriceData));
+                    this.TotalPrice = Convert.ToSingle(Encoding.UTF8.GetString(TotalPriceData), CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
