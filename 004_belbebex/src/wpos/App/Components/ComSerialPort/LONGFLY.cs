@@ -34,9 +34,9 @@ namespace belbebex.wpos.App.Components.ComSerialPort
         [DllImport(@"lf_pos_dll.dll", EntryPoint = "send_zero")]
         public static extern int send_zero();
         /// <summary>
-        /// The entry point name ends with a space, which is part of the exported name looked up.
+        /// The entry point name is the exported name looked up, exactly as the driver exports it.
         /// </summary>
-        [DllImport(@"lf_pos_dll.dll", EntryPoint = "send_zero_stdcall ", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
+        [DllImport(@"lf_pos_dll.dll", EntryPoint = "send_zero_stdcall", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         public static extern int send_zero_stdcall();
         [DllImport(@"lf_pos_dll.dll", EntryPoint = "send_tare", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         public static extern int send_tare(byte[] str);
