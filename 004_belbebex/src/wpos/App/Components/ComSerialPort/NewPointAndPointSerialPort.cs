@@ -48,6 +48,8 @@ namespace belbebex.wpos.App.Components.ComSerialPort
 
         private Queue<byte> mQueueCacheByte;
 
+        private readonly object mQueueLock = new object();
+
         /// <summary>
         /// 定制顶尖和beng台回调委托
         /// </summary>
@@ -125,8 +127,9 @@ namespace belbebex.wpos.App.Components.ComSerialPort
         /// <param name="balanceType">称类型</param>
         private NewPointAndPointSerialPort(RequestParameters mRequestParameters, string balanceType)
         {
-            // Each construction replaces the shared token source. Workers from earlier instances
-            // keep the old token, so only StopSatrtListener cancels them.
+            // Each construction cancels and replaces the shared token source, so workers from
+            // earlier instances stop.
+            _ctsWeigh.Cancel();
             _ctsWeigh = new CancellationTokenSource();
 
             _log.Debug("打开电子秤");
@@ -276,10 +279,20 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                         {
                             while (!((CancellationToken)xx).IsCancellationRequested)
                             {
-                                // This loop has no try around the native read. An exception here
-                                // ends the worker thread, and no more readings arrive.
-                                SDK.read_standard(standardPtr);
-                                SDK.Standard mode = (SDK.Standard)Marshal.PtrToStructure(standardPtr, typeof(SDK.Standard));
+                                // An exception from the native read is logged, and the loop tries
+                                // again after the usual pause.
+                                SDK.Standard mode;
+                                try
+                                {
+                                    SDK.read_standard(standardPtr);
+                                    mode = (SDK.Standard)Marshal.PtrToStructure(standardPtr, typeof(SDK.Standard));
+                                }
+                                catch (Exception ex)
+                                {
+                                    _log.Error("NewPointAndPointSerialPort 有安 线程出错", ex);
+                                    Thread.Sleep(120);
+                                    continue;
+                                }
 
                                 string data = "";
                                 try
@@ -721,8 +734,8 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                         {
                             try
                             {
-                                // This loop has no catch, so an exception from the native call
-                                // ends the worker. The finally only sleeps.
+                                // An exception from the native call is logged by the catch, and
+                                // the finally only sleeps.
                                 int status = 0;
                                 double weight = 0.0;
                                 bool isZero = false;
@@ -744,6 +757,10 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                 {
                                     _log.Debug("耐克斯SH-15取重失败错误代码:" + status);
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                _log.Error("NewPointAndPointSerialPort 耐克斯SH-15 线程出错", ex);
                             }
                             finally
                             {
@@ -845,8 +862,8 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                             mmSerialPort.StopBits = mRequestParameters.ComParameters.StopBits;
                                             // DataReceived runs on a thread-pool thread that
                                             // SerialPort owns, so it enqueues while the worker
-                                            // loop dequeues. The Queue has no lock between the
-                                            // two.
+                                            // loop dequeues. Both take mQueueLock around the
+                                            // queue.
                                             mmSerialPort.DataReceived += delegate (object x, System.IO.Ports.SerialDataReceivedEventArgs y)
                                             {
                                                 try
@@ -873,6 +890,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                             _log.Error("读取串口数据串口未打开再出打开串口失败", ex);
                                                         }
                                                     }
+                                                    lock (mQueueLock)
                                                     foreach (byte item in buffer)
                                                     {
                                                         if (mQueueCacheByte != null)
@@ -942,6 +960,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                 if (mQueueCacheByte.Count() >= mRequestParameters.DataCountLength)
                                                 {
                                                     byte[] bytes = new byte[mRequestParameters.DataCountLength];
+                                                    lock (mQueueLock)
                                                     for (int i = 0; i < mRequestParameters.DataCountLength; i++)
                                                     {
                                                         bytes[i] = mQueueCacheByte.Dequeue();
