@@ -67,6 +67,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
+                process.BeginErrorReadLine();
 
                 //多条命令用&符号进行间隔.最后一条命令执行返回退出命令
                 process.StandardInput.WriteLine(cmd + "&exit");
