@@ -68,7 +68,14 @@ namespace belbebex.wpos.App.Components.CommonControl
                 if (btnEx.IsChecked == true)
                 {
                     btnEx.IsShowRect = false;
-                    btnEx.FillColor = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme" ? Color.FromArgb(24, 144, 255) : Color.FromArgb(0, 192, 188);
+                    var whiteTheme = false;
+                    try
+                    {
+                        whiteTheme = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor == "WhiteTheme";
+                    }
+                    catch (Exception)
+                    { }
+                    btnEx.FillColor = whiteTheme ? Color.FromArgb(24, 144, 255) : Color.FromArgb(0, 192, 188);
 
                     btnEx.BtnText = "√";
                     btnEx.ForeColor = Color.White;
@@ -80,12 +87,12 @@ namespace belbebex.wpos.App.Components.CommonControl
                     btnEx.FillColor = Color.Transparent;
                     btnEx.BtnText = "";
                 }
-                // AfterClick also fires when IsChecked is set from code, with null event args.
-                if (AfterClick != null)
-                    AfterClick(btnEx, e);
             }
             catch (Exception)
             { }
+            // AfterClick also fires when IsChecked is set from code, with null event args.
+            if (AfterClick != null)
+                AfterClick(sender, e);
         }
 
         private void btnEx_MouseLeave(object sender, EventArgs e)
