@@ -255,11 +255,11 @@ namespace belbebex.wpos.App.Components
                 Byte[] ResHash = md5.ComputeHash(DataToHash);
                 string ResString = null;
 
-                // Each byte uses "x" with no padding, so a byte below 16 gives one hex digit; for
-                // example 0x0A becomes "a". The result can therefore be shorter than 32
+                // Each byte uses "x2", so a byte below 16 keeps its leading zero; for
+                // example 0x0A becomes "0a". The result is always 32
                 // characters.
                 for (int i = 0; i < ResHash.Length; i++)
-                    ResString = ResString + ResHash[i].ToString("x");
+                    ResString = ResString + ResHash[i].ToString("x2");
                 return ResString;
             }
             catch (Exception e)
