@@ -14,6 +14,7 @@ namespace belbebex.wpos.App.Components.PosCashier
         /// </summary>
         public bool Focus()
         {
+            txt.SelectionStart = 0;
             txt.SelectionLength = txt.TextLength;
             return txt.Focus();
         }
