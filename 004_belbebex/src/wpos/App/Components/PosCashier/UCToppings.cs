@@ -305,7 +305,7 @@ namespace belbebex.wpos.App.Components.PosCashier
         {
             // Old buttons are disposed before clearing, because Controls.Clear only detaches them
             // and they would otherwise keep their handles.
-            foreach (Control c in this.pnlWaitingForSelection.Controls)
+            foreach (Control c in this.pnlWaitingForSelection.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }
@@ -320,6 +320,7 @@ namespace belbebex.wpos.App.Components.PosCashier
                 }
                 else
                 {
+                    this.ucPage2.Visible = false;
                     return;
                 }
             }
@@ -470,7 +471,7 @@ namespace belbebex.wpos.App.Components.PosCashier
 
             this.pnlRightUnder.SuspendLayout();
             //清除原有口味
-            foreach (Control c in this.pnlRightUnder.Controls)
+            foreach (Control c in this.pnlRightUnder.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }
@@ -550,7 +551,7 @@ namespace belbebex.wpos.App.Components.PosCashier
         {
             this.pnlToppingGroups.SuspendLayout();
             //清除原有口味
-            foreach (Control c in this.pnlToppingGroups.Controls)
+            foreach (Control c in this.pnlToppingGroups.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }
