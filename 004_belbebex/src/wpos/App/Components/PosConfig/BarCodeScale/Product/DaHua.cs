@@ -202,7 +202,7 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                             }
                             else
                                 models += goods.goodsname.ToString().Length > 12 ? goods.goodsname.Substring(0, 12) : goods.goodsname;
-                            sw.WriteLine(models, Encoding.Default);
+                            sw.WriteLine(models);
                         }
                     }
                 }
