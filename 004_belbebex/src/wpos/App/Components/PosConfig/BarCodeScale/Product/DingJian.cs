@@ -28,8 +28,8 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
         private static readonly ILog _log = LogManager.GetLogger(typeof(DingJian));
 
         /// <summary>
-        /// Instance field that nothing here clears. Device failures keep adding up across every
-        /// DownPlu call on the same instance.
+        /// Instance field that DownPlu clears before each run. Device failures add up only within
+        /// a single DownPlu call.
         /// </summary>
         private string strDJPLUMsg = string.Empty;
         private readonly string _strFilePathPLUDemo = SystemFilePath.DirBin + "\\PLU Demo.txt";
@@ -126,6 +126,7 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                 uint DataType = Convert.ToUInt32("0000");
 
                 int num = 0;
+                strDJPLUMsg = string.Empty;
 
                 foreach (string strIp in model.Ips)
                 {
@@ -364,7 +365,7 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                             strItem += "\t" + 0;
                             strItem += "\t" + 0;
 
-                            sw.WriteLine(strItem, Encoding.Unicode);
+                            sw.WriteLine(strItem);
                         }
                     }
                 }
