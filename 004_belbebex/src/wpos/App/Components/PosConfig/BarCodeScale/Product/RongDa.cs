@@ -111,16 +111,21 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                         {
                             //实际下发函数
                             iRet = Rtsdrv.rtscaleTransferPLUCluster(pluNameArr);
-                            // A non-zero result is not reported. Only a connect failure reaches
-                            // the returned message.
+                            // A non-zero result is added to the returned message, as a connect
+                            // failure is.
                             if (iRet == 0)
                             {
                                 _log.Debug("下传四条数据");
+                            }
+                            else
+                            {
+                                strReturn += "设备:" + ip + " 下发失败\n";
                             }
                         }
                         catch (System.Exception ex)
                         {
                             _log.Error("下传四条数据失败：", ex);
+                            strReturn += "设备:" + ip + " 下发失败\n";
                         }
                     }
                     Rtsdrv.rtscaleDisConnectEx(ip);
