@@ -99,10 +99,10 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                         {
                             // Unlike the other brands, the spec name is added whenever it is
                             // non-blank, regardless of parentid, and nothing is cut to length.
-                            var goodsName = g.goodsname + (string.IsNullOrWhiteSpace(g.standardname) ? string.Empty : "(" + g.standardname + ")");
+                            var goodsName = (g.goodsname + (string.IsNullOrWhiteSpace(g.standardname) ? string.Empty : "(" + g.standardname + ")")).Replace(",", "，");
                             var price = UnitConverWeightAndPrice.LssusPrice(g.id, g.goodsunitname, g.saleprice);
                             // Thirty positional columns are joined without quoting, so a comma in
-                            // a name shifts every later column. The barcode number pads "12" to
+                            // the name is replaced by a full-width comma. The barcode number pads "12" to
                             // "00012". "F2" uses the current culture, so 12.5 becomes "12.50". The
                             // measure flag is 1 only for pricetype 2, whereas the other brands
                             // test pricetype against 0.
@@ -252,6 +252,7 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                 p.StartInfo.RedirectStandardError = true;//重定向标准错误输出
                 p.StartInfo.CreateNoWindow = true;//不显示程序窗口
                 p.Start();//启动程序
+                p.BeginErrorReadLine();//异步读取标准错误输出,避免管道写满
 
                 //获取程序的输出信息
                 string output = p.StandardOutput.ReadToEnd();
