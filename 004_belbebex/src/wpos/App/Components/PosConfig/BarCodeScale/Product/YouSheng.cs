@@ -155,9 +155,8 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
 
 
 
-            // This file is never deleted, so every call appends to the previous key lines and
-            // resends all of them.
-            using (var fs = new FileStream(filePathHotKey, FileMode.Append))
+            // This file is recreated on every call, so only the current key lines are sent.
+            using (var fs = new FileStream(filePathHotKey, FileMode.Create))
             using (var sw = new StreamWriter(fs, Encoding.GetEncoding("GB2312")))
             {
                 var sb = new StringBuilder();
@@ -175,7 +174,7 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Product
                     sb.Append("999" + "\t");
                     sb.Append(item.keyCode);
                     var str = sb.ToString();
-                    sw.WriteLine($"{str}", Encoding.GetEncoding("GB2312"));
+                    sw.WriteLine(str);
                     sb.Clear();
                 }
                 // Flush before the transfer so the DLL reads the complete file while the stream is
