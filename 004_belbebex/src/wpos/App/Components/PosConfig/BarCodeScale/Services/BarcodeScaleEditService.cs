@@ -240,6 +240,11 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services
                     // Set from the upload result, so a save made offline or with sync turned off
                     // is stored as not uploaded.
                     scaleInfo.isUpload = isUpload;
+                    if (isUpload)
+                    {
+                        scaleInfo.id = scaleId;
+                        config.id = scaleId;
+                    }
                     scaleInfo.scaleCode = config.ScaleCode;
                     CurrUserLogin.CurrReadAllOpt.ScaleInfo.Add(scaleInfo);
 
