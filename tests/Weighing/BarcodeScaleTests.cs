@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
 using belbebex.pos.goods.models;
+using belbebex.pos.model.cashierdb;
+using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Models;
 using belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services;
 using belbebex.wpos.App.Components.PosTrade;
@@ -31,6 +35,28 @@ namespace belbebex.tests.Weighing
             Assert.Contains("设备:127.0.0.1 连接不通", rongDa);
             Assert.Contains("DJ1", dingJian);
             Assert.Contains("AclasSDK", dingJian);
+        }
+
+        /// <summary>条码秤 → 删除 of a scale saved offline takes its goods range with it, in the cache and the database.</summary>
+        [Fact]
+        public void DeletingAScaleSavedOfflineDeletesItsGoodsRange()
+        {
+            FirstStartDatabase.PutInPlace();
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrentUserRight = new CashierRight { CashierCode = "0001", CashierName = "店长" };
+            CurrCache.ReCachingPrePack(null, new List<Item>());
+            var config = new BarcodeScaleConfig { Name = "RD1", BarcodeScaleType = "容大条码秤", Ips = new List<string> { "127.0.0.1" }, CatIds = "", GoodsIds = "103" };
+            Assert.True(new BarcodeScaleEditService().Save(config));
+
+            Assert.True(new BarcodeScaleIndexService().Delete(config.LocalId));
+
+            Assert.Empty(CurrUserLogin.CurrReadAllOpt.ScaleRangeGoods);
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                Assert.Empty(dc.ScaleRangeGoods.Where(x => x.scaleLocalId == config.LocalId && !x.isDeleted).ToList());
+            }
+            SQLiteConnection.ClearAllPools();
         }
     }
 }

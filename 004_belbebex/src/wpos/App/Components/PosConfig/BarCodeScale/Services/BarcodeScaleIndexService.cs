@@ -171,23 +171,23 @@ namespace belbebex.wpos.App.Components.PosConfig.BarCodeScale.Services
                                 // submit throws, the cache and database disagree and false is
                                 // returned.
                                 CurrUserLogin.CurrReadAllOpt.ScaleInfo.RemoveAll(x => x.localId == localId && !x.isDeleted);
-                                var catModelList = db.ScaleRangeCategory.Where(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
+                                var catModelList = db.ScaleRangeCategory.Where(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
                                 // Child rows are soft-deleted by flag rather than removed, so they
                                 // stay in the table marked isDeleted.
                                 catModelList.ForEach(x => x.isDeleted = true);
-                                CurrUserLogin.CurrReadAllOpt.ScaleRangeCategory.RemoveAll(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
+                                CurrUserLogin.CurrReadAllOpt.ScaleRangeCategory.RemoveAll(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
 
-                                var goodsModelList = db.ScaleRangeGoods.Where(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
+                                var goodsModelList = db.ScaleRangeGoods.Where(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
                                 goodsModelList.ForEach(x => x.isDeleted = true);
-                                CurrUserLogin.CurrReadAllOpt.ScaleRangeGoods.RemoveAll(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
+                                CurrUserLogin.CurrReadAllOpt.ScaleRangeGoods.RemoveAll(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
 
-                                var supModelList = db.ScaleRangeSupplier.Where(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
+                                var supModelList = db.ScaleRangeSupplier.Where(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
                                 supModelList.ForEach(x => x.isDeleted = true);
-                                CurrUserLogin.CurrReadAllOpt.ScaleRangeSupplier.RemoveAll(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
+                                CurrUserLogin.CurrReadAllOpt.ScaleRangeSupplier.RemoveAll(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
 
-                                var hotKeyModelList = db.ScaleHotkeys.Where(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
+                                var hotKeyModelList = db.ScaleHotkeys.Where(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id)).ToList();
                                 hotKeyModelList.ForEach(x => x.isDeleted = true);
-                                CurrUserLogin.CurrReadAllOpt.ScaleHotkeys.RemoveAll(x => x.localId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
+                                CurrUserLogin.CurrReadAllOpt.ScaleHotkeys.RemoveAll(x => x.scaleLocalId == localId || (delModel.id > 0 && x.scaleId == delModel.id));
 
                                 delModel.isDeleted = true;
 
