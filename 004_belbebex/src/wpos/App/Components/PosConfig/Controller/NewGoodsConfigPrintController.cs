@@ -136,9 +136,9 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
                 List<string> _ids = checkedModels.Select(x => x.chooseid).ToList().ConvertAll(p => p.ToString());
                 if (_ids.Count > 0)
                 {
-                    // The category of the first matched row is passed as the count argument here,
-                    // while the other call sites pass a row count.
-                    int count = checkedModels[0].catid;
+                    // Counts product rows under the category of the first matched row, as the
+                    // other call sites pass a row count.
+                    int count = _goodrs.Where(x => x.catid == checkedModels[0].catid && x.chooseid != 0).Count();
                     _clsProdView.CheckedGoodsBtns(_ids, true, count);
                 }
             }
@@ -224,7 +224,7 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
                     return delCat.parentid;
                 }
             }
-            return goodsId;
+            return delCat.id;
         }
 
         /// <summary>
@@ -245,6 +245,12 @@ namespace belbebex.wpos.App.Components.PosConfig.Controller
                 if (realCat == null && goods.Catid == (int)FirstCatIdEnum.Package)
                 {
                     realCat = new Category() { id = (int)FirstCatIdEnum.Package, catname =(CurrUserLogin.Business=="5")?"组合商品": "套餐", parentid = -1 };
+                }
+                // A category missing from the list has no parent to roll up into, so only the
+                // product row is kept.
+                if (realCat == null)
+                {
+                    return _goodr.catid;
                 }
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ClassificationDisplayMode == (int)CategoryShowModeEnum.OnlyFirst)
                 {
