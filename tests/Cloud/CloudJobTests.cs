@@ -11,6 +11,7 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.settings.user;
 using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosPrintUtil;
@@ -357,6 +358,44 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SetRedis(PosConvert.ConvertToConfig()))["result"]);
                 var kept = JObject.Parse((string) till.Store()["tenants"][0]["cache"]["PRINTERINFOwT100101"]);
                 Assert.Equal("0", (string) kept["Opt"].Single(o => (string) o["name"] == "CUTDEGREE")["value"]);
+            }
+        }
+
+        [Fact]
+        public void AParameterBackupRestoresThePrintPlansPaperAndTheCategoryOfItsGoods()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    dc.PosPrintPlan.InsertOnSubmit(new PosPrintPlan { localid = "plan-kitchen", planname = "厨房", plantype = 1, papertype = 2 });
+                    dc.PosPrintPlanGoodr.InsertOnSubmit(new PosPrintPlanGoodr { localid = "plan-kitchen-drinks", newplanid = "plan-kitchen", chooseid = 0, idtype = 0, catid = 3, choosename = "饮料" });
+                    dc.SubmitChanges();
+                }
+
+                // The restore also rewrites the device settings file, which the other tests read as shipped.
+                var machineSetting = File.ReadAllBytes(SystemFilePath.FilePathMachineConfigSetting);
+                var bc = new PosConfigBC();
+                try
+                {
+                    Assert.True(bc.setAllParameterConfig(JsonUtil.JsonToJObject(bc.getAllParameterConfig())));
+                }
+                finally
+                {
+                    File.WriteAllBytes(SystemFilePath.FilePathMachineConfigSetting, machineSetting);
+                }
+
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    Assert.Equal(2, dc.PosPrintPlan.Single(p => p.localid == "plan-kitchen").papertype);
+                    Assert.Equal(3, dc.PosPrintPlanGoodr.Single(g => g.localid == "plan-kitchen-drinks").catid);
+                }
             }
         }
 

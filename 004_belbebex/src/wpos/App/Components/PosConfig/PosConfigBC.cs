@@ -1783,6 +1783,7 @@ namespace belbebex.wpos.App.Components.PosConfig
                         obj.Add("choose_name", item.choosename == null ? "" : item.choosename);
                         obj.Add("new_plan_id", item.newplanid == null ? "" : item.newplanid);
                         obj.Add("printNUM", item.printNUM == null ? "" : item.printNUM);
+                        obj.Add("cat_id", item.catid == null ? "" : item.catid.ToString());
                         PosPrintGoodrArray.Add(obj);
                     }
                     if (PosPrintGoodrArray.Count > 0)
@@ -2027,7 +2028,7 @@ namespace belbebex.wpos.App.Components.PosConfig
                                         // own conversion errors.
                                         pos.plantype = (obj["plan_type"] == null || obj["plan_type"].ToString() == "") ? 0 : Convert.ToInt32(obj["plan_type"].ToString());
                                         pos.printid = (obj["print_id"] == null || obj["print_id"].ToString() == "") ? 0 : Convert.ToInt32(obj["print_id"].ToString());
-                                        pos.papertype = (obj["papertype"] == null || obj["papertype"].ToString() == "") ? 0 : Convert.ToInt32(obj["papertype"].ToString());
+                                        pos.papertype = (obj["paper_type"] == null || obj["paper_type"].ToString() == "") ? 0 : Convert.ToInt32(obj["paper_type"].ToString());
                                         pos.printtype = (obj["print_type"] == null || obj["print_type"].ToString() == "") ? 0 : Convert.ToInt32(obj["print_type"].ToString());
                                         pos.bottomblank = (obj["bottom_blank"] == null || obj["bottom_blank"].ToString() == "") ? 0 : Convert.ToInt32(obj["bottom_blank"].ToString());
                                         pos.leftmargin = (obj["left_margin"] == null || obj["left_margin"].ToString() == "") ? 0 : Convert.ToInt32(obj["left_margin"].ToString());
@@ -2066,6 +2067,7 @@ namespace belbebex.wpos.App.Components.PosConfig
                                         pos.choosename = obj["choose_name"] == null ? "" : obj["choose_name"].ToString();
                                         pos.newplanid = obj["new_plan_id"] == null ? "" : obj["new_plan_id"].ToString();
                                         pos.printNUM = obj["printNUM"] == null ? "" : obj["printNUM"].ToString();
+                                        pos.catid = (obj["cat_id"] == null || obj["cat_id"].ToString() == "") ? 0 : Convert.ToInt32(obj["cat_id"].ToString());
                                         CashierDataContext.PosPrintPlanGoodr.InsertOnSubmit(pos);
                                         CashierDataContext.SubmitChanges();
                                     }
