@@ -364,14 +364,14 @@ namespace belbebex.wpos.App.Components.PosConfig.View
 			btnOpenPayment.Checked = CurrUserLogin.CurrReadAllOpt.PosOptPrm.PaymenConfirmation;
 			// An empty stored preset shows as an empty box. Any other value is parsed as decimal
 			// and shown with at most two decimals, so 8.50 shows as 8.5.
-			edtZheKou1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1).ToString("0.##"));
-			edtZheKou2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2).ToString("0.##"));
-			edtZheKou3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3).ToString("0.##"));
-			edtZheKou4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4).ToString("0.##"));
-			edtLiJian1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1).ToString("0.##"));
-			edtLiJian2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2).ToString("0.##"));
-			edtLiJian3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3).ToString("0.##"));
-			edtLiJian4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4).ToString("0.##"));
+			edtZheKou1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1.Obj2Decimal(0m).ToString("0.##"));
+			edtZheKou2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2.Obj2Decimal(0m).ToString("0.##"));
+			edtZheKou3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3.Obj2Decimal(0m).ToString("0.##"));
+			edtZheKou4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4.Obj2Decimal(0m).ToString("0.##"));
+			edtLiJian1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Obj2Decimal(0m).ToString("0.##"));
+			edtLiJian2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Obj2Decimal(0m).ToString("0.##"));
+			edtLiJian3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Obj2Decimal(0m).ToString("0.##"));
+			edtLiJian4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Obj2Decimal(0m).ToString("0.##"));
 			btnQicPrice.Checked = CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicPirce;
 			// The serial rows show only when Business is "1" and either LaunchMode is not 1 or
 			// TableFastCollectmoney is set.
