@@ -257,8 +257,8 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                                 finditems.weighplu = goods.weightPlu;
                                 // PLUGoodses holds only weighed goods. An existing entry is
                                 // updated and dropped when weighing is switched off. A missing
-                                // entry is added as the same object held in Goodses, so later
-                                // edits reach both lists.
+                                // entry of a weighed item is added as the same object held in
+                                // Goodses, so later edits reach both lists.
                                 var plu = CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses.Where(x => { return x.id == goods.Id; }).FirstOrDefault();
                                 if (plu != null)
                                 {
@@ -269,7 +269,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                                         CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses.Remove(plu);
                                     }
                                 }
-                                else
+                                else if (goods.Toweigh == 1)
                                 {
                                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses.Add(finditems);
                                 }
