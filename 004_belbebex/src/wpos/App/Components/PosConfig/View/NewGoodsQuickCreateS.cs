@@ -1321,7 +1321,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             {
                 var fileInfo = CurrUserLogin.Business == "1" ? "菜品" : "商品";
 
-                var msg = (_isUpdateGoodsInformation ? "修改" + fileInfo + "信息" : "在后台添加新" + fileInfo) + "失败，原因：" + (string)jo["error"];
+                var msg = (_isUpdateGoodsInformation ? "修改" + fileInfo + "信息" : "在后台添加新" + fileInfo) + "失败，原因：" + (jo != null ? (string)jo["error"] : "");
                 ShowMessage(msg);
 
                 btnCancel.Enabled = true;
@@ -1624,16 +1624,19 @@ namespace belbebex.wpos.App.Components.PosConfig.View
         {
             // The PLU is fetched off the UI thread, so the server call does not block the dialog.
             // The text is written back through InvokeMethod.
+            bool isPluEmpty = string.IsNullOrWhiteSpace(plu.Text);
             Task.Factory.StartNew(() =>
             {
                 //如果是新建商品，并且PLU是空时，从服务器获取PLU设置，PLU添加线程锁，防止重复生成控件
-                if (_isCreateMode && string.IsNullOrWhiteSpace(plu.Text))
+                if (_isCreateMode && isPluEmpty)
                 {
                     // The lock is static and is shared by all open instances. Inside it the box is
                     // checked again, so two quick clicks on the type buttons request only one PLU.
                     lock (_pluLocker)
                     {
-                        if (string.IsNullOrWhiteSpace(plu.Text))
+                        string curPlu = null;
+                        InvokeMethod(() => { curPlu = plu.Text; });
+                        if (string.IsNullOrWhiteSpace(curPlu))
                         {
                             JObject config = JsonUtil.JsonToJObject(PosApi.GetPLU());
                             if ("SUCCESS".Equals((string)config["result"]) && config.TryGetValue("data", out JToken back) && back != null)
@@ -1757,7 +1760,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             {
                 var fileInfo = CurrUserLogin.Business == "1" ? "菜品" : "商品";
 
-                var msg = (_isUpdateGoodsInformation ? "修改" + fileInfo + "信息" : "在后台添加新" + fileInfo) + "失败，原因：" + (string)jo["error"];
+                var msg = (_isUpdateGoodsInformation ? "修改" + fileInfo + "信息" : "在后台添加新" + fileInfo) + "失败，原因：" + (jo != null ? (string)jo["error"] : "");
                 ShowMessage(msg);
             }
             // The buttons are enabled again after both success and failure, unlike btnOK_Click,
