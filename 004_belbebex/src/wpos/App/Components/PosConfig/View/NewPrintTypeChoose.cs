@@ -1249,7 +1249,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                     connectState = PosPrinterTest.ConnectTestUSB(_UsbName) ? 1 : 2;
                     break;
                 case PrinterType.Parallel:
-                    connectState = PosPrinterTest.ConnectTestParallel(_ParallelPort) ? 1 : 2;
+                    connectState = PosPrinterTest.ConnectTestParallel(_isAdd ? _ParallelPort : _edtPrinterParaller.parallel_port) ? 1 : 2;
                     break;
                 case PrinterType.Inner:
                     break;
