@@ -857,7 +857,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                     }
                 }
                 //  点击区域为：减号（左）
-                else if ((clickX > (this.ClientRectangle.Width) * 10 / 21 - 10) && (clickX < ((this.ClientRectangle.Width) * 10 / 16 - 10 + (harfImg.Width) / 3)) && (clickY > (this.ClientRectangle.Height) * 10 / 16 + (harfImg.Height) / 5) && (clickY < ((this.ClientRectangle.Height) * 10 / 16 + (harfImg.Height) * 6 / 5)) && shows[2].Equals('1'))
+                else if ((clickX > (this.ClientRectangle.Width) * 10 / 21 - 10) && (clickX < ((this.ClientRectangle.Width) * 10 / 21 - 10 + (harfImg.Width) / 3)) && (clickY > (this.ClientRectangle.Height) * 10 / 16 + (harfImg.Height) / 5) && (clickY < ((this.ClientRectangle.Height) * 10 / 16 + (harfImg.Height) * 6 / 5)) && shows[2].Equals('1'))
                 {
                     // Active only when position 2 of the display code is '1'. The vertical band
                     // matches the drawn stepper image, from a fifth of its height below 10/16 of
@@ -930,6 +930,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
 
             // Repaints after every branch, including the tick toggled through the field and the
             // quantity changes.
+            isPressed = false;
             Invalidate();
             base.OnMouseUp(e);
         }
