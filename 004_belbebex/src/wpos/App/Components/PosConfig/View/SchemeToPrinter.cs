@@ -74,7 +74,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             btnOK.Location = new Point(464, 13);
 
             // CurrReadAllOpt may be null, and then the designer's BLUE colour is kept.
-            // CreateSchemeBtn below dereferences it without a check, however.
+            // CreateSchemeBtn below then lists no schemes.
             if (CurrUserLogin.CurrReadAllOpt != null)
                 ThemeColor = ThemeHelper.Str2ThemeColorEnum<string>(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor);
             ThemeInfo = new NormalDialogTheme(Theme.CurrentTheme);
@@ -166,7 +166,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             // Only schemes with printer_id of zero or less are listed, so schemes already bound to
             // any printer never appear here. This reads the cached list in CurrUserLogin, which
             // the save handler refreshes from the database.
-            List<BillScheme> schemeList = CurrUserLogin.CurrReadAllOpt.CustomizePrint.NewBillSchemes.FindAll(x => x.printer_id <= 0).ToList();
+            List<BillScheme> schemeList = CurrUserLogin.CurrReadAllOpt == null ? new List<BillScheme>() : CurrUserLogin.CurrReadAllOpt.CustomizePrint.NewBillSchemes.FindAll(x => x.printer_id <= 0).ToList();
             // For business type "5", takeout and daily-settlement schemes (bill types 2 and 4) are
             // hidden. Guide-slip schemes (type 5) are also hidden unless the cashier holds the
             // lingshouchuda right.
@@ -269,9 +269,10 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                                     {
                                         _log.Error("事务回滚失败", ex1);
                                     }
-                                    // Errors are only logged. The dialog still closes with OK
-                                    // below, even if nothing was saved.
+                                    // Errors are logged and the dialog stays open without
+                                    // returning OK.
                                     _log.Error("插入或更新商品信息失败", ex);
+                                    return;
                                 }
                             }
                         }
@@ -280,10 +281,11 @@ namespace belbebex.wpos.App.Components.PosConfig.View
                 catch (Exception ex)
                 {
                     _log.Error("BatchInsertPosPrintPlanGoodsR", ex);
+                    return;
                 }
             }
 
-            // Callers see OK whether the save succeeded, failed, or there was nothing to save.
+            // Callers see OK when the save succeeded or there was nothing to save.
             DialogResult = DialogResult.OK;
             Close();
         }
