@@ -11,6 +11,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
         [Description("内容改变事件"), Category("自定义")]
         public Action ValueChanged;
         private int defaultValue = 1;
+        private bool valueAssigned = false;
         [Description("默认值"), Category("自定义")]
         public int DefaultValue
         {
@@ -62,7 +63,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
         private void AddSubControl_Load(object sender, EventArgs e)
         {
             // A default of 0 leaves the designer text "0", which shows the same number.
-            if (this.DefaultValue != 0)
+            if (!this.valueAssigned && this.DefaultValue != 0)
             {
                 this.lblNumber.Text = this.DefaultValue.ToString();
             }
@@ -117,6 +118,7 @@ namespace belbebex.wpos.App.Components.PosKeyBoard
             set
             {
                 this.lblNumber.Text = value.ToString();
+                this.valueAssigned = true;
             }
         }
     }
