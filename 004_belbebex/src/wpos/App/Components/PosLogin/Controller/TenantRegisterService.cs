@@ -165,15 +165,15 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
         internal RegisterTenantResponseModel RegisterTenant(TenantRegisterViewModel viewModel)
         {
             var parameter = new StringBuilder();
-            parameter.Append("number=" + viewModel.PhoneNumber);
-            parameter.Append("&password=" + viewModel.Password);
-            parameter.Append("&confirmPassword=" + viewModel.ConfirmPassword);
-            parameter.Append("&name=" + viewModel.Name);
-            parameter.Append("&business=" + viewModel.Business);
-            parameter.Append("&industry=" + viewModel.Industry);
-            parameter.Append("&linkman=" + viewModel.Linkman);
-            parameter.Append("&inviteCode=" + viewModel.InviteCode);
-            parameter.Append("&authCode=" + viewModel.AuthCode);
+            parameter.Append("number=" + Encode(viewModel.PhoneNumber));
+            parameter.Append("&password=" + Encode(viewModel.Password));
+            parameter.Append("&confirmPassword=" + Encode(viewModel.ConfirmPassword));
+            parameter.Append("&name=" + Encode(viewModel.Name));
+            parameter.Append("&business=" + Encode(viewModel.Business));
+            parameter.Append("&industry=" + Encode(viewModel.Industry));
+            parameter.Append("&linkman=" + Encode(viewModel.Linkman));
+            parameter.Append("&inviteCode=" + Encode(viewModel.InviteCode));
+            parameter.Append("&authCode=" + Encode(viewModel.AuthCode));
             string resultStr = PosApi.RegisterTenant(parameter.ToString());
             RegisterTenantResponseModel model = new RegisterTenantResponseModel();
             if (!string.IsNullOrEmpty(resultStr))
@@ -200,11 +200,12 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
                     }
                 }
             }
-            else
-            {
-                return RegisterTenant(viewModel);
-            }
             return model;
+        }
+
+        private static string Encode(object value)
+        {
+            return Uri.EscapeDataString(Convert.ToString(value) ?? string.Empty);
         }
         #endregion
     }
