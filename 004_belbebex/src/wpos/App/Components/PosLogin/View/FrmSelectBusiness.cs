@@ -80,7 +80,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             radio.Tag = detail;
             radio.Click += cBox_Click;
 
-            if (detail.Value == NeedSelectedBusinessInfoModel.Value && detail.Business == NeedSelectedBusinessInfoModel.Business)
+            if (NeedSelectedBusinessInfoModel != null && detail.Value == NeedSelectedBusinessInfoModel.Value && detail.Business == NeedSelectedBusinessInfoModel.Business)
             {
                 radio.Checked = true;
                 ReturnModel = detail;
