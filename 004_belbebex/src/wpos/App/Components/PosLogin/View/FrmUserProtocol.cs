@@ -96,7 +96,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                     // Prime the enumerator so Current holds the first item; MoveToNextProtocol
                     // reads Current before advancing. Without it, Current is read before the first
                     // MoveNext and the enumerator throws.
-                    _dataSourceEnumerator.MoveNext();
+                    _hasNext = _dataSourceEnumerator.MoveNext();
                 }
             }
 
@@ -130,7 +130,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
         {
             if (_dataSourceEnumerator != null)
             {
-                Current = _dataSourceEnumerator.Current as Content;
+                Current = _hasNext ? _dataSourceEnumerator.Current as Content : null;
 
                 // Advancing after reading Current is a one-item lookahead: _hasNext is true while
                 // another agreement remains, so the button submits only on the last one. With a
