@@ -90,9 +90,9 @@ namespace belbebex.wpos.App.Components.PosLogin.View
         private readonly LoginController _loginController;
         private Thread _downloadDataThread;
         private bool _downloadStarted = false;
-        private readonly Thread _helperThread;
+        private Thread _helperThread;
         private bool _helperTaskStarted = false;
-        private readonly Thread _initDataTread;
+        private Thread _initDataTread;
         private bool _initDataTaskStarted = false;
 
         public NewloginView()
@@ -296,6 +296,10 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 {
                     _log.Info("DownloadDataThread 任务被取消");
                     _downloadDataThread.Abort();
+                    if ((_helperThread.ThreadState & System.Threading.ThreadState.Unstarted) == 0)
+                    {
+                        _helperThread = new Thread(HelperTask) { IsBackground = true };
+                    }
                     _helperThread.Start();
                 }
             }
@@ -711,6 +715,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             catch (Exception ex)
             {
                 _log.Error("BtnSubmit() 方法异常", ex);
+                LoginFailure("登录失败");
             }
         }
 
@@ -1044,7 +1049,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 return;
             }
 
-            if (_downloadDataThread.ThreadState == System.Threading.ThreadState.Aborted || _downloadDataThread.ThreadState == System.Threading.ThreadState.Stopped)
+            if ((_downloadDataThread.ThreadState & (System.Threading.ThreadState.Aborted | System.Threading.ThreadState.Stopped)) != 0)
             {
                 _downloadDataThread = null;
                 _downloadDataThread = new Thread(DownloadDataTask) { IsBackground = true };
@@ -1723,6 +1728,10 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 else
                 {
                     //进仓模式
+                    if (ServiceLocator.CurrentUser == null)
+                    {
+                        ServiceLocator.CurrentUser = new UserInfo();
+                    }
                     ServiceLocator.CurrentUser.LoginName = cashierRight.CashierCode;
                     ServiceLocator.CurrentUser.UserName = cashierRight.CashierName;
                     ServiceLocator.CurrentUser.Password = cashierRight.CashierPwd;
@@ -1886,7 +1895,11 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 _log.Warn("InitDataTread has started");
                 return;
             }
-            _initDataTread?.Start();
+            if (_initDataTread == null || (_initDataTread.ThreadState & System.Threading.ThreadState.Unstarted) == 0)
+            {
+                _initDataTread = new Thread(InitDataTask) { IsBackground = true };
+            }
+            _initDataTread.Start();
         }
 
         /// <summary>
