@@ -272,8 +272,8 @@ namespace belbebex.wpos.App.Components.PosLogin.View
 
         /// <summary>
         /// Blocks the UI thread with Join until the background threads end, so closing the form can
-        /// wait for a whole download. Any Invoke those threads make to this UI thread during that
-        /// wait cannot be processed.
+        /// wait for a whole download. While waiting for the download thread, messages are pumped so
+        /// its Invoke calls are processed; an Invoke from the other threads during their wait cannot be.
         /// </summary>
         public void ParentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -283,7 +283,10 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             if (this._downloadDataThread != null && this._downloadDataThread.IsAlive)
             {
                 _log.InfoFormat("Waiting DownloadDataThread end, state={0}", _downloadDataThread.ThreadState);
-                this._downloadDataThread.Join();
+                while (!this._downloadDataThread.Join(100))
+                {
+                    Application.DoEvents();
+                }
             }
             else if (this._downloadDataThread?.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
             {
@@ -353,12 +356,14 @@ namespace belbebex.wpos.App.Components.PosLogin.View
 
         /// <summary>
         /// Polls the activation state of _qrId and drives the screen. It runs on the polling
-        /// thread. Exceptions are not caught here, so a bad response ends the polling thread.
+        /// thread. Exceptions are logged, and the loop tries again on its next poll.
         /// </summary>
         private void queryQRCode()
         {
             lock (_obj)
             {
+                try
+                {
                 string response = PosApi.QueryQRCode(_qrId);
                 _log.Debug("queryQRCode接口已返回");
                 JObject jo = JsonUtil.JsonToJObject(response);
@@ -405,12 +410,16 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                             DoSthInitData();
                             _isLogin = true;
                             break;
-                        // The QR code has expired. A new one is fetched and queried straight away.
-                        // The lock is reentrant for the same thread, so the nested call does not
-                        // deadlock, but a run of expiries recurses once per expiry.
+                        // The QR code has expired. When a new one is fetched it is queried straight
+                        // away; otherwise the loop tries again on its next poll. The lock is
+                        // reentrant for the same thread, so the nested call does not deadlock.
                         case 5:
+                            string oldQrId = _qrId;
                             GetQRCode();
-                            queryQRCode();
+                            if (_qrId != oldQrId)
+                            {
+                                queryQRCode();
+                            }
                             break;
                         // Polling is not stopped, so the failure dialog reappears on every poll
                         // while the server keeps returning 6. ShowMessage blocks this thread until
@@ -421,6 +430,11 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                         default:
                             break;
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    _log.Error("queryQRCode 异常", ex);
                 }
             }
         }
@@ -509,8 +523,8 @@ namespace belbebex.wpos.App.Components.PosLogin.View
 
         /// <summary>
         /// One Enter/OK handler for both modes. In scan mode it activates, registers or quick-logs
-        /// in; in password mode it registers or signs in. Exceptions are only logged, which can
-        /// leave btnOk disabled in password mode.
+        /// in; in password mode it registers or signs in. Exceptions are logged and shown, and
+        /// btnOk is enabled again.
         /// </summary>
         private void btnOk_BtnClick(object sender, EventArgs e)
         {
@@ -665,6 +679,8 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             catch (Exception ez)
             {
                 _log.Error("btnOk_BtnClick 方法异常", ez);
+                btnOk.Enabled = true;
+                ShowMessage("登录失败：" + ez.Message);
             }
         }
 
