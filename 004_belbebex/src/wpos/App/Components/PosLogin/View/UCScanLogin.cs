@@ -156,12 +156,13 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 return;
             }
             _inQryQRCodeLoginThread = true;
+            CancellationTokenSource cts = _cts;
             try
             {
                 bool isQRCodeTimeOut = false;//二维码已过期
                 bool isLoginSuccess = false;
                 string userCode = "";
-                while (!_cts.IsCancellationRequested)
+                while (!cts.IsCancellationRequested)
                 {
                     isQRCodeTimeOut = false;
                     // While PosInDownLoad is set the loop only sleeps, keeping the current code on
@@ -177,9 +178,9 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                             // unchanged, so on a failed request this check sees the previous
                             // result, or null right after GetQRCode cleared it.
                             QryQRCode();
-                            // A null data counts as expired, so an empty or unparsable status
+                            // A null reply or null data counts as expired, so an empty or unparsable status
                             // reply stops polling and shows the expired image.
-                            if (qryLoginQRCode.data == null)
+                            if (qryLoginQRCode == null || qryLoginQRCode.data == null)
                             {
                                 isQRCodeTimeOut = true;
                             }
@@ -257,7 +258,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                             #endregion
 
                             //当手动关闭登录时，需要快速退出线程
-                            if (_cts.IsCancellationRequested)
+                            if (cts.IsCancellationRequested)
                             {
                                 break;
                             }
@@ -271,7 +272,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                     }
 
                     //当手动关闭登录时，需要快速退出线程
-                    if (_cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested)
                     {
                         break;
                     }
@@ -281,25 +282,25 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                     // within about half a second.
                     Thread.Sleep(500);
                     //当手动关闭登录时，需要快速退出线程
-                    if (_cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested)
                     {
                         break;
                     }
                     Thread.Sleep(500);
                     //当手动关闭登录时，需要快速退出线程
-                    if (_cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested)
                     {
                         break;
                     }
                     Thread.Sleep(500);
                     //当手动关闭登录时，需要快速退出线程
-                    if (_cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested)
                     {
                         break;
                     }
                     Thread.Sleep(500);
                     //当手动关闭登录时，需要快速退出线程
-                    if (_cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested)
                     {
                         break;
                     }
@@ -307,7 +308,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 }
 
                 //当手动关闭登录时，需要快速退出线程
-                if (_cts.IsCancellationRequested)
+                if (cts.IsCancellationRequested)
                 {
                     // A cancelled session returns without raising ScanSuccessEvent, even if a
                     // success was found just before.
@@ -336,7 +337,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                 // Clearing the flag lets StartQRCode start a new worker; cancelling the token
                 // makes any later loop check see the session as over.
                 _inQryQRCodeLoginThread = false;
-                _cts.Cancel();
+                cts.Cancel();
             }
         }
 
