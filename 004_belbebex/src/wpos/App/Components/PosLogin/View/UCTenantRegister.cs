@@ -424,8 +424,11 @@ namespace belbebex.wpos.App.Components.PosLogin.View
             Bitmap bitMap = PosPrintUtil.PosPrintClassApi.PosPrintBitmap.CreateQRCode_Advanced(POSInformation.PromotionLinks, Color.Black, Color.White, 5, iconBitMap, 30);
             this.picQRCode.BackgroundImage = bitMap;
 
-            // This reads CurrReadAllOpt before the null check on the next line.
-            radioBoxConsentAgreement.ThemeColor = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect.Str2ThemeColorEnum();
+            // The theme color is taken from CurrReadAllOpt only when it has been read.
+            if (CurrUserLogin.CurrReadAllOpt != null)
+            {
+                radioBoxConsentAgreement.ThemeColor = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect.Str2ThemeColorEnum();
+            }
             // Any theme other than Black gets white text on the consent radio box.
             if (CurrUserLogin.CurrReadAllOpt != null && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect.Str2ThemeColorEnum() != ThemeColorEnum.Black)
             {
