@@ -111,7 +111,7 @@ namespace belbebex.wpos.App.Components.PosLogin
         {
             nState = 0;
             cashierwork = new PosCashierWork();
-            List<PosCashierWork> cashierworks = mybasicMsg.PosCashierWork.Select(cw => cw).ToList();
+            List<PosCashierWork> cashierworks = mybasicMsg.PosCashierWork.OrderBy(cw => cw.createat).Select(cw => cw).ToList();
             if (cashierworks.Count > 0)
             {
                 PosCashierWork work = cashierworks.LastOrDefault();
