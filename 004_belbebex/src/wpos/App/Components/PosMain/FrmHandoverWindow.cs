@@ -124,8 +124,8 @@ namespace belbebex.wpos.App.Components.PosMain
         /// <summary>
         /// The tree is built on a worker task, and ShowList is queued back onto the UI thread
         /// through the synchronization context captured here. This method must therefore run on the
-        /// UI thread, as it does from Load. The continuation runs even when the task faults; tree
-        /// is then still null and ShowList draws nothing.
+        /// UI thread, as it does from Load. The continuation runs even when the task faults; the
+        /// error is then logged and shown, and ShowList draws only the column headers.
         /// </summary>
         void SetDataSource(List<HandoverReconciliationUploadModel> uploadModels)
         {
@@ -133,7 +133,15 @@ namespace belbebex.wpos.App.Components.PosMain
             (Task.Factory.StartNew(() =>
             {
                 tree = GenerateHandoverNode(uploadModels).Where(node => node.IsShow).ToList();
-            }).ContinueWith((x) => { ShowList(tree); }, TaskScheduler.FromCurrentSynchronizationContext())).LogExceptions();
+            }).ContinueWith((x) =>
+            {
+                if (x.IsFaulted)
+                {
+                    _log.Error("交班报表生成失败", x.Exception);
+                    pos.ui.Forms.WindowsControl.ShowTextWindows(this, "交班报表生成失败：" + x.Exception?.GetBaseException().Message);
+                }
+                ShowList(tree ?? new List<HandoverNode>());
+            }, TaskScheduler.FromCurrentSynchronizationContext())).LogExceptions();
         }
 
         private void ShowList(List<HandoverNode> tree)
@@ -474,8 +482,8 @@ namespace belbebex.wpos.App.Components.PosMain
             if (takeOutRes != null) {
                 takeOutList = takeOutRes.ToList();
             }
-            // This section runs only when a "other-order-jdong-count" model exists.
-            if (foodsas != null && takeOutList != null) {
+            // This section runs whenever the self-pickup list was built.
+            if (takeOutList != null) {
                 foreach (HandoverReconciliationUploadModel tost in takeOutList) {
                     string strTakeOut = tost.Tag;
                     HandoverReconciliationUploadModel thisTakeOut = tost;
