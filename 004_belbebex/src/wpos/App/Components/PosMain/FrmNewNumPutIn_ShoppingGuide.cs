@@ -324,7 +324,7 @@ namespace belbebex.wpos.App.Components.PosMain
             if(!string.IsNullOrEmpty(txtEmployeeNo.Text.Trim()))
             {
                 var Childrens = nbpShoppingGuide.Controls;
-                foreach (var nChildren in Childrens)
+                foreach (var nChildren in Childrens.Cast<Control>().ToList())
                 {
                     (nChildren as Control).Dispose();
                 }
