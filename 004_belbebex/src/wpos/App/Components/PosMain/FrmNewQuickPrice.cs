@@ -186,13 +186,15 @@ namespace belbebex.wpos.App.Components.PosMain
                
                 // The editor gets a deep copy of the cached item, so its edits never change the
                 // cached object or viewModel.CurrGoods directly.
-                var view = new NewGoodsQuickCreateS("修改", JsonUtil.DeepCopy(cachGoods), null);
+                var editGoods = JsonUtil.DeepCopy(cachGoods);
+                var view = new NewGoodsQuickCreateS("修改", editGoods, null);
                 view.ShowDialog(this.FindForm());
-                // These lines read CurrGoods again after the editor closes, so the name and price
-                // show whatever CurrGoods holds at that point.
-                txtGoodsName.Text = viewModel.CurrGoods.goodsname;
-                viewModel.Price = viewModel.CurrGoods.saleprice;
-                viewModel.GoodsName = viewModel.CurrGoods.goodsname;
+                // These lines read the edited copy after the editor closes, so the name and price
+                // show what the editor left in it.
+                txtGoodsName.Text = editGoods.goodsname;
+                viewModel.Price = editGoods.saleprice;
+                viewModel.GoodsName = editGoods.goodsname;
+                labtxt.Text = viewModel.Price.ToString("0.00");
             }
             else
             {
