@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components.ComSerialPort;
@@ -66,6 +67,30 @@ namespace belbebex.tests.Weighing
             finally
             {
                 ComPortHelper.Instance.ReceiveWeightChanged -= onWeight;
+            }
+        }
+
+        [Fact]
+        public void AWeightOfAThousandGramsOrMoreIsTakenAsEntered()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalanceType = "无电子秤";
+            CurrUserLogin.CurrentUserRight = new CashierRight();
+            var weighing = new FrmNewTwoNumPutIn();
+            try
+            {
+                weighing.SetInit(3.50M, 1, "g");
+                weighing.Show();
+                weighing.txt.Text = "1200";
+                Assert.Equal("1200", weighing.txt.Text);
+                typeof(FrmNewTwoNumPutIn).GetMethod("Success", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(weighing, null);
+                Assert.Equal(1200M, weighing.Tag);
+            }
+            finally
+            {
+                // Closing unhooks the form from the scale, which the other case here reads.
+                if (!weighing.IsDisposed) weighing.Close();
+                weighing.Dispose();
             }
         }
     }

@@ -140,7 +140,7 @@ namespace belbebex.wpos.App.Components.PosMain
                 #endregion
 
                 // Setting Text raises txt_TextChanged, which recomputes the amount. A converted
-                // value of 1000 or more (for example 1 kg in g) is clamped there to 999.
+                // value above 9999 is clamped there to 9999.
                 txt.Text = weightpsm.ToString();
 
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLibraIstable)
@@ -400,15 +400,14 @@ namespace belbebex.wpos.App.Components.PosMain
                 decimal weight = 0.00M;
                 if (decimal.TryParse(txt.Text, out weight))
                 {
-                    // Weights of 1000 or more are clamped to 999. For example, entering 1200 at a
-                    // price of 3.50 shows "999" and 3496.50元. This differs from the 9999 maximum
-                    // that Success enforces.
-                    if (weight >= 1000)
+                    // Weights above 9999 are clamped to 9999, the same maximum that Success
+                    // enforces.
+                    if (weight > 9999M)
                     {
-                        // Assigning Text here raises this handler again with 999, which takes the
+                        // Assigning Text here raises this handler again with 9999, which takes the
                         // normal branch.
-                        txt.Text = "999";
-                        txtMoney.Text = (_salePrice * 999).ToString("0.00元");
+                        txt.Text = 9999M.ToString();
+                        txtMoney.Text = (_salePrice * 9999M).ToString("0.00元");
                         return;
                     }
                     else
