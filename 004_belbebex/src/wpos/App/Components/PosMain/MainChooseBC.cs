@@ -259,7 +259,7 @@ namespace belbebex.wpos.App.Components.PosMain
                                        )
         {
             // On any exception the ref lists keep whatever they held before, or were assigned up
-            // to the failing query, so callers may see a partial result without an error.
+            // to the failing query; the exception is logged and passed on to the caller.
             try
             {
                 using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
@@ -305,6 +305,7 @@ namespace belbebex.wpos.App.Components.PosMain
             catch (Exception ex)
             {
                 _log.Error("MainChooseBC -> PosDailySettlement Method threw an unhandled exception", ex);
+                throw;
             }
         }
 
