@@ -125,7 +125,7 @@ namespace belbebex.wpos.App.Components.PosMain
             IEnumerable<PosSaleDetail> zzzqqq = posSaleDetails.GroupBy(detail => detail.saleid).Where(g =>
                                                                                                       g.Any(
                                                                                                             gi =>
-                                                                                                            gi.isrefund != true)).SelectMany(g => g).Where(pac => !(bool) pac.isrefund);
+                                                                                                            gi.isrefund != true)).SelectMany(g => g).Where(pac => pac.isrefund != true);
             CreatePanel("销售额", "", zzzqqq.Sum(item => item.totalamount).ToString("F2") + "元");
             //营业实收额
             IEnumerable<PosSaleDetail> whatisthespecialdiscount = posSaleDetails.GroupBy(detail => detail.saleid).Where(
@@ -586,9 +586,9 @@ namespace belbebex.wpos.App.Components.PosMain
                         }
                         else if (("week").Equals(newFrmDateTimePicker.From))
                         {
-                            // A "week" preset starts at 1 minus the weekday number, where Sunday
-                            // is 0 and Monday is 1.
-                            _startTime = Convert.ToDateTime(DateTime.Now.AddDays(1 - Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d"))).ToString("yyyy-MM-dd") + " 00:00:00");
+                            // A "week" preset starts on the Monday of the current week; a Sunday
+                            // counts as the last day of that week.
+                            _startTime = Convert.ToDateTime(DateTime.Now.AddDays(-((Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d")) + 6) % 7)).ToString("yyyy-MM-dd") + " 00:00:00");
                         }
                         else
                         {
