@@ -372,10 +372,9 @@ namespace belbebex.wpos.App.Components.PosMember
                 {
                     return cf;
                 }
-                // IsOff is true only when the "off" token is absent and its text equals "FALSE" at
-                // once, which cannot both hold, so as written IsOff always stays false and the
-                // rule rows are always read.
-                cf.IsOff = rowData["vipStoreRule"]?["off"] == null && "FALSE".Equals(rowData["vipStoreRule"]?["off"]?.ToString().ToUpper());
+                // IsOff is true only when the "off" token is present and its text is not "FALSE"
+                // in any letter case; the rule rows are read only while IsOff stays false.
+                cf.IsOff = rowData["vipStoreRule"]?["off"] != null && !"FALSE".Equals(rowData["vipStoreRule"]?["off"]?.ToString().ToUpper());
                 if (!cf.IsOff)
                 {
                     JArray dataArr = (JArray)rowData["rows"];
