@@ -262,6 +262,15 @@ namespace belbebex.wpos.App.Components.PosMember.View
                         }
                     }
                 }
+                else
+                {
+                    using (var frmDialog = new FrmNewConfirmDialog(true, true))
+                    {
+                        frmDialog.SetInit("会员信息查询失败，请再次尝试");
+                        frmDialog.ShowDialog(this);
+                    }
+                    return;
+                }
 
                 UpdateOrRefundCheckTimesCardDelegate checkTimesCard = this.UpdateOrRefundCheckTimesCard;
                 // "2" is the business code passed with this deduction request. The server call
@@ -335,11 +344,11 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 {
                     // The server message may come in either "Message" or "message", so both are
                     // read.
-                    string message = (string)(jsonmsg["Message"]);
+                    string message = (string)(jsonmsg?["Message"]);
 
                     if (string.IsNullOrEmpty(message))
                     {
-                        message = (string)(jsonmsg["message"]);
+                        message = (string)(jsonmsg?["message"]);
                     }
                     message = "核销失败,请再次尝试" + message;
 
@@ -769,6 +778,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
             // The filter choice is saved as "1" or "0" and the list is rebuilt straight away.
             CurrUserLogin.CurrReadAllOpt.PosOptPrm.ExpiredTimesCardFilter = btnCiKa.Checked;
             _posConfigBc.SaveOpt("ExpiredTimesCardFilter", CurrUserLogin.CurrReadAllOpt.PosOptPrm.ExpiredTimesCardFilter ? "1" : "0");
+            _timesCardInformation.Clear();
             SetInit();
         }
 
