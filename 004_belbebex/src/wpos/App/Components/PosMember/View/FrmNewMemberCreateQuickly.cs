@@ -210,12 +210,14 @@ namespace belbebex.wpos.App.Components.PosMember.View
                                         CurrUserLogin.CurrentUserRight.CashierName,
                                         _vipPwd, metroMemo.Text, txtFaceNum.Text.Trim());
                                     HandleExistAndUserCardVip(posMember);
-                                    _posConfigBc.SaveCardInfo(metrotbNum.Text.Trim(), metrotbTel.Text.Trim(), 1);
+                                    if (DialogResult == DialogResult.OK)
+                                        _posConfigBc.SaveCardInfo(metrotbNum.Text.Trim(), metrotbTel.Text.Trim(), 1);
                                 }
                                 else
                                 {
                                     HandleExistAndUserCardVip(posMember);
-                                    _posConfigBc.SaveCardInfo(metrotbNum.Text.Trim(), metrotbTel.Text.Trim(), 1);
+                                    if (DialogResult == DialogResult.OK)
+                                        _posConfigBc.SaveCardInfo(metrotbNum.Text.Trim(), metrotbTel.Text.Trim(), 1);
                                 }
                             }
                         }
