@@ -190,9 +190,8 @@ namespace belbebex.wpos.App.Components.PosMember.View
             if ("SUCCESS".Equals((string)apiResult["result"]))
             { 
                 // Tag values are joined with commas in dictionary order, e.g. {g1:"7", g2:"9"}
-                // gives "7,9". The same string becomes posMemberLable of the returned member even
-                // when no tags are chosen (empty string), and the label API is only called when at
-                // least one tag exists.
+                // gives "7,9". The matching label names become posMemberLable of the returned member
+                // (empty string when no tags are chosen), and the label API is called on every save.
                 string labeusername = "";
                 //更改会员标签
                 if (labelList.Count > 0)
@@ -211,8 +210,8 @@ namespace belbebex.wpos.App.Components.PosMember.View
                         }
                         i++;
                     }
-                    PosApi.updateMemberLabel(id.ToString(), labeusername);
                 }
+                PosApi.updateMemberLabel(id.ToString(), labeusername);
                 belbebex.pos.model.cashierdb.table.PosMember posmember = new belbebex.pos.model.cashierdb.table.PosMember();
                 PosMemberUtil posMemberUtil = new PosMemberUtil();
                 try
@@ -260,7 +259,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                 posMemberUtil.posMember = posmember;
                 PosMemberGrade posMemberGrade= _posMemberBc.GetPosMemberGrade(posmember.gradeid);
                 posMemberUtil.posMemberGrade =posMemberGrade;
-                posMemberUtil.posMemberLable = labeusername;
+                posMemberUtil.posMemberLable = LabelIdsToNames(labeusername);
                 // The dialog only returns OK, with the refreshed member in Tag, when the member's
                 // grade id resolves to a locally stored grade. Otherwise the success message is
                 // still shown but the dialog stays open with no result.
@@ -443,6 +442,31 @@ namespace belbebex.wpos.App.Components.PosMember.View
                
         }
 
+
+        private string LabelIdsToNames(string labelIds)
+        {
+            if (string.IsNullOrEmpty(labelIds))
+            {
+                return "";
+            }
+            List<string> ids = labelIds.Split(',').ToList();
+            List<string> names = new List<string>();
+            JObject vipLabelResult = JsonUtil.JsonToJObject(PosApi.qryMemberLabel());
+            if (vipLabelResult["isSuccess"].ToString().ToUpper().Equals("TRUE"))
+            {
+                foreach (JToken group in (JArray)vipLabelResult["data"])
+                {
+                    foreach (JToken ls in (group["label"] == null || group["label"].ToString() == "") ? new JArray() : (JArray)group["label"])
+                    {
+                        if (ls["labelId"] != null && ids.Contains(ls["labelId"].ToString()))
+                        {
+                            names.Add(ls["labelName"].ToString());
+                        }
+                    }
+                }
+            }
+            return string.Join(",", names);
+        }
 
         /// <summary>
         /// 根据会员编号，查询会员所属的标签组
