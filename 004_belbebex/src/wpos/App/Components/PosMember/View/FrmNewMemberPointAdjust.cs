@@ -129,8 +129,17 @@ namespace belbebex.wpos.App.Components.PosMember.View
             // balance is allowed, e.g. 50 against 50.
             if (!isGetOrGive)
             {
+                decimal adjustPoint;
+                if (_posMember == null || !decimal.TryParse(this.txtAdjustPoint.Text.Trim(), out adjustPoint))
+                {
+                    FrmNewConfirmDialog confirm = new FrmNewConfirmDialog(true, true, false);
+                    confirm.SetInit("积分调整失败！", false, false);
+                    confirm.ShowDialog(this);
+                    confirm.Dispose();
+                    return;
+                }
                 //积分扣减不允许大于可用积分
-                if (Convert.ToDecimal(this.txtAdjustPoint.Text.Trim()) > _posMember.remainingscore)
+                if (adjustPoint > _posMember.remainingscore)
                 {
                     FrmNewConfirmDialog confirm = new FrmNewConfirmDialog(true, true, false);
                     confirm.SetInit("调整积分大于可用积分", false, false);
