@@ -204,7 +204,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                     // QryVipById returns a lowercase "result". The checks depend on that casing.
                     if ("SUCCESS".Equals((string)jsonCheckCard1["Result"]) || "SUCCESS".Equals((string)jsonCheckCard["Result"]))
                     {
-                        var obj = JsonUtil.JsonToJObject(PosApi.QryVipById((string)jsonCheckCard1["Vip"]));
+                        var obj = JsonUtil.JsonToJObject(PosApi.QryVipById((string)("SUCCESS".Equals((string)jsonCheckCard1["Result"]) ? jsonCheckCard1 : jsonCheckCard)["Vip"]));
 
                         if ("SUCCESS".Equals((string)obj["result"]))
                         {
@@ -245,7 +245,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                         }
 
                         //无卡会员
-                        if (string.IsNullOrEmpty(_posMember.idcode) || _posMember.idcode == "0")
+                        if (_posMember != null && (string.IsNullOrEmpty(_posMember.idcode) || _posMember.idcode == "0"))
                         {
                             if (_isARefund)
                             {
@@ -262,8 +262,17 @@ namespace belbebex.wpos.App.Components.PosMember.View
                     }
                 }
 
-                // From here on _posMember is assumed non-null. If neither lookup succeeded, the
-                // calls below dereference null and fail.
+                // From here on _posMember is assumed non-null. If neither lookup loaded it, the
+                // form shows a message and closes.
+                if (_posMember == null)
+                {
+                    FrmNewConfirmDialog failDlg = new FrmNewConfirmDialog(true, true, false);
+                    failDlg.SetInit("获取会员信息失败，请检查会员账户。", false);
+                    failDlg.ShowDialog(this);
+                    failDlg.Dispose();
+                    Close();
+                    return;
+                }
                 var memCheckObj = JsonUtil.JsonToJObject(PosApi.checkVipType(_posMember.gradeid));
 
                 if ("0".Equals((string)memCheckObj["success"]))
