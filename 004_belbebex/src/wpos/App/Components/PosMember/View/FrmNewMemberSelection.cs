@@ -41,7 +41,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
             this.BackColor = Color.FromArgb(35, 41, 57);
             // A single click on any cell confirms straight away, so the OK button is only needed
             // after keyboard navigation.
-            dataGridView1.CellClick += btnOK_Click;
+            dataGridView1.CellClick += (s, e) => { if (e.RowIndex >= 0) btnOK_Click(s, e); };
             _themeInfo = ThemeHelper.GetComplexDialogTheme1(Theme.CurrentTheme);
             _log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} New, Handle={1}", DateTime.Now, IsHandleCreated ? Handle.ToString() : "0");
         }
