@@ -1265,6 +1265,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
                                     var jo3 = JsonUtil.JsonToJObject(josn3);
                                     WindowsControl.ShowTextWindows(this, "SUCCESS".Equals((string)jo3["result"]) ? "储值失败，金额已退回！" : "储值失败，金额无法退回请后台手动储值！");
                                 }
+                                return;
                             }
                         }
                         _log.Debug("json2的值为：" + json2);
@@ -1355,9 +1356,9 @@ namespace belbebex.wpos.App.Components.PosMember.View
                                     json2 = josn;
                                 }
                                 var jo2 = JsonUtil.JsonToJObject(json2);
-                                // Only "result" equal to "SUCCESS" counts as success here. A reply
-                                // that carries only "isSuccess" true goes to the failure branch.
-                                if ("SUCCESS".Equals((string)jo2["result"]))
+                                // Two reply shapes count as success: "result" equal to "SUCCESS",
+                                // or "isSuccess" equal to true in any letter case.
+                                if ("SUCCESS".Equals((string)jo2["result"]) || "TRUE".Equals(jo2?["isSuccess"]?.ToString().ToUpper()))
                                 {
                                     JObject jsonData = (JObject)jo2["data"];
                                     if (string.IsNullOrEmpty(_checkTimerCardId))
