@@ -258,7 +258,20 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 										frmcdialog.SetInit(msg, "提示", "确定", "取消", true, false);
 										result = frmcdialog.ShowDialog(_owner);
 										if (DialogResult.OK == result) {
-											this.Tag = _canPay;
+											if (TmpPayInfo != null) {
+												TmpPayInfo.VipID = _posMember.id;
+												TmpPayInfo.vipCode = _posMember.vipcode;
+												TmpPayInfo.VipName = _posMember.vipname;
+												TmpPayInfo.vipTel = _posMember.phone1;
+												TmpPayInfo.OldBalance = 0 + deposit;
+												if (!string.IsNullOrEmpty(code)) {
+													TmpPayInfo.vipCardNo = "WX";
+												}
+												else {
+													TmpPayInfo.vipCardNo = code;
+												}
+											}
+											this.Tag = _canPay - deposit;
 											DialogResult = DialogResult.OK;
 										}
 									}
@@ -355,6 +368,11 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 					cardNos = code.Substring(8, code.Trim().Length - 8);
 					try { retValue = PosApi.CkeckVipCode(cardNos, code); }
 					catch {
+						return false;
+					}
+					JObject check = JsonUtil.JsonToJObject(retValue);
+					if (!"SUCCESS".Equals((string)check["Result"]) && !"SUCCESS".Equals((string)check["result"])) {
+						FrmHelper.ShowOkDialog(_owner, "未查询到会员信息");
 						return false;
 					}
 					if (code.ToUpper().Contains("WX")) {
@@ -612,7 +630,8 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 				}
 				if (_status == 0) {
 					CheckTxtFirstLetters();
-					if (!string.IsNullOrEmpty(txtCode.Text) && string.IsNullOrEmpty(lblCanUseMoney.Text) && GetVipInfo()) {
+					bool found = !string.IsNullOrEmpty(txtCode.Text) && string.IsNullOrEmpty(lblCanUseMoney.Text) && GetVipInfo();
+					if (found) {
 						if (!iscanuse) {
 							string msg = "该会员号不可用！";
 							FrmNewConfirmDialog FrmConfirmDialog = new FrmNewConfirmDialog(true, true);
@@ -675,7 +694,7 @@ namespace belbebex.wpos.App.Components.PosMember.View {
 						//押金
 						this.SetBalanceShowInfo(_canPay, deposit, fkje1);
 					}
-					if (_posMember != null && _posMember.id > 0 && !CurrUserLogin.CurrReadAllOpt.PosOptPrm.CZPayConfirm) {
+					if (found && _posMember != null && _posMember.id > 0 && !CurrUserLogin.CurrReadAllOpt.PosOptPrm.CZPayConfirm) {
 						Pay(fkje);
 					}
 				}
