@@ -473,6 +473,12 @@ namespace belbebex.wpos.App.Components.PosMember.View
                         _log.Error("CkeckVipCode 失败", ex);
                         return false;
                     }
+                    JObject _check = JsonUtil.JsonToJObject(resultText);
+                    if (!"SUCCESS".Equals((string)_check["Result"]) && !"SUCCESS".Equals((string)_check["result"]))
+                    {
+                        FrmHelper.ShowOkDialog(this.FindForm(), "未查询到会员信息", false);
+                        return false;
+                    }
                     if (_code.ToUpper().Contains("WX"))
                     {
                         #region 如果支付码查询信息为空，则直接搜索线上会员卡
