@@ -194,16 +194,17 @@ namespace belbebex.wpos.App.Components.PosMember.View
             set
             {
                 this.currPage = value;
-                tbCurrPageNum.Text = value.ToString();
                 if (this.InvokeRequired) 
                 {
                     this.InvokeAndClose(new Action(() =>
                     {
+                        tbCurrPageNum.Text = value.ToString();
                         SetPageBtnEnabled();
                     }));
                 }
                 else 
                 {
+                    tbCurrPageNum.Text = value.ToString();
                     SetPageBtnEnabled();
                 }
             }
