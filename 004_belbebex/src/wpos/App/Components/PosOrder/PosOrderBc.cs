@@ -405,6 +405,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                                 }
 
                                 _log.Error($"插入或更新商品信息失败", ex);
+                                return;
                             }
                         }
                     }
@@ -412,6 +413,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                 catch (Exception ex)
                 {
                     _log.Error($"BatchInsertPosPrintPlanGoodsR", ex);
+                    return;
                 }
             }
 
@@ -509,8 +511,7 @@ namespace belbebex.wpos.App.Components.PosOrder
         /// </summary>
         private void UpdateSync(string idNew)
         {
-            // The sale is read before taking the lock, using its own connection.
-            var posSale = GetPosSaleById(idNew);
+            PosSale posSale;
 
             lock (ReadAllOpt._dbLock)
             {
@@ -521,11 +522,12 @@ namespace belbebex.wpos.App.Components.PosOrder
                     {
                         if (myPostMsg.Connection.State == ConnectionState.Closed)
                             myPostMsg.Connection.Open();
+                        posSale = myPostMsg.PosSale.Where(oo => oo.id == idNew).FirstOrDefault();
 
                         if (posSale != null)
                         {
                             posSale.lastsyncat = DateTime.Now;
-                            var posSaleDetails = GetDetailsBySaleId(idNew);
+                            var posSaleDetails = myPostMsg.PosSaleDetail.Where(oo => oo.saleid == idNew).ToList();
                             if (posSaleDetails.Count > 0)
                             {
                                 foreach (PosSaleDetail posSaleDetail in posSaleDetails)
@@ -724,6 +726,24 @@ namespace belbebex.wpos.App.Components.PosOrder
                 {
                     try
                     {
+                        #region 自动下单
+
+                        //主控台自动下单
+                        if (!isScanOrder)
+                        {
+                            //是否支付
+                            if ((CurrUserLogin.CurrReadAllOpt.IsZhiFu == true ||
+                                 CurrUserLogin.CurrReadAllOpt.IsDianCan == true))
+                            {
+                                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsUpdateTimestamp = true;
+                                _log.Debug(@"保存数据库前当前属于点餐或支付界面终止接收订单");
+                                mybasicMsg.Transaction.Rollback();
+                                return false;
+                            }
+                        }
+
+                        #endregion
+
                         string lsNo = tempCurrSaleTradeInfo.LsNo; //流水唯一编号
                         // Any cached live order with this sale code, and its cached details, are
                         // removed first. The save below then re-adds the current version.
@@ -877,8 +897,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                         foreach (RetailProdInfo retailProdInfo in retailProdInfos)
                         {
                             // Deleted rows are skipped and do not advance j. j counts the saved
-                            // rows, including package children, and indexes retailProdInfos in the
-                            // non-scan path.
+                            // rows, including package children.
                             if (retailProdInfo.IsDel)
                             {
                             }
@@ -1016,6 +1035,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                                     {
                                         // Each child of the package becomes its own zero-priced
                                         // row, linked back through packageid and parentpackagid.
+                                        int k = retailProdInfos.IndexOf(retailProdInfo);
                                         foreach (GoodTemp g in retailProdInfo.GoodTemps)
                                         {
                                             PosSaleDetail posSaleDetailTemp = new PosSaleDetail();
@@ -1064,7 +1084,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                                             {
                                                 // Scan orders save the child only when a matching
                                                 // source line is found. Other orders take the source
-                                                // line by position j.
+                                                // line at the child's position after the package line.
                                                 if (isScanOrder)
                                                 {
                                                     var goodsDtl = retailProdInfos.FirstOrDefault(x =>
@@ -1081,7 +1101,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                                                 else
                                                 {
                                                     SaveOrderDetail(posSaleDetailTemp,
-                                                        retailProdInfos[j], mybasicMsg, false,
+                                                        retailProdInfos[++k], mybasicMsg, false,
                                                         g.AddPrice);
                                                 }
 
@@ -1089,7 +1109,7 @@ namespace belbebex.wpos.App.Components.PosOrder
                                             }
                                             catch (Exception e)
                                             {
-                                                // If saving the child fails, for example when j is
+                                                // If saving the child fails, for example when its position is
                                                 // past the end of the list, the bare copied row is
                                                 // inserted instead and the error is logged.
                                                 _log.Error("SaveSaleInfoTable_Order", e);
@@ -1226,24 +1246,6 @@ namespace belbebex.wpos.App.Components.PosOrder
                                         }
                                     }
                                 }
-                            }
-                        }
-
-                        #endregion
-
-                        #region 自动下单
-
-                        //主控台自动下单
-                        if (!isScanOrder)
-                        {
-                            //是否支付
-                            if ((CurrUserLogin.CurrReadAllOpt.IsZhiFu == true ||
-                                 CurrUserLogin.CurrReadAllOpt.IsDianCan == true))
-                            {
-                                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsUpdateTimestamp = true;
-                                _log.Debug(@"保存数据库前当前属于点餐或支付界面终止接收订单");
-                                mybasicMsg.Transaction.Rollback();
-                                return false;
                             }
                         }
 
