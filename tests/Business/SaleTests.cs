@@ -195,6 +195,22 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void AForeignTenderDueRoundsHalfUpToTheJiao()
+        {
+            // 四舍五入 to 角 (nCutDegree 3) on a sale over CutLevel: 12.37 at rate 100 is due as 12.40.
+            CurrUserLogin.Mstep = "交易";
+            CurrUserLogin.CurrSaleTradeInfo.Total = 12.37m;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.CutLevel = 0;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.nAutoCut = 1;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.nCutDegree = 3;
+            using (FrmNewPayMeony form = FrmNewPayMeony.GetInstance(false, false, null, true))
+            {
+                Assert.Equal(12.40m, form._payOutNewController.CalcWBTotal(12.37m, 100m));
+                Assert.Equal(12.30m, form._payOutNewController.CalcWBTotal(12.34m, 100m));
+            }
+        }
+
+        [Fact]
         public void TypedCashTakesDigitsAndOneDotWithAtMostTwoDecimals()
         {
             using (FrmNewPayMeony form = FrmNewPayMeony.GetInstance(false, false, null, true))

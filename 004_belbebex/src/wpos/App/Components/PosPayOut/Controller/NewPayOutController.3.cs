@@ -46,21 +46,21 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 _mFrmNewPayOut.frmNewPayOut1.labPaymentMethod.Tag = posPayment.paymentcode;
                 bool isLoadCurrPagePayBtn = true;
 
-                // With more than 8 methods the panel is paged 6 at a time. At 8 or fewer, all
+                // With more than 8 shown methods the panel is paged 6 at a time. At 8 or fewer, all
                 // buttons stay on one page and no page switch happens.
-                if (posPayments.Count > 8)
+                if (ValidPosPayment.Count > 8)
                 {
                     // The page is 1-based. For example, index 13 gives 13 / 6 + 1 = page 3, which
                     // shows indexes 12 to 17.
-                    var pageNumx = (posPayments.IndexOf(posPayment) / 6) + 1;
+                    var pageNumx = (ValidPosPayment.IndexOf(posPayment) / 6) + 1;
                     if (pageNumx != nCurrentPageNum)
                     {
                         nCurrentPageNum = pageNumx;
                         //添加按钮
                         var pageSize = 6 * (nCurrentPageNum - 1) + 6;
-                        if (pageSize > posPayments.Count)
+                        if (pageSize > ValidPosPayment.Count)
                         {
-                            pageSize = posPayments.Count;
+                            pageSize = ValidPosPayment.Count;
                         }
                         SetPayControls(6 * (nCurrentPageNum - 1), pageSize);
                         // SetPayControls rebuilds the buttons for the new page, so the image
@@ -485,7 +485,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                     }
                     else //3 -- 分  
                     {
-                        if (Total.CompareTo((Convert.ToInt32(Math.Truncate(Total * 10.0M)) / 10.0M) * 100 + 5.00M) >= 0)
+                        if (Total.CompareTo((Convert.ToInt32(Math.Truncate(Total * 10.0M)) / 10.0M) + 0.05M) >= 0)
                             Total = Math.Truncate(Total * 10.0M) / 10.0M + 0.1M;
                         else
                         {
