@@ -40,6 +40,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             _isExpressPaymen = isExpressPaymen;
             _payOut = paytotal;
             _saleType = saleType;
+            bool succeeded = true;
             _log.Debug($"EnterTranOverDeal 选择结算方式-{tmpPayInfo.PayName}");
             try
             {
@@ -460,7 +461,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                                 _mFrmNewPayOut.posMemberUtil = paymentInfoDialog.posMemberUtil;
                             }
                             neglectSmallChanges(tmpPayInfo.PayType);
-                            return EnterTranOverDeal(paymentInfoDialog.posMemberUtil, tmpPayInfo, CurrUserLogin.CurrSaleTradeInfo.Total, isfinish, sign, clickCount, bDirectBill, YHQamount, isExpressPaymen, frmowner, paymentcode, saleType, payUserId, isJieZhangForm, JHTGCheckFinish, isScanCodePay);
+                            return EnterTranOverDeal(paymentInfoDialog.posMemberUtil, tmpPayInfo, CurrUserLogin.CurrSaleTradeInfo.Total - CurrUserLogin.CurrSaleTradeInfo.TotalPay, isfinish, sign, clickCount, bDirectBill, YHQamount, isExpressPaymen, frmowner, paymentcode, saleType, payUserId, isJieZhangForm, JHTGCheckFinish, isScanCodePay);
                         }
                         else
                         {
@@ -925,7 +926,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 }
 
                 // LsNo must have at least 8 characters, or Substring throws into the outer catch
-                // and the call returns true. The last 8 must be digits that fit in an int.
+                // and the call returns false. The last 8 must be digits that fit in an int.
                 int i = CurrUserLogin.CurrSaleTradeInfo.LsNo.Length;
                 decimal num = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 4, 4));
                 decimal num1 = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 8, 8));
@@ -1088,6 +1089,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
 
                         //重置订单数据
                         PosCalculate.TradeDataReset(false, false, CurrUserLogin.CurrNewRetailListProdView, CurrUserLogin.NewCommodity);
+                        return false;
                     }
                 }
                 #endregion
@@ -1161,6 +1163,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             {
                 _log.Error(ex.StackTrace);
                 _log.Error($"选择结算方式异常-{tmpPayInfo.PayName}", ex);
+                succeeded = false;
             }
             finally
             {
@@ -1171,7 +1174,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             CurrUserLogin.CurrSaleTradeInfo.eFutureVseqno = 0;
             CurrUserLogin.CurrSaleTradeInfo.eFutureCZKVseqno = 0;
             CurrUserLogin.CurrSaleTradeInfo.eFutureCZK = null;
-            return true;
+            return succeeded;
         }
     }
 }
