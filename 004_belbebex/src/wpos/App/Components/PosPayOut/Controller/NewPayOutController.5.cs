@@ -231,9 +231,16 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 catch
                 {
                     //断网则再次请求一次如果网络再次连接不上 则按照云端响应为空来处理
-                    message = PosApi.VipStore(posMemberUtil.posMember.id.ToString(), stored.ToString(), payId.ToString(), persent, "1", req);
+                    try
+                    {
+                        message = PosApi.VipStore(posMemberUtil.posMember.id.ToString(), stored.ToString(), payId.ToString(), persent, "1", req);
+                    }
+                    catch
+                    {
+                        message = "{}";
+                    }
                     JObject firstJson = JsonUtil.JsonToJObject(message);
-                    if ("SUCCESS".Equals((string)firstJson["result"]) || "TRUE".Equals(firstJson["isSuccess"].ToString().ToUpper()))
+                    if ("SUCCESS".Equals((string)firstJson["result"]) || "TRUE".Equals(firstJson["isSuccess"]?.ToString().ToUpper()))
                     {
                         _log.Info("零转储第二次支付成功");
                     }
@@ -243,7 +250,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
 
                 // The reply counts as success if either "result" is "SUCCESS" or "isSuccess" is
                 // true, whichever field the server fills.
-                if ("SUCCESS".Equals((string)json["result"]) || "TRUE".Equals(json["isSuccess"].ToString().ToUpper()))
+                if ("SUCCESS".Equals((string)json["result"]) || "TRUE".Equals(json["isSuccess"]?.ToString().ToUpper()))
                 {
                     isSuccess = true;
 
@@ -283,8 +290,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                         //解析返回数据
                         JObject temp = JsonUtil.JsonToJObject(result);
 
-                        // On the user's retry, only the "result" field is checked.
-                        if ("SUCCESS".Equals((string)temp["result"]))
+                        // On the user's retry, the same two fields are checked.
+                        if ("SUCCESS".Equals((string)temp["result"]) || "TRUE".Equals(temp["isSuccess"]?.ToString().ToUpper()))
                         {
                             isSuccess = true;
                             JObject databody = (JObject)temp["data"];
