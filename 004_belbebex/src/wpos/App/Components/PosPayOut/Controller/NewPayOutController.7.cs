@@ -169,7 +169,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
 
             // HZF, JHTG and any row whose result is unknown (IsPay 2) are refused, and the else
             // branch explains which case applied. The else branch also runs when pp is null, and
-            // it reads pp.PayType there.
+            // it keeps the default message there.
             if (pp != null && pp.PayType != "HZF" && pp.PayType != "JHTG" && pp.IsPay != 2) {
                 var tipStr = $"是否取消支付方式为： {pp.PayName}， 金额：{pp.PayTotal} 元的单笔交易。如有线上支付，将发起退款！";
                 FrmNewConfirmDialog frm = new FrmNewConfirmDialog(true, true);
@@ -412,9 +412,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller {
                 neglectSmallChanges(_mFrmNewPayOut.frmNewPayOut1.labPaymentMethod.Tag.ToString());
             } else {
                 string str = $"此支付方式不可退！";
-                // The order of the checks matters. HZF wins first, then unknown results, and every
-                // remaining refused case is reported as group-buy.
-                if (pp.PayType == "HZF") {
+                // The order of the checks matters. A missing row keeps the default message, then
+                // HZF wins, then unknown results, and every remaining refused case is reported as
+                // group-buy.
+                if (pp == null) {
+                    str = $"此支付方式不可退！";
+                } else if (pp.PayType == "HZF") {
                     str = "惠支付不可退！";
                 } else if (pp.IsPay == 2) {
                     str = "支付结果未知不可退！";
