@@ -43,9 +43,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             
             try
             {
-                // Walks every payment recorded for the sale and reverses it by PayType. A card
-                // reversal returns from inside the loop on both success and failure, so any
-                // payment listed after a "CRD" entry is never reversed. Only "CRD" results decide
+                // Walks every payment recorded for the sale and reverses it by PayType. A failed
+                // card reversal returns from inside the loop, so any payment listed after that
+                // "CRD" entry is never reversed. Only "CRD" results decide
                 // the return value; the wallet, coupon and voucher branches just log, so true can
                 // come back while some of them failed.
                 foreach (HistLsPayDetailEntityInfo tfvhs in CurrUserLogin.CurrHistLsPayDetailEntityInfo)
@@ -79,7 +79,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                             }
                             else
                             { 
-                                return true;
+                                continue;
                             }
                         }
                         catch(Exception ex)
@@ -186,7 +186,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                     #endregion
                 }
 
-                // Reached only when no "CRD" payment was found, since that branch always returns.
+                // Reached when every "CRD" reversal succeeded or no "CRD" payment was found.
                 return true;
             }
             catch (System.Exception e)
