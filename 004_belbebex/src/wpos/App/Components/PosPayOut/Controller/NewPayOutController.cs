@@ -185,6 +185,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             int height = _mFrmNewPayOut.frmNewPayOut1.paymentPanel.Height / 4;
             int width = _mFrmNewPayOut.frmNewPayOut1.paymentPanel.Width / 2;
             var isMoreThane8 = false;
+            int validCount = posPayments.Count(p => p.paymentcode != "CKZF" &&
+                !(CurrUserLogin.Mstep == "退货" && (p.paymentcode == "ZFB" || p.paymentcode == "WX" || p.paymentcode == "微信")) &&
+                !(p.paymentcode == "DJQ" && CurrUserLogin.CurrReadAllOpt.PosOptPrm.BankPosType != 0));
             // The list is rebuilt on every layout so keyboard navigation indexes only the current
             // buttons.
             lstPayBtn.Clear();
@@ -321,7 +324,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                         // Slots 6 and 7 (the fourth row) get method buttons only when there are at
                         // most 8 methods. With more than 8, that row holds the previous and next
                         // page buttons instead.
-                        if (posPayments.Count <= 8)
+                        if (validCount <= 8)
                         {
                             BtnEx btnpaymeth = new BtnEx();
                             btnpaymeth.IsThemeButton = false;
@@ -394,7 +397,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                                 NewPaymentButtonClick(btnpaymeth, null);
                             }
                         }
-                        else if (posPayments.Count > 8)
+                        else if (validCount > 8)
                         {
                             //a翻页
                             _mFrmNewPayOut.frmNewPayOut1.NextPageButton.Top = height * 3;
