@@ -1600,8 +1600,8 @@ namespace belbebex.wpos.App.Components.PosPayOut
 						t.RetailLocalId = Guid.NewGuid().ToString();
 						CurrUserLogin.CurrRetailProdInfo.Add(t);
 						// JHTGCheckAddProdInfo receives every added row, including package parts.
-						// It must be non-null whenever a copy is made.
-						JHTGCheckAddProdInfo.Add(t);
+						// When it is null, the added rows are not collected.
+						JHTGCheckAddProdInfo?.Add(t);
 						//处理组合商品的增量
 						decimal packageAddPrice = 0.00m;
 						//复制组合商品中包含的单品,并变更单品的父商品(组合商品)
@@ -1663,7 +1663,7 @@ namespace belbebex.wpos.App.Components.PosPayOut
 									tmpPackageRetaiEntity.Quantity = tmpPackageRetaiEntity.Quantity * t.Quantity;
 									tmpPackageRetaiEntity.MljTotal = 0.00m;
 									CurrUserLogin.CurrRetailProdInfo.Add(tmpPackageRetaiEntity);
-									JHTGCheckAddProdInfo.Add(tmpPackageRetaiEntity);
+									JHTGCheckAddProdInfo?.Add(tmpPackageRetaiEntity);
 								}
 							}
 
