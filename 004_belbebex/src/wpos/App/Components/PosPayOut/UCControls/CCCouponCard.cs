@@ -245,10 +245,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
             InitializeComponent();
             // This is a static Control setting, so it affects every control in the process.
             CheckForIllegalCrossThreadCalls = true;
-            // SetInit runs with the default White theme. The Black theme assigned next only
-            // replaces themeInfo; brush, pen and colour keep White until ThemeColor is set.
+            // SetInit runs with the default White theme. The theme assigned next follows the
+            // same themeColor, so brush, pen, colour and hover colours all match.
             SetInit();
-            themeInfo = new UCBriefBillTheme(ThemeColorEnum.Black);
+            themeInfo = new UCBriefBillTheme(themeColor);
         }
 
         protected override void OnPaint(PaintEventArgs e)
