@@ -52,7 +52,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
             DataSource = coupons;
             // The old cards are disposed before Clear. This also disposes the "no coupons" label
             // held in pnlMain.
-            foreach (Control ctrl in pnlMain.Controls)
+            foreach (Control ctrl in pnlMain.Controls.Cast<Control>().ToList())
                 ctrl.Dispose();
 
             this.pnlMain.Controls.Clear();
