@@ -612,7 +612,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
                     // Keeps isAddPayInfo true once it has been set, even if this failure handler
                     // reports nothing added.
-                    isAddPayInfo = isAddPayInfo || _posPayOutNewBc.PaymentFailedDeal(payInfo, jData);
+                    isAddPayInfo = _posPayOutNewBc.PaymentFailedDeal(payInfo, jData) || isAddPayInfo;
                     return;
                 }
 
@@ -637,8 +637,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
 
                     // A VERIFYWAITING result is polled once a second, at most 10 times (checknum
-                    // 1..10). If the status is still not settled after the tenth try, the loop
-                    // ends and the code below goes on with the last jVoucher.
+                    // 1..10). If the status is still not settled after the tenth try, the redeem
+                    // is treated as failed.
                     while (inCheckData && checknum < 11 && !_cts.IsCancellationRequested)
                     {
                         _log.DebugFormat("JHTGPay 查询第{0}次", checknum.ToString());
@@ -685,6 +685,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         }
 
                         checknum++;
+                    }
+
+                    if (inCheckData)
+                    {
+                        tipMsg = "核销失败";
+                        CurrTransactionInfo.DelAfootPayInfo();
+                        return;
                     }
                 }
 
@@ -994,9 +1001,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
             JObject jResult = JsonUtil.JsonToJObject(strJson);
 
-            if (jResult["code"].ToString() != "ok")
+            if (jResult == null || jResult["code"] == null || jResult["code"].ToString() != "ok")
             {
-                if (jResult.ContainsKey("message"))
+                if (jResult != null && jResult.ContainsKey("message"))
                 {
                     tipMsg = jResult["message"].ToString();
                     if (string.IsNullOrEmpty(tipMsg))
