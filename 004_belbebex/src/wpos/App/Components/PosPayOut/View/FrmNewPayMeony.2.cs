@@ -74,11 +74,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     if (!p.IsDel&&!p.IsRefund&&p.Quantity!=0)
                     {
                         //这个数据以前要是没有加过 添加
-                        if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => x.id == pp.id && x.YHQCode == p.JHTGCode).ToList().Count == 0)
+                        if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => pp != null && x.id == pp.id && x.YHQCode == p.JHTGCode).ToList().Count == 0)
                         {
                             var jhtg = new HistLsPayDetailEntityInfo();
-                            // pp is read here, before the null check, so a shop with no JHTG
-                            // method still fails when it has a coupon item and no coupon line yet.
+                            // A shop with no JHTG method reaches the null check below when it
+                            // has a coupon item.
                             var v = pp;
                             // If no payment method with code JHTG is set up, the line is still
                             // added but marked "(无)" with no amount, and jhtgTotal is not raised.
