@@ -174,7 +174,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             TradeFlag = true;
             PosPayment posPayment = CurrUserLogin.CurrReadAllOpt.PayInfoList.Find(p => p.paymentcode.Equals(TmpPayInfo.PayType));
             //代金券支付 小于固定额度
-            if (posPayment.isvoucher.GetValueOrDefault() == 1)
+            if (posPayment != null && posPayment.isvoucher.GetValueOrDefault() == 1)
             {
                 // A voucher always pays its fixed value, whatever amount was typed in or passed as
                 // payOut.
