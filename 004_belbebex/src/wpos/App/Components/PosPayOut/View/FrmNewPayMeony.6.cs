@@ -523,11 +523,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
                         frmNewPayOut1.labCouponname.Text = "折扣券 ";
                         // PayTotal is shown as a discount value on the 10 scale. For example, a
-                        // payment of 100 with PayTotal 20 gives 10 - 20/100×10 = 8折. A zero amount
-                        // in the box would throw here.
-                        frmNewPayOut1.labCoupon.Text = TmpPayInfo.YHQCode + "  " + (10 - TmpPayInfo.PayTotal / (Convert.ToDecimal(this.frmNewPayOut1.txtPayOut.Text)) * 10) + "折"; //根据支付宝公式转换为折扣值
+                        // payment of 100 with PayTotal 20 gives 10 - 20/100×10 = 8折. With a zero amount
+                        // in the box only the coupon code is shown.
+                        var couponPayOut = Convert.ToDecimal(this.frmNewPayOut1.txtPayOut.Text);
+                        frmNewPayOut1.labCoupon.Text = TmpPayInfo.YHQCode + (couponPayOut != 0 ? "  " + (10 - TmpPayInfo.PayTotal / couponPayOut * 10) + "折" : ""); //根据支付宝公式转换为折扣值
 
-                        _posPayOutNewBc.TranDscNew(CurrUserLogin.CurrRetailProdInfo, TmpPayInfo.PayTotal, true, vjeb, true);
+                        _posPayOutNewBc.TranDscNew(prodInfoList, TmpPayInfo.PayTotal, true, vjeb, true);
                         _payOutNewController.CalculateTotal(true, CurrUserLogin.CurrRetailProdInfo, true, true);//日志重新计算totalpay和正负号
                         this.frmNewPayOut1.labUnpaid.Text = (Convert.ToDecimal(this.frmNewPayOut1.labUnpaid.Text) - TmpPayInfo.PayTotal) < 0
                           ? "0.00"
