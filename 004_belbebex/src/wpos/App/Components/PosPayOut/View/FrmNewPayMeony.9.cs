@@ -408,7 +408,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 			_log.DebugFormat("AliNFCPay Thread start: '{0}'", "AliNFCPay");
 			// Polls every 100 ms and handles only the first pay code read while this form is
 			// active, then exits; refrshNfcAomunt starts the next loop.
-			while (_cts != null && !_cts.IsCancellationRequested)
+			CancellationTokenSource cts = _cts;
+			while (cts != null && !cts.IsCancellationRequested)
 			{
 				if (!string.IsNullOrEmpty(AbcpInvoker.AbcpPayCode) && this == Form.ActiveForm)
 				{
