@@ -1,5 +1,6 @@
 using log4net;
 using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.@extension;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.Forms;
@@ -422,6 +423,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				if (txtBox.Text == ".")
 				{
 					txtBox.Text = "0.";
+					s = txtBox.Text;
 					txtBox.SelectionStart = txtBox.Text.Length;
 					txtBox.Focus();
 				}
@@ -628,10 +630,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				{
 					btnQic3.Visible = (btnQic4.Visible = (btnQic2.Visible = (btnQic1.Visible = true)));
 					flag = true;
-					btnQic1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1.Trim()) ? "" : (Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1.Trim()).ToString("0.##") + "%"));
-					btnQic2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2.Trim()) ? "" : (Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2.Trim()).ToString("0.##") + "%"));
-					btnQic3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3.Trim()) ? "" : (Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3.Trim()).ToString("0.##") + "%"));
-					btnQic4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4.Trim()) ? "" : (Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4.Trim()).ToString("0.##") + "%"));
+					btnQic1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1.Trim()) ? "" : (CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou1.Trim().Obj2Decimal(0m).ToString("0.##") + "%"));
+					btnQic2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2.Trim()) ? "" : (CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou2.Trim().Obj2Decimal(0m).ToString("0.##") + "%"));
+					btnQic3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3.Trim()) ? "" : (CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou3.Trim().Obj2Decimal(0m).ToString("0.##") + "%"));
+					btnQic4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4.Trim()) ? "" : (CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicZheKou4.Trim().Obj2Decimal(0m).ToString("0.##") + "%"));
 					break;
 				}
 				btnQic1.Visible = (btnQic2.Visible = (btnQic3.Visible = (btnQic4.Visible = false)));
@@ -641,10 +643,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				{
 					btnQic3.Visible = (btnQic4.Visible = (btnQic2.Visible = (btnQic1.Visible = true)));
 					flag = true;
-					btnQic1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim()) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim()).ToString("0.##"));
-					btnQic2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim()) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim()).ToString("0.##"));
-					btnQic3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim()) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim()).ToString("0.##"));
-					btnQic4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim()) ? "" : Convert.ToDecimal(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim()).ToString("0.##"));
+					btnQic1.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim()) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian1.Trim().Obj2Decimal(0m).ToString("0.##"));
+					btnQic2.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim()) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian2.Trim().Obj2Decimal(0m).ToString("0.##"));
+					btnQic3.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim()) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian3.Trim().Obj2Decimal(0m).ToString("0.##"));
+					btnQic4.Text = (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim()) ? "" : "-") + (string.IsNullOrEmpty(CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim()) ? "" : CurrUserLogin.CurrReadAllOpt.PosOptPrm.OrderQicLiJian4.Trim().Obj2Decimal(0m).ToString("0.##"));
 					break;
 				}
 				btnQic1.Visible = (btnQic2.Visible = (btnQic3.Visible = (btnQic4.Visible = false)));
