@@ -545,6 +545,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 viewModel.TradeNo = CurrUserLogin.CurrSaleTradeInfo.LsNo + PosCalculate.timestr;
 
                 #region 拼接米雅商品信息
+                viewModel.MiYaList.Clear();
                 // Deleted lines and package-retail lines are skipped. A package takes its barcode
                 // from the package table, and every other line uses its own barcode. A missing
                 // barcode becomes "".
@@ -583,8 +584,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     // example, 12.50 becomes "1250".
                     msgMiYa.price = (item.SalePriceActual * 100).ToString("0.##");
                     msgMiYa.quantity = item.Quantity.ToString();
-                    // MiYaList is never cleared here, so a retry in the same dialog adds the goods
-                    // again.
+                    // MiYaList is cleared before this loop, so a retry in the same dialog sends the
+                    // goods once.
                     viewModel.MiYaList.Add(msgMiYa);
                 }
                 #endregion
@@ -665,8 +666,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         });
                     }
                 }
-                // This is reached on every path that does not throw. An exception leaves IsPaying
-                // true and the buttons disabled.
+                // This is reached on every path that does not throw. On an exception the catch
+                // below clears IsPaying and re-enables the buttons.
                 viewModel.IsPaying = false;
                 this.InvokeAndClose((ThreadStart)delegate
                 {
@@ -677,6 +678,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             catch (Exception ex)
             {
                 _log.Error("米雅券核销确定按钮", ex);
+                viewModel.IsPaying = false;
+                this.InvokeAndClose((ThreadStart)delegate
+                {
+                    SetBtn(true);
+                    SetBtnOkEnabled(true);
+                });
             }
             _log.DebugFormat("Thread end: '{0}'", "MYQPay");
         }
@@ -902,9 +909,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         }
                     }
 
-                    // This is the only place IsPaying is cleared for the short-video path. It is
-                    // reached on every branch inside the delegate, but not when an exception
-                    // escapes.
+                    // IsPaying is cleared here for the short-video path. It is reached on every
+                    // branch inside the delegate. When an exception escapes, the catch below
+                    // clears it.
                     viewModel.IsPaying = false;
                     SetBtn(true);
                     SetBtnOkEnabled(true);
@@ -914,6 +921,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             catch (Exception ex)
             {
                 _log.Error("抖音券核销确定按钮", ex);
+                viewModel.IsPaying = false;
+                this.InvokeAndClose((ThreadStart)delegate
+                {
+                    SetBtn(true);
+                    SetBtnOkEnabled(true);
+                });
             }
         }
 
@@ -939,7 +952,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
         private void FrmNewYHQPayment_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && btnOK.Enabled)
             {
                 btnOk_Click(null, EventArgs.Empty);
             }
