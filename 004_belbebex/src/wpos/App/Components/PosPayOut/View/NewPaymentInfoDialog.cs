@@ -2627,6 +2627,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }
           string goodsInfo = JsonUtil.ObjectToJson((object) this.listgooods, "yyyy-MM-dd HH:mm:ss");
           AbcpInvoker.AbcpStartService(this.pay.ToString("0.00"), CurrUserLogin.CurrSaleTradeInfo.LsNo, goodsInfo, true, false, (string) null);
+          if (this._ctsCancel)
+          {
+            this._cts = new CancellationTokenSource();
+            this._ctsCancel = false;
+          }
           TaskEx.LogExceptions(Task.Factory.StartNew(new Action(this.AliNFCPay), this._cts.Token));
           break;
       }
