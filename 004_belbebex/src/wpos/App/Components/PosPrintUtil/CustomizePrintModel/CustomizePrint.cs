@@ -183,13 +183,15 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
                     // the same position.
                     if (template.id == "refund-dish")
                     {
-                        // If no child has that id, nameChild is null and setting its orderId
-                        // throws; the catch then logs the error and the whole method returns null.
+                        // If no child has that id, nameChild is null and only the parent is added.
                         CustomizeSettlementTemplate nameChild = template.childs.Find((x) => { return x.id == "refund-dish-reason"; });
                         template.childs.Remove(nameChild);
                         printTemplates.Add(template);
-                        nameChild.orderId = template.orderId;
-                        printTemplates.Add(nameChild);
+                        if (nameChild != null)
+                        {
+                            nameChild.orderId = template.orderId;
+                            printTemplates.Add(nameChild);
+                        }
                     }
                     else if (template.id == "vip")
                     {
