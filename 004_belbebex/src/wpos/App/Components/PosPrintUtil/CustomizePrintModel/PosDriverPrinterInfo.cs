@@ -11,7 +11,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             this.Bottom_Blank_Count = bottomBlankCount;
             this.PrintName = printerName;
             this.Paper_Width = (widthPaper == 0 ? 58 : 80);
-            // Writing Paper_Width_Px recurses without end, so this constructor cannot finish.
+            // The given width in points replaces the one mapped from the paper width.
             this.Paper_Width_Px = width_px;
             this.IsDriver = true;
         }
@@ -182,16 +182,17 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             }
         }
 
+        private int curr_y_initial = 20;
         public int Curr_Y_Initial
         {
             get
             {
-                return 20;
+                return curr_y_initial;
 
             }
             set
             {
-                Curr_Y_Initial = value;
+                curr_y_initial = value;
             }
         }
 
@@ -199,10 +200,15 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
         /// <summary>
         /// 纠正距离 Center
         /// </summary>
+        private int? corrected_px_center = null;
         public int Corrected_PX_Center
         {
             get
             {
+                if (corrected_px_center.HasValue)
+                {
+                    return corrected_px_center.Value;
+                }
                 // Extra horizontal correction for centred text: none on 58 mm, 23 px on 80 mm.
                 if (this.Paper_Width == 58)
                 {
@@ -212,7 +218,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             }
             set
             {
-                Corrected_PX_Center = value;
+                corrected_px_center = value;
             }
         }
 
