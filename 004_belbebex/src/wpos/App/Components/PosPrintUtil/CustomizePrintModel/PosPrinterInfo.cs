@@ -17,6 +17,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
 
         protected int paper_width = 58;
 
+        private float? paper_width_px;
+        private Font font_standard;
+        private float? space_width_px;
+        private string space_col_refund;
+        private string space_col_full;
+        private float? overrun_width_px;
+
         protected int font_size = 9;
         protected int measure_width_max = 1000;                  //打印。能打的最大长度，用来坐标转换，贼慢不要瞎用。
 
@@ -107,10 +114,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
         /// </summary>
         public float Paper_Width_Px
         {
-            // Maps paper width to printable points: 58 mm gives 190, and any other width gives
-            // 284.
+            // Unless a width has been assigned, maps paper width to printable points: 58 mm gives
+            // 190, and any other width gives 284.
             get
             {
+                if (paper_width_px.HasValue) return paper_width_px.Value;
                 if (this.Paper_Width == 58)
                 {
                     return 190;
@@ -122,9 +130,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             }
             set
             {
-                // The setter assigns the property to itself, so calling it recurses without end.
-                // The same holds for the other self-assigning setters in this class.
-                Paper_Width_Px = value;
+                // The setter stores a width that is returned in place of the mapped value.
+                paper_width_px = value;
             }
         }
 
@@ -151,11 +158,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             get
             {
                 // A new Font is created on every read, so the caller owns it and must dispose it.
+                if (font_standard != null) return new Font(font_standard, font_standard.Style);
                 return new Font("微软雅黑", Font_Size, FontStyle.Regular);
             }
             set
             {
-                Font_Standard = value;
+                font_standard = value;
             }
         }
 
@@ -302,11 +310,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             {
                 // Each space is taken as 6 px per unit of horizontal scale; at Scale_X 2 that is
                 // 12.
-                return 6 * Scale_X;
+                return space_width_px ?? 6 * Scale_X;
             }
             set
             {
-                Space_Width_Px = value;
+                space_width_px = value;
             }
         }
 
@@ -321,11 +329,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
 
             get
             {
+                if (space_col_refund != null) return space_col_refund;
                 return Paper_Width == 58 ? "                    " : "                              ";
             }
             set
             {
-                Space_Col_Refund = value;
+                space_col_refund = value;
             }
         }
 
@@ -334,6 +343,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
 
             get
             {
+                if (space_col_full != null) return space_col_full;
                 // Column padding gets shorter as the column count grows. Any count other than 3 to
                 // 6 uses the widest padding.
                 if (Paper_Width == 58)
@@ -365,7 +375,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
             }
             set
             {
-                Space_Col_Full = value;
+                space_col_full = value;
             }
         }
 
@@ -405,8 +415,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintModel
         public float Overrun_Width_Px
         {
             // Text wider than 70% of the page width counts as overrun: 190 × 0.7 = 133 on 58 mm.
-            get { return Paper_Width_Px*0.7f; }
-            set { Overrun_Width_Px = value; }
+            get { return overrun_width_px ?? Paper_Width_Px*0.7f; }
+            set { overrun_width_px = value; }
         }
     }
 }
