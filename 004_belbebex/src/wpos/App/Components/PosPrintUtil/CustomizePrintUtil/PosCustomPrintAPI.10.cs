@@ -597,12 +597,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                     // Children are cycled modulo ColumnCount from the cloned template, so a
                     // two-column template (title, value) yields one title/value pair per payment.
                     // For example, with 3 payments, indexes 0 to 5 map to template slots
-                    // 0,1,0,1,0,1. The same cloned object is re-added for each pair, so every pair
-                    // points to those two template instances.
-                    var childTitle = newChilds[childsIndex++ % model.ColumnCount];
+                    // 0,1,0,1,0,1. Each row takes a fresh copy of its template slot, so every pair
+                    // keeps its own name and amount.
+                    var childTitle = JsonUtil.CloneList(newChilds)[childsIndex++ % model.ColumnCount];
                     childTitle.text = this._indentString + item.Key;
                     model.childs.Add(childTitle);
-                    var childValue = newChilds[childsIndex++ % model.ColumnCount];
+                    var childValue = JsonUtil.CloneList(newChilds)[childsIndex++ % model.ColumnCount];
                     childValue.text = item.Value;
                     model.childs.Add(childValue);
                 }
