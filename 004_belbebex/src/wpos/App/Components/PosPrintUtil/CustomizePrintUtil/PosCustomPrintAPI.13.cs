@@ -281,7 +281,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                     if (!_isPrintSingleNote)
                     {
                         // For a whole-bill print the flavor spread is removed from the line
-                        // subtotal. It is added back in dscTotal so the discount is not
+                        // subtotal. dscTotal then does not add it again, so the discount is not
                         // overstated.
                         currGoodsReceiveAmount -= packagePrice;
                     }
@@ -329,10 +329,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
                     currGoodsInfo.GoodTare = GetGoodTareByGoodsId( salePsdList[i].goodsid);
 
-                    // Discount is the original sum plus the flavor spread minus what was received.
-                    // Original 30, flavor 0, received 25 gives 5. A value of zero or less prints
-                    // as blank rather than a negative discount.
-                    decimal dscTotal = currGoodsOriginalPriceSum + packagePrice - currGoodsReceiveAmount;
+                    // Discount is the original sum, plus the flavor spread on single notes, minus
+                    // what was received. Original 30, flavor 0, received 25 gives 5. A value of
+                    // zero or less prints as blank rather than a negative discount.
+                    decimal dscTotal = currGoodsOriginalPriceSum + (_isPrintSingleNote ? packagePrice : 0m) - currGoodsReceiveAmount;
 
                     if (dscTotal <= 0)
                     {
