@@ -118,8 +118,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             // only the package headers print.
             if (package_rule == 1)
             {
-                // RemoveAll edits _posSaleDetails in place, so a later scheme in the same Print
-                // loop sees the list already reduced by an earlier scheme's rule.
+                // RemoveAll edits _posSaleDetails in place; Print restores the full list before
+                // each scheme in its loop.
                 _posSaleDetails.RemoveAll(detail => detail.parentpackagid != null && detail.parentpackagid > 0);
             }
             else if (package_rule == 2)
@@ -150,8 +150,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             {
                 //获取打印模板
                 CustomizeBillPrint bill = null;
-                // A deep copy of the caller's template is kept so it can be put back after each
-                // printed scheme, because the steps below add, hide and remove nodes in place.
+                // A deep copy of the caller's template is kept so a fresh copy can be used for each
+                // scheme, because the steps below add, hide and remove nodes in place.
                 List<CustomizeSettlementTemplate> tempTemplate = null;
                 if (currentTemplate != null)
                 {
@@ -185,9 +185,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 //向打印机发送执行动作
                 if (lstdata != null && lstdata.Count > 0)
                 {
+                    var originalSaleDetails = _posSaleDetails == null ? null : _posSaleDetails.ToList();
                     for (int i = 0; i < lstdata.Count; i++)
                     {
                         BillScheme scheme = lstdata[i];
+                        _posSaleDetails = originalSaleDetails == null ? null : originalSaleDetails.ToList();
+                        currentTemplate = tempTemplate == null ? null : JsonUtil.DeepCopy<List<CustomizeSettlementTemplate>>(tempTemplate);
                         // GetExpandTable and GoodsDetails must run before the print check, because
                         // both the check and the package removal read the settings this loads.
                         _billScheme = scheme;
@@ -268,8 +271,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
                                             // For the shift report the JD order count, amount and
                                             // paid rows are cloned from the matching WeChat rows
-                                            // when absent, so templates saved without them still
-                                            // print them.
+                                            // when absent and those rows exist, so templates saved
+                                            // without them still print them.
                                             tb = currentTemplate.FindAll(x => x.id == "other-order").FirstOrDefault();
                                             if (tb != null && tb.childs != null && tb.show == true)
                                             {
@@ -277,7 +280,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                                                 if (lstOtherOrder.Count > 0)
                                                 {
                                                     CustomizeSettlementTemplate tbnew = lstOtherOrder.FindAll(x => x.id == "other-order-jdong-count").FirstOrDefault();
-                                                    if (tbnew == null)
+                                                    if (tbnew == null && lstOtherOrder.Exists(x => x.id == "other-order-wechat-count"))
                                                     {
                                                         tbnew = JsonUtil.DeepCopy<CustomizeSettlementTemplate>(lstOtherOrder.FindAll(x => x.id == "other-order-wechat-count").FirstOrDefault());
                                                         // Attrs is created when the cloned node has none,
@@ -292,7 +295,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                                                         lstOtherOrder.Add(tbnew);
                                                     }
                                                     tbnew = lstOtherOrder.FindAll(x => x.id == "other-order-jdong-price").FirstOrDefault();
-                                                    if (tbnew == null)
+                                                    if (tbnew == null && lstOtherOrder.Exists(x => x.id == "other-order-wechat-price"))
                                                     {
                                                         tbnew = JsonUtil.DeepCopy<CustomizeSettlementTemplate>(lstOtherOrder.FindAll(x => x.id == "other-order-wechat-price").FirstOrDefault());
                                                         if (tbnew.attrs == null)
@@ -305,7 +308,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                                                         lstOtherOrder.Add(tbnew);
                                                     }
                                                     tbnew = lstOtherOrder.FindAll(x => x.id == "other-order-jdong-paid").FirstOrDefault();
-                                                    if (tbnew == null)
+                                                    if (tbnew == null && lstOtherOrder.Exists(x => x.id == "other-order-wechat-paid"))
                                                     {
                                                         tbnew = JsonUtil.DeepCopy<CustomizeSettlementTemplate>(lstOtherOrder.FindAll(x => x.id == "other-order-wechat-paid").FirstOrDefault());
                                                         if (tbnew.attrs == null)
