@@ -233,9 +233,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 // The column count is taken from the template's child count before the children
                 // are replaced by the generated rows.
                 model.ColumnCount = model.childs.Count;
-                CustomizeSettlementTemplate nameModel = model.childs.First(c => c.id == "other-payment-name");
+                CustomizeSettlementTemplate nameModel = model.childs.FirstOrDefault(c => c.id == "other-payment-name");
 
-                CustomizeSettlementTemplate priceModel = model.childs.First(c => c.id == "other-payment-price");
+                CustomizeSettlementTemplate priceModel = model.childs.FirstOrDefault(c => c.id == "other-payment-price");
 
                 // The template children are cleared only after the name and price templates are
                 // captured. Every printed row is a clone of those two, so the template order from
