@@ -255,8 +255,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 model.ColumnCount = model.childs.Count;
                 // Both template cells are taken before Clear, because Clear empties the list they
                 // come from.
-                CustomizeSettlementTemplate customizeSettlementTemplate = model.childs.First((CustomizeSettlementTemplate c) => c.id == "sell-pool-name");
-                CustomizeSettlementTemplate customizeSettlementTemplate2 = model.childs.First((CustomizeSettlementTemplate c) => c.id == "sell-pool-price");
+                CustomizeSettlementTemplate customizeSettlementTemplate = model.childs.FirstOrDefault((CustomizeSettlementTemplate c) => c.id == "sell-pool-name");
+                CustomizeSettlementTemplate customizeSettlementTemplate2 = model.childs.FirstOrDefault((CustomizeSettlementTemplate c) => c.id == "sell-pool-price");
                 model.childs.Clear();
                 if (customizeSettlementTemplate != null && customizeSettlementTemplate2 != null)
                 {
@@ -582,6 +582,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
         private void StoreLargessFormat(CustomizeSettlementTemplate model)
         {
+            if (this._vipTradeHistories == null)
+            {
+                model.show = false;
+                return;
+            }
             // The gift amounts come from the same storetype "2" records as the stored-value
             // refund, with a null giftamount counted as 0.
             decimal num = (from item in this._vipTradeHistories
