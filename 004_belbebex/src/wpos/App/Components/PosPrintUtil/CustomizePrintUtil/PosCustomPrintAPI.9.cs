@@ -24,8 +24,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 // ColumnCount is taken from the template's cell count before the template cells
                 // are cleared, so each generated pair still fills one row.
                 model.ColumnCount = model.childs.Count;
-                var childText = model.childs.First(c => c.id == "store-pool-name");
-                var childPrice = model.childs.First(c => c.id == "store-pool-price");
+                var childText = model.childs.FirstOrDefault(c => c.id == "store-pool-name");
+                var childPrice = model.childs.FirstOrDefault(c => c.id == "store-pool-price");
                 // The template cells are removed and replaced by one name/amount pair per entry in
                 // the trade history dictionary, in dictionary order.
                 model.childs.Clear();
@@ -72,6 +72,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             else
             {
                 model.show = false;
+                return;
             }
             foreach (var item in model.childs)
             {
