@@ -312,11 +312,11 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 if (temp2.Count > 0)
                 {
                     // The JD count, amount and received lines are added only when the template
-                    // lacks them. Each is cloned from the matching WeChat line, so it takes the
-                    // same layout attributes. Running this again on the same template adds nothing
-                    // new, because the ids are checked first.
+                    // lacks them and has the matching WeChat line. Each is cloned from that WeChat
+                    // line, so it takes the same layout attributes. Running this again on the same
+                    // template adds nothing new, because the ids are checked first.
                     CustomizeSettlementTemplate countChild = temp2.FindAll(x => x.id == "other-order-jdong-count").FirstOrDefault();
-                    if (countChild == null)
+                    if (countChild == null && temp2.Exists(x => x.id == "other-order-wechat-count"))
                     {
                         //京东订单笔数
                         countChild = JsonUtil.DeepCopy(temp2.FindAll(x => x.id == "other-order-wechat-count").FirstOrDefault());
@@ -332,7 +332,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                         temp2.Add(countChild);
                     }
                     CustomizeSettlementTemplate ammountChild = temp2.FindAll(x => x.id == "other-order-jdong-price").FirstOrDefault();
-                    if (ammountChild == null)
+                    if (ammountChild == null && temp2.Exists(x => x.id == "other-order-wechat-price"))
                     {
                         //京东订单金额
                         ammountChild = JsonUtil.DeepCopy(temp2.FindAll(x => x.id == "other-order-wechat-price").FirstOrDefault());
@@ -346,7 +346,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                         temp2.Add(ammountChild);
                     }
                     CustomizeSettlementTemplate receivedChild = temp2.FindAll(x => x.id == "other-order-jdong-paid").FirstOrDefault();
-                    if (receivedChild == null)
+                    if (receivedChild == null && temp2.Exists(x => x.id == "other-order-wechat-paid"))
                     {
                         //京东订单实收
                         receivedChild = JsonUtil.DeepCopy(temp2.FindAll(x => x.id == "other-order-wechat-paid").FirstOrDefault());
