@@ -292,7 +292,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 						// drawn later, inside the using block below.
 						using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
 						{
-							image = Image.FromStream(stream);
+							using (Image loaded = Image.FromStream(stream))
+							{
+								image = new Bitmap(loaded);
+							}
 						}
 					}
 					else
@@ -316,7 +319,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 								{
 									throw new Exception(row.text + " 下载失败");
 								}
-								image = Image.FromStream(responseStream);
+								using (Image loaded = Image.FromStream(responseStream))
+								{
+									image = new Bitmap(loaded);
+								}
 								image.Save(path);
 							}
 						}
@@ -331,7 +337,6 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 								request.Abort();
 							}
 						}
-						image.Save(path);
 					}
 					using (image)
 					{
@@ -436,7 +441,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 					{
 						using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
 						{
-							image = Image.FromStream(stream);
+							using (Image loaded = Image.FromStream(stream))
+							{
+								image = new Bitmap(loaded);
+							}
 						}
 					}
 					else
@@ -458,7 +466,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 								{
 									throw new Exception(row.text + " 下载失败");
 								}
-								image = Image.FromStream(responseStream);
+								using (Image loaded = Image.FromStream(responseStream))
+								{
+									image = new Bitmap(loaded);
+								}
 								image.Save(path);
 							}
 						}
