@@ -207,20 +207,18 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                                             break;
                                         case "elec-invoice":
                                         case "invoice":
-                                            // The electronic invoice takes priority over the plain
-                                            // invoice. Whichever element is reached is skipped
-                                            // when the shown invoice source has no value, so no
-                                            // empty QR code is printed.
+                                            // Whichever invoice element is reached is skipped when
+                                            // no invoice element is shown or when it has no value
+                                            // of its own, so no empty QR code is printed.
                                             var ssfpNode = orderedPrintList.Where(p => p.show && p.id == "elec-invoice").FirstOrDefault();
                                             if (ssfpNode == null)
                                                 ssfpNode = orderedPrintList.Where(p => p.show && p.id == "invoice").FirstOrDefault();
-                                            if (ssfpNode == null || string.IsNullOrEmpty(ssfpNode.value))
+                                            if (ssfpNode == null || string.IsNullOrEmpty(curr_model.value))
                                                 continue;
 
                                             this.WirteWithNewLine(curr_model.text);
                                             // The QR code is built from the current element's own
-                                            // value, not from the value of the node that passed
-                                            // the check above.
+                                            // value, the same value checked above.
                                             this.PrintPic(PosPrintBitmap.CreateCode_Simple(curr_model.value, 4, 2f), false);
 
                                             break;
@@ -891,8 +889,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 //3、添加列:注意不换行，否则就复原了
                 printContentList.Add(printContent);
                 // The column index wraps at colCount. Whenever it returns to 0, a full row has
-                // been collected and is sent out. Items after the last full row stay buffered in
-                // printContentList and are never sent.
+                // been collected and is sent out. Items after the last full row are sent after
+                // the loop.
                 col = (col + 1) % colCount;
                 if (col == 0)//输出已经添加的Content行
                 {
@@ -936,6 +934,16 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                         }
                     }
                 }
+            }
+            if (printContentList.Count > 0)
+            {
+                printContentList.ForEach(pc => pc.Content.ForEach(pcc =>
+                {
+                    if (string.IsNullOrWhiteSpace(pcc)) { SendDate(cmdUtil.HW); } else { SendDate(pc.ScaleCommand); }
+                    this.WirteWithNewLine(pcc, false);
+                }));
+                NewRow();
+                printContentList.Clear();
             }
             // Draw the module's bottom line only if no row separator was the last thing drawn, so
             // two lines are not stacked.
