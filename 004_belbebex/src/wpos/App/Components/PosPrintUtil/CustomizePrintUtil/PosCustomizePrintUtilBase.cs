@@ -331,15 +331,15 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 catlist.ForEach(item =>
                 {
                     string CurrCat = string.Empty;
-                    CurrCat = string.Join(",", SmallCat.FindAll(p => p.parentid == item.id && !p.isdeleted).Select(x => x.id).ToArray());
+                    CurrCat = string.Join(",", categorylist.FindAll(p => p.parentid == item.id && !p.isdeleted).Select(x => x.id).ToArray());
 
                     // The loop ends when a level has no non-deleted children. A cycle among parent
                     // ids would keep it running.
                     while (!string.IsNullOrEmpty(CurrCat))
                     {
-                        SmallCat.FindAll(s => ("," + CurrCat + ",").Contains("," + s.id + ",") && !s.isdeleted)
+                        categorylist.FindAll(s => ("," + CurrCat + ",").Contains("," + s.id + ",") && !s.isdeleted)
                             .ForEach(c => { c.parentid = item.id; });
-                        CurrCat = string.Join(",", SmallCat.FindAll(p => ("," + CurrCat + ",").Contains("," + p.parentid + ",") && !p.isdeleted).Select(x => x.id).ToArray());
+                        CurrCat = string.Join(",", categorylist.FindAll(p => ("," + CurrCat + ",").Contains("," + p.parentid + ",") && !p.isdeleted).Select(x => x.id).ToArray());
                     }
 
                 });
