@@ -443,7 +443,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
 
         public void wWrite(params byte[] data)
         {
-            serialPort.Write(data, 0, data.Length);
+            this.Write(data);
         }
 
         /// <summary>
