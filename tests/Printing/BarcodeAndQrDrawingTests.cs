@@ -68,7 +68,7 @@ namespace belbebex.tests.Printing
             byte[] bytes = PosCreateTagImage.GetBarcode(45, 200, 10, BarcodeLib.TYPE.CODE128, "条码", out Image image);
 
             Assert.Null(image);
-            Assert.Equal(new byte[10], bytes);
+            Assert.Null(bytes);
         }
 
         [Fact]

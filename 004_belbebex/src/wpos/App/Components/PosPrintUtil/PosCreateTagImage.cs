@@ -62,9 +62,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             }
             catch
             {
-                byte[] b = new byte[10];
+                // No image and no bytes when the code cannot be encoded.
                 image = null;
-                return b;
+                return null;
 
             }
         }
