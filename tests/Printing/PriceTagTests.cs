@@ -206,5 +206,38 @@ namespace belbebex.tests.Printing
             Assert.InRange(mm, 21, 23);
             Assert.InRange(double.Parse(code.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4 / 72, mm, 40);
         }
+
+        /// <summary>A package has no goods record, so a plan with 保质期 prints its tag with the package's name.</summary>
+        [Fact]
+        public void APackageTagPrintsWithAShelfLifeField()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<Item>
+            {
+                new Item { id = 100, goodsname = "矿泉水", barcode = "6900000000017", goodscode = "000100", saleprice = 2m, goodsunitname = "瓶" },
+            };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages = new List<Package>
+            {
+                new Package { id = 500, packagename = "早餐套餐", packagecode = "000500", saleprice = 15m, goodsUnitName = "份" },
+            };
+            var plan = new PosPrintPlan { localid = Guid.NewGuid().ToString(), planname = "价签", lableWidth = 40, lableHeight = 30, columnCount = 1 };
+            var fields = new List<PosPrintTagConfig>
+            {
+                new PosPrintTagConfig { name = "商品名称", leftDistance = 1, topDistance = 1, widthM = 30, heightM = 8, size = 9, isBold = false, isBargraph = false },
+                new PosPrintTagConfig { name = "保质期", leftDistance = 1, topDistance = 12, widthM = 30, heightM = 8, size = 9, isBold = false, isBargraph = false },
+            };
+
+            var before = Pdfs();
+            new PosPrintController().PrintTagInfo(new PosPrintInfo { PrintName = "PDF", PrintType = 0 }, plan,
+                new List<RowInfo> { new RowInfo { GoodsId = "500", PrintCount = 1 } }, fields);
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++)
+            {
+                Thread.Sleep(200);
+                pdf = Pdfs().FirstOrDefault(f => !before.Contains(f) && Whole(f));
+            }
+            Assert.NotNull(pdf);
+            Assert.Contains("早餐套餐", Run("pdftotext", "\"" + pdf + "\" -"));
+        }
     }
 }

@@ -263,7 +263,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             {
                 // If TSCLIB cannot find the printer, the field is nulled. DriverPrint and
                 // DriverPrintDisposed then silently skip every action for this job.
-                if (!_tscPrinter.CanFind(printerName))
+                if (_tscPrinter == null || !_tscPrinter.CanFind(printerName))
                 {
                     _tscPrinter = null;
                     return;
@@ -477,7 +477,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         }, Convert.ToInt32(posPrintPlan.lableWidth ?? 0));
 
                         //打印当前标签：打印数量，份数
-                        UsbPrintUtil.Instance.SendCmd2Usb(TSPLCMD.GetPrintCmd(rowInfo.PrintCount));
+                        UsbPrintUtil.Instance.SendCmd2Usb(TSPLCMD.GetPrintCmd(1));
                         //清空缓存
                         UsbPrintUtil.Instance.SendCmd2Usb(TSPLCMD.GetCLSCmd());
                     }
@@ -770,12 +770,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         break;
 
                     case "条码（数字）":
-                        // Sold goods get a built price barcode. The numeric version passes the raw
-                        // quantity, while the barcode image version passes it through
+                        // Sold goods get a built price barcode. Both the numeric version and the
+                        // barcode image version pass the quantity through
                         // UnitCattyConverKg first.
                         if (isResl && currGoods != null)
                         {
-                            content = GetAmountBarCode(currGoods, rowInfo.RetailProdInfo.Total, rowInfo.RetailProdInfo.Quantity);
+                            var kgamoutText = UnitConverWeightAndPrice.UnitCattyConverKg(rowInfo.RetailProdInfo.UnitName, rowInfo.RetailProdInfo.Quantity);
+                            content = GetAmountBarCode(currGoods, rowInfo.RetailProdInfo.Total, kgamoutText);
 
                         }
                         else
@@ -799,7 +800,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         isbarcode = true;
                         break;
                     case "保质期":
-                        if (currGoods.expirationdate > 0)
+                        if (currGoods != null && currGoods.expirationdate > 0)
                         {
                             content = currGoods.expirationdate.ToString() + "天";
                         }
