@@ -52,7 +52,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 }
                 // Reached only when the catalogue entry is missing or not price-tagged, so a line
                 // is never counted twice.
-                if (detail.ispricetag.GetValueOrDefault()) count += Convert.ToDecimal(detail.quantity);
+                if (item == null && detail.ispricetag.GetValueOrDefault()) count += Convert.ToDecimal(detail.quantity);
             }
 
             // Set-meal parts need both a goods id and a set-meal id; they are labelled first,
@@ -396,7 +396,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 pos.model.cashierdb.table.PosSaleGoodsSpec posDescription = new pos.model.cashierdb.table.PosSaleGoodsSpec()
                                 {
                                     saledetailid = saleDetailNew2.id,
-                                    goodsspecdescription = tmp.Description,
+                                    goodsspecdescription = curProd.Description,
                                 };
                                 posSaleGoodsSpecs.Add(posDescription);
                             }
