@@ -109,9 +109,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         models.Id = "other-payment-amount";
                         models.DataType = "1";
                         // Rows are paired by GUID: each group must hold exactly one name child and
-                        // one price child. A group missing either one makes First throw. The throw
-                        // happens only when Childs is enumerated, because this query is lazy.
-                        models.Childs = childs
+                        // one price child. A group missing either one makes First throw. The list
+                        // is built here, so the records the map holds are the ones uploaded.
+                        models.Childs = (childs ?? new List<CustomizeSettlementTemplate>())
                         .GroupBy(c => c.GUID)
                        .Select(groupChilds =>
                        {
@@ -124,7 +124,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                Tag = name,
                                Value = price
                            };
-                       });
+                       }).ToList();
                         // The shift total taken out above, or "0" when there were no children.
                         models.Value = otherPaymentPrice;
                         break;
@@ -158,7 +158,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             }
 
                             return model;
-                        }).Where(c => c != null);
+                        }).Where(c => c != null).ToList();
                         break;
                     case "sell-return":
                         var sellReturnChilds = item.childs;
