@@ -225,9 +225,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 endTime = Convert.ToDateTime(enddate);
             }
 
-            // Any failure is logged and swallowed, so the ref outputs may be partly filled: for
-            // example posSales set but cardList left as it came in. Callers get no signal that the
-            // data is incomplete.
+            // Any failure is logged and rethrown; the ref outputs may be partly filled: for
+            // example posSales set but cardList left as it came in. The exception tells callers
+            // that the data is incomplete.
             try
             {
                 using (IDbConnection conn = ReadAllOpt.GetConnectionNew())
@@ -333,6 +333,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             catch (Exception ex)
             {
                 _log.Error("GetPosSales 发生错误", ex);
+                throw;
             }
         }
 
@@ -395,9 +396,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed; outputs assigned before the failure keep their
+                // Errors are logged and rethrown; outputs assigned before the failure keep their
                 // new values.
                 _log.Error("GetPosSales2 执行异常", ex);
+                throw;
             }
         }
     }
