@@ -76,17 +76,17 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             // Only the goods name is printed, without the bracket suffix.
                             aaa.datailname = string.IsNullOrEmpty(dd.standardname) || (!string.IsNullOrEmpty(dd.standardname) && dd.standardname.Equals("0")) ? dd.goodsname : dd.goodsname + "("
                                             + (dd.standardname) + ")";
-                            aaa.flavorprice = _list.FindAll(poss => Convert.ToBoolean
-                                (poss.ispackage) && poss.packageid == 0)
+                            aaa.flavorprice = _list.FindAll(poss => !Convert.ToBoolean
+                                (poss.ispackage) && poss.goodsid == item.goodsid)
                                                     .Sum(poss => (poss.flavorprice));
                             aaa.quantity = _list.FindAll(poss =>
-                                                         Convert.ToBoolean(poss.ispackage) &&
-                                                         poss.packageid == 0)
+                                                         !Convert.ToBoolean(poss.ispackage) &&
+                                                         poss.goodsid == item.goodsid)
                                 .Sum(poss => poss.quantity);
                             decimal freecount =
                                 _list.FindAll(poss =>
-                                              Convert.ToBoolean(poss.ispackage) &&
-                                              poss.packageid == 0)
+                                              !Convert.ToBoolean(poss.ispackage) &&
+                                              poss.goodsid == item.goodsid)
                                      .Sum(poss => poss.quantity);
                             // A zero quantity adds no positive line. This also keeps the
                             // average-price division below from dividing by zero.
@@ -131,15 +131,15 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                             + (dd.standardname) + ")";
 
                             eee.flavorprice = b * _list.FindAll(poss =>
-                                                                Convert.ToBoolean
+                                                                !Convert.ToBoolean
                                                                 (poss.ispackage) &&
-                                                                poss.packageid ==
-                                                                0)
+                                                                poss.goodsid ==
+                                                                item.goodsid)
                                                        .Sum(poss =>
                                                             (poss.flavorprice));
                             eee.quantity = (b) * _list.FindAll(poss =>
-                                                          Convert.ToBoolean(poss.ispackage) &&
-                                                          poss.packageid == 0)
+                                                          !Convert.ToBoolean(poss.ispackage) &&
+                                                          poss.goodsid == item.goodsid)
                                                  .Sum(poss => poss.quantity);
                             // For any real quantity this has the same zero test as the positive
                             // line, because the sign flip does not change it.
@@ -195,16 +195,16 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             aaa.packageid = 1;
                             aaa.datailname = dd.packagename;
                             aaa.flavorprice = _list.FindAll(poss => Convert.ToBoolean
-                                (poss.ispackage) && poss.packageid != 0)
+                                (poss.ispackage) && poss.packageid == item.packageid)
                                                     .Sum(poss => (poss.flavorprice));
                             aaa.quantity = _list.FindAll(poss =>
                                                          Convert.ToBoolean(poss.ispackage) &&
-                                                         poss.packageid != 0)
+                                                         poss.packageid == item.packageid)
                                                 .Sum(poss => poss.quantity);
                             decimal freecount =
                                 _list.FindAll(poss =>
                                               Convert.ToBoolean(poss.ispackage) &&
-                                              poss.packageid != 0)
+                                              poss.packageid == item.packageid)
                                      .Sum(poss => poss.quantity);
                             if (aaa.quantity != 0)
                             {
@@ -250,13 +250,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             eee.flavorprice = b * _list.FindAll(poss =>
                                                                 Convert.ToBoolean
                                                                 (poss.ispackage) &&
-                                                                poss.packageid !=
-                                                                0)
+                                                                poss.packageid ==
+                                                                item.packageid)
                                                        .Sum(poss =>
                                                             (poss.flavorprice));
                             eee.quantity = (b) * _list.FindAll(poss =>
                                                           Convert.ToBoolean(poss.ispackage) &&
-                                                          poss.packageid != 0)
+                                                          poss.packageid == item.packageid)
                                                  .Sum(poss => poss.quantity);
                             if (eee.quantity != 0)
                             {
