@@ -97,6 +97,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                         && p.isfreeofcharge == true && temp.datailname == p.datailname && p.freereason == temp.freereason).FindAll(p => p.goodsid == temp.goodsid && p.primeSaleprice == temp.primeSaleprice).ToList();
                                 }
                                 List<PosSaleGoodsSpec> printSaleGoodsSpec = new List<PosSaleGoodsSpec>();
+                                List<PosSaleDetail> mergedSale = resultSale;
                                 // Flavour matching is needed only when there is something to merge
                                 // with. Lines with returned quantity skip it and are summed as a
                                 // plain group.
@@ -138,6 +139,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                                 zhengdanzhekou = cmdList.Sum(x => x.zhengdanzhekou ?? decimal.Zero);
                                                 receivedamount = cmdList.Sum(x => x.receivedamount ?? decimal.Zero);
                                                 VipDscPrice = cmdList.Sum(x => x.VipDscPrice ?? decimal.Zero);
+                                                mergedSale = cmdList;
                                                 foreach (var t in cmdList)
                                                 {
                                                     // Only the matching lines are marked. Candidates
@@ -180,6 +182,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                         zhengdanzhekou = newpos.Sum(x => x.zhengdanzhekou ?? decimal.Zero);
                                         receivedamount = newpos.Sum(x => x.receivedamount ?? decimal.Zero);
                                         VipDscPrice = newpos.Sum(x => x.VipDscPrice ?? decimal.Zero);
+                                        mergedSale = newpos;
                                     }
                                 }
                                 else
@@ -190,6 +193,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     zhengdanzhekou = resultSale.Sum(x => x.zhengdanzhekou ?? decimal.Zero);
                                     receivedamount = resultSale.Sum(x => x.receivedamount ?? decimal.Zero);
                                     VipDscPrice = resultSale.Sum(x => x.VipDscPrice ?? decimal.Zero);
+                                    if (resultSale.Count <= 1 && _printSaleGoodsSpec != null)
+                                    {
+                                        printSaleGoodsSpec = _printSaleGoodsSpec.FindAll(v => v.saledetailid == temp.id).ToList();
+                                    }
                                     resultSale.ForEach(d =>
                                     {
                                         d.isHandle = true;
@@ -232,7 +239,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.RoundRange == 1 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.nCutDegree != 0
                                      && CurrUserLogin.CurrReadAllOpt.PosOptPrm.nAutoCut != 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.nAutoCut != 4)
                                 {
-                                    cmd.BarcodeSingleWipeOutAmount = resultSale.FindAll(p => p.isrefund == false).Sum(p => p.BarcodeSingleWipeOutAmount) - (resultSale.FindAll(p => p.isrefund == true).Sum(p => p.BarcodeSingleWipeOutAmount)); ;
+                                    cmd.BarcodeSingleWipeOutAmount = mergedSale.FindAll(p => p.isrefund == false).Sum(p => p.BarcodeSingleWipeOutAmount) - (mergedSale.FindAll(p => p.isrefund == true).Sum(p => p.BarcodeSingleWipeOutAmount)); ;
 
                                     cmd.totalamount = cmd.totalamount - cmd.BarcodeSingleWipeOutAmount;
                                 }
