@@ -162,10 +162,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             List<RetailProdInfo> pack = _printRetails.FindAll(p => p.GoodsCode == goods.GoodScode && p.RetailLocalId == goods.RetailLocalId && p.IsPackageRetail);
                             string temp, temp1;
                             Item ProdInfo = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(v => v.id == goods.Id).FirstOrDefault();
-                            // ProdInfo comes from FirstOrDefault, and ispricetag is read through
-                            // .Value, so the component's goods id must exist in GoodsInfo and
-                            // carry a price-tag value.
-                            if (ProdInfo.ispricetag.Value)
+                            // ProdInfo comes from FirstOrDefault. A component whose goods id is
+                            // missing from GoodsInfo, or has no price-tag value, gets no label.
+                            if (ProdInfo != null && ProdInfo.ispricetag == true)
                             {
                                 // The note starts with "注:". Tastes from all matching component
                                 // rows are joined with commas, and the trailing comma is removed.
@@ -241,7 +240,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         var ProdInfo = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(v => v.id == retail.GoodsId).FirstOrDefault();
                         if (ProdInfo != null)
                         {
-                            if (ProdInfo.ispricetag.Value)
+                            if (ProdInfo.ispricetag == true)
                             {
                                 string temp = "注:";
                                 string temp1;
@@ -403,10 +402,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     }
                 }
             }
-            // The loose-line filter does not exclude goodsinfoid 0 or -9999. Such rows can print
-            // here if IsPrintLabel is 1 and no goods match, although they are not part of
-            // ordertotal.
-            List<PosOrderDetail> priRetails = posordertail.FindAll(l => l.ispackage == false);
+            // The loose-line filter excludes goodsinfoid 0 or -9999, matching the rows left out
+            // of ordertotal.
+            List<PosOrderDetail> priRetails = posordertail.FindAll(l => l.ispackage == false && l.goodsinfoid != 0 && l.goodsinfoid != -9999);
             if (priRetails.Count > 0)
             {
                 foreach (var pRetail in priRetails)
