@@ -153,8 +153,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         {
                             if (isprice)
                             {
-                                // Any paper type other than 30x40 or 30x50 leaves str1 empty here,
-                                // so an empty string is printed.
+                                // Paper types other than 30x40 or 30x50 build the same row in the
+                                // last branch below.
                                 str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                             }
                             else
@@ -163,6 +163,17 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             }
                         }
                         else if (_paperType == PaperType.X30x50)
+                        {
+                            if (isprice)
+                            {
+                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                            }
+                            else
+                            {
+                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                            }
+                        }
+                        else
                         {
                             if (isprice)
                             {
