@@ -107,8 +107,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 if (!string.IsNullOrEmpty(posOrder.allocationdate))
                 {
                     // A date range over 30 characters is split on the em dash across two lines.
-                    // This assumes one dash is present, or dateParts[1] throws.
-                    if (posOrder.allocationdate.Length > 30)
+                    // Without a dash the date prints whole on one line.
+                    if ((posOrder.allocationdate.Length > 30) && posOrder.allocationdate.Contains("—"))
                     {
                         string[] dateParts = posOrder.allocationdate.Split(new char[] { '—' });
                         this.PrintStr(content + dateParts[0] + "—", false, 1, "Regular");
