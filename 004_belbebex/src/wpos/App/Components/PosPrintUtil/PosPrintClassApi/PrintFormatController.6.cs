@@ -35,7 +35,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 
 
             //获取销售详情中的父类id集合
-            List<int?> catparids = posSaleDetails.FindAll(t => t.parentpackagid <= 0).Select(t => t.catparid).Distinct().ToList();
+            List<int?> catparids = posSaleDetails.FindAll(t => t.parentpackagid.GetValueOrDefault() <= 0).Select(t => t.catparid).Distinct().ToList();
             //分类集合
             List<belbebex.pos.model.cashierdb.table.Category> tamp = new List<belbebex.pos.model.cashierdb.table.Category>();
             // tamp holds every category that has at least one good in the catalogue, not only the
@@ -259,7 +259,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             }
                         }
                         //打印分类的合计 遍历分类的总价格
-                        result = "分类合计：" + posSaleDetails.FindAll(t => t.catparid == postmp.id).Sum(tp => tp.money);
+                        result = "分类合计：" + posSaleDetails.FindAll(t => t.catId == postmp.id).Sum(tp => tp.money);
                         PrintStr(result, _printKind == PrintKind.Web ? false : true);//按格式打印
                         PrintDivideLine();
                     }
