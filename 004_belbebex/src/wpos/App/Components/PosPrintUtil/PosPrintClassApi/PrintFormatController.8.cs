@@ -447,6 +447,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 // own line, padded by the bytes the line still has free.
                 sDetail = sAfterPrice.StrByRightFormat(sAfterPrice.Length + (_posOpt.nCharPerLine - nlLineByte), " ");
                 PrintStr(sDetail, false, CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont + 1);
+                if (_paperType == PaperType.Paper32 && CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont != 0
+                    && (_printKind == PrintKind.Web || _printKind == PrintKind.ParallelPort || _printKind == PrintKind.UPort)
+                    && CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.IsPrintSubtotal)
+                {
+                    PrintStr((isHidePrice || sSubTotal == "" ? sSubTotal : GetFormatValue(ASubTotal, isStock)).StrByRightFormat(16, " "), false, CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont + 1);
+                }
             }
             else if (CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont == 0)
             {
@@ -495,6 +501,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             {
                                 if (_paperType == PaperType.Paper32)
                                 {
+                                    if (sName != "")
+                                    {
+                                        PrintStr(sName, false, CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont + 1);
+                                    }
                                     temp = sAfterPrice.StrByRightFormat(sAfterPrice.Length + (_posOpt.nCharPerLine - nlLineByte), " ");
                                 }
                                 else
@@ -562,7 +572,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                         // subtotal then goes alone on the following line,
                                         // right-aligned to 16.
                                         PrintStr(temp, false, CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont + 1);
-                                        temp = GetFormatValue(ASubTotal, isStock).StrByRightFormat(16, " ");
+                                        temp = (isHidePrice || sSubTotal == "" ? sSubTotal : GetFormatValue(ASubTotal, isStock)).StrByRightFormat(16, " ");
                                     }
                                 }
                                 else
@@ -596,7 +606,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                             PrintStr(temp, false, CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.PrnFont + 1);
                                             // Same split as with font 1: the count and price line
                                             // first, then the subtotal alone, right-aligned to 16.
-                                            temp = GetFormatValue(ASubTotal, isStock).StrByRightFormat(16, " ");
+                                            temp = (isHidePrice || sSubTotal == "" ? sSubTotal : GetFormatValue(ASubTotal, isStock)).StrByRightFormat(16, " ");
                                         }
                                     }
                                     else
@@ -648,10 +658,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (sLine.Length >= 16)
                         {
-                            // The line count uses the char length over 16, but each cut takes up
-                            // to 30 bytes. The loop therefore stops early through the empty check
+                            // The line count uses the char length over 14, the fewest chars a cut
+                            // can hold. The loop usually stops early through the empty check
                             // rather than by reaching lineByte.
-                            int lineByte = (int)Math.Ceiling((sLine.Length / 16M));
+                            int lineByte = (int)Math.Ceiling((sLine.Length / 14M));
                             string temp = "";
                             int line = 31;
                             for (int i = 0; i < lineByte; i++)
@@ -691,7 +701,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (sLine.Length >= 22)
                         {
-                            int lineByte = (int)Math.Ceiling((sLine.Length / 22M));
+                            int lineByte = (int)Math.Ceiling((sLine.Length / 20M));
                             int line = 41;
                             string temp = "";
                             for (int i = 0; i < lineByte; i++)
