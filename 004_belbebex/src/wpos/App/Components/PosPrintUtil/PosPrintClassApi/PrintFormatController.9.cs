@@ -140,9 +140,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         amounts = "-" + (Math.Abs(mPosSaleDetail.quantity) - Math.Floor(Math.Abs(mPosSaleDetail.quantity))).ToString();
                     }
-                    else if (0 < mPosSaleDetail.quantity && mPosSaleDetail.quantity < 1 && CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.isNumSum && CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.PrintType == 0)
+                    else if (-1 < mPosSaleDetail.quantity && mPosSaleDetail.quantity < 0 && CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.isNumSum && CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.PrintType == 0)
                     {
-                        amounts = "-" + mPosSaleDetail.quantity.ToString("0.###");
+                        amounts = "-" + Math.Abs(mPosSaleDetail.quantity).ToString("0.###");
                     }
                     else
                     {
@@ -699,7 +699,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (i == Encoding.Default.GetByteCount(billPrintS.ThirdRow) / (_lineNum - 5))
                         {
-                            footerContent = billPrintS.ThirdRow.Substring((_lineNum - 5) / 2 * (i), (Encoding.Default.GetByteCount(billPrintS.ThirdRow) / 2 - (_lineNum - 5) / 2 * (i)));
+                            footerContent = billPrintS.ThirdRow.Substring((_lineNum - 5) / 2 * (i));
                         }
                         else
                         {
