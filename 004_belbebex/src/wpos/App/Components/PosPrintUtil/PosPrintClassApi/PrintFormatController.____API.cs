@@ -173,7 +173,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 //如果有没有大类信息的分类，还需要将分类的全部分类信息分离出来
                 foreach (var i in List2)
                 {
-                    var s = CatList.FirstOrDefault(o => o.id == i.id);
+                    var s = CatList.FirstOrDefault(o => o.id == i.parentid);
                     if (s != null)
                     {
                         List.Add(s);
