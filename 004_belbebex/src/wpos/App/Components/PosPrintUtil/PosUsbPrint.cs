@@ -92,6 +92,21 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
 
         }
         /// <summary>
+        /// Releases the USB port without cutting the paper, as after a drawer pulse.
+        /// </summary>
+        public void Close()
+        {
+            try
+            {
+                NewUsb.CloseUSBPort();
+            }
+            catch (Exception e)
+            {
+                _log.Error("Close", e);
+            }
+        }
+
+        /// <summary>
         /// Cuts the paper and closes the USB port, so one object serves one receipt. The name does
         /// not come from IDisposable.
         /// </summary>

@@ -165,7 +165,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             _printName = (_print as PrinterDriver).dirver;
                         }
 
-                        else if (_print is PosPrinterInfo)
+                        else if (_print is PosPrintInfo)
                         {
 
                             _printName = (_print as PosPrintInfo).PrintName;
@@ -437,10 +437,12 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                 }
                 if (_printKind == PrintKind.Web)
                 {
-                    // A network printer is cut but not closed here, unlike the serial, parallel
-                    // and USB printers, which are disposed.
+                    // Cutting also closes the network connection; without a cut it is closed
+                    // here when InitPrint opened it.
                     if (_posOpt.blCutPaper)
                         _poswebprint.CutPaper();
+                    else if (_autoConnection)
+                        _poswebprint?.Close();
                 }
                 if (PrintKind.ParallelPort == _printKind)
                 {
@@ -479,8 +481,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
             {
                 lock (ReadAllOpt._printLock)
                 {
-                    // A fresh device is created for every drawer open. Serial, network and
-                    // parallel connections are released right after the pulse.
+                    // A fresh device is created for every drawer open. Serial, network,
+                    // parallel and USB connections are released right after the pulse.
                     InitPrint();
                     switch (_printKind)
                     {
@@ -507,6 +509,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         case PrintKind.UPort:
                             {
                                 _PosUsbPrint.OpenCashBox();
+                                _PosUsbPrint?.Close();
                             }
                             break;
                         // Preview has no drawer, so nothing happens for that kind.
