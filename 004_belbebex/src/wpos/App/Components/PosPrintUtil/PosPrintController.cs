@@ -2543,7 +2543,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
                     //调取配置文件的所有的打印设备的信息
                     List<DriverPrint> drivePrintInfo = CurrUserLogin.CurrReadAllOpt.PosConfig.DriverPrint;
                     //获取标价的所有打印设备的信息
-                    List<DriverPrint> driverPrintInfo = drivePrintInfo.FindAll(p => p.priceTicket);
+                    List<DriverPrint> driverPrintInfo = drivePrintInfo != null ? drivePrintInfo.FindAll(p => p.priceTicket) : new List<DriverPrint>();
                     _log.Info("获取标价签");
                     if (driverPrintInfo.Count > 0)
                     {
