@@ -187,7 +187,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             PosPrintSize n = new PosPrintSize();
             n.str = " ";
             n.fontsize = 1.0f;
-            v.fontstyle = System.Drawing.FontStyle.Regular;
+            n.fontstyle = System.Drawing.FontStyle.Regular;
             ps.Add(n);
         }
 
@@ -200,6 +200,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
         {
             //进行初始化，不然的话，在printPage事件会触发两次,打印时会成比例放大两倍
             printd_pos.PrintController = new StandardPrintController();
+            printd_pos.PrintPage -= new PrintPageEventHandler(printd_pos_PrintPage);
             printd_pos.PrintPage += new PrintPageEventHandler(printd_pos_PrintPage);
 
             System.Drawing.Printing.Margins margins = new System.Drawing.Printing.Margins(5, 5, 5, 5);//页边距
