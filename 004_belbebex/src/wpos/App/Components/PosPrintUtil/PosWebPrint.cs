@@ -14,8 +14,7 @@ using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
 namespace belbebex.wpos.App.Components.PosPrintUtil
 {
     /// <summary>
-    /// Sends ESC/POS over TCP port 9100. _socket is static, so every instance shares the last
-    /// socket created.
+    /// Sends ESC/POS over TCP port 9100. Each instance holds its own _socket.
     /// </summary>
     public class PosWebPrint : IPosPrinter
     {
@@ -24,7 +23,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
         string ip = "127.0.0.1";
         int Port = 9100;
 
-        static Socket _socket = null;
+        Socket _socket = null;
         bool _isCanprint;
         bool _isCloseConnect;
         WebPrintS _webPrintS;
@@ -135,7 +134,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             }
             try
             {
-                // Opens its own short-lived connection, separate from the shared _socket.
+                // Opens its own short-lived connection, separate from the instance's _socket.
                 IPEndPoint _ipe = new IPEndPoint(IPAddress.Parse(ip), 9100);
                 using (Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
                 {
@@ -195,7 +194,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             {
                 byte[] conmand2 = { 0x1d, 0x56, 0x00, 0x05 };
                 _socket.Send(conmand2);
-                // After the cut, the shared socket is closed and cleared, so all later sends need
+                // After the cut, the instance's socket is closed and cleared, so all later sends need
                 // a new instance and PrintConnect.
                 _socket.Close();
                 _socket = null;
