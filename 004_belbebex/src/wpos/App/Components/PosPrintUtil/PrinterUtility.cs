@@ -142,17 +142,16 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
                     case 3:
                         result = "已连接";
                         break;
-                    // Status 4 (printing) and 7 (warming up) are both shown as printing.
+                    // Status 4 (printing) and 5 (warming up) are both shown as printing.
                     case 4:
-                    case 7:
-                        result = "正在打印";
-                        break;
                     case 5:
-                        result = "警告";
+                        result = "正在打印";
                         break;
                     case 6:
                         result = "暂停";
                         break;
+                    // Status 7 is offline.
+                    case 7:
                     // A value of 8 is not part of Win32_Printer PrinterStatus, so it appears only
                     // if the source returns it.
                     case 8:
@@ -271,8 +270,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
                 if (mo["Name"].ToString().ToLower() == PrinterName.ToLower())
                 {
                     // The printer counts as usable only when idle (3), printing (4) or warming up
-                    // (7). An unknown name returns false.
-                    string[] statusArr = { "3", "4", "7" };
+                    // (5). An unknown name returns false.
+                    string[] statusArr = { "3", "4", "5" };
                     return statusArr.Contains(mo["PrinterStatus"].ToString().ToLower());
                 }
             }
@@ -456,10 +455,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             byte[] buf = Encoding.Default.GetBytes(szString);
             pBytes = Marshal.AllocCoTaskMem(buf.Length); //Allocate some unmanaged memory for those bytes
             Marshal.Copy(buf, 0, pBytes, buf.Length); //Copy the bytes from the managed memory to the unmanaged memory pBytes
-            SendBytesToPrinter(szPrinterName, pBytes, buf.Length);
+            bool bSuccess = SendBytesToPrinter(szPrinterName, pBytes, buf.Length);
             Marshal.FreeCoTaskMem(pBytes); // Not forgetting to free the unmanaged memory
-            // Always returns true. The result of SendBytesToPrinter is not passed on.
-            return true;
+            // Returns the result of SendBytesToPrinter.
+            return bSuccess;
         }
     }
 }
