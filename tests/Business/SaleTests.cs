@@ -18,6 +18,7 @@ using belbebex.wpos.App.Components.PosPayOut;
 using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosReport;
+using belbebex.wpos.App.Components.PosReport.ReportModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -289,6 +290,30 @@ namespace belbebex.tests.Business
             var report = new PosReportBC();
             Assert.Equal(2, report.GetPosSaleAllCount("2026-03-01 00:00:00", "2026-03-01 23:59:59"));
             Assert.Equal(3, report.GetPosSaleAllCount());
+        }
+
+        [Fact]
+        public void TheSalesReportShowsTheListPriceTotalItsDiscountAndWhatWasReceived()
+        {
+            var at = new DateTime(2026, 3, 1, 9, 0, 0);
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.Goods.InsertOnSubmit(new Goods { localid = Guid.NewGuid().ToString(), id = 7, goodsname = "可乐", barcode = "", saleprice = 3m });
+                var sale = new PosSale { id = Guid.NewGuid().ToString(), salecode = "0900", poscode = "001", createat = at, checkoutat = at };
+                dc.PosSale.InsertOnSubmit(sale);
+                // Two at 3.00 sold for 5.00.
+                dc.PosSaleDetail.InsertOnSubmit(new PosSaleDetail
+                {
+                    localid = Guid.NewGuid().ToString(), saleid = sale.id, goodsid = 7, quantity = 2m, saleprice = 3m, salepriceactual = 2.5m,
+                    totalamount = 5m, receivedamount = 5m, ispackage = false, isrefund = false, createat = at
+                });
+                dc.SubmitChanges();
+            }
+
+            Xiaoshoubaobiao row = new PosReportBC().GetGoodsByTime(at.Date, at.Date.AddDays(1)).Single();
+            Assert.Equal((6m, 1m, 5m), (row.total, row.dsctotal, row.recivedtotal));
         }
     }
 }

@@ -120,10 +120,9 @@ namespace belbebex.wpos.App.Components.PosReport
                                 //实收
                                 baobiao.recivedtotal = Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.receivedamount));
 
-                                // This adds the received amount on top of the list-price total
-                                // computed earlier, and it runs after dsctotal has been taken from
-                                // that earlier total, so moving it up changes dsctotal.
-                                baobiao.total += Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.receivedamount));
+                                // This sets the list-price total again from its own read, and it
+                                // runs after dsctotal has been taken from the earlier total.
+                                baobiao.total = Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.saleprice * poss.quantity));
 
 
                                 result.Add(baobiao);
