@@ -38,15 +38,16 @@ namespace belbebex.wpos.App.Components.PosReport
          */
         public bool InsertPosSale(PosSale posSale, List<PosSalePayment> posSalePayments, bool AntiCheckout, bool isrefundable = false, decimal Totalprice = 0, List<PosSaleDetail> mPosSaleDetail = null, bool isCrossPos = false, List<PromotionList> listpromotion = null)
         {
-            // The method always returns true, even when the database transaction rolled back or
-            // printing or upload failed; callers cannot tell success from failure by the return
-            // value.
+            // The method returns false when the database transaction rolled back; it still
+            // returns true when printing or upload failed, because those steps run after the
+            // commit.
             PosReportBC mPosReportBC = new PosReportBC();
 
             string newguid = Guid.NewGuid().ToString();
             PosSale newPosSale = null;
             posSale.iscancel = true;
             DateTime dtNow = DateTime.Now;
+            bool saved = false;
             //生成退( 正)货小票，原小票iscancel标记为true
             newPosSale = CreateNewPosSale(posSale, dtNow, isrefundable, Totalprice);
             newPosSale.id = newguid;
@@ -245,6 +246,7 @@ namespace belbebex.wpos.App.Components.PosReport
                                             }
                                             catch (Exception ex)
                                             {
+                                                throw;
                                             }
                                         }
                                     }
@@ -394,6 +396,7 @@ namespace belbebex.wpos.App.Components.PosReport
                                     // Everything after the commit is outside the transaction;
                                     // errors there are swallowed and never undo the saved refund.
                                     trans.Commit();
+                                    saved = true;
                                     try
                                     {
                                         var mIsPrintandVipphon = new IsPrintandVipphon();
@@ -527,6 +530,10 @@ namespace belbebex.wpos.App.Components.PosReport
                 {
                     _log.Error("InsertPosSale", e);
                 }
+            }
+            if (!saved)
+            {
+                return false;
             }
             //交易信息置空
             CurrTransactionInfo.DelCurrTransactionInfo(JsonUtil.DeepCopy(CurrUserLogin.CurrSaleTradeInfo).LsNo);
