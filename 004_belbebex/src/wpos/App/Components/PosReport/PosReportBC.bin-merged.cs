@@ -274,10 +274,9 @@ namespace belbebex.wpos.App.Components.PosReport
                                 {
                                     foreach (var t in gPs)
                                     {
-                                        // This cast assumes isrefund is never null on package
-                                        // header rows; a null throws, and the catch below then
-                                        // returns null for the whole report.
-                                        if ((bool)t.isrefund)
+                                        // A null isrefund on a package header row counts as
+                                        // not refunded.
+                                        if (t.isrefund == true)
                                         {
                                             tStotalamount -= t.saleprice * t.quantity;
                                         }
