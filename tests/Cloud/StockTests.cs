@@ -43,6 +43,14 @@ namespace belbebex.tests.Cloud
         /// </summary>
         private static BillModel Submitted(StockBillType type, RespSelectModel chosen, params (int goodsId, decimal quantity, decimal price)[] picks)
         {
+            BillModel bill = Created(type, chosen, picks);
+            Assert.Equal("", new StockService(type).SubmitBillInfo(bill, null));
+            return bill;
+        }
+
+        /// <summary>新增 up to the goods clicked in, before 提交 or 暂存.</summary>
+        private static BillModel Created(StockBillType type, RespSelectModel chosen, params (int goodsId, decimal quantity, decimal price)[] picks)
+        {
             var service = new StockService(type);
             var create = new CreateViewModel(type);
             chosen.BillType = type;
@@ -57,7 +65,6 @@ namespace belbebex.tests.Cloud
                 else
                     service.BaseStockService.AddBillDetail(service.BaseStockService.GetGoodsEntity(pick.goodsId), pick.quantity, pick.price, lines, type);
             }
-            Assert.Equal("", service.SubmitBillInfo(create.BillModel, null));
             return create.BillModel;
         }
 
@@ -217,6 +224,37 @@ namespace belbebex.tests.Cloud
                 Assert.Equal(48m, listed.GoodsDetails.First().quantity);
                 Assert.Equal(100m, StockShown("矿泉水"));
             }
+        }
+
+        [Fact]
+        public void AGoodsTakenOffALocalDraftStaysOffWhenTheDraftIsKeptAgain()
+        {
+            using (Till())
+            {
+                var service = new StockService(StockBillType.YH);
+                BillModel created = Created(StockBillType.YH, Centre, (100, 48m, 1.00m), (101, 24m, 2.00m));
+                service.BaseStockService.SaveLocal(created);
+                string code = created.Bill.code;
+
+                // 编辑 of the draft as FrmStockBillIndex opens it (its lines without the 合计 row), 可乐 taken off, then 暂存.
+                BillModel draft = Drafted(code);
+                draft.GoodsDetails.RemoveAt(draft.GoodsDetails.Count - 1);
+                draft.GoodsDetails.RemoveAll(d => d.goodsid == 101);
+                service.BaseStockService.SaveLocal(draft);
+
+                Assert.Equal(new[] { "矿泉水", "合计：" }, Drafted(code).GoodsDetails.Select(d => d.goodsname));
+            }
+        }
+
+        /// <summary>The draft as the tile's list (本地) shows it, with its lines as a click on its card loads them.</summary>
+        private static BillModel Drafted(string code)
+        {
+            var service = new StockService(StockBillType.YH);
+            var request = new RequestIndexModel { billType = (int)StockBillType.YH, IsOnline = false, PageSize = 5 };
+            BillModel bill = service.GetBills(request).Single(b => b.BillCode == code);
+            request.localId = bill.Bill.localid;
+            bill.GoodsDetails = service.GetBillDetails(request, null);
+            return bill;
         }
 
         [Fact]

@@ -50,8 +50,8 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                     billCode = billModel.Bill.code,
                     version = billModel.Version
                 }, "yyyy-MM-dd HH:mm:ss"));
-                // An empty or unparsable reply returns an empty message, which callers treat the
-                // same as success.
+                // An empty or unparsable reply returns a retry prompt.
+                resMsg = "请求失败，请重试";
                 if (!string.IsNullOrEmpty(resultMsg))
                 {
                     JObject getjObjStore = JsonUtil.JsonToJObject(resultMsg);
@@ -63,6 +63,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                         if (getjObjStore["code"].Obj2Int() == 0 && getjObjStore["result"].Obj2String() == "SUCCESS" && getjObjStore["isSuccess"].Obj2Bool())
                         {
                             //本地审核完成
+                            resMsg = string.Empty;
                         }
                         else
                         {
@@ -257,11 +258,12 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 if (model != null)
                 {
                     model.quantity = model.quantity + realQuantity;
-                    // On this path the stored price is left unchanged. The amount uses the new
-                    // price while the line keeps the old one, and amountdisplay skips the
-                    // price-right mask.
+                    // The latest price replaces the line price, and the amount is recalculated
+                    // for the whole merged quantity.
+                    model.price = realPrice;
+                    model.pricedisplay = GetShowValue(billType, realPrice);
                     model.amount = Math.Round(model.quantity * realPrice, 3, MidpointRounding.AwayFromZero);
-                    model.amountdisplay = (model.amount).ToString();
+                    model.amountdisplay = GetShowValue(billType, model.amount);
                 }
                 else
                 {
@@ -586,11 +588,9 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                                         model.makeempid = saveModel.Bill.makeempid;
                                         model.makeempname = saveModel.Bill.makeempname;
                                     }
-                                    // Old lines are deleted by the ids of the lines being saved,
-                                    // not by billid. A stored line that was removed from
-                                    // GoodsDetails is not in that set and stays in the database.
-                                    int[] detailIds = saveModel.GoodsDetails.Select(x => x.id).ToArray();
-                                    var posDetailDelete = cashierDataContext.PosStockBillDetail.Where(x => detailIds.Contains(x.id)).ToList();
+                                    // All old lines of this bill are deleted by billid, so a line
+                                    // removed from GoodsDetails does not stay in the database.
+                                    var posDetailDelete = cashierDataContext.PosStockBillDetail.Where(x => x.billid == saveModel.BillLocalId).ToList();
                                     cashierDataContext.PosStockBillDetail.DeleteAllOnSubmit(posDetailDelete);
                                     saveModel.GoodsDetails.ForEach(x =>
                                     {
