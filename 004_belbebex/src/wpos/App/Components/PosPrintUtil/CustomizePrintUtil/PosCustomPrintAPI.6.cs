@@ -864,10 +864,10 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             {
                 model.ColumnCount = model.childs.Count;
 
-                // First throws if the template lacks either child id. Both cells are captured
-                // before the child list is cleared.
-                var nameModel = model.childs.First(c => c.id == "other-logoff-name");
-                var typeModel = model.childs.First(c => c.id == "other-logoff-type");
+                // A cell the template lacks is null, and then no rows are added. Both cells are
+                // captured before the child list is cleared.
+                var nameModel = model.childs.FirstOrDefault(c => c.id == "other-logoff-name");
+                var typeModel = model.childs.FirstOrDefault(c => c.id == "other-logoff-type");
 
                 // The children are rebuilt as one name/type pair per logged-out card.
                 model.childs.Clear();
