@@ -701,7 +701,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
                 if (chooseIdList.Count > 0)
                 {
                     var catid = getGoodrs[0].catid;
-                    newClassification1.CheckedGoodsBtns(chooseIdList, true, catid);
+                    newClassification1.CheckedGoodsBtns(chooseIdList, true, getGoodrs.Count(x => x.catid == catid));
                 }
             }
 
