@@ -1764,9 +1764,9 @@ namespace belbebex.wpos.App.Components.PosWeb
                 detail.taste = info.taste;
                 detail.totalamount = info.totalamount;
                 var temp = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.FindAll(v => v.id == detail.goodsinfoid).FirstOrDefault();
-                // Goods not found in the catalogue are not price-tagged. A catalogue entry with a
-                // null ispricetag throws on .Value.
-                detail.ispricetag = temp != null ? temp.ispricetag.Value : false;
+                // Goods not found in the catalogue, or with no price-tag value, are not
+                // price-tagged.
+                detail.ispricetag = temp != null && temp.ispricetag == true;
                 tempOrderDetails.Add(detail);
             }
 
