@@ -659,10 +659,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
         private void AliNFCPay()
         {
             _log.DebugFormat("AliNFCPay Thread start: '{0}'", "AliNFCPay");
-            // The loop polls every 100 ms until the token source is cancelled or replaced with
-            // null, and it hands over a code only while the scan box's form is the active form, so
-            // a code that arrives while a dialog is on top waits until that form is active again.
-            while (_cts != null && !_cts.IsCancellationRequested)
+            // The loop polls every 100 ms until the token source it started with is cancelled, and
+            // it hands over a code only while the scan box's form is the active form, so a code
+            // that arrives while a dialog is on top waits until that form is active again.
+            CancellationTokenSource cts = _cts;
+            while (cts != null && !cts.IsCancellationRequested)
             {
                 if (!string.IsNullOrEmpty(AbcpInvoker.AbcpPayCode) && _txtCodeSaleView.FindForm() == Form.ActiveForm)
                 {
