@@ -162,7 +162,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
                 }
                 // Stops any earlier polling loop before a new card offer starts; AliNFCPay checks
-                // the same field, so nulling it also ends a loop that has not yet seen the cancel.
+                // the source it started with, so the cancel ends it.
                 if (_cts != null)
                 {
                     _cts.Cancel();
@@ -202,7 +202,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             _log.DebugFormat("AliNFCPay Thread start: '{0}'", "AliNFCPay");
             // Polls every 100 ms until cancelled or until a pay code has been handed to the
             // payment view once.
-            while (_cts != null && !_cts.IsCancellationRequested)
+            CancellationTokenSource cts = _cts;
+            while (cts != null && !cts.IsCancellationRequested)
             {
                 if (!string.IsNullOrEmpty(AbcpInvoker.AbcpPayCode))
                 {
