@@ -1169,9 +1169,10 @@ namespace belbebex.wpos.App.POS.PosReport
                         else if ("week".Equals(newFrmDateTimePicker.From))
                         {
                             // DayOfWeek formatted with "d" gives 0 for Sunday through 6 for
-                            // Saturday. Subtracting (n − 1) days steps back to Monday. For
-                            // example, on a Wednesday (3) it moves back 2 days.
-                            _startTime = Convert.ToDateTime(DateTime.Now.AddDays(1 - Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d"))).ToString("yyyy-MM-dd") + " 00:00:00");
+                            // Saturday. Subtracting (n + 6) % 7 days steps back to Monday, and a
+                            // Sunday counts as the last day of its week. For example, on a
+                            // Wednesday (3) it moves back 2 days, on a Sunday (0) back 6.
+                            _startTime = Convert.ToDateTime(DateTime.Now.AddDays(-((Convert.ToInt32(DateTime.Now.DayOfWeek.ToString("d")) + 6) % 7)).ToString("yyyy-MM-dd") + " 00:00:00");
                         }
                         else
                         {
