@@ -88,13 +88,14 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 }));
 
                 // Review succeeds only when code is 0, result is "SUCCESS" and isSuccess is true.
-                // An empty or unparsable reply returns an empty message, which callers read as
-                // success.
+                // An empty or unparsable reply keeps the generic retry text as the error.
+                failedMessage = "请求失败，请重试";
                 if (!string.IsNullOrEmpty(resultStr))
                 {
                     JObject o = JsonUtil.JsonToJObject(resultStr);
                     if (o != null)
                     {
+                        failedMessage = string.Empty;
                         var code = o["code"].Obj2Int();
                         var result = o["result"].Obj2String();
                         bool isSuccess = o["isSuccess"].Obj2Bool();
@@ -496,7 +497,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                     return "用户取消操作";
                 }
             }
-            string message = string.Empty;
+            string message = "新增失败:请求失败，请重试";
             string resultStr = string.Empty;
 
             #region 通用的
@@ -516,8 +517,8 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 
             #endregion
 
-            // An empty reply, or one that does not parse, leaves the message empty and counts as
-            // success. Only an explicit isSuccess of false reports a failure.
+            // An empty reply, or one that does not parse, keeps the generic failure message. Only
+            // an explicit isSuccess of true clears the message and counts as success.
             if (!string.IsNullOrEmpty(resultStr))
             {
                 var decl = JsonUtil.JsonToJObject(resultStr);
@@ -529,6 +530,10 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                         // Both "Message" and "message" are appended because either spelling may
                         // carry the server text; the absent one adds an empty string.
                         message = "新增失败:" + decl["Message"].Obj2String() + decl["message"].Obj2String();
+                    }
+                    else
+                    {
+                        message = string.Empty;
                     }
                 }
             }
@@ -626,12 +631,16 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 {
                     var code = o["code"].Obj2Int();
                     var result = o["result"].Obj2String();
-                    // On a reply with code 0 and "SUCCESS", the returned text is the data field,
-                    // so the result is empty only when data is empty. Any other reply, or none,
-                    // yields an empty string.
-                    if (code == 0 && result == "SUCCESS")
+                    // A reply with a non-zero code or a result other than "SUCCESS" returns the
+                    // server message, or a generic retry text when that is blank. Any other reply,
+                    // or none, yields an empty string.
+                    if (code != 0 || result != "SUCCESS")
                     {
-                        failedMessage = o["data"].Obj2String();
+                        failedMessage = o["message"].Obj2String();
+                        if (string.IsNullOrEmpty(failedMessage))
+                        {
+                            failedMessage = "请求失败，请重试";
+                        }
                     }
                 }
             }
