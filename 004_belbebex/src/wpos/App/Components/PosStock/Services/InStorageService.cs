@@ -159,13 +159,15 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 
             }));
 
-            // An empty or unparsable response leaves the result empty, which the caller reads as
-            // success.
+            // An empty or unparsable response is reported as a failure, so the caller keeps the
+            // local bill.
+            ret = "新增失败";
             if (!string.IsNullOrEmpty(response))
             {
                 var jToken = JsonUtil.JsonToJObject(response);
                 if (jToken != null)
                 {
+                    ret = string.Empty;
                     var success = jToken["isSuccess"].Obj2Bool();
                     if (!success)
                     {
@@ -245,13 +247,14 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                     code = billModel.Bill.code,
                     version = billModel.Version
                 }));
-                // As with create and edit, an empty response returns an empty string, which means
-                // success.
+                // An empty response keeps the generic retry text as the error.
+                ret = "请求失败，请重试";
                 if (!string.IsNullOrEmpty(response))
                 {
                     var jToken = JsonUtil.JsonToJObject(response);
                     if (jToken != null)
                     {
+                        ret = string.Empty;
                         // A review counts as successful only when code is 0, result is "SUCCESS"
                         // and isSuccess is true together; a failure without a message gets a
                         // generic retry text so the caller never sees an empty string for it.
@@ -323,13 +326,16 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 var jToken = JsonUtil.JsonToJObject(response);
                 if (jToken != null)
                 {
-                    // The returned text is the "data" field only on success; a failed or empty
-                    // response returns an empty string, so the caller cannot tell success from
-                    // failure by emptiness here.
+                    // A successful delete returns an empty string; a failure returns the server
+                    // message, or a generic retry text when none is given.
                     var checkIsSuccess = jToken["code"].Obj2Int() == 0 && jToken["result"].Obj2String() == "SUCCESS";
-                    if (checkIsSuccess)
+                    if (!checkIsSuccess)
                     {
-                        ret = jToken["data"].Obj2String();
+                        ret = jToken["message"].Obj2String();
+                        if (string.IsNullOrEmpty(ret))
+                        {
+                            ret = "请求失败，请重试";
+                        }
                     }
                 }
             }
