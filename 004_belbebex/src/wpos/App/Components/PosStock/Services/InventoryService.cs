@@ -178,16 +178,17 @@ namespace belbebex.wpos.App.Components.PosStock.Services
         /// </summary>
         private string CreateBill2Server(BillModel submitModel, List<object> detailList)
         {
-            string result = string.Empty;
+            string result = "新增失败";
 
             string response = PosApi.SubmitInventoryBill(JsonUtil.ObjectToJson(new { tenantId = CurrUserLogin.PosTenantId, branchId = submitModel.Bill.branchid, operatorId = submitModel.Bill.makeempid, posOrderCode = submitModel.Bill.code, details = detailList }, "yyyy-MM-dd HH:mm:ss"));
-            // A null or empty response, or one that fails to parse, counts as success because
-            // result stays empty.
+            // A null or empty response, or one that fails to parse, counts as failure because
+            // result keeps its failure text.
             if (!string.IsNullOrEmpty(response))
             {
                 var jobj = JsonUtil.JsonToJObject(response);
                 if (jobj != null)
                 {
+                    result = string.Empty;
                     if (!jobj["isSuccess"].Obj2Bool())
                     {
                         // Both "Message" and "message" are appended, so the error text is read
