@@ -276,13 +276,15 @@ namespace belbebex.wpos.App.Components.PosStock.Services
             var para1 = new { tenantid = CurrUserLogin.PosTenantId, branchid = submitModel.Bill.branchid, makeempid = submitModel.Bill.makeempid, code = submitModel.Bill.code, details = detailList };
             var para = JsonUtil.ObjectToJson(para1);
             string result = PosApi.SubmitSYBill(para);
-            // An empty or unparseable response leaves the error empty, so it counts as success. In
-            // SubmitBillInfo that also deletes the local slip.
+            // An empty or unparseable response is reported as a failure, so SubmitBillInfo keeps
+            // the local slip.
+            error = "新增失败";
             if (!string.IsNullOrEmpty(result))
             {
                 JObject jsonobj = JsonUtil.JsonToJObject(result);
                 if (jsonobj != null)
                 {
+                    error = string.Empty;
                     if (!jsonobj["isSuccess"].Obj2Bool())
                     {
                         // Both "Message" and "message" are appended, since either casing may hold
