@@ -247,8 +247,8 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                     orderCode = billModel.Bill.code,
                     version = billModel.Version
                 }, "yyyy-MM-dd HH:mm:ss"));
-                // An empty or unparsable response leaves errorMessage empty, so the caller treats
-                // it as success.
+                // An empty or unparsable response keeps the generic retry text as the error.
+                errorMessage = "请求失败，请重试";
                 if (!string.IsNullOrEmpty(result))
                 {
                     JObject jsonResult = JsonUtil.JsonToJObject(result);
@@ -267,6 +267,10 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                             {
                                 errorMessage = "请求失败，请重试";
                             }
+                        }
+                        else
+                        {
+                            errorMessage = string.Empty;
                         }
                     }
                 }
@@ -539,7 +543,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 
         private string CreateBill2Server(BillModel submitModel, List<Object> detailList)
         {
-            string errorMessage = string.Empty;
+            string errorMessage = "新增失败";
             string result = PosApi.SubmitYHBill(JsonUtil.ObjectToJson(new
             {
                 cashierId = submitModel.Bill.makeempid,
@@ -555,14 +559,18 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 JObject jsonResult = JsonUtil.JsonToJObject(result);
                 if (jsonResult != null)
                 {
-                    // Only isSuccess is checked here, and an empty or unparsable response counts
-                    // as success.
+                    // Only isSuccess is checked here. An empty or unparsable response keeps the
+                    // failure text.
                     bool isSuccess = DataExtensions.Obj2Bool(jsonResult["isSuccess"]);
                     if (!isSuccess)
                     {
                         // Both "Message" and "message" are appended because the reply may use
                         // either casing. Whichever one is absent contributes an empty string.
                         errorMessage = "新增失败:" + DataExtensions.Obj2String(jsonResult["Message"], "") + DataExtensions.Obj2String(jsonResult["message"], "");
+                    }
+                    else
+                    {
+                        errorMessage = string.Empty;
                     }
                 }
             }
@@ -599,7 +607,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 
         private string DeleteRemoteBill(string billCode, int billVersion)
         {
-            string errorMessage = string.Empty;
+            string errorMessage = "请求失败，请重试";
             string result = PosApi.DelYHBill(JsonUtil.ObjectToJson(new
             {
                 tenantId = CurrUserLogin.PosTenantId,
@@ -615,11 +623,19 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 {
                     int code = DataExtensions.Obj2Int(jsonResult["code"], 0);
                     string resultStr = DataExtensions.Obj2String(jsonResult["result"], "");
-                    // On a code-0 "SUCCESS" reply, the data field is returned as the message. Any
-                    // other reply, or no reply, returns an empty string.
+                    // A code-0 "SUCCESS" reply returns an empty string. Any other reply, or no
+                    // reply, returns the server message or a generic retry text.
                     if (code == 0 && resultStr == "SUCCESS")
                     {
-                        errorMessage = DataExtensions.Obj2String(jsonResult["data"], "");
+                        errorMessage = string.Empty;
+                    }
+                    else
+                    {
+                        errorMessage = DataExtensions.Obj2String(jsonResult["message"], "");
+                        if (string.IsNullOrEmpty(errorMessage))
+                        {
+                            errorMessage = "请求失败，请重试";
+                        }
                     }
                 }
             }
