@@ -235,16 +235,17 @@ namespace belbebex.wpos.App.Components.PosTableView
                             _log.Info("开始提交");
                             // All soft-deletes, status changes and table-order deletions are
                             // written in this one submit after the loop. If it throws, the
-                            // in-memory cache has already been changed and does not roll back.
+                            // cached unpaid orders are reloaded from the database below.
                             mybasicMsg.SubmitChanges();
                         }
                     }
                 }
                 catch (Exception e)
                 {
-                    // Failures are only logged at debug level, and the caller gets no signal that
-                    // the release failed.
-                    _log.Debug(@"ClearTableSaleOrder，异常信息：", e);
+                    // Failures are logged and the cached unpaid orders are reloaded, so the cache
+                    // matches the database again; the caller's flow goes on.
+                    _log.Error(@"ClearTableSaleOrder，异常信息：", e);
+                    ReadPosSaleInfo();
                 }
             }
         }
