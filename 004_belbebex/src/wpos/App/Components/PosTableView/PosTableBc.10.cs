@@ -125,7 +125,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                             }
                         }
                     }
-                    foreach (var tmpdietnull in tableOrderDetail.dietOrderDetails)
+                    foreach (var tmpdietnull in tableOrderDetail.dietOrderDetails ?? new List<OrderDetail>())
                     {
                         // Lines that have only a plain spec text get a single-entry spec JSON, so
                         // the spec parsing below handles every line the same way.
@@ -907,9 +907,10 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         retailProdInfo.CoupnDsc = retailProdInfo.SalePrice - retailProdInfo.CoupnSalePrice;
                                     }
                                 }
-                                // TransTerminal is set to 1 here, which overrides the value set
-                                // from the order mode above.
-                                retailProdInfo.TransTerminal = 1;
+                                // Lines without an order-mode terminal from above are marked
+                                // as 1.
+                                if (transTerminal <= 0)
+                                    retailProdInfo.TransTerminal = 1;
                                 retailList.Add(retailProdInfo);
                                 var orderPlugView = new FrmNewMainController(_tradeProdBc, null, ref retailList, ref tempCurrSaleTradeInfo);
                                 if (retailList != null)
@@ -917,13 +918,13 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     List<RetailProdInfo> newRetailList = new List<RetailProdInfo>();
                                     if (newGoods.Count > 0)
                                     {
-                                        newRetailList = retailList.FindAll(x => string.Join(",", newGoods).Contains(x.OrderRowID.ToString())||x.FreeGoodsId>0 && x.OrderRowID==0);
+                                        newRetailList = retailList.FindAll(x => newGoods.Contains(x.OrderRowID.ToString())||x.FreeGoodsId>0 && x.OrderRowID==0);
                                     }
                                     // UpdateOrderPlu runs once for each dish as soon as it is
                                     // appended. It works on the last index (Count - 1), so the row
                                     // just added must stay at the end of retailList until this
                                     // call returns. newRetailList holds the rows whose OrderRowID
-                                    // appears in the joined newGoods text, plus local gift rows
+                                    // is one of the newGoods ids, plus local gift rows
                                     // that have no order row yet (FreeGoodsId > 0 and OrderRowID
                                     // 0).
                                     orderPlugView.UpdateOrderPlu(retailProdInfo.GoodsId, true, retailList.Count - 1, retailList, tempCurrSaleTradeInfo.VipType, newRetailList);
@@ -1159,8 +1160,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                         }
                         try
                         {
-                            // The first save uses the shared connection. Its failure is only
-                            // logged, and printing then depends on isSavedToLocal.
+                            // The first save uses the shared connection. Its failure is logged
+                            // and passed on, so the second save below is attempted.
                             CashierDataContext linqdb = new CashierDataContext(ReadAllOpt.GetConnection());
                             try
                             {
@@ -1181,6 +1182,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                 catch (System.Exception e)
                                 {
                                     _log.Error(e);
+                                    throw;
                                 }
                             }
                             finally
@@ -1208,7 +1210,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     {
                                         changeStatus = true;
                                     }
-                                    List<RetailProdInfo> newPrintList = retailList.FindAll(x => (string.Join(",", printGoods).Contains(x.OrderRowID.ToString())));
+                                    List<RetailProdInfo> newPrintList = retailList.FindAll(x => printGoods.Contains(x.OrderRowID.ToString()));
                                     if (newPrintList != null && newPrintList.Count > 0)
                                     {
                                         _log.Info("订单同步新增商品:" + string.Join(",", newGoods));
@@ -1231,7 +1233,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                 if (newStatusGoods.Count > 0)
                                 {
                                     changeStatus = true;
-                                    List<RetailProdInfo> newPrintList = retailList.FindAll(x => (string.Join(",", newStatusGoods).Contains(x.OrderRowID.ToString())));
+                                    List<RetailProdInfo> newPrintList = retailList.FindAll(x => newStatusGoods.Contains(x.OrderRowID.ToString()));
                                     if (newPrintList != null && newPrintList.Count > 0)
                                     {
                                         _log.Info("改状态订单同步商品状态更新打印:商品:" + string.Join(",", newStatusGoods) + "订单ID:" + tableOrderDetail.id.ToString() + "订单号:" + tableOrderDetail.orderCode + "桌台:" + tableOrderDetail.tableCode + "-" + tableOrderDetail.tableName + "订单状态:" + tableOrderDetail.orderStatus + "支付状态:" + tableOrderDetail.payStatus);
@@ -1253,6 +1255,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                                             Thread thread = new Thread(() =>
                                             {
                                                 _log.DebugFormat("Thread start: '{0}'", "GetTableOrderInfo Play");
+                                                try
+                                                {
 
                                                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_ModelType == 1)//1表示普通音频方式 录音文件播放不完整，使用当前方式,需系统提供外部语音库   
                                                 {
@@ -1278,6 +1282,11 @@ namespace belbebex.wpos.App.Components.PosTableView
                                                     {
                                                         _log.Error("未检测微软语音合成，无法播放语音！");
                                                     }
+                                                }
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    _log.Error("语音播放出错", ex);
                                                 }
                                                 _log.DebugFormat("Thread end: '{0}'", "GetTableOrderInfo Play");
                                             });
@@ -1381,7 +1390,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         {
                                             changeStatus = true;
                                         }
-                                        List<RetailProdInfo> newPrintList = retailList.FindAll(x => (string.Join(",", printGoods).Contains(x.OrderRowID.ToString())));
+                                        List<RetailProdInfo> newPrintList = retailList.FindAll(x => printGoods.Contains(x.OrderRowID.ToString()));
                                         if (newPrintList != null && newPrintList.Count > 0)
                                         {
                                             _log.Info("订单同步新增商品retry:" + string.Join(",", newGoods));
@@ -1399,7 +1408,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     if (newStatusGoods.Count > 0)
                                     {
                                         changeStatus = true;
-                                        List<RetailProdInfo> newPrintList = retailList.FindAll(x => (string.Join(",", newStatusGoods).Contains(x.OrderRowID.ToString())));
+                                        List<RetailProdInfo> newPrintList = retailList.FindAll(x => newStatusGoods.Contains(x.OrderRowID.ToString()));
                                         if (newPrintList != null && newPrintList.Count > 0)
                                         {
                                             _log.Info("订单同步商品状态更新打印retry:商品:" + string.Join(",", newStatusGoods) + "订单ID:" + tableOrderDetail.id.ToString() + "订单号:" + tableOrderDetail.orderCode + "桌台:" + tableOrderDetail.tableCode + "-" + tableOrderDetail.tableName + "订单状态:" + tableOrderDetail.orderStatus + "支付状态:" + tableOrderDetail.payStatus);
