@@ -381,9 +381,10 @@ namespace belbebex.wpos.App.Components.PosTableView
                             tempRetailProdInfo.GoodsSpecs = GetGoodsSpec(item.specDescJson);
                             tempRetailProdInfo.Taste = string.Join(",", tempRetailProdInfo.GoodsSpecs.Select(x => x.goodsspectype));
                         }
-                        // This Total is calculated again from the unit price, so it overwrites the
-                        // Total set by the amount-due branch, rounded to the nearest cent.
-                        tempRetailProdInfo.Total = Math.Round(tempRetailProdInfo.SalePriceActual * tempRetailProdInfo.Quantity, 2, MidpointRounding.AwayFromZero);
+                        // Unless the amount due was set on the POS, Total is calculated again from
+                        // the unit price, rounded to the nearest cent.
+                        if (!item.posChangeReceivedAmount)
+                            tempRetailProdInfo.Total = Math.Round(tempRetailProdInfo.SalePriceActual * tempRetailProdInfo.Quantity, 2, MidpointRounding.AwayFromZero);
                         if (item.posFree)
                         {
                             // For a free item, the base price goes into the discount and only the
@@ -409,9 +410,10 @@ namespace belbebex.wpos.App.Components.PosTableView
                                 tempRetailProdInfo.Description = item.remark;
                             }
                         }
-                        // This overwrites the order-mode terminal set at the top of the loop, so
-                        // every line ends up as 1.
-                        tempRetailProdInfo.TransTerminal = 1;
+                        // Lines without an order-mode terminal from the top of the loop are
+                        // marked as 1.
+                        if (transTerminalInt <= 0)
+                            tempRetailProdInfo.TransTerminal = 1;
                         tempCurrRetailProdInfo.Add(tempRetailProdInfo);
                     }
                 }
