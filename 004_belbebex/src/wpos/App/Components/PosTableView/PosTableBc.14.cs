@@ -124,15 +124,14 @@ namespace belbebex.wpos.App.Components.PosTableView
 									refundList.Add(refundInfo);
 									break;
 								}
-								// refundInfo is a single object, so every Add in this loop stores
-								// the same reference, and each entry ends with the final
-								// DetailOldId and quantity.
+								// Each Add in this loop stores a copy of refundInfo, so every
+								// entry keeps the DetailOldId and quantity it had when added.
 								remaining -= freeList[index].Quantity;
 								index++;
 								refundInfo.DetailOldId = freeList[index].DetailId;
 								refundInfo.Total = refundInfo.Quantity * refundInfo.SalePrice * refundInfo.DscRate / 100m;
 								refundInfo.DscTotal = refundInfo.Quantity * refundInfo.SalePrice * (100m - refundInfo.DscRate) / 100m;
-								refundList.Add(refundInfo);
+								refundList.Add(JsonUtil.CopyToT<RetailProdInfo>(refundInfo, new RetailProdInfo()));
 							}
 							// Only today's stock-sell record for a non-package goods is adjusted;
 							// the last match is taken.
@@ -165,6 +164,10 @@ namespace belbebex.wpos.App.Components.PosTableView
 						&& a.pp.forscopetype != 2)
 					.Select(a => a.o)
 					.OrderByDescending((PosDietPromotionSpecial p) => p.id).FirstOrDefault();
+				if (special == null)
+				{
+					return null;
+				}
 				decimal specialPrice;
 				// Type 2 is a percentage of the sale price rounded to 2 places, e.g. 38 at 85
 				// gives 32.30; other types use the fixed promotion price.
