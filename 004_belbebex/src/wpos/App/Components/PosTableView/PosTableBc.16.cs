@@ -408,6 +408,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                 if ("true".Equals((string)JsonArticle["success"]))
                 {
                     _log.Debug("第" + count + "次" + "订单orderId:" + orderId + "状态已更改为：" + staus + "成功");
+                    isSuccess = true;
                     break;
                 }
                 else
@@ -505,6 +506,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                 if ("true".Equals((string)JsonArticle["success"]))
                 {
                     _log.Debug("第" + count + "次" + "订单orderId:" + orderId + "状态已更改为：" + staus + "成功");
+                    isSuccess = true;
                     break;
                 }
                 else
