@@ -285,12 +285,13 @@ namespace belbebex.wpos.App.Components.PosTableView
             {
                 _log.Info("桌台：" + tableCode + "查询成功");
                 JObject tableData = (JObject)tableModel["data"];
-                if (tableData != null)
+                // The table object comes from the locally cached table list, matched by the
+                // server's id and skipping deleted rows; if no cached table matches, the empty
+                // control is returned.
+                PosTableControl cachedTable = tableData == null ? null : CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(x => !x.IsDelete && x.Id == tableData["id"].Obj2Int()).FirstOrDefault();
+                if (cachedTable != null)
                 {
-                    // The table object comes from the locally cached table list, matched by the
-                    // server's id and skipping deleted rows; if no cached table matches,
-                    // FirstOrDefault yields null and the next line throws.
-                    result = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(x => !x.IsDelete && x.Id == tableData["id"].Obj2Int()).FirstOrDefault();
+                    result = cachedTable;
                     // The server's useStatus is shifted up by one to get TableStatus, so a server
                     // value of 0 becomes 1 and 2 becomes 3.
                     result.TableStatus= tableData["useStatus"].Obj2Int()+1;
