@@ -86,19 +86,17 @@ namespace belbebex.wpos.App.Components.PosTableView
 																List<PosTableOrder> tableOrders = ((IQueryable<PosTableOrder>)posdbContext.PosTableOrder).Where((Expression<Func<PosTableOrder, bool>>)(pto => pto.tableId == byptId.id))?.ToList<PosTableOrder>();
 																
 																string onlineOrderIds = string.Join(",", processingOrders.Select<PosTableModel.ProcessingOrder, string>((Func<PosTableModel.ProcessingOrder, string>)(x => x.orderId)));
-																// Matching uses string Contains on the comma-joined
-																// ids, so it tests substrings, not whole ids: a
-																// local order "12" counts as online when the service
-																// lists "123", and is then neither retired nor
-																// re-added.
-																List<PosTableOrder> offlineOrders = tableOrders.FindAll((Predicate<PosTableOrder>)(x => !onlineOrderIds.Contains(x.orderId)));
+																// Matching splits the comma-joined ids and compares
+																// whole ids, so a local order "12" is not taken as
+																// online when the service lists "123".
+																List<PosTableOrder> offlineOrders = tableOrders.FindAll((Predicate<PosTableOrder>)(x => !onlineOrderIds.Split(',').Contains(x.orderId)));
 
 
 																// Local sale orders still open on this table that
 																// the service does not list, including ones that
 																// never got a service order id. They are added to
 																// the retire list below.
-																List<PosSaleOrder> localorder = ((IQueryable<PosSaleOrder>)posdbContext.PosSaleOrder.Where((Expression<Func<PosSaleOrder, bool>>)(oo => oo.tableid == byptId.id && oo.isdeleted == false && oo.status == 0 && !oo.isrefund))).ToList<PosSaleOrder>().FindAll((Predicate<PosSaleOrder>)(x => string.IsNullOrEmpty(x.posOrderid) || !onlineOrderIds.Contains(x.posOrderid)));
+																List<PosSaleOrder> localorder = ((IQueryable<PosSaleOrder>)posdbContext.PosSaleOrder.Where((Expression<Func<PosSaleOrder, bool>>)(oo => oo.tableid == byptId.id && oo.isdeleted == false && oo.status == 0 && !oo.isrefund))).ToList<PosSaleOrder>().FindAll((Predicate<PosSaleOrder>)(x => string.IsNullOrEmpty(x.posOrderid) || !onlineOrderIds.Split(',').Contains(x.posOrderid)));
 
 																if (CurrUserLogin.CurrReadAllOpt.IsZhiFu || CurrUserLogin.CurrReadAllOpt.IsDianCan)
 																{
@@ -172,7 +170,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 																				// OrderInfos is only filled during a full refresh
 																				// (no search string). ContainsKey guards Add, which
 																				// throws on a duplicate key.
-																				if (string.IsNullOrEmpty(searchStr) && !CurrUserLogin.CurrReadAllOpt.OrderInfos.ContainsKey(delOrder.orderId))
+																				if (string.IsNullOrEmpty(searchStr) && delOrder.orderId != null && !CurrUserLogin.CurrReadAllOpt.OrderInfos.ContainsKey(delOrder.orderId))
 																					CurrUserLogin.CurrReadAllOpt.OrderInfos.Add(delOrder.orderId, delOrder.tableCode);
 																			}
 																			if (CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList != null && CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.Count > 0)
@@ -342,8 +340,8 @@ namespace belbebex.wpos.App.Components.PosTableView
 																			((ICollection<PosSaleOrderDetail>)CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails).Remove(saleOrderDetail);
 																		// The key is posOrderid, which may be null or empty
 																		// for orders created only on this till. A null key
-																		// makes Add throw.
-																		if (string.IsNullOrEmpty(searchStr) && !CurrUserLogin.CurrReadAllOpt.OrderInfos.ContainsKey(posSaleOrder.posOrderid))
+																		// is skipped, as the dictionary does not take it.
+																		if (string.IsNullOrEmpty(searchStr) && posSaleOrder.posOrderid != null && !CurrUserLogin.CurrReadAllOpt.OrderInfos.ContainsKey(posSaleOrder.posOrderid))
 																			CurrUserLogin.CurrReadAllOpt.OrderInfos.Add(posSaleOrder.posOrderid, byptId.code);
 																	}
 																}
