@@ -58,8 +58,9 @@ namespace belbebex.wpos.App.Components.PosTableView
                                 {
 
                                     // payOrderTable is read before any remote call and can be null
-                                    // when the table row is deleted; its code is then dereferenced
-                                    // only on the failure paths that call GetOnlineOrder.
+                                    // when the table row is deleted; the failure paths then treat
+                                    // the order as still on the table instead of calling
+                                    // GetOnlineOrder.
                                     PosTable payOrderTable = cashierDb.PosTable.Where(pt => pt.id == payOrder.tableid && pt.isdeleted == false).FirstOrDefault();
                                     // The amount sent with the pay status is discount plus give
                                     // amount, e.g. 12.50 + 3.00 = 15.50; the retry helper may
@@ -95,7 +96,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                                 // order leaves the online table.
                                                 payOrder.version = 3; // 订单单据修改失败，保持已开台状态，进行反复修改
                                                 //扫码点餐订单，但永远无法成功修改状态，查询该订单是否还在线上桌台订单中
-                                                bool isOccupyTable = GetOnlineOrder(payOrderTable.code, payOrder.posOrderid);
+                                                bool isOccupyTable = payOrderTable == null || GetOnlineOrder(payOrderTable.code, payOrder.posOrderid);
                                                 if (isOccupyTable == false)
                                                 {   // 线上桌台订单中不存在默认处理成功
                                                     _log.Debug($"扫码点餐订单:{payOrder.salecode}-{payOrder.posOrderid}桌台订单列表不存在,默认线上订单状态更新失败处理成功");
@@ -118,7 +119,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                     {
                                         _log.Debug($"扫码点餐订单:{payOrder.salecode}状态更改为：“已支付”失败");
                                         //扫码点餐订单，但永远无法成功修改状态，查询该订单是否还在线上桌台订单中
-                                        bool isOccupyTable = GetOnlineOrder(payOrderTable.code, payOrder.posOrderid);
+                                        bool isOccupyTable = payOrderTable == null || GetOnlineOrder(payOrderTable.code, payOrder.posOrderid);
                                         if (isOccupyTable == false)
                                         {   // 线上桌台订单中不存在默认处理成功
                                             _log.Debug($"扫码点餐订单:{payOrder.salecode}-{payOrder.posOrderid}桌台订单列表不存在,默认线上订单状态更新失败处理成功");
@@ -148,7 +149,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                                         _log.Debug($"扫码点餐订单:{completeOrder.salecode}状态更改为：“已派送”失败");
                                         //扫码点餐订单，但永远无法成功修改状态，查询该订单是否还在线上桌台订单中
                                         PosTable completeOrderTable = cashierDb.PosTable.Where(pt => pt.id == completeOrder.tableid && pt.isdeleted == false).FirstOrDefault();
-                                        bool isOccupyTable = GetOnlineOrder(completeOrderTable.code, completeOrder.posOrderid);
+                                        bool isOccupyTable = completeOrderTable == null || GetOnlineOrder(completeOrderTable.code, completeOrder.posOrderid);
                                         if (isOccupyTable == false)
                                         {   // 线上桌台订单中不存在默认处理成功
                                             _log.Debug($"扫码点餐订单:{completeOrder.salecode}-{completeOrder.posOrderid}桌台订单列表不存在,默认线上订单状态更新失败处理成功");
