@@ -371,13 +371,13 @@ namespace belbebex.wpos.App.Components.PosTrade
             {
                 var masterCode = JsonUtil.JsonToJObject(d["Card"].ToString())["code"].ToString();
 
-                // The card id is tenant code + branch code + employee id, while line 854 stores
-                // tenant + branch + BranchId. The two match only when those ids are equal.
+                // The card id is tenant code + branch code + employee id, and the same value is
+                // stored as AuthCard below.
                 var res2 = JsonUtil.JsonToJObject(PosApi.InitAuthCard(CurrUserLogin.PosTenantCode + CurrUserLogin.BranchCode + posEmployeeId, masterCode, currCanAuthorise, CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, CurrUserLogin.SecretKey));
                 if ((string)res2["Result"] == "SUCCESS")
                 {
                     _posConfigBc = new PosConfigBC();
-                    CurrUserLogin.AuthCard = CurrUserLogin.PosTenantCode + CurrUserLogin.BranchCode + CurrUserLogin.BranchId;
+                    CurrUserLogin.AuthCard = CurrUserLogin.PosTenantCode + CurrUserLogin.BranchCode + posEmployeeId;
                     _posConfigBc.SaveSecretKey(CurrUserLogin.SecretKey);
                     _posConfigBc.SaveAuthCard(CurrUserLogin.AuthCard);
                     return true;
