@@ -351,8 +351,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                              foreach (var item in lst)
                              {
                                  // The cancel call is made once per failed code. The operator is
-                                 // shown the same notice whether or not the cancel call reports
-                                 // success, and the cancel result is only read, never acted on.
+                                 // told whether the cancel call reported success, and a failure
+                                 // shows the message returned by the cancel call.
+                                 bool cancelOk = true;
+                                 string cancelError = "";
                                  JObject os = JsonUtil.JsonToJObject(PosApi.JHTGCancelCoupn(ViewModel.PayInfo.belbebexChannelCode, item, CurrUserLogin.CurrSaleTradeInfo.LsNo));
                                  if ("True".Equals((string)os["isSuccess"]))
                                  {
@@ -360,12 +362,21 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                      if (!"true".Equals(oData["cancelStatus"].ToString().ToLower()))
                                      {
                                          string cancelMessage = (string)oData["message"];
+                                         cancelOk = false;
+                                         cancelError = cancelMessage;
                                      }
                                  }
                                  else
                                  {
                                      string messag = (string)os["message"];
-
+                                     cancelOk = false;
+                                     cancelError = messag;
+                                 }
+                                 if (!cancelOk)
+                                 {
+                                     WindowsControl.ShowTextWindows(NewClassfication.FindForm(), "前置核销增加商品失败，券撤销失败：" + cancelError);
+                                     _log.Info("前置核销增加商品失败，券撤销失败,券码：" + item + "," + cancelError);
+                                     continue;
                                  }
                                  // This notice is shown once for every failed code, so several
                                  // failed coupons produce several dialogs in a row.
@@ -386,8 +397,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             hzfInfo.ForEach(x => CurrUserLogin.CurrHistLsPayDetailEntityInfo.Remove(x));
 
                             // The snapshots are taken on the UI thread, so the background thread
-                            // works on copies and not on the live trade. The product list passed
-                            // to the save, however, is the live CurrRetailProdInfo, not this copy.
+                            // works on copies and not on the live trade, including the product
+                            // list passed to the save.
                             CurrTradeInfo tmpCurrSaleTradeInfo = CurrUserLogin.CurrSaleTradeInfo.DeepCopy();
                             List<RetailProdInfo> tmpCurrRetailProdInfo = CurrUserLogin.CurrRetailProdInfo.DeepCopy();
                             List<HistLsPayDetailEntityInfo> _localCurrHistLsPayDetail = hzfInfo.DeepCopy();
@@ -410,7 +421,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     {
                                         HZFupLoad hZFupLoad = new HZFupLoad();
 
-                                        hZFupLoad.SaveHZFAbnormalPaymentRecords(tmpCurrSaleTradeInfo, CurrUserLogin.CurrRetailProdInfo, _localCurrHistLsPayDetail, 0, 0, 1,tmpCurrSaleTradeInfoRemark);
+                                        hZFupLoad.SaveHZFAbnormalPaymentRecords(tmpCurrSaleTradeInfo, tmpCurrRetailProdInfo, _localCurrHistLsPayDetail, 0, 0, 1,tmpCurrSaleTradeInfoRemark);
                                     }
                                     catch (Exception e)
                                     {
