@@ -124,14 +124,15 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                 }
                             }
 
-                            // This only warns. Processing continues with a zero weight, so the
-                            // item can still reach the lookup below.
+                            // A zero weight or count shows a message and ends the scan, so the
+                            // item never reaches the lookup below.
                             if (isClick && weigth == 0)
                             {
                                 var message = "当前商品购买数量为0，不会加入到商品列表中。";
                                 FrmNewConfirmDialog dialogSelect = new FrmNewConfirmDialog(true, true, false);
                                 dialogSelect.SetInit(message, false, false);
                                 dialogSelect.ShowDialog(_retailListProdView.FindForm());
+                                return;
                             }
                         }
                     }
@@ -594,7 +595,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                 // The reading must be positive. With the stability
                                                 // check off (IsLibraIstable false) the scan always
                                                 // stops at the instability prompt.
-                                                if (Convert.ToDecimal(_posWeigh.Weight) > 0 && !string.IsNullOrEmpty(_posWeigh.Weight))
+                                                if (!string.IsNullOrEmpty(_posWeigh.Weight) && Convert.ToDecimal(_posWeigh.Weight) > 0)
                                                 {
                                                     if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLibraIstable)
                                                     {
@@ -687,6 +688,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                             }
                                             else
                                             {
+                                                if (_posWeigh == null)
+                                                {
+                                                    WindowsControl.ShowTextWindows(_retailListProdView.FindForm(), "未放置称重商品或秤连接异常！");
+                                                    return;
+                                                }
                                                 _posWeigh.GoodsName = goods.ProdName;
                                                 if (!string.IsNullOrEmpty(goods.StandardName))
                                                 {
@@ -698,7 +704,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                 goodsBtn1.SpecificationPrice = Convert.ToDecimal(goods.SalePrice);
                                                 goodsBtn1.Tag = goods;
                                                 _posWeigh.Tag = goodsBtn1;
-                                                if (Convert.ToDecimal(_posWeigh.Weight) > 0 && !string.IsNullOrEmpty(_posWeigh.Weight))
+                                                if (!string.IsNullOrEmpty(_posWeigh.Weight) && Convert.ToDecimal(_posWeigh.Weight) > 0)
                                                 {
                                                     if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLibraIstable)
                                                     {
