@@ -138,6 +138,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             decimal JHTG_PayTotal = 0;
 
             HistLsPayDetailEntityInfo oldpayinfo = null;
+            List<HistLsPayDetailEntityInfo> addedJhtgRows = new List<HistLsPayDetailEntityInfo>();
             //循环保存买劵信息，并更新支付信息
             for (int i = 0; i < lsPayOldList.Count; i++)
             {
@@ -197,6 +198,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 {
                     Jhtg_info.LastUpdateAt = DateTime.Now;
                     CurrUserLogin.CurrHistLsPayDetailEntityInfo.Add(Jhtg_info);
+                    addedJhtgRows.Add(Jhtg_info);
                 }
             }
 
@@ -278,6 +280,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
                 }
 
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo.RemoveAll(x => addedJhtgRows.Contains(x));
                 WindowsControl.ShowTextWindows(owner, "本单支付失败，请重新选择支付！");
 
                 // Reverts the Status change made before the finish attempt, so the items can be
@@ -294,6 +297,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             catch (Exception ex)
             {
                 _log.Error("全为前置核销商品，交易结算时错误。", ex);
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo.RemoveAll(x => addedJhtgRows.Contains(x));
                 return false;
             }
             finally
@@ -327,7 +331,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     // An item already has a row when a payment with the JHTG payment id and the
                     // same voucher code exists. This keeps a repeated call from adding the same
                     // voucher twice.
-                    if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => x.id == pp.id && x.YHQCode == item.JHTGCode).ToList().Count == 0)
+                    if (pp == null || CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(x => x.id == pp.id && x.YHQCode == item.JHTGCode).ToList().Count == 0)
                     {
                         HistLsPayDetailEntityInfo Jhtg_info = new HistLsPayDetailEntityInfo();
                         if (pp != null)
