@@ -209,6 +209,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             }
 
                             FrmNewPayMeony mFrmMask = FrmNewPayMeony.GetInstance(false, false, this, false);
+                            bool paid = false;
                             try
                             {
                                 #region 储值会员，方法正常支付出
@@ -248,11 +249,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                 // edition goes straight to the failure branch without charging.
                                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == (int)PosConstSaleEdition.商用版 && mFrmMask.BtnFinishClick(buttonValue, true, owner, prodCode.Trim(), isPayMeony, "", false, false, null, false))
                                 {
+                                    paid = true;
                                     SettlementRefresh();
                                     WindowsControl.ShowTextWindows(owner, "本单储值支付扫码,快捷支付完成");
                                 }
                                 else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == (int)PosConstSaleEdition.餐饮版 && mFrmMask.BtnFinishClick(buttonValue, true, owner, prodCode.Trim(), isPayMeony, "", false, false, null, false))
                                 {
+                                    paid = true;
                                     SettlementRefresh();
                                     WindowsControl.ShowTextWindows(owner, "本单储值支付扫码,快捷支付完成");
                                 }
@@ -295,9 +298,37 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             }
                             catch (Exception ex)
                             {
-                                // An exception here is only logged. Control then continues to the
-                                // numeric branch and may reach return true.
+                                // An exception is logged and, unless the payment had already
+                                // finished, the sale is put back as in the failure branch above;
+                                // the scan counts as handled.
                                 _log.Debug("点击快捷支付按钮出现问题", ex);
+                                if (paid)
+                                {
+                                    return false;
+                                }
+                                PosCalculate.PaymentRoundReset();
+                                CurrUserLogin.CurrRetailProdInfo = memberRetailProdInfo;
+                                if (!string.IsNullOrEmpty(str))
+                                {
+                                    CancelVIPMember(false, null, false, false, false);
+                                    _topLeftView1.btnVip.BtnText = "录入会员";
+
+                                    if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == (int)PosConstSaleEdition.餐饮版 && _newCommodity != null)
+                                    {
+                                        _newCommodity.btnVip.BtnText = "录入会员";
+                                    }
+                                }
+                                CurrUserLogin.CurrSaleTradeInfo.VipID = vipID;
+                                CurrUserLogin.CurrSaleTradeInfo.VipCode = vipCode;
+                                CurrUserLogin.CurrSaleTradeInfo.VipName = vipName;
+                                if (addJHTG && jHTGAmount > 0)
+                                {
+                                    CurrUserLogin.CurrHistLsPayDetailEntityInfo.Clear();
+                                    CurrUserLogin.CurrSaleTradeInfo.TotalPay = 0;
+                                }
+                                RefreshBodyData();
+                                WindowsControl.ShowTextWindows(owner, "本单快捷支付失败，请重新选择支付！");
+                                return false;
                             }
                         }
                     }
@@ -544,10 +575,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         }
                         mFrmMask.Set_1((int)PosConstSetSize.均分全部原大小);
                         // Stored value is chosen only when the member was accepted, StoredPayFirst
-                        // is on, and the spendable balance covers the unpaid amount less the added
-                        // amount. For example, with VipStore 70, Total 60 and TotalPay 0, the
+                        // is on, and the spendable balance covers the unpaid amount, which already
+                        // excludes the added amount. For example, with VipStore 70, Total 60 and TotalPay 0, the
                         // result is 10 >= 0, so HYQB is used. Otherwise HZF is used.
-                        if (flag && VipStore > 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.StoredPayFirst && (VipStore - ((CurrUserLogin.CurrSaleTradeInfo.Total - CurrUserLogin.CurrSaleTradeInfo.TotalPay) - ((addJHTG && jHTGAmount > 0) ? jHTGAmount : 0))) >= 0)
+                        if (flag && VipStore > 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.StoredPayFirst && (VipStore - (CurrUserLogin.CurrSaleTradeInfo.Total - CurrUserLogin.CurrSaleTradeInfo.TotalPay)) >= 0)
                         {
                             //5.将当前支付方式选择为指定的支付方式
                             mFrmMask.GetPayInfo("HYQB");
@@ -770,8 +801,21 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
                     catch (Exception ex)
                     {
-                        // An exception is only logged, and the method then returns true.
+                        // An exception is logged, rounding and the added payment are undone, and
+                        // the scan counts as handled.
                         _log.Error("点击快捷支付按钮出现问题", ex);
+                        PosCalculate.PaymentRoundReset();
+                        if (addJHTG && jHTGAmount > 0)
+                        {
+                            CurrUserLogin.CurrHistLsPayDetailEntityInfo.Clear();
+                            CurrUserLogin.CurrSaleTradeInfo.TotalPay = 0;
+                        }
+                        RefreshBodyData();
+                        if (!isFasterPay)
+                        {
+                            WindowsControl.ShowTextWindows(owner, "本单快捷支付失败，请重新选择支付！");
+                        }
+                        return false;
                     }
                 }
             }
