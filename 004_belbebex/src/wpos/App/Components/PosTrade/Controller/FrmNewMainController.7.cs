@@ -94,7 +94,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     ViaBtnDelete = true;
                     DeleteCard(retail, viewModel);
                     ViaBtnDelete = false;
-                    WindowsControl.ShowTextWindows(ownerForm,"商品删除成功");
+                    if (retail.IsDel)
+                    {
+                        WindowsControl.ShowTextWindows(ownerForm,"商品删除成功");
+                    }
                     CustomerDisplay.CustomDisplayClear(false);
                     return;
                 }
@@ -331,14 +334,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     {
                         if (!changeSpec)
                         {
-                            // Without a spec change the lock moves by the quantity difference;
-                            // with a spec change the old quantity was already released above, so
-                            // the new quantity is added whole.
+                            // The lock moves by the quantity difference; with a spec change the
+                            // new goods was already locked for the old quantity above.
                             viewModel.SellClearModel.lockquantity = viewModel.SellClearModel.lockquantity - quantity + viewModel.Quantity;
                         }
                         else
                         {
-                            viewModel.SellClearModel.lockquantity = viewModel.SellClearModel.lockquantity + viewModel.Quantity;
+                            viewModel.SellClearModel.lockquantity = viewModel.SellClearModel.lockquantity - quantity + viewModel.Quantity;
                         }
 
                         NewClassfication.UpdateGoodsBtn(viewModel.SellClearModel.goodsid.ToString(),
@@ -542,7 +544,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             if (CurrUserLogin.CurrReadAllOpt.PosStackList.Count > 0 && !p.IsPackage)
             {
                 var model = viewModel.SellClearModel;
-                var fscake = CurrUserLogin.CurrRetailProdInfo.FirstOrDefault(m => m.IsFscake);
+                var fscake = CurrUserLogin.CurrRetailProdInfo.FirstOrDefault(m => m.IsFscake && m.GoodsId == p.GoodsId);
                 var fscakeInt = 0;
                 if (fscake != null)
                 {
@@ -553,7 +555,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     if (p.IsRefund)
                     {
                         // Refund lines add back to the lock while sales release it, including the
-                        // quantity of the first Fscake line.
+                        // quantity of the first Fscake line of the same goods.
                         model.lockquantity += p.Quantity + fscakeInt;
                     }
                     else
