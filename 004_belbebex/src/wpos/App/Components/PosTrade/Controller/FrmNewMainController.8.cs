@@ -74,6 +74,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 			}
 			else
 			{
+				p.Quantity = viewModel.Quantity;
 				p.IsFree = false;
 				p.IsChange = false;
 				p.flavor_price = viewModel.ExtraPriceTotal;
