@@ -491,7 +491,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     // enter the block.
                     if (selectGoodsInfo.Status != (int)PosManjuState.Manju || selectGoodsInfo.IsPackageRetail || selectGoodsInfo.isTiWeight
                         && (selectGoodsInfo.BarCode.Length == 13 && (CurrUserLogin.CurrReadAllOpt.PosOptPrm.isAmountCode || !CurrUserLogin.CurrReadAllOpt.PosOptPrm.isAmountCode && !CurrUserLogin.CurrReadAllOpt.PosOptPrm.isWeigheCodeAllowedChangPrice)
-                            || (selectGoodsInfo.BarCode.Length == 18 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.ScaleTotalType == 0 || CurrUserLogin.CurrReadAllOpt.PosOptPrm.ScaleTotalType == 2 && selectGoodsInfo.IsAllowChangePrice)))
+                            || selectGoodsInfo.BarCode.Length == 18 && (CurrUserLogin.CurrReadAllOpt.PosOptPrm.ScaleTotalType == 0 || CurrUserLogin.CurrReadAllOpt.PosOptPrm.ScaleTotalType == 2 && selectGoodsInfo.IsAllowChangePrice)))
                     {
                         if (selectGoodsInfo.Status == (int)PosManjuState.Eatin && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
                         {
@@ -600,7 +600,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 }
                 else
                 {
-                    // This condition groups the 18-digit barcode case differently from the price
+                    // This condition groups the 18-digit barcode case the same way as the price
                     // path. Here ScaleTotalType 0 or 2 applies only to 18-digit codes.
                     if (selectGoodsInfo.Status != (int)PosManjuState.Manju || selectGoodsInfo.IsPackageRetail || selectGoodsInfo.isTiWeight
                         && (selectGoodsInfo.BarCode.Length == 13 && (CurrUserLogin.CurrReadAllOpt.PosOptPrm.isAmountCode || !CurrUserLogin.CurrReadAllOpt.PosOptPrm.isAmountCode && !CurrUserLogin.CurrReadAllOpt.PosOptPrm.isWeigheCodeAllowedChangPrice)
