@@ -556,7 +556,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                             detial.salePrice = sale.primeSaleprice;
                                             detial.specAmount = Convert.ToDecimal(sale.flavorprice);
                                             detial.discountAmount = Convert.ToDecimal(sale.discountamount);
-                                            detial.totalAmount = Barcode13WeightCodeDeal(sale.primeSaleprice, sale.quantity, p.isWeightCode13, p.isAmountCode, p.Total) + detial.specAmount;
+                                            detial.totalAmount = Barcode13WeightCodeDeal(sale.primeSaleprice, sale.quantity, p.isWeightCode13, p.isAmountCode, p.Total) + detial.specAmount + daBaoTotalPrice;
                                             detial.receivedAmount = detial.receivedAmount;
                                             if (sale.isrefund == true)
                                             {
