@@ -62,8 +62,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         + currRetail.Sum(p => p.DscQuantity)
                         - retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.DscTotal)
                         - retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.MljTotal)
-                        + retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.DscZhengDan)
-                        + retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.DscQuantity)
+                        - retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.DscZhengDan)
+                        - retailProdInfos.FindAll(p => { return p.IsDel == false && p.IsRefund == true; }).Sum(p => p.DscQuantity)
                         , 2, MidpointRounding.AwayFromZero);
                     tempCurrTradeInfo.VipDscTotal = Math.Round(currRetail.Sum(p => p.VipDscPrice), 2, MidpointRounding.AwayFromZero);
                 }
