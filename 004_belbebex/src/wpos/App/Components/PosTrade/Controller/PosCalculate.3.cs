@@ -419,8 +419,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             // The customer display is cleared before any cancel checks, so it is blank even when
             // the cancel fails.
             belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
-            if ((CurrUserLogin.CurrNewRetailListProdView.Rows <= 0 && CurrUserLogin.CurrNewRetailListProdView != null) ||
-                (CurrUserLogin.CurrNewRetailListProdView.Rows <= 0 && CurrUserLogin.CurrNewRetailListProdView != null))
+            if ((CurrUserLogin.CurrNewRetailListProdView != null && CurrUserLogin.CurrNewRetailListProdView.Rows <= 0) ||
+                (CurrUserLogin.CurrNewRetailListProdView != null && CurrUserLogin.CurrNewRetailListProdView.Rows <= 0))
             {
                 // With an empty view but products still held, the sale is closed out without
                 // touching card holds or stock locks.
