@@ -121,11 +121,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             // Discount is the undiscounted line value plus the rounded flavour surcharge, minus
             // the vendor-set total; the total was just overwritten, so this reads the new value.
             prodInfo.VipDscPrice = Barcode13WeightCodeDeal(prodInfo.PrimeSalePrice, prodInfo.Quantity, prodInfo.isWeightCode13, prodInfo.isAmountCode, prodInfo.Total) + (prodInfo.flavor_price * prodInfo.Quantity).DecRound(2) - prodInfo.Total; //折扣金额 = 原价合计+口味加价-改价合计
-            prodInfo.SalePrice = ((prodInfo.Total - prodInfo.flavor_price * prodInfo.Quantity) / prodInfo.Quantity).DecRound(2); //折后售价=(合计-口味加价)/数量
+            prodInfo.SalePrice = prodInfo.Quantity == 0 ? 0 : ((prodInfo.Total - prodInfo.flavor_price * prodInfo.Quantity) / prodInfo.Quantity).DecRound(2); //折后售价=(合计-口味加价)/数量
 
             // Unit price here includes the flavour surcharge, so it is line total over quantity,
-            // while SalePrice above excludes it. Zero quantity is not guarded in this path.
-            prodInfo.SalePriceActual = (prodInfo.Total / prodInfo.Quantity).DecRound(2);
+            // while SalePrice above excludes it. Zero quantity gives zero unit prices.
+            prodInfo.SalePriceActual = prodInfo.Quantity == 0 ? 0 : (prodInfo.Total / prodInfo.Quantity).DecRound(2);
 
             prodInfo.DscRate = 100;
             prodInfo.DscQuantity = 0;
