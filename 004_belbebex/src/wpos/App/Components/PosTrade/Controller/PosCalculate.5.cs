@@ -229,7 +229,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         }
                     }
 
-                    if (isChangeDietRate && p.PromotionInfo.PromotionType != 16)
+                    if (isChangeDietRate && (p.PromotionInfo == null || p.PromotionInfo.PromotionType != 16))
                     {
                         p.DscRate = 100;//B
                     }
@@ -271,10 +271,9 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         // recorded on its own field.
                         p.Total = Barcode13WeightCodeDeal(p.PrimeSalePrice, p.Quantity, p.isWeightCode13, p.isAmountCode, p.Total) + (p.flavor_price * p.Quantity);
 
-                        // PromotionInfo is dereferenced here without a null check. When
-                        // CheckPromotion is skipped or returns null on a non-free line, this
-                        // throws.
-                        if (p.PromotionInfo.PromotionType == 6)//随机满折
+                        // When CheckPromotion is skipped or returns null on a non-free line,
+                        // the line takes the else branch below.
+                        if (p.PromotionInfo != null && p.PromotionInfo.PromotionType == 6)//随机满折
                         {
                             if (p.DscRate.CompareTo(100) != 0)
                             {
