@@ -111,18 +111,21 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                         //修改桌台状态为待清台
                                         var tableitem = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll(p => p.TableStatus == 1 && p.Id == mPosSaleOrder.tableid).FirstOrDefault();
                                         // tableitem comes only from tables with status 1 and a
-                                        // matching id; neither branch checks it for null before
+                                        // matching id; each branch checks it for null before
                                         // use.
                                         if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsManualQingtai)
                                         {
-                                            tableitem.IsToPay = true;
-                                            tableitem.IsOrderTogether = false;
-                                            // Status 3 with zero amount and total is the cleared
-                                            // state; status 2 below keeps the table open with the
-                                            // amount already paid.
-                                            tableitem.TableStatus = 3;
-                                            tableitem.TableAmount = 0;
-                                            tableitem.total = 0;
+                                            if (tableitem != null)
+                                            {
+                                                tableitem.IsToPay = true;
+                                                tableitem.IsOrderTogether = false;
+                                                // Status 3 with zero amount and total is the cleared
+                                                // state; status 2 below keeps the table open with the
+                                                // amount already paid.
+                                                tableitem.TableStatus = 3;
+                                                tableitem.TableAmount = 0;
+                                                tableitem.total = 0;
+                                            }
                                             // Removing the order from memory here is what lets the
                                             // table show as free; in manual mode this only happens
                                             // when the cashier chooses to clear the table.
@@ -138,19 +141,25 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                 frmNewConfirmDialog.SetInit("结账完成，请确认是否立即清台", "提示", "立即清台", "暂不清台", true, false, false, false, 10);
                                                 if (frmNewConfirmDialog.ShowDialog(ownerForm) != DialogResult.OK)
                                                 {
-                                                    tableitem.IsToPay = true;
-                                                    tableitem.TableStatus = 2;
-                                                    tableitem.total = CurrUserLogin.CurrSaleTradeInfo.TotalPay;
+                                                    if (tableitem != null)
+                                                    {
+                                                        tableitem.IsToPay = true;
+                                                        tableitem.TableStatus = 2;
+                                                        tableitem.total = CurrUserLogin.CurrSaleTradeInfo.TotalPay;
+                                                    }
                                                     mPosSaleOrder.IsToPay = true;
                                                     mPosSaleOrder.totalamount = CurrUserLogin.CurrSaleTradeInfo.TotalPay;
                                                 }
                                                 else
                                                 {
-                                                    tableitem.IsToPay = true;
-                                                    tableitem.IsOrderTogether = false;
-                                                    tableitem.TableStatus = 3;
-                                                    tableitem.TableAmount = 0;
-                                                    tableitem.total = 0;
+                                                    if (tableitem != null)
+                                                    {
+                                                        tableitem.IsToPay = true;
+                                                        tableitem.IsOrderTogether = false;
+                                                        tableitem.TableStatus = 3;
+                                                        tableitem.TableAmount = 0;
+                                                        tableitem.total = 0;
+                                                    }
                                                     CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Remove(mPosSaleOrder);
                                                     isUpdatePosSaleOrders = true;
                                                 }
@@ -970,12 +979,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                         // and the sum of its parts, caused by truncation and
                                                         // rounding. Example: 18.00 - (10.79 + 7.19) = 0.02.
                                                         decimal lastTotal = Convert.ToDecimal(posSaleDetail.receivedamount) - total;
-                                                        if (lastTotal != 0)
+                                                        if (lastTotal != 0 && productItem.Status != 2)
                                                         {
                                                             // Adjustment candidates are parts with the same
-                                                            // parent and local code that are not free. If every
-                                                            // part is free, Max throws and the whole checkout
-                                                            // rolls back.
+                                                            // parent and local code that are not free. Cancelled
+                                                            // lines (status 2) wrote no part rows and are skipped.
                                                             List<PosSaleDetail> details = posSaleDetailsList.ToList().FindAll(v => { if (Convert.ToBoolean(v.ispackage) == true && v.parentpackagid == posSaleDetail.packageid && v.DetailLocalCode == posSaleDetail.DetailLocalCode && !Convert.ToBoolean(v.isfreeofcharge)) { return true; } else { return false; } });
                                                             // Picks the part with the largest received amount,
                                                             // compared as a truncated integer, so parts within
