@@ -599,12 +599,12 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                             if (prod.IsFree)
                             {
-                                // A free set meal is charged only for its flavours. Otherwise the
-                                // actual price is the price at the discount rate plus flavours,
-                                // for example 25 at rate 80 giving 20 plus flavour.
+                                // A free set meal is charged only for its flavours. Otherwise, unless
+                                // an earlier step changed it, the actual price is the price at the
+                                // discount rate plus flavours, for example 25 at rate 80 giving 20 plus flavour.
                                 prod.SalePriceActual = prod.flavor_price;
                             }
-                            else
+                            else if (prod.SalePriceActual == detail.salepriceactual)
                             {
                                 prod.SalePriceActual = Math.Round(prod.SalePrice * detail.DscRate / 100, 2, MidpointRounding.AwayFromZero) + prod.flavor_price;
                             }
@@ -735,9 +735,9 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                 foreach (GoodsSpec d in childSpecs)
                                                 {
                                                     // Flavours taken over from an on-screen line add
-                                                    // their price; a flavour with no price makes .Value
-                                                    // throw.
-                                                    userOrderRetail.flavor_price = userOrderRetail.flavor_price + d.price.Value;
+                                                    // their price; a flavour with no price adds
+                                                    // nothing.
+                                                    userOrderRetail.flavor_price = userOrderRetail.flavor_price + (d.price ?? decimal.Zero);
                                                 }
                                                 userOrderRetail.Taste = string.Join(",", childSpecs.Select(x => x.goodsspectype));
                                             }
