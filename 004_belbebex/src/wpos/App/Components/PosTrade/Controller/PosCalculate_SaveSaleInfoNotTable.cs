@@ -199,10 +199,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                 var totalCalc = posSale.receivedamount - payCopones;
                                 var promotionList = new List<PromotionList>();
 
-                                // Position in the full list of the last line without a JHTG code.
-                                // Coupon lines take no rounding, so the rounding remainder is
-                                // settled against this position.
-                                int lastIndex = retailProdInfos.IndexOf(retailProdInfos.Where(p => string.IsNullOrEmpty(p.JHTGCode)).LastOrDefault());
+                                // Position among the non-deleted lines of the last non-deleted,
+                                // non-component line without a JHTG code. Coupon lines take no
+                                // rounding, so the rounding remainder is settled against this position.
+                                int lastIndex = retailProdInfos.Where(p => !p.IsDel).ToList().IndexOf(retailProdInfos.Where(p => !p.IsDel && !p.IsPackageRetail && string.IsNullOrEmpty(p.JHTGCode)).LastOrDefault());
 
                                 foreach (RetailProdInfo p in retailProdInfos)
                                 {
@@ -723,11 +723,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                 differenceM = (Convert.ToDecimal(posSaleDetail.receivedamount) - totalDecimals); //根据差额调整小商品总金额
                                                 if (differenceM != 0)
                                                 {
-                                                    // Only non-free components of this bundle instance,
-                                                    // matched by DetailLocalCode, can absorb the
-                                                    // difference.
+                                                    // Components of this bundle instance, matched by
+                                                    // DetailLocalCode, absorb the difference; free
+                                                    // components only when the bundle itself is free.
                                                     var listDetially = mPosSaleDetail.Where(v => Convert.ToBoolean(v.ispackage) && v.parentpackagid == posSaleDetail.packageid
-                                                                                    && v.DetailLocalCode == posSaleDetail.DetailLocalCode && !Convert.ToBoolean(v.isfreeofcharge)).ToList();
+                                                                                    && v.DetailLocalCode == posSaleDetail.DetailLocalCode && (!Convert.ToBoolean(v.isfreeofcharge) || Convert.ToBoolean(posSaleDetail.isfreeofcharge))).ToList();
                                                     // Compared after conversion to whole numbers, so
                                                     // components within the same whole amount tie, and
                                                     // the first one found takes the difference.
@@ -758,8 +758,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                         posSaledetailpackge.salepriceactual = packgeReal;
                                                         posSaledetailpackge.receivedamount = packgeMoney;
                                                         // Discount is kept equal to total minus received
-                                                        // after the adjustment.
-                                                        posSaledetailpackge.discountamount = totalmoney - packgeMoney;
+                                                        // after the adjustment, and 0 for free components.
+                                                        posSaledetailpackge.discountamount = Convert.ToBoolean(posSaledetailpackge.isfreeofcharge) ? 0 : totalmoney - packgeMoney;
                                                         posSaledetailpackge.totalamount = totalmoney;
 
 
@@ -1280,10 +1280,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     _log.Error("事务回滚失败", rollbackEx);
                                 }
                                                                                                                             
-                                // The error is logged and not rethrown. Execution continues to the
-                                // cleanup and upload steps below, and the method still returns
-                                // true.
+                                // The error is logged and not rethrown, and the method returns
+                                // false without the cleanup and upload steps below.
                                 _log.Error("插入或更新商品信息失败", ex);
+                                return false;
 
                             }
                         }
@@ -1293,6 +1293,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 catch (Exception ex)
                 {
                     _log.Error("BatchInsertPosPrintPlanGoodsR", ex);
+                    return false;
                 }
             }
             // The sale number is read from a deep copy now. Deletion of the open transaction runs
@@ -1303,7 +1304,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 _log.DebugFormat("SaveSaleInfoNotTable DelCurrTransactionInfo lsNo={0}", lsNoForDel);
                 CurrTransactionInfo.DelCurrTransactionInfo(lsNoForDel);
             });
-            // Set even when the save failed and rolled back.
+            // Set after the sale was saved.
             CurrUserLogin.CurrSaleTradeInfo.LastPosSale = posSale;
             _log.Info("SaveSaleInfoNotTable 开始上传");
             try
@@ -1452,7 +1453,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             }
 
             #endregion
-            // Always true. A failed save is only logged.
+            // Reached only when the save succeeded.
             return true;
         }
     }
