@@ -221,7 +221,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                                                             }
                                                             else
                                                             {
-                                                                if (paymentData1["queryFlag"].HasValues && paymentData1["queryFlag"].ToString() == "VERIFYWAITING")
+                                                                if ((string)paymentData1["queryFlag"] == "VERIFYWAITING")
                                                                 {
                                                                     histLsPayDetailEntityInfo.IsPay = 2;
                                                                 }
@@ -423,14 +423,15 @@ namespace belbebex.wpos.App.Components.PosTrade
                 if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.FindAll(p => p.PayType == "YHQ" && p.YHQType == "3" && p.IsPay == 1).Count > 0)
                 {
                     bool? isNeedCloseImg = null;
-                    JObject jRes = JsonUtil.JsonToJObject(PosApi.backupCard(payDetailEntityInfo.YHQType, out isNeedCloseImg));
+                    JObject jRes = JsonUtil.JsonToJObject(PosApi.backupCard(payDetailEntityInfo.YHQCode, out isNeedCloseImg));
                     if ("True".Equals((string)jRes["isSuccess"]))
                     {
-                        _log.Debug($"卡券回退成功，券号为：{payDetailEntityInfo.YHQType}");
+                        payDetailEntityInfo.IsPay = 0;
+                        _log.Debug($"卡券回退成功，券号为：{payDetailEntityInfo.YHQCode}");
                     }
                     else
                     {
-                        _log.Debug($"卡券回退失败，券号为：{payDetailEntityInfo.YHQType}");
+                        _log.Debug($"卡券回退失败，券号为：{payDetailEntityInfo.YHQCode}");
                     }
                     _log.Debug("检测到当前存在生效的折扣券，无法同时生效多张!");
                     return;
