@@ -1146,6 +1146,11 @@ namespace belbebex.wpos.App.Components.PosTrade
 
                 }
             }
+            catch (SQLiteException ex) when (ex.ResultCode == SQLiteErrorCode.Busy || ex.ResultCode == SQLiteErrorCode.Locked)
+            {
+                _log.Warn("执行完整性检查时数据库忙: " + ex.Message);
+                return true;
+            }
             catch (Exception ex)
             {
                 _log.Error("执行完整性检查时出错: " + ex.Message);
@@ -1236,6 +1241,10 @@ namespace belbebex.wpos.App.Components.PosTrade
             // in the same second keep only the later copy. Old backups are never removed here.
             string backupPath = dbPath + $".bak_{DateTime.Now:yyyyMMddHHmmss}";
             File.Copy(dbPath, backupPath, true);
+            if (File.Exists(dbPath + "-wal"))
+            {
+                File.Copy(dbPath + "-wal", backupPath + "-wal", true);
+            }
             _log.Info($"已创建数据库备份: {backupPath}");
             return backupPath;
         }
@@ -1368,6 +1377,10 @@ namespace belbebex.wpos.App.Components.PosTrade
 
                 // 3. 清理WAL文件（如果启用了WAL模式）
                 CleanWalFiles(dbPath);
+                if (File.Exists(backupPath + "-wal"))
+                {
+                    File.Copy(backupPath + "-wal", dbPath + "-wal");
+                }
             }
             catch (Exception ex)
             {
