@@ -73,7 +73,7 @@ namespace belbebex.wpos.App.Components.PosTrade {
             catch
             {
 
-                return new PosEmployee();
+                return null;
             }
         }
 
@@ -92,19 +92,21 @@ namespace belbebex.wpos.App.Components.PosTrade {
                                 dbContext.Connection.Open();
                             }
                             var md5Pwd = UseMD5.EncryMd5(newPwd);
-                            CurrUserLogin.CurrentUserRight.CashierPwd = md5Pwd;
                             var emp = dbContext.PosEmployee.Where(o => o.localid == localid).FirstOrDefault();
-                            if (emp != null)
+                            if (emp == null)
                             {
-                                emp.passwordforlocal = md5Pwd;
+                                throw new InvalidOperationException("未找到该员工");
                             }
+                            emp.passwordforlocal = md5Pwd;
 
                             dbContext.SubmitChanges();
+                            CurrUserLogin.CurrentUserRight.CashierPwd = md5Pwd;
                         }
                     }
                 }
                 catch
                 {
+                    throw;
                 }
             }
         }
