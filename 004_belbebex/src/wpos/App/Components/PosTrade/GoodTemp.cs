@@ -196,7 +196,7 @@ namespace belbebex.wpos.App.Components.PosTrade
             this.GoodTempsList = new List<GoodTemp>();
             this.GoodsSpecsList = new List<GoodsSpec>();
             this.UnitName = string.IsNullOrEmpty(package.goodsUnitName) ? "组" : package.goodsUnitName;
-            this.GoodsUnitid = package.goodsUnitId.Value;
+            this.GoodsUnitid = package.goodsUnitId.GetValueOrDefault();
             this.IsGuqing = false;
             this.FreeGoodsId = 0;
             this.IsPriceOpen = true;
