@@ -421,6 +421,8 @@ namespace belbebex.wpos.App.Components.PosTrade
             {
                 isupdate = true;
                 _log.Debug("UploadFile start, isupdate=" + isupdate);
+                try
+                {
                 WebClient wc = new WebClient();
                 string param = string.Empty;
                 param += "?acn=console";
@@ -626,8 +628,12 @@ namespace belbebex.wpos.App.Components.PosTrade
                     }
                 }
 
-                isupdate = false;
-                _log.Debug("UploadFile end, isupdate=" + isupdate);
+                }
+                finally
+                {
+                    isupdate = false;
+                    _log.Debug("UploadFile end, isupdate=" + isupdate);
+                }
             }
             return bResult;
         }
