@@ -636,9 +636,10 @@ namespace belbebex.wpos.App.Components.PosTrade.PosTradeModel
                             break;
                         default:
                             // Promotion types other than whole-order and quantity only need
-                            // includeScope. result_excludeScope stays false here, so the final AND
-                            // is false for them whenever either scope is set.
+                            // includeScope. result_excludeScope is set to true here, so the final
+                            // AND passes for them.
                             result_includeScope = true;
+                            result_excludeScope = true;
                             break;
                     }
                 }
