@@ -967,7 +967,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         if (currQuantity != 0)
                         {
                             gp.SalePriceActual = ((currQuantity * enableAmount * gp.DscRate / 100 - gp.MljTotal + (gp.flavor_price * currQuantity)) / currQuantity);
-                            gp.Total = Math.Round(gp.SalePrice * currQuantity, 2, MidpointRounding.AwayFromZero);
+                            gp.Total = Math.Round(gp.SalePrice * currQuantity + (gp.flavor_price * currQuantity), 2, MidpointRounding.AwayFromZero);
                         }
 
                     }
@@ -1380,7 +1380,7 @@ namespace belbebex.wpos.App.Components.PosTrade
             {
                 if (isNeedReGetPromotionModel && !item.IsChange && !item.IsFree && string.IsNullOrEmpty(item.JHTGCode))
                 {
-                    item.PromotionInfo = _tradeProdBc.CheckPromotion(item.GoodsId, vip, item.IsPackage, item.Isweigh == "1" && item.PriceType == "0",vipType);
+                    item.PromotionInfo = _tradeProdBc.CheckPromotion(item.GoodsId, vip, item.IsPackage, item.Isweigh == "1" && item.PriceType == "0",cusvipType);
                 }
             }
 
@@ -1484,10 +1484,10 @@ namespace belbebex.wpos.App.Components.PosTrade
             JObject taskResult = JsonUtil.JsonToJObject(PosApi.GetMemberGoodsPromotionLimit(vipId, searchGoods));
             // If the request fails or returns no data, the result is an empty list, so member
             // limits are then not applied.
-            if (taskResult["isSuccess"].ToString().ToUpper().Equals("TRUE"))
+            if (taskResult != null && taskResult["isSuccess"] != null && taskResult["isSuccess"].ToString().ToUpper().Equals("TRUE"))
             {
-                JObject Data = (JObject)taskResult["data"];
-                if (Data != null)
+                JObject Data = taskResult["data"] as JObject;
+                if (Data != null && Data["goodsList"] != null)
                 {
                     retgoodsPromotionLimits = JsonUtil.DeserializeJsonToList<GoodsPromotionLimit>(Data["goodsList"].ToString());
                 }
