@@ -39,7 +39,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                     // These checks test the raw JSON text, not the parsed object. A stored config
                     // without a "BillPrint" or "IsPrintMember" key gets IsPrintMember turned on,
                     // while an explicit false is kept.
-                    if (_poscconfig.config.Contains("BillPrint"))
+                    if (_poscconfig.config.Contains("BillPrint") && CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint != null)
                     {
                         if (!_poscconfig.config.Contains("IsPrintMember"))
                         {
@@ -55,7 +55,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         {
                         }
                     }
-                    else
+                    else if (CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint != null)
                     {
                         CurrUserLogin.CurrReadAllOpt.PosConfig.BillPrint.IsPrintMember = true;
                     }                  
@@ -153,7 +153,7 @@ namespace belbebex.wpos.App.Components.PosTrade
             // Shortcut keys are reloaded in full from the table each time, replacing any earlier
             // list.
             CurrUserLogin.CurrReadAllOpt.PosShortcutKeys = cashierData.ShortcutKey.Select(oo => oo).ToList();
-            CurrUserLogin.CurrReadAllOpt.PosConfig.ShortCutSortList = null;
+            CurrUserLogin.CurrReadAllOpt.PosConfig.ShortCutSortList = new List<ShortCutSort>();
             var sortListStr = cashierData.PosConfig.Where(config => config.packagename == "ShortCutSort.pos").Select(config => config.config).FirstOrDefault();
             if (!string.IsNullOrEmpty(sortListStr))
             {
