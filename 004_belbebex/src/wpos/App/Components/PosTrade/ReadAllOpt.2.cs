@@ -64,10 +64,10 @@ namespace belbebex.wpos.App.Components.PosTrade
                                 // the cast throws and the catch below logs it.
                                 int iid = (int)jObject["id"];
                                 var gList = cashierData.GetTable<Item>().Where(oo => oo.isdeleted == false && (oo.goodsstatus == 0 && oo.id == iid)).ToList();
+                                // Removes before adding, so the item is not cached twice.
+                                CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.RemoveAll(x => x.id == iid);
                                 if (gList != null && gList.Count > 0)
                                 {
-                                    // Removes before adding, so the item is not cached twice.
-                                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.RemoveAll(x => gList[0].id == x.id);
                                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.AddRange(gList);
                                 }
                             }
@@ -88,9 +88,9 @@ namespace belbebex.wpos.App.Components.PosTrade
                                 JObject jObject = JsonUtil.JsonToJObject(syncInfo2.ObjectList[0].ToString());
                                 int iid = (int)jObject["id"];
                                 var pList = cashierData.GetTable<Package>().Where(oo => oo.isdeleted == false && oo.id == iid).ToList();
+                                CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.RemoveAll(x => x.id == iid);
                                 if (pList != null && pList.Count > 0)
                                 {
-                                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.RemoveAll(x => pList[0].id == x.id);
                                     CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(pList);
                                 }
                             }
