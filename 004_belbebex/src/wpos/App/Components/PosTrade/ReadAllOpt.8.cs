@@ -580,7 +580,6 @@ namespace belbebex.wpos.App.Components.PosTrade
                        }
                        //POS业务类型权限控制
                        IsShowTakeOut = ServiceLocator.CustomSettings.CashierSetting.IsShowTakeOut;
-                       IsShowTakeOut = ServiceLocator.CustomSettings.CashierSetting.IsHalfPrice;
                        if (!string.IsNullOrEmpty(ServiceLocator.CustomSettings.CashierSetting.BussinessRemark))
                        {
                            BussinessRemark = ServiceLocator.CustomSettings.CashierSetting.BussinessRemark;
