@@ -914,12 +914,11 @@ namespace belbebex.wpos.App.Components.PosTrade
                                                 query.guideId = CurrUserLogin.CurrReadAllOpt.CurrGuide.id;
                                             }
 
-                                            // The existing detail rows are read over a separate
-                                            // connection. Rows already marked deleted are not
-                                            // returned. Failures while deleting them are only
-                                            // logged, and the update then goes on to insert the
-                                            // new rows.
-                                            List<RDetail> Removelist = RemainProdReadRDetail(query.ID, out message);
+                                            // The existing detail rows are read through this
+                                            // context. Rows already marked deleted are not
+                                            // returned. Failures while deleting them are logged
+                                            // and abort the update, which then rolls back.
+                                            List<RDetail> Removelist = (from x in dataContext.RDetail where (x.RNoID == query.ID && x.IsDel != "1") select x).ToList();
                                             try
                                             {
                                                 foreach (var temp in Removelist)
@@ -934,6 +933,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                                             catch (Exception ex)
                                             {
                                                 _log.Error("切换订单删除商品报错。", ex);
+                                                throw;
                                             }
                                             // Unlike RemainProdWrite, this loop also saves lines
                                             // marked deleted. Those rows get IsDel "1" and are
@@ -952,18 +952,32 @@ namespace belbebex.wpos.App.Components.PosTrade
                                                 rnodetail.VipPrice = p.Vip1Price;
                                                 rnodetail.VipPrice2 = p.Vip2Price;
                                                 // Gift reasons, the weighing and price-change
-                                                // fields, and coupon values are not written on this
-                                                // path. Rows saved by an update leave those columns
-                                                // at their defaults.
+                                                // fields, and coupon values are written as on the
+                                                // first save.
+                                                rnodetail.coupnDsc = p.CoupnDsc;
+                                                rnodetail.coupnSalePrice = p.CoupnSalePrice;
                                                 rnodetail.VipPrice3 = p.Vip3Price;
                                                 rnodetail.VipPrice4 = p.Vip4Price;
                                                 rnodetail.VipPrice5 = p.Vip5Price;
-                                                rnodetail.Total = p.Total;//销售额
+                                                if (p.IsPackageRetail && p.AddPrice != 0)
+                                                {
+                                                    //兼容订单问题
+                                                    rnodetail.Total = p.AddPrice;
+                                                }
+                                                else
+                                                {
+                                                    rnodetail.Total = p.Total;//销售额
+                                                }
                                                 rnodetail.Amount = p.Quantity;//销售量
                                                 rnodetail.guideId = rnodetail.guideId;//导购员ID
                                                 #region 餐饮挂单
                                                 rnodetail.DesKNo = CurrUserLogin.CurrSaleTradeInfo.DeskNo;
                                                 rnodetail.Isweigh = p.Isweigh;
+                                                rnodetail.isTiWeight = p.isTiWeight;
+                                                rnodetail.isChangedPrice = p.isChangedPrice;
+                                                rnodetail.changedPriceType = p.changedPriceType;
+                                                rnodetail.changedPrice = p.changedPrice;
+                                                rnodetail.isSpecFree = p.IsSpecFree;
                                                 #endregion
 
                                                 rnodetail.jhtgCode = p.JHTGCode ?? "";
@@ -1016,6 +1030,11 @@ namespace belbebex.wpos.App.Components.PosTrade
                                                 if (p.IsFree)
                                                 {
                                                     rnodetail.IsLargess = "1";
+                                                    if (p.FreeReason != null)
+                                                    {
+                                                        rnodetail.FreeReasonId = p.FreeReason.id;
+                                                        rnodetail.FreeReasonString = p.FreeReasonString;
+                                                    }
                                                 }
                                                 else
                                                 {
@@ -1082,18 +1101,24 @@ namespace belbebex.wpos.App.Components.PosTrade
 
                                                 if (p.IsPackageRetail)
                                                 {
-                                                    // Here the package line is found only by the parent
-                                                    // id. The package line and its template entry for
-                                                    // this component must both exist, or the save fails
-                                                    // and rolls back.
-                                                    var prf = CurrUserLogin.CurrRetailProdInfo.FindAll(v => v.RetailLocalId == p.ParentRetailLocalId).FirstOrDefault();
-                                                    var goodTemp = prf.GoodTemps.FindAll(v => v.RetailLocalId == p.RetailLocalId).FirstOrDefault();
-                                                    rnodetail.SalePrice = goodTemp.SalePrice;
-                                                    rnodetail.VipPrice = goodTemp.Memprice;
-                                                    rnodetail.VipPrice2 = goodTemp.Memprice2;
-                                                    rnodetail.VipPrice3 = goodTemp.Memprice3;
-                                                    rnodetail.VipPrice4 = goodTemp.Memprice4;
-                                                    rnodetail.VipPrice5 = goodTemp.Memprice5;
+                                                    // As in RemainProdWrite, the package line is found by
+                                                    // the parent id or the line's own id. When no package
+                                                    // or template entry is found, the line keeps its own
+                                                    // prices.
+                                                    var prf = CurrUserLogin.CurrRetailProdInfo.FindAll(v => (v.RetailLocalId == p.ParentRetailLocalId || v.RetailLocalId == p.RetailLocalId) && v.IsPackage).FirstOrDefault();
+                                                    if (prf?.GoodTemps != null)
+                                                    {
+                                                        var goodTemp = prf.GoodTemps.FindAll(v => v.RetailLocalId == p.RetailLocalId).FirstOrDefault();
+                                                        if (goodTemp != null)
+                                                        {
+                                                            rnodetail.SalePrice = goodTemp.SalePrice;
+                                                            rnodetail.VipPrice = goodTemp.Memprice;
+                                                            rnodetail.VipPrice2 = goodTemp.Memprice2;
+                                                            rnodetail.VipPrice3 = goodTemp.Memprice3;
+                                                            rnodetail.VipPrice4 = goodTemp.Memprice4;
+                                                            rnodetail.VipPrice5 = goodTemp.Memprice5;
+                                                        }
+                                                    }
                                                 }
                                                 dataContext.RDetail.InsertOnSubmit(rnodetail);
                                             }
