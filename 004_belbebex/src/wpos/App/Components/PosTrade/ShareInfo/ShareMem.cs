@@ -146,7 +146,7 @@ namespace belbebex.wpos.App.Components.PosTrade.ShareInfo
             _fileName = memFileName;
             _log.InfoFormat("共享内存文件 {0}\\{1} 初始化成功，分配空间大小={2}，内存映射基地址={3:X}",
                             aFileInfo.DirectoryName, aFileInfo.Name,
-                            _allocatedSpaceSize, _mappingBaseAddr.ToInt32());
+                            _allocatedSpaceSize, _mappingBaseAddr.ToInt64());
             return 0;
         }
 
@@ -193,9 +193,9 @@ namespace belbebex.wpos.App.Components.PosTrade.ShareInfo
 
             if (_initialized == true)
             {
-                // fDeleteOld is true, so whatever structure is already at the base address is
-                // freed before the overwrite.
-                Marshal.StructureToPtr(obj, _mappingBaseAddr, true);
+                // fDeleteOld is false, so whatever structure is already at the base address is
+                // overwritten without being freed.
+                Marshal.StructureToPtr(obj, _mappingBaseAddr, false);
             }
             else
             {
