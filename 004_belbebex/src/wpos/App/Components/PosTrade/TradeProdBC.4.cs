@@ -130,7 +130,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                             // round(25.00 × 12 / 100, 2) = 3.00, so the line sells at 22.00.
                             // Rounding the discount part rather than the result keeps the two
                             // values adding back to the prime price.
-                            entity.SalePrice = entity.PrimeSalePrice -  Math.Round(entity.PrimeSalePrice * (100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate.Value)) / 100,2, MidpointRounding.AwayFromZero);
+                            entity.SalePrice = entity.PrimeSalePrice -  Math.Round(entity.PrimeSalePrice * (100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate ?? 100)) / 100,2, MidpointRounding.AwayFromZero);
                             entity.VipPrice = entity.SalePrice.ToString("0.##");
                         }
                         else
@@ -138,7 +138,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                             // For policies other than 0 and 3, the member price is looked up from
                             // the goods or package catalogue. The add-on prices of the set's parts
                             // are passed in so they are included in the result.
-                            entity.SalePrice = GetGoodsVipSalePrice(goodTemp, item.GoodTempsList.Sum(v => v.AddPrice));
+                            entity.SalePrice = GetGoodsVipSalePrice(goodTemp, item.GoodTempsList == null ? 0 : item.GoodTempsList.Sum(v => v.AddPrice));
                             entity.VipPrice = goodTemp.VipPrice;
                         }
                     }
