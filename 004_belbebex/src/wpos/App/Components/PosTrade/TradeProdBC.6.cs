@@ -31,7 +31,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
                  join o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals o.goodsId into u
                  from v in u.DefaultIfEmpty()
-                 where a.barcode.Equals(prodCode) || (v != null && v.barCode.Equals(prodCode))
+                 where (a.barcode != null && a.barcode.Equals(prodCode)) || (v != null && v.barCode.Equals(prodCode))
                  select a
                  ).Distinct().ToList();
             // When several goods match, only the first is returned. Packages are searched only
