@@ -151,9 +151,9 @@ namespace belbebex.wpos.App.Components.PosTrade {
                                     orderInfo.totalamount = CurrUserLogin.CurrSaleTradeInfo.Total;
                                     orderInfo.receivedamount = CurrUserLogin.CurrSaleTradeInfo.TotalPay;
                                     orderInfo.amount = 1;
-                                    // The "hh" format gives a 12-hour clock with no AM/PM, so
-                                    // 14:05 is stored as 02:05.
-                                    orderInfo.payat = (DateTime.Now).ToString("yyyy-MM-dd hh:mm:ss");
+                                    // The "HH" format gives a 24-hour clock, so
+                                    // 14:05 is stored as 14:05.
+                                    orderInfo.payat = (DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss");
                                     orderInfo.createat = DateTime.Now;
                                     orderInfo.consignee = name; //外卖收货人
                                     orderInfo.mobilephone = tel;
