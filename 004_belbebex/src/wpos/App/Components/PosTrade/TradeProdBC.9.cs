@@ -405,8 +405,8 @@ namespace belbebex.wpos.App.Components.PosTrade
                         {
                             var price = goodTemp.GetRelayMemPrice(CurrUserLogin.CurrSaleTradeInfo.VipType)+goodsAddPrice; //此处为有效期内会员价 各个产品线公用方法 计算的也是原价
                             // The member price is never allowed to exceed the normal sale price.
-                            // The comparison uses SalePrice without the package surcharge.
-                            salePrice = price < goodTemp.SalePrice ? price : goodTemp.SalePrice;
+                            // The comparison uses SalePrice plus the package surcharge.
+                            salePrice = price < goodTemp.SalePrice + goodsAddPrice ? price : goodTemp.SalePrice + goodsAddPrice;
                             prodInfo.VipPrice = goodTemp.VipPrice;//此处为没过有效期之前的会员价
                         }
                     }
