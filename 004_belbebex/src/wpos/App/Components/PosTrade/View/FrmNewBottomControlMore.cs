@@ -104,7 +104,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         {
             // Disposing each child before Clear releases the old buttons' handles and images;
             // Clear alone would only detach them.
-            foreach (Control item in pnlBody.Controls)
+            foreach (Control item in pnlBody.Controls.Cast<Control>().ToList())
             {
                 item.Dispose();
             }
