@@ -150,17 +150,19 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 btn.BackgroundImage = Properties.Resources.新版取消按钮默认;
         }
         /// <summary>
-        /// Unlike the cancel handlers, this reads _themeInfo without a null check, so it relies on
-        /// a theme having been resolved.
+        /// This swaps the image only when a non-default theme has been resolved; otherwise the
+        /// button keeps its designer image.
         /// </summary>
         private void Btn_PayMouseMove(object sender, EventArgs e)
         {
-            (sender as ImageButton).BackgroundImage = _themeInfo.ImgOk_Move;
+            if (_themeInfo != null && !_themeInfo.IsDefaultTheme)
+                (sender as ImageButton).BackgroundImage = _themeInfo.ImgOk_Move;
         }
 
         private void Btn_PayMouseLeave(object sender, EventArgs e)
         {
-            (sender as ImageButton).BackgroundImage = _themeInfo.ImgOk;
+            if (_themeInfo != null && !_themeInfo.IsDefaultTheme)
+                (sender as ImageButton).BackgroundImage = _themeInfo.ImgOk;
         }
 
         /// <summary>
