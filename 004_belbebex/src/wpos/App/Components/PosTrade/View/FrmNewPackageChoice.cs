@@ -51,8 +51,8 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
         /// <summary>
         /// Set while building groups where quantityrequired is 0. Fixed items sit in _goodses under
-        /// their own group id, so group counts subtract one for them while this is true. Each fixed
-        /// group overwrites it, so the last fixed group decides the value.
+        /// their own group id, so group counts leave out the group ids of items in _goodsesForce.
+        /// Each fixed group overwrites it, so the last fixed group decides the value.
         /// </summary>
         private bool _haveForceGroup = true;
 
@@ -160,7 +160,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             _haveForceGroup = true;
             // The form is reused through GetInstance, so the rows built for the previous meal are
             // disposed before new ones are built.
-            foreach (Control item in metroPanel1.Controls)
+            foreach (Control item in metroPanel1.Controls.Cast<Control>().ToList())
             {
                 item.Dispose();
             }
@@ -434,7 +434,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                                     (a as ImageButton).ForeColor = Color.White;
                                     (a as ImageButton).BackgroundImage = themeInfo.ButtonPackageTheme.ImgRight_Move;
                                     // Each right click scrolls forward 180 px.
-                                    packageGoods.HorizontalScroll.Value = packageGoods.HorizontalScroll.Value + 180;
+                                    packageGoods.HorizontalScroll.Value = Math.Min(packageGoods.HorizontalScroll.Value + 180, packageGoods.HorizontalScroll.Maximum);
                                 };
 
                                 Action<object, EventArgs> mouseDown = (a, b) =>
@@ -520,7 +520,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 {
                     return;
                 }
-                var goodtemp = _goodses.Find(v => v.Id == good.Id);
+                var goodtemp = _goodses.Find(v => v.Id == good.Id && v.CodeId == good.CodeId);
 
 
                 // Counts all units already chosen in this group. Plus does nothing once the count
@@ -587,8 +587,8 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 }
 
                 var groupList = _goodses.GroupBy(g => g.CodeId);
-                // Optional groups with selections: distinct group ids minus the fixed group's id.
-                _ChooseUnFrcGrpCnt = groupList.Count() - (_haveForceGroup ? 1 : 0);
+                // Optional groups with selections: distinct group ids other than fixed groups' ids.
+                _ChooseUnFrcGrpCnt = groupList.Count(g => !_goodsesForce.Any(f => f.CodeId == g.Key));
             }
         }
 
@@ -603,7 +603,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 var good = linkbtn.Tag as GoodTemp;
                 try
                 {
-                    var goodtemp = _goodses.Find(p => p.Id == good.Id);
+                    var goodtemp = _goodses.Find(p => p.Id == good.Id && p.CodeId == good.CodeId);
                     if (goodtemp != null)
                     {
                         if (goodtemp.Quantity > 0)
@@ -661,7 +661,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     }
                 }
                 var groupList = _goodses.GroupBy(g => g.CodeId);
-                _ChooseUnFrcGrpCnt = groupList.Count() - (_haveForceGroup ? 1 : 0);
+                _ChooseUnFrcGrpCnt = groupList.Count(g => !_goodsesForce.Any(f => f.CodeId == g.Key));
             }
         }
 
@@ -705,7 +705,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
             // The same group count as in Plus and Sub is checked against the optional-group limit
             // before any per-group check.
-            if (groupList.Count() - (_haveForceGroup ? 1 : 0) > _unForeceGroupMaxCnt)
+            if (groupList.Count(g => !_goodsesForce.Any(f => f.CodeId == g.Key)) > _unForeceGroupMaxCnt)
             {
                 WindowsControl.ShowTextWindows(this, "可选组已选数量超过最大可选数量");
                 return;
