@@ -88,7 +88,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         {
             // At the first notice the button only shows a notice dialog and disables itself;
             // pressing Next enables it again.
-            if (this._msgnotificationlst!=null && this.CurrIndex == 0)
+            if (this._msgnotificationlst==null || this.CurrIndex == 0)
             {
                 string msg = "当前已是第一条消息！";
                 FrmNewConfirmDialog dlg = new FrmNewConfirmDialog(true, true, false);
@@ -118,7 +118,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         private void btnNext_Click(object sender, EventArgs e)
         {
             // At the last notice Next disables itself; pressing Previous enables it again.
-            if (this._msgnotificationlst!=null && this.CurrIndex == (this.SumCnt - 1))
+            if (this._msgnotificationlst==null || this.CurrIndex >= (this.SumCnt - 1))
             {
                 string msg = "当前已是最后一条消息！";
                 FrmNewConfirmDialog dlg = new FrmNewConfirmDialog(true, true, false);
