@@ -83,8 +83,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             if (this.themeInfo != null)
             {
                 // Only a non-default theme resizes the form; SetTheme below likewise applies
-                // colours and images only then, but it reads themeInfo without the null check made
-                // here.
+                // colours and images only then, and skips them when themeInfo is null.
                 if (!this.themeInfo.IsDefaultTheme)
                 {
                     ResizeForm();
@@ -108,7 +107,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 this.themeColor = belbebex.pos.ui.ThemeColorEnum.Light;
             }
 
-            if (!this.themeInfo.IsDefaultTheme)
+            if (this.themeInfo != null && !this.themeInfo.IsDefaultTheme)
             {
                 this.BackgroundImage = themeInfo.BackImg;
                 this.BackColor = themeInfo.BackColor;
@@ -404,9 +403,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
         void BtnOk()
         {
-            // ProdId is first set to 999 and only replaced when a checked button exists, so with
-            // nothing checked the form stays open with 999, not -999, in ProdId.
-            ProdId = 999;
+            // ProdId is first set to -999 and only replaced when a checked button exists, so with
+            // nothing checked the form stays open with -999 in ProdId.
+            ProdId = -999;
             var btnPs = _pBody.Controls.OfType<belbebex.pos.ui.Controls.GoodsBtn>().Select(c => c).ToList();
             if (btnPs.Where(p => p.IsChecked).ToList().Count > 0)
             {
