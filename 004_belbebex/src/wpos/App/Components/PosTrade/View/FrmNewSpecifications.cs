@@ -125,7 +125,10 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             _Id = 0;
             if (e.KeyCode == Keys.Enter)
             {
-                BtnOk_Click(this, EventArgs.Empty);
+                if (Focus >= this.metroPnlStandard.Controls.Count || this.metroPnlStandard.Controls[Focus].Enabled)
+                {
+                    BtnOk_Click(this, EventArgs.Empty);
+                }
             }
             else if (e.KeyCode == Keys.Escape)
             {
