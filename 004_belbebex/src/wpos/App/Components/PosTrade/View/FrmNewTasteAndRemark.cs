@@ -658,10 +658,10 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     Retail.MljTotal = 0;
                 }
 
-                // A free item has a line total of 0 once a surcharge is removed.
+                // A free item is charged only the surcharges of the options still chosen.
                 if (Retail.IsFree)
                 {
-                    Retail.Total = 0;
+                    Retail.Total = Retail.Quantity * Convert.ToDecimal(goodsSpecs.Sum(p => p.price));
                 }
                 else
                 {
@@ -802,7 +802,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     Retail.MljTotal = 0;
                 }
 
-                Retail.Total = (DataExtensions.DecRound((Retail.SalePrice * Retail.Quantity), 2))
+                Retail.Total = Retail.IsFree ? 0 : (DataExtensions.DecRound((Retail.SalePrice * Retail.Quantity), 2))
                                         - (DataExtensions.DecRound(((100 - Retail.DscRate) / 100 * Retail.SalePrice * Retail.Quantity), 2));
                 if (string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.VipCode))
                 {
