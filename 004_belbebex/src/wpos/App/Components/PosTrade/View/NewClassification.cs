@@ -505,7 +505,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 var controls = new List<System.Windows.Forms.Control>();
                 // Old buttons are disposed before Clear, because Clear only detaches them and
                 // would keep their handles alive.
-                foreach (var item in pnlBig.Controls)
+                foreach (var item in pnlBig.Controls.OfType<Control>().ToList())
                 {
                     ((Control)item).Dispose();
                 }
@@ -552,7 +552,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
             // This assumes every second-level entry gives a button, because GetABtnCategory for
             // second-level categories never returns null.
-            foreach (var item in pnlSmall.Controls)
+            foreach (var item in pnlSmall.Controls.OfType<Control>().ToList())
             {
                 ((Control)item).Dispose();
             }
@@ -851,13 +851,13 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         private void RefreshAreaCategory(List<FirstCategoryCacheModel> categories)
         {
             //大分类初始袋表现
-            foreach (var item in pnlBig.Controls)
+            foreach (var item in pnlBig.Controls.OfType<Control>().ToList())
             {
                 ((Control)item).Dispose();
             }
             pnlBig.Controls.Clear();
 
-            foreach (var item in pnlSmall.Controls)
+            foreach (var item in pnlSmall.Controls.OfType<Control>().ToList())
             {
                 ((Control)item).Dispose();
             }
@@ -1227,6 +1227,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                         {
                             // The remaining sold-out count is shown as an integer.
                             btnG.SellClearNumber = goods.GuqingNum.Obj2Int(0);
+                            btnG.Enabled = true;
                         }
                     }
                     else
@@ -1373,6 +1374,8 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             }
             else
             {
+                currPageGoods = 1;
+                ucTurnPage.CurrPage = 1;
                 currPageCategory--;
                 CategoriesFirst = firstCategoryCacheModels.Skip((currPageCategory - 1) * pageCountBtnCategory).Take(pageCountBtnCategory).ToList();
                 currCategoryFirst = categoriesFirst[0];
