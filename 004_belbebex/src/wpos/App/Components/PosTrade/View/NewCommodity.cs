@@ -111,6 +111,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             {
                 // Marshals the rebind onto the UI thread with the same arguments.
                 this.InvokeAndClose(new Action<string, bool>(SetBindingSource), new object[] { currDetailId, isAntiCheckout });
+                return;
             }
             else
             {
@@ -443,7 +444,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
                     // Accumulates signed line totals, rounding to 2 places after each line, not
                     // once at the end.
-                    _currDscTotal = Math.Round(_currDscTotal + curTotal * (retail.IsRefund ? -1 : 1), 2, MidpointRounding.AwayFromZero);
+                    _currTotal = Math.Round(_currTotal + curTotal * (retail.IsRefund ? -1 : 1), 2, MidpointRounding.AwayFromZero);
                     _currCount = _currCount + retail.Quantity;
 
                     // The row whose RetailLocalId matches the scanned detail id becomes selected
