@@ -137,8 +137,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View {
 		public void SetBindingSource(string currDetailId = "", bool isAntiCheckout = false) {
 			if (this.InvokeRequired) {
 				this.InvokeAndClose(new Action(() => {
-					BindingGrid(currDetailId, isAntiCheckout);
+					SetBindingSource(currDetailId, isAntiCheckout);
 				}));
+				return;
 			} else {
 				BindingGrid(currDetailId, isAntiCheckout);
 			}
