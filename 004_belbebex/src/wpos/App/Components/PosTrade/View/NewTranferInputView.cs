@@ -272,6 +272,13 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                                     // Resetting SelectedIndex raises this handler again, and
                                     // isReSelect stops it from running while the reset happens.
                                     isReSelect = false;
+                                    if (num == 1)
+                                    {
+                                        // The first row has no blank entry, so it goes back to the method its record holds.
+                                        metroTextBox.SelectedIndex = _payments.FindIndex(p => p.id == transferPayment.paymentId);
+                                        isReSelect = true;
+                                        return;
+                                    }
                                     metroTextBox.SelectedIndex = 0;
                                     transferPayment.paymentCode = "";
                                     transferPayment.paymentName = "";
@@ -436,6 +443,8 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         private void MinusClick(object sender, EventArgs e)
         {
             List<Control> remainControls = this.metroPanel1.Controls.OfType<Control>().Select(c => c).ToList();
+            // Amounts typed in each row, by text box name, so the rebuilt rows show them again.
+            Dictionary<string, string> texts = remainControls.OfType<MetroTextBox>().ToDictionary(c => c.Name, c => c.Text);
             foreach (var item in remainControls)
             {
                 // Controls whose name contains "01" belong to the designer row and are kept. The
@@ -454,9 +463,14 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     var ppp = _transferPayments[j - 1];
                     _transferPayments.Remove(ppp);
                     // Starts at k = 1 because index 0 is the designer row, which is never rebuilt.
+                    List<int> ids = _transferPayments.Select(p => p.paymentId).ToList();
                     for (int k = 1; k < _transferPayments.Count; k++)
                     {
                         AddReControl(k);
+                        var combo = this.metroPanel1.Controls["metroComboBox" + (k + 1).ToString()] as MetroComboBox;
+                        combo.SelectedIndex = Math.Max(0, _newPayments.FindIndex(p => p.id == ids[k]));
+                        _transferPayments[k].paymentId = ids[k];
+                        this.metroPanel1.Controls["metroTextBox" + (k + 1).ToString()].Text = texts["metroTextBox" + (k + 1 < j ? k + 1 : k + 2).ToString()];
                     }
                 }
             }
