@@ -41,6 +41,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 this.btnDown.BackgroundImageDown = Properties.Resources.新版翻页下_点击状态;
                 this.btnDown.BackgroundImageUp = Properties.Resources.新版翻页下_默认状态;
                 this.btnDown.Dock = DockStyle.None;
+                this.btnDown.Location = new Point(this.Width - this.Padding.Right - this.btnDown.Width, this.Padding.Top);
             }
         }
     }
