@@ -140,7 +140,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     ReSetBtnSize();
                     allGoodses = value;
                     GetGoodsPageInfoAfterClickCategory(allGoodses.Count);
-                    Goodses = allGoodses;
+                    Goodses = allGoodses.OrderBy(item => item.Id).ToList();
                 }
             }
         }
@@ -527,8 +527,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         {
             AbortThreadUpdateGoodsImg(true);
             // The page control and currPageGoods are moved together so both stay in step. The
-            // slice is ordered by Id, while the first page after loading keeps the original list
-            // order, so page 1 can differ from a page reached by paging.
+            // slice is ordered by Id, the same order the first page uses after loading.
             ucTurnPage.CurrPage++;
             currPageGoods++;
             Goodses = AllGoodses.OrderBy(item => item.Id).Skip((currPageGoods - 1) * pageCountBtnGoods).Take(pageCountBtnGoods).ToList();
