@@ -61,7 +61,7 @@ namespace belbebex.wpos.App.Components.PosWeb
             try
             {
                 // A missing "Result" field casts to null, so the Equals call throws and the catch
-                // returns false without updating the status message.
+                // marks the cloud status as unreachable and returns false.
                 JObject obj = JsonUtil.JsonToJObject(PosApi.Status());
                 if (((string)obj["Result"]).Equals("SUCCESS"))
                 {
@@ -80,6 +80,8 @@ namespace belbebex.wpos.App.Components.PosWeb
             catch (Exception e)
             {
                 _log.Error("检查云后台发生错误", e);
+                CurrUserLogin.CurrReadAllOpt.ConnectConfig.YunConnect = "云服务访问异常";
+                CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect = false;
                 status = false;
                 return status;
             }
