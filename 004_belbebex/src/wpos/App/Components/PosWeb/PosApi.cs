@@ -1777,8 +1777,9 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("amount", ElectronicInvoiceUtil.amount);
       dictionary.Add("goods_list", ElectronicInvoiceUtil.InvoiceGoodlist);
       paramList += InvoiceParamToStringObj(dictionary);
-      // Drops the first and last character of the encoded text before it is posted.
-      paramList = paramList.Substring(1, paramList.Length - 2);
+      // Drops the enclosing brackets of the JSON array, then encodes the text again before it is posted.
+      string invoiceJson = HttpUtility.UrlDecode(paramList);
+      paramList = HttpUtility.UrlEncode(invoiceJson.Substring(1, invoiceJson.Length - 2));
       return PosService.ExternalPostJsonWithSign(paramList, ElectronicInvoiceUtil.ApplyElecInvoice, 15000);
     }
 
@@ -1895,6 +1896,7 @@ namespace belbebex.wpos.App.Components.PosWeb
         // Page is the next page still to be fetched.
         JObject resultJObject = PagingDownloadZipDataOnce(tableInfo, page, rows);
         resultReturn = (string)resultJObject["result"];
+        flagContinue = 0;
         if ("SUCCESS".Equals(resultReturn))
         {
           jArray = (JArray)resultJObject["data"];
