@@ -792,8 +792,8 @@ namespace belbebex.wpos.App.Components.PosWeb
             orderInfoS.isRefund = Convert.ToBoolean(posOrderInfo.isrefund);//是否退货
             orderInfoS.receivedAmount = Convert.ToDecimal(posOrderInfo.totalamount);//实际支付
             orderInfoS.isFreeOfCharge = Convert.ToBoolean(posOrderInfo.isfreeofcharge);//是否赠送
-            // remark.ToString() throws when remark is null.
-            orderInfoS.remark = posOrderInfo.remark.ToString();//备注
+            // A null remark is sent as an empty string.
+            orderInfoS.remark = posOrderInfo.remark?.ToString() ?? "";//备注
             orderInfoS.isDeleted = Convert.ToBoolean(posOrderInfo.isdeleted);
             orderInfoS.totalAmount = Convert.ToDecimal(posOrderInfo.totalamount);
             orderInfoS.orderStatus = 2;
@@ -1025,13 +1025,13 @@ namespace belbebex.wpos.App.Components.PosWeb
             RedisConfigOpts.Add(ImageShow);
             RedisConfigOpt RowCountBtnGoods = new RedisConfigOpt { name = "RowCountBtnGoods", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.RowCountBtnGoods.ToString() };
             RedisConfigOpts.Add(RowCountBtnGoods);
-            RedisConfigOpt ColCountBtnGoods = new RedisConfigOpt { name = "ColCountBtnGoods", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.RowCountBtnGoods.ToString() };
+            RedisConfigOpt ColCountBtnGoods = new RedisConfigOpt { name = "ColCountBtnGoods", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ColCountBtnGoods.ToString() };
             RedisConfigOpts.Add(ColCountBtnGoods);
             RedisConfigOpt FontSizeBtnGoods = new RedisConfigOpt { name = "FontSizeBtnGoods", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.FontSizeBtnGoods.ToString() };
             RedisConfigOpts.Add(FontSizeBtnGoods);
             RedisConfigOpt IsAutoMerge = new RedisConfigOpt { name = "IsAutoMerge", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsAutoMerge.ToString() };
             RedisConfigOpts.Add(IsAutoMerge);
-            RedisConfigOpt IsPrintPrefix = new RedisConfigOpt { name = "IsAutoMerge", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsPrintPrefix.ToString() };
+            RedisConfigOpt IsPrintPrefix = new RedisConfigOpt { name = "IsPrintPrefix", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsPrintPrefix.ToString() };
             RedisConfigOpts.Add(IsPrintPrefix);
             RedisConfigOpt PrintPrefixNew = new RedisConfigOpt { name = "PrintPrefixNew", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintPrefixNew };
             RedisConfigOpts.Add(PrintPrefixNew);
