@@ -99,6 +99,10 @@ namespace belbebex.wpos.App.Components.PosWeb
                     // is then taken from the exception so the status checks below still see it. It
                     // is null when no HTTP response arrived at all.
                     webResponse = (HttpWebResponse)wex.Response;
+                    if (webResponse == null)
+                    {
+                        throw;
+                    }
                 }
 
                 if (webResponse == null)
@@ -326,6 +330,10 @@ namespace belbebex.wpos.App.Components.PosWeb
                     // As in GET, a 4xx or 5xx status arrives here with its response, and the
                     // status is handled below.
                     webResponse = (HttpWebResponse)wex.Response;
+                    if (webResponse == null)
+                    {
+                        throw;
+                    }
                 }
 
                 if (webResponse == null)
@@ -495,6 +503,8 @@ namespace belbebex.wpos.App.Components.PosWeb
         private static Taken _FetchToken(out bool? netFailed)
         {
             netFailed = null;
+            bool ownsFlag = false;
+            bool attempted = false;
 
             try
             {
@@ -506,6 +516,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                         return null;
                     }
                     _isFetchingToken = true;
+                    ownsFlag = true;
                 }
                 // =====================================
 
@@ -518,6 +529,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                 // This counts attempts since the last success. The finally block turns it into a
                 // wait: attempts 1 to 3 give 10 s, attempt 4 and later give 60 s.
                 _tryToGetTokenTimes++;
+                attempted = true;
 
                 _log.Info("开始获取 Token：" + TakenInfo.PosRegisterEd.client_id);
                 string postData = string.Empty;
@@ -558,16 +570,19 @@ namespace belbebex.wpos.App.Components.PosWeb
             {
                 lock (_getTokenLocker)
                 {
-                    _isFetchingToken = false;
+                    if (ownsFlag)
+                    {
+                        _isFetchingToken = false;
+                    }
                     // The window is always measured from the end of this attempt, whether it
                     // succeeded or failed. A count of 0 (after a success) leaves CanGetTokenTime
                     // unchanged.
-                    if (_tryToGetTokenTimes > 0 && _tryToGetTokenTimes <= 3)
+                    if (attempted && _tryToGetTokenTimes > 0 && _tryToGetTokenTimes <= 3)
                     {
                         CanGetTokenTime = DateTime.Now.AddSeconds(10);
                         _log.Warn("10 秒内禁止再次获取 Token");
                     }
-                    else if (_tryToGetTokenTimes > 3)
+                    else if (attempted && _tryToGetTokenTimes > 3)
                     {
                         CanGetTokenTime = DateTime.Now.AddSeconds(60);
                         _log.Warn("60 秒内禁止再次获取 Token");
@@ -602,13 +617,16 @@ namespace belbebex.wpos.App.Components.PosWeb
             {
                 return FormatErrorJson("未成功获取到 Token");
             }
+            // queryParams is expected to start with '?' already. A null value gets the leading
+            // '?' here instead.
             if (queryParams == null)
             {
-                queryParams = string.Empty;
+                queryParams = "?access_token=" + TakenInfo.TakenEd.access_token;
             }
-            // queryParams is expected to start with '?' already. A null value becomes empty here,
-            // so the query then begins with '&'.
-            queryParams += "&access_token=" + TakenInfo.TakenEd.access_token;
+            else
+            {
+                queryParams += "&access_token=" + TakenInfo.TakenEd.access_token;
+            }
             queryParams += GetCommonParams(false);
             // The timeout is given in seconds and converted here. For example, 15 becomes 15000
             // ms.
@@ -709,9 +727,12 @@ namespace belbebex.wpos.App.Components.PosWeb
             }
             if (queryParams == null)
             {
-                queryParams = string.Empty;
+                queryParams = "?access_token=" + TakenInfo.TakenEd.access_token;
             }
-            queryParams += "&access_token=" + TakenInfo.TakenEd.access_token;
+            else
+            {
+                queryParams += "&access_token=" + TakenInfo.TakenEd.access_token;
+            }
             queryParams += GetCommonParams(false);
             var response = _DoGetInternal(queryParams, url, 0, timeoutSeconds*1000, out netFailed);
             NetAccessPostProcess(netFailed);
@@ -904,7 +925,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 
                 using (Stream stream = webResponse.GetResponseStream())
                 {
-                    using (Stream fs = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (Stream fs = new FileStream(filename, FileMode.Create, FileAccess.Write))
                     {
                         if (stream == null)
                         {
@@ -1751,7 +1772,10 @@ namespace belbebex.wpos.App.Components.PosWeb
                     var successBeat = asyncResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(waitSeconds));
                     // EndConnect throws if the connect failed, which gives -2. A refused port
                     // therefore reports an error, not a timeout.
-                    tc.EndConnect(asyncResult);
+                    if (successBeat)
+                    {
+                        tc.EndConnect(asyncResult);
+                    }
                     tc.Close();
                     asyncResult.AsyncWaitHandle.Close();
                     if (successBeat)
