@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using belbebex.pos.model.cashierdb;
 using System.Data;
 using System.Data.SQLite;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosConfig;
@@ -41,10 +42,9 @@ namespace belbebex.wpos.App.Components.PosWeb
         /// </summary>
         private void SyncPromotion2Memory(List<PosPromotion> dpList)
         {
-            // The null check looks at PosPromotions, but removal and insertion use
-            // SourcePosPromotions. PosPromotions is only given an empty list here, so
-            // SourcePosPromotions must already exist for the AddRange below.
-            if (CurrUserLogin.CurrReadAllOpt.TradePromotion.PosPromotions != null)
+            // SourcePosPromotions is given an empty list here when it does not exist yet, so the
+            // AddRange below always has a list to add to.
+            if (CurrUserLogin.CurrReadAllOpt.TradePromotion.SourcePosPromotions != null)
             {
                 int[] ids = (from p in dpList select p.id).ToArray();
                 CurrUserLogin.CurrReadAllOpt.TradePromotion.SourcePosPromotions.RemoveAll(x => ids.Contains(x.id));
@@ -98,9 +98,9 @@ namespace belbebex.wpos.App.Components.PosWeb
                         // today at 00:00 still passes.
                         if (dt >= DateTime.Now.Date)
                         {
-                            // This is a substring match on the branch id text. Branch 1 also
-                            // matches a branchids value that only contains 12 or 21.
-                            if (posPromotion.branchids.Contains(CurrUserLogin.BranchId.ToString()))
+                            // The branch id must equal one whole number in branchids, so branch 1
+                            // does not match a branchids value that only contains 12 or 21.
+                            if (Regex.Split(posPromotion.branchids, @"\D+").Contains(CurrUserLogin.BranchId.ToString()))
                             {
                                 posPromotionEffecteds.Add(posPromotion);
                             }
