@@ -183,7 +183,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                         if (CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                         {
                             // Custom prices apply only when the menu flag is exactly 1.
-                            isCustomPrice = (CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1);
+                            isCustomPrice = (CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1);
                         }
 
                         if (isCustomPrice)
@@ -251,7 +251,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                             var modifyGoodsList = hasModifyGoodsList.Select(x => x.a).ToList();
                             if (CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective != null)
                             {
-                                var ids = modifyGoodsList.Select(x => x.id).ToArray();
+                                var ids = allGoods.Select(x => x.id).ToArray();
                                 CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.RemoveAll(x => ids.Contains(x.id));
                                 CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.AddRange(modifyGoodsList);
                             }
@@ -263,9 +263,10 @@ namespace belbebex.wpos.App.Components.PosWeb
                     }
 
 
-                    // Rebuilt in full from the effective list on every call. Items whose weighplu
-                    // is "0" are left out.
-                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses = CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.Where(x => x.weighplu != "0").ToList();
+                    // Rebuilt in full from the effective list on every call, or from the goods
+                    // list while no effective list is loaded. Items whose weighplu is "0" are left
+                    // out.
+                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses = (CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective ?? CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses).Where(x => x.weighplu != "0").ToList();
                     // Tells the cashier to rebuild its goods cache from the refreshed lists.
                     CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsNeedReCacheCashierGoods = true;
                 }
