@@ -697,12 +697,16 @@ namespace belbebex.wpos.App.Components.PosWeb
                 }
 
                 // When a row with this id exists, it is deleted and the downloaded record is
-                // inserted with whatever localid it came with. A fresh localid is generated only
-                // when no local row exists.
+                // inserted with whatever localid it came with, or the old row's localid when it
+                // came with none. A fresh localid is generated only when no local row exists.
                 var opt = cashierData.PosConfig.Where(oo => oo.id == newPosConfig.id)
                     .FirstOrDefault();
                 if (opt != null)
                 {
+                    if (string.IsNullOrEmpty(newPosConfig.localid))
+                    {
+                        newPosConfig.localid = opt.localid;
+                    }
                     cashierData.PosConfig.DeleteOnSubmit(opt);
                 }
                 else
