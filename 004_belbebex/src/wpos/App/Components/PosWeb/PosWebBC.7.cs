@@ -246,6 +246,8 @@ namespace belbebex.wpos.App.Components.PosWeb
                 x.AsyncWaitHandle.WaitOne();
                 x.AsyncWaitHandle.Close();
             }
+            action.EndInvoke(iar);
+            action1.EndInvoke(iar1);
             #endregion 线程回调
             // Holds renewed rows first or new rows first depending on which lambda finished first,
             // so the order is not fixed.
