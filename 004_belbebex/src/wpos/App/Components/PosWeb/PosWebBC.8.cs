@@ -396,12 +396,12 @@ namespace belbebex.wpos.App.Components.PosWeb
         }
         private void DealScaleHotKeys(ScaleHotkeys posnew, CashierDataContext mybasicMsg, bool syncScaleInfo2Memory = false)
         {
-            // A hotkey row is identified by scale, goodsId and the hotKeys value together. If the
-            // server changes the key for a goods, no row matches, so a new row is inserted and the
-            // old one is left in place.
+            // A hotkey row is identified by scale, goodsId and either the hotKeys value or the
+            // server id. If the server changes the key of a row, its id still matches, so the
+            // existing row is updated instead of a second one being inserted.
             var pp = mybasicMsg.ScaleHotkeys.AsEnumerable().Where(oo => ((posnew.scaleId > 0 && oo.scaleId == posnew.scaleId) ||
                 (!string.IsNullOrEmpty(posnew.scaleLocalId) && oo.scaleLocalId == posnew.scaleLocalId)) &&
-                oo.goodsId == posnew.goodsId && oo.hotKeys == posnew.hotKeys &&
+                oo.goodsId == posnew.goodsId && (oo.hotKeys == posnew.hotKeys || (posnew.id > 0 && oo.id == posnew.id)) &&
                 oo.isDeleted == false).FirstOrDefault();
 
             if (pp != null)
@@ -428,8 +428,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                     pp.isDeleted = posnew.isDeleted;
                     pp.goodsId = posnew.goodsId;
                     pp.tenantId = posnew.tenantId;
-                    // hotKeys is part of the match key, so this assignment never changes its
-                    // value.
+                    // A row matched by its server id takes the changed key here.
                     pp.hotKeys = posnew.hotKeys;
                     pp.lastUpdateAt = posnew.lastUpdateAt;
                     pp.id = posnew.id;
