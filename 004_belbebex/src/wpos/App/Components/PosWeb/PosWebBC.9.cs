@@ -264,7 +264,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                         bool isCustomPrice = false;
                         if (CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                         {
-                            isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1;
+                            isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1;
                         }
                         // With custom menu pricing the existing Goodses list is kept; otherwise it
                         // is reloaded from the base goods table.
