@@ -265,8 +265,8 @@ namespace belbebex.wpos.App.Components.PosWeb
                 {
                     // Every statement ends with a semicolon so each builder can be sent as a
                     // single batch. Quotes are doubled as in Save2LocalDb.
-                    sbGodds.AppendLine(string.Format("update Goods set goods_unit_name = '{0}' where goods_unit_id = {1};", itm.goodsunitname.Replace("'", "''"), itm.id));
-                    sbPackage.AppendLine(string.Format("update Package set goodsUnitName = '{0}' where goodsUnitId = {1};", itm.goodsunitname.Replace("'", "''"), itm.id));
+                    sbGodds.AppendLine(string.Format("update Goods set goods_unit_name = '{0}' where goods_unit_id = {1};", (itm.goodsunitname ?? string.Empty).Replace("'", "''"), itm.id));
+                    sbPackage.AppendLine(string.Format("update Package set goodsUnitName = '{0}' where goodsUnitId = {1};", (itm.goodsunitname ?? string.Empty).Replace("'", "''"), itm.id));
                 }
 
                 // Same lock as Save2LocalDb, so this cannot interleave with a sync save.
@@ -377,7 +377,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                 {
                     case "belbebex.pos.goods.models.Item":
                     case "belbebex.pos.model.cashierdb.table.Goods":
-                        result = BatchInsertGoods(dataList, cashierData);
+                        result = BatchInsertGoods(dataList, cashierData, isFirstCommit);
 
                         break;
                     case "belbebex.pos.model.cashierdb.table.Package":
