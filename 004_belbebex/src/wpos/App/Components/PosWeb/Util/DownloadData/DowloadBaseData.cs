@@ -153,11 +153,10 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.DownloadData
 				posObjs.AddRange(goodsList);
 				_log.InfoFormat("Goods 解析数据，得到 {0} 条", goodsList.Count);
 				// Pictures are downloaded on a background thread so that parsing and saving do not
-				// wait for network I/O. Only goods with a non-empty webimagename are passed on. A
-				// null webimagename would throw here inside FindAll.
+				// wait for network I/O. Only goods with a non-empty webimagename are passed on.
 				new Thread(() => {
 					_log.Info("Thread start: 下载商品图片数据");
-					GetPhoto(goodsList.FindAll(g => g.webimagename.Length > 0));
+					GetPhoto(goodsList.FindAll(g => !string.IsNullOrEmpty(g.webimagename)));
 					_log.Info("Thread end: 下载商品图片数据");
 				})
 				{ IsBackground = true }.Start();
@@ -781,10 +780,6 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.DownloadData
 						return false;
 					}
 				}
-				// The timestamp is stored before the rows are saved. If parsing or saving then
-				// throws, the stored timestamp has already moved past these rows.
-				_posWebBc.SaveTableTimeStamp(tableName, endTimestamp);
-				_log.Debug("autoUpdate: " + tableName + ", end " + endTimestamp);
 				switch (tableName)
 				{
 					case "Employee":
@@ -1083,6 +1078,10 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.DownloadData
 						break;
 
 				}
+				// The timestamp is stored only after the rows are saved. If parsing or saving
+				// throws, the stored timestamp stays where it was.
+				_posWebBc.SaveTableTimeStamp(tableName, endTimestamp);
+				_log.Debug("autoUpdate: " + tableName + ", end " + endTimestamp);
 			}
 			catch (System.Exception e1)
 			{
