@@ -773,7 +773,7 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.PosOrder
                         {
                             // On failure only totalamount is reset. receivedamount keeps whatever
                             // was assigned before the throw.
-                            _log.Info("订单的totalAmount：" + ((object)obj["totalPrice"]).ToString() + "/");
+                            _log.Info("订单的totalAmount：" + obj["totalPrice"]?.ToString() + "/");
                             posOrderDetail.totalamount = 0;
 
                         }
@@ -830,8 +830,8 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.PosOrder
                         // When only the plain specDesc text exists, a one-element spec list is
                         // built from it so that the taste-name step below has JSON to read. The
                         // object is changed in place. The goodsspecId value is fixed.
-                        if (string.IsNullOrEmpty(((object)obj["specDescJson"]).ToString())
-                            && !string.IsNullOrEmpty(((object)obj["specDesc"]).ToString()))
+                        if (string.IsNullOrEmpty(obj["specDescJson"]?.ToString())
+                            && !string.IsNullOrEmpty(obj["specDesc"]?.ToString()))
                         {
                             var specs = "[{\"optionMode\":0,\"goodsId\":\"\",\"price\":0.0,\"tenantId\":null,\"specGroupId\":null,\"property\":\"" + ((object)obj["specDesc"]).ToString() +"\",\"goodsspecId\":\"-999\",\"specGroupName\":null,\"required\":false}]";
                             obj["specDescJson"] = specs;
@@ -840,11 +840,11 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.PosOrder
                         // Without a tasteName, one is built by joining each spec's property with
                         // commas, and the trailing comma is then cut off. For example, properties
                         // "hot" and "large" give "hot,large".
-                        if (string.IsNullOrEmpty(posOrderDetail.tasteName))
+                        if (string.IsNullOrEmpty(posOrderDetail.tasteName) && obj["specDescJson"] != null)
                         {
                             string tasteName = "";
                             List<GoodsSpecMach> cMaps = JsonUtil.DeserializeJsonToList<GoodsSpecMach>(((object)obj["specDescJson"]).ToString());
-                            if (cMaps != null)
+                            if (cMaps != null && cMaps.Count > 0)
                             {
                                 foreach (GoodsSpecMach cMap in cMaps)
                                 {
