@@ -264,7 +264,7 @@ namespace belbebex.wpos.App.Components
             if (str.Length == 1)
             {
 
-                result = Convert.ToChar(str);
+                result = Convert.ToChar(str.ToUpper());
                 if (str == "+")
                 {
                     result = 107;
