@@ -32,11 +32,21 @@ namespace belbebex.wpos.App.Components.systemSetting.Weight
         [DllImport("SensorDllV1.dll")]
         public static extern bool __Close();
      
-        [DllImport("SensorDllV1.dll")]
-         public static extern String __GetWeight();
+        [DllImport("SensorDllV1.dll", EntryPoint = "__GetWeight")]
+        private static extern IntPtr __GetWeightPtr();
 
-        [DllImport("SensorDllV1.dll")]
-        public static extern bool __GetWeightEx(ref StringBuilder ret);
+        public static String __GetWeight()
+        {
+            return Marshal.PtrToStringAnsi(__GetWeightPtr());
+        }
+
+        [DllImport("SensorDllV1.dll", EntryPoint = "__GetWeightEx")]
+        private static extern bool __GetWeightExBuf(StringBuilder ret);
+
+        public static bool __GetWeightEx(ref StringBuilder ret)
+        {
+            return __GetWeightExBuf(ret);
+        }
   
         [DllImport("SensorDllV1.dll")]
         public static extern bool __Weight([MarshalAs(UnmanagedType.LPStr)]string Id);
@@ -72,8 +82,13 @@ namespace belbebex.wpos.App.Components.systemSetting.Weight
         [DllImport("SensorDllV1.dll")]
         public static extern bool __ChangeProtocol(UInt16 value);
        
-        [DllImport("SensorDllV1.dll")]
-        public static extern bool __EnumUsbDeviceStr(ref StringBuilder devs);
+        [DllImport("SensorDllV1.dll", EntryPoint = "__EnumUsbDeviceStr")]
+        private static extern bool __EnumUsbDeviceStrBuf(StringBuilder devs);
+
+        public static bool __EnumUsbDeviceStr(ref StringBuilder devs)
+        {
+            return __EnumUsbDeviceStrBuf(devs);
+        }
 
         [DllImport("SensorDllV1.dll")]
         public static extern bool __SetCommMode(UInt16 iMode);
