@@ -616,9 +616,9 @@ alter table Pos_Sale__Order_Detail add  Trans_Terminal  int DEFAULT 1;alter tabl
                     // 0 are left unchanged.
                     isGfit = AddTable(@"update goods set mem_price=goods.[sale_price]  where mem_price=0;update goods set mem_price2=goods.[sale_price]  where mem_price2=0;
 update Package set vip_price=Package.[sale_price]  where vip_price=0;
-update Package set vipPrice2=Package.[sale_price]  where vipPrice2=0
-update Pos_Menu_Goods set vip_price=Package.[sale_price]  where vip_price=0;
-update Pos_Menu_Goods set vipPrice2=Package.[sale_price]  where vipPrice2=0", "更新会员价为0的商品或套餐");
+update Package set vipPrice2=Package.[sale_price]  where vipPrice2=0;
+update Pos_Menu_Goods set vip_price=Pos_Menu_Goods.[sale_price]  where vip_price=0;
+update Pos_Menu_Goods set vip_price2=Pos_Menu_Goods.[sale_price]  where vip_price2=0", "更新会员价为0的商品或套餐");
                     isGfit = AddTable("alter table Pos_PrintPlan ADD COLUMN isAutoAddPaint TINYINT default 1","打印方案添加 是否自动添加新增商品的厨打方案");
                 }
                 if (dbTable < 50)
