@@ -528,7 +528,7 @@ namespace belbebex.wpos.App.Components.Util
 										summary_goods = ((posConfigS != null && posConfigS.ChudaPrint != null && posConfigS.ChudaPrint.isNumSum) ? 1 : 0),
 										takeaway_mapping = 1,
 										no_code_print = (nocodePrint ? 0 : 1),
-										order_type = ((printPlan.IsPrintOtherOrder != 0) ? "1000" : "1111"),
+										order_type = ((printPlan.IsPrintOtherOrder != 0) ? "1111" : "1000"),
 										goods_print_order = 0,
 										package_rule = packagePrintType,
 										print_area_scope = 0,
