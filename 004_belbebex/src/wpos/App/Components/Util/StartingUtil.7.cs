@@ -157,14 +157,14 @@ namespace belbebex.wpos.App.Components.Util
             // Both column lists name the same columns in the same order, so each value lands by
             // name rather than by position. A column that exists only in the new table would take
             // its default.
-            AddTable(@"INSERT INTO Pos_Sale (id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount, service_fee, received_amount, order_attendant, service_attendant, table_open_at, open_attendant,
+            bool saleCopied = AddTable(@"INSERT INTO Pos_Sale (id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount, service_fee, received_amount, order_attendant, service_attendant, table_open_at, open_attendant,
                            cashier, checkout_at, promotion_id, is_refund, last_sync_at, order_status, delivery_status, sale_order_code, pos_sale_col, pay_at, create_at, des, retreat_reason, is_cancel, eFutureRcode, eFutureVseqno, table_amount, vip_id, table_code, pos_Order_id,
                            isScore, flavor_price, vip_Phone, remark, xudanNum, Trans_Terminal, Pay_Type, guide_Id, zhengdanyouhui, zhengdanzhekou, printcount, refundprintcount, Retrospectivelast_sync_at) SELECT id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount,
                            service_fee, received_amount, order_attendant, service_attendant, table_open_at, open_attendant, cashier, checkout_at, promotion_id, is_refund, last_sync_at, order_status, delivery_status, sale_order_code, pos_sale_col, pay_at, create_at, des, retreat_reason, is_cancel, eFutureRcode, eFutureVseqno, table_amount, vip_id, table_code, pos_Order_id, isScore,
                            flavor_price, vip_Phone, remark, xudanNum, Trans_Terminal, Pay_Type, guide_Id, zhengdanyouhui, zhengdanzhekou, printcount, refundprintcount, Retrospectivelast_sync_at FROM _Pos_Sale_old", @"把表_Pos_Sale_old中数据挪入Pos_Sale");
             // The old table is dropped only after the copy, so the new Pos_Sale holds the only
             // copy of the sale rows.
-            AddTable(@"DROP TABLE _Pos_Sale_old", @"把表_Pos_Sale_old删除");
+            if (saleCopied) AddTable(@"DROP TABLE _Pos_Sale_old", @"把表_Pos_Sale_old删除");
 
 
             // Pos_Sale_Order is rebuilt the same way as Pos_Sale: rename, create, copy, drop.
@@ -178,13 +178,13 @@ namespace belbebex.wpos.App.Components.Util
                             pos_Order_id  VARCHAR(36),isScore  CHAR(1),vip_Phone  VARCHAR(36),remark  varchar(255),guide_Id  int,Trans_Terminal  int DEFAULT 1,PRIMARY KEY (id ASC))", @"新增表Pos_Sale_Order");
             // This column list matches the new table's own column set, which includes status and
             // leaves out table_code, flavor_price and the print counters found on Pos_Sale.
-            AddTable(@"INSERT INTO Pos_Sale_Order (id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount, service_fee, received_amount, order_attendant, service_attendant, table_open_at, open_attendant, cashier, checkout_at, promotion_id, is_refund, last_sync_at, order_status, delivery_status, sale_order_code, pos_sale_col, pay_at, create_at, des, retreat_reason, is_cancel,
+            bool orderCopied = AddTable(@"INSERT INTO Pos_Sale_Order (id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount, service_fee, received_amount, order_attendant, service_attendant, table_open_at, open_attendant, cashier, checkout_at, promotion_id, is_refund, last_sync_at, order_status, delivery_status, sale_order_code, pos_sale_col, pay_at, create_at, des, retreat_reason, is_cancel,
                             eFutureRcode, eFutureVseqno, table_amount, status, vip_id, pos_Order_id, isScore, vip_Phone, remark, guide_Id, Trans_Terminal) SELECT
                             id, sale_code, sale_mode, table_id, pos_code, total_amount, discount_amount, give_amount, trunc_amount, is_free_of_charge, change_amount, service_fee, received_amount, order_attendant,
                             service_attendant, table_open_at, open_attendant, cashier, checkout_at, promotion_id, is_refund, last_sync_at, order_status, delivery_status, sale_order_code, pos_sale_col, pay_at, create_at, des, retreat_reason, is_cancel, eFutureRcode, eFutureVseqno, table_amount, status, vip_id, pos_Order_id, isScore, vip_Phone, remark, guide_Id, Trans_Terminal FROM _Pos_Sale_Order_old;", @"把表_Pos_Sale_Order_old中数据挪入Pos_Sale_Order");
             // The old order table is dropped only after its rows have been copied into the new
             // Pos_Sale_Order.
-            AddTable(@"DROP TABLE _Pos_Sale_Order_old", @"把表_Pos_Sale_Order_old删除");
+            if (orderCopied) AddTable(@"DROP TABLE _Pos_Sale_Order_old", @"把表_Pos_Sale_Order_old删除");
 
 
             // Pos_Sale_Payment is rebuilt the same way as the two sale tables: rename, create,
@@ -198,11 +198,11 @@ namespace belbebex.wpos.App.Components.Util
             // The id is copied explicitly so existing payment rows keep their numbers. Because the
             // new table uses AUTOINCREMENT, later inserts continue above the highest copied id,
             // not from 1.
-            AddTable(@"INSERT INTO Pos_Sale_Payment (id, pos_sale_id, sale_code, pos_payment_id, payment_code, amount, memo, isdelete, last_update_at, pos_payment_name, vip_id, is_refund, is_balance, out_trade_no, old_banlance, local_id, is_score, Other_Code, isRenew, YHQCode, YHQType, Trans_Terminal, Pay_Type, guide_Id, is_Manual_Mark, saleType, isHzfCscanBPaymenCode) SELECT
+            bool paymentCopied = AddTable(@"INSERT INTO Pos_Sale_Payment (id, pos_sale_id, sale_code, pos_payment_id, payment_code, amount, memo, isdelete, last_update_at, pos_payment_name, vip_id, is_refund, is_balance, out_trade_no, old_banlance, local_id, is_score, Other_Code, isRenew, YHQCode, YHQType, Trans_Terminal, Pay_Type, guide_Id, is_Manual_Mark, saleType, isHzfCscanBPaymenCode) SELECT
                             id, pos_sale_id, sale_code, pos_payment_id, payment_code, amount, memo, isdelete, last_update_at, pos_payment_name, vip_id, is_refund, is_balance, out_trade_no, old_banlance, local_id, is_score, Other_Code, isRenew, YHQCode, YHQType, Trans_Terminal, Pay_Type, guide_Id, is_Manual_Mark, saleType, isHzfCscanBPaymenCode FROM _Pos_Sale_Payment_old;", @"把表_Pos_Sale_Payment_old中数据挪入Pos_Sale_Payment");
-            // Only this final drop decides the method's return value. The results of the earlier
-            // rename, create and copy batches are not checked here.
-            return AddTable(@"DROP TABLE _Pos_Sale_Payment_old", @"把表_Pos_Sale_Payment_old删除");
+            // The payment copy and this final drop decide the method's return value. The results
+            // of the earlier rename and create batches are not checked here.
+            return paymentCopied && AddTable(@"DROP TABLE _Pos_Sale_Payment_old", @"把表_Pos_Sale_Payment_old删除");
         }
         #endregion
 
