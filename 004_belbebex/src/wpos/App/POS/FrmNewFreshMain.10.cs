@@ -150,7 +150,7 @@ namespace belbebex.wpos.App.POS
 
                         List<RetailProdInfo> curGoods = CurrUserLogin.CurrRetailProdInfo.FindAll(
                             m => m.FreeGoodsId < 1 &&
-                            obj.GoodsId == obj.GoodsId &&
+                            m.GoodsId == obj.GoodsId &&
                             !m.IsPackageRetail);
 
                         List<RetailProdInfo> notFree = curGoods.FindAll(
@@ -181,12 +181,12 @@ namespace belbebex.wpos.App.POS
                             {
                                 // Gift quantity is floor(bought / buynum) * givenum. For buy 3 get
                                 // 1 with 7 bought, that is floor(7 / 3) * 1 = 2.
-                                int curQty = Convert.ToInt32(Math.Floor((notFree.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => obj.Quantity) - notFreeIsDel.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => mm.Quantity) - notFreeIsRefund.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => mm.Quantity)) / Convert.ToInt32(item.buynum)) * Convert.ToInt32(item.givenum));
+                                int curQty = Convert.ToInt32(Math.Floor((notFree.FindAll(mm => mm.RetailLocalId != obj.RetailLocalId).Sum(mm => mm.Quantity) - notFreeIsDel.FindAll(mm => mm.RetailLocalId != obj.RetailLocalId).Sum(mm => mm.Quantity) - notFreeIsRefund.FindAll(mm => mm.RetailLocalId != obj.RetailLocalId).Sum(mm => mm.Quantity)) / Convert.ToInt32(item.buynum)) * Convert.ToInt32(item.givenum));
                                 // Takes the last stock-up record created today for the gift goods.
                                 // Records from earlier days are ignored.
                                 PosStackSell givedSell = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(mm => mm.goodsid == item.givegoodsid && mm.created == DateTime.Now.ToString("yyyyMMdd")).LastOrDefault();//找到当前的促销赠送的赠品生产的备货单数据
 
-                                var freeList = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.GoodsId == item.givegoodsid && mm.RetailLocalId != mm.RetailLocalId && mm.FreeGoodsId == mm.GoodsId && mm.IsFree == true && mm.IsDel == false);
+                                var freeList = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.GoodsId == item.givegoodsid && mm.RetailLocalId != obj.RetailLocalId && mm.FreeGoodsId == obj.GoodsId && mm.IsFree == true && mm.IsDel == false);
 
                                 int altGoodsNum = 0;
                                 if (freeList.Count > 0)
