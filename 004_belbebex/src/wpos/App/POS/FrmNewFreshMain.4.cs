@@ -879,10 +879,14 @@ namespace belbebex.wpos.App.POS
                     }
                     else if (_sign == 1)
                     {
-                        // The order is saved as type 3. Ticket printing runs in the background
-                        // only if the save worked, but the customer display clear and the trade
-                        // reset always happen.
+                        // The order is saved as type 3. If the save fails, the click stops here
+                        // and the cart is kept. Otherwise ticket printing runs in the background
+                        // and the customer display clear and the trade reset follow.
                         bool saved = _tradeProdBC.SaveSaleInfo(3, CurrUserLogin.CurrRetailProdInfo, posMemberUtil, 1, this.FindForm(), false);
+                        if (!saved)
+                        {
+                            return;
+                        }
                         Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
                         CurrUserLogin.CurrReadAllOpt.SetCurrPrintTradeInfo();
                         if (saved)
@@ -909,8 +913,7 @@ namespace belbebex.wpos.App.POS
                                 _log.Error("btnPayOut_Click 发生错误", ex);
                             }
                         }
-                        // After an order is placed, the view is always closed with OK, whether the
-                        // save worked or not.
+                        // After an order is placed and saved, the view is closed with OK.
                         CloseClick?.Invoke(DialogResult.OK);
                     }
                 }
