@@ -157,6 +157,7 @@ namespace belbebex.wpos.App.POS
                         frmNewConfirmDialog.SetInit(smsg, false, false);
                         frmNewConfirmDialog.ShowDialog(this.FindForm());
                         frmNewConfirmDialog.Dispose();
+                        this.ResetSettlingLines();
                         belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
                         return;
                     }
@@ -184,6 +185,7 @@ namespace belbebex.wpos.App.POS
                         frmNewConfirmDialog2.SetInit(smsg2, false, false);
                         frmNewConfirmDialog2.ShowDialog(this.FindForm());
                         frmNewConfirmDialog2.Dispose();
+                        this.ResetSettlingLines();
                         belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
                         return;
                     }
@@ -315,6 +317,17 @@ namespace belbebex.wpos.App.POS
         private void ExpressPayment()
         {
             this.posBottomFunction1.RefreshExpressPayBtn();
+        }
+
+        private void ResetSettlingLines()
+        {
+            for (int i = 0; i < belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrRetailProdInfo.Count; i++)
+            {
+                if (belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrRetailProdInfo[i].Status == 1)
+                {
+                    belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrRetailProdInfo[i].Status = 0;
+                }
+            }
         }
 
         /// <summary>
