@@ -383,6 +383,7 @@ namespace belbebex.wpos.App.POS
 
             _log.Debug("ForNewmMain页面点击了【清空】按钮");
 
+            bool cleared = false;
             try
             {
                 if (!_frmMainController.CurrCashier.GetCashierRight(AuthorityRight.qingkong, true, FindForm()))
@@ -398,6 +399,7 @@ namespace belbebex.wpos.App.POS
                         return;
                     }
                 }
+                cleared = true;
 
                 try
                 {
@@ -490,6 +492,12 @@ namespace belbebex.wpos.App.POS
                             // refunded along with the coupon rows, so a cart with no coupons can
                             // still trigger the upload and reset.
                             XYinfo.AddRange(CurrUserLogin.CurrHistLsPayDetailEntityInfo.Where(pd=>pd.IsPay==1|| pd.IsPay==2).ToList());
+
+                            // Deleted lines are written to the delete log with type 7, using the
+                            // sale number, member ID and table ID before the reset below, which
+                            // also empties the cart.
+                            PosCalculate.SaveDelete_Detail(_retailProdInfo.Where(p => !p.IsDel).ToList(), 7,
+                                    CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.VipID, CurrUserLogin.CurrSaleTradeInfo.TableId);
                             if (XYinfo.Count > 0)
                             {
                                 #region 惠支付订单退款记录上传
@@ -546,12 +554,6 @@ namespace belbebex.wpos.App.POS
                                 PosCalculate.GetSaleCode();
                                 SettlementRefresh();
                             }
-
-                            // Deleted lines are written to the delete log with type 7, using the
-                            // sale number, member ID and table ID as they stand after any reset
-                            // above.
-                            PosCalculate.SaveDelete_Detail(_retailProdInfo.Where(p => !p.IsDel).ToList(), 7,
-                                    CurrUserLogin.CurrSaleTradeInfo.LsNo, CurrUserLogin.CurrSaleTradeInfo.VipID, CurrUserLogin.CurrSaleTradeInfo.TableId);
                         }
                     }
                 }
@@ -673,8 +675,8 @@ namespace belbebex.wpos.App.POS
             finally
             {
                 // A null sender marks a call from code rather than a click; OnClearGoods is raised
-                // only for a real click.
-                if (sender != null && OnClearGoods != null)//条目形式不要进来清空相关的东东
+                // only for a real click once the clear is confirmed.
+                if (cleared && sender != null && OnClearGoods != null)//条目形式不要进来清空相关的东东
                 {
                     OnClearGoods(this, 1);
                 }
