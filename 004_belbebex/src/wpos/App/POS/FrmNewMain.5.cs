@@ -372,10 +372,27 @@ namespace belbebex.wpos.App.POS
                                         posMemberUtil = frmMemberShow.Tag as PosMemberUtil;
                                         if (posMemberUtil != null)
                                         {
+                                            if (CurrReadAllOpt.PosOptPrm.IsLaunchTable && ReadAllOpt.isScanOrder && CurrUserLogin.Mstep != "退货" &&
+                                                !string.IsNullOrEmpty(CurrSaleTradeInfo.PosOrderId))
+                                            {
+                                                string failmessage = string.Empty;
+                                                if (!_posTableBc.OrderUpdateVip(CurrSaleTradeInfo.PosOrderId, posMemberUtil.posMember.id, ref failmessage))
+                                                {
+                                                    FrmHelper.ShowOkDialog(FindForm(), failmessage);
+                                                    return;
+                                                }
+                                                _posTableBc.SetPosSaleOrderInfo(CurrSaleTradeInfo.LsNo, CurrSaleTradeInfo.PosOrderId
+                                                    , posMemberUtil.posMember.id, 0, false, false, 0M);
+                                            }
+                                            if (_mPosSaleOrder != null)
+                                            {
+                                                _mPosSaleOrder.vipid = posMemberUtil.posMember.id;
+                                            }
                                             CurrTransactionInfo.CurrPosMemberUtil = posMemberUtil;
                                             string message = string.Empty;
                                             _frmMainController.AfterVIPMember(posMemberUtil, ref message, ref _isPreVip);
                                             topLeftView1.btnVip.BtnText = message;
+                                            newCommodity1.btnVip.BtnText = message;
                                             RefreshBodyData();
 
                                             FrmNewMainController.RefreshWeighingInformation(WeighingWidget, goodsBtn);
