@@ -134,10 +134,6 @@ namespace belbebex.wpos.App.POS
                     {
                         string DeskNo = frmNumPutIn.Tag as string;
                         CurrUserLogin.CurrSaleTradeInfo.DeskNo = DeskNo;
-                        // DeskNo is overwritten with an empty string straight after it is set, so
-                        // the desk number entered here is not kept on the trade info once this
-                        // handler returns.
-                        CurrUserLogin.CurrSaleTradeInfo.DeskNo = "";
                     }
                     frmNumPutIn.Dispose();
                 }
