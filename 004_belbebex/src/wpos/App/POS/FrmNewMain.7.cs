@@ -891,9 +891,10 @@ namespace belbebex.wpos.App.POS
                         var viptmp = posMemberUtil != null && posMemberUtil.posMember != null;
                         var orgvipcode = viptmp ? posMemberUtil.posMember.vipcode.ToString() : "";
                         // IsZhiFu stays true while the dialog is open and is set back to false
-                        // afterwards. An early return from the member-removal failure below leaves
-                        // it true.
+                        // afterwards, also after an early return or an exception.
                         CurrUserLogin.CurrReadAllOpt.IsZhiFu = true;
+                        try
+                        {
                         try
                         {
 
@@ -1042,7 +1043,11 @@ namespace belbebex.wpos.App.POS
                                 ;
                             }
                         }
-                        CurrUserLogin.CurrReadAllOpt.IsZhiFu = false;
+                        }
+                        finally
+                        {
+                            CurrUserLogin.CurrReadAllOpt.IsZhiFu = false;
+                        }
                     }
                     else
                     {
