@@ -229,11 +229,11 @@ namespace belbebex.wpos.App.POS
                     this.FindForm().ShowTextWindows("数量促销商品规格不支持修改");
                     return;
                 }
-                // These checks run only for held, waiting, package, barcode-scale, or given-away
-                // lines. The status messages apply only in table mode. Outside table mode, a
-                // status 2 or 3 line with none of the other flags still reaches the variant
-                // dialog.
-                if (prod.Status == 2 || prod.Status == 3 || prod.IsPackageRetail || prod.IsPackage || prod.isTiWeight
+                // These checks run only for started, held, waiting, package, barcode-scale, or
+                // given-away lines. The status messages apply only in table mode. Outside table
+                // mode, a status 1, 2 or 3 line with none of the other flags still reaches the
+                // variant dialog.
+                if (prod.Status == 1 || prod.Status == 2 || prod.Status == 3 || prod.IsPackageRetail || prod.IsPackage || prod.isTiWeight
                     || prod.IsFree)
                 {
                     if (prod.Status == 2 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
@@ -348,7 +348,7 @@ namespace belbebex.wpos.App.POS
                         // Any full-reduction share is reset. It is recalculated later for the new
                         // price.
                         prod.MljTotal = 0m;
-                        List<RetailProdInfo> retails = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.FreeGoodsId < 1 && prod.GoodsId == prod.GoodsId && !mm.IsPackageRetail);
+                        List<RetailProdInfo> retails = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.FreeGoodsId < 1 && mm.GoodsId == prod.GoodsId && !mm.IsPackageRetail);
                         List<RetailProdInfo> buyRetails = retails.FindAll(mm => !mm.IsFree && !mm.IsRefund && !mm.IsPackageRetail);
                         List<RetailProdInfo> giveRetails = retails.FindAll(mm => !mm.IsFree && mm.IsDel && !mm.IsPackageRetail);
                         List<RetailProdInfo> refundRetails = retails.FindAll(mm => !mm.IsFree && !mm.IsDel && mm.IsRefund && !mm.IsPackageRetail);
@@ -367,11 +367,11 @@ namespace belbebex.wpos.App.POS
                                     // division. For example, with buynum 2, givenum 1 and 5
                                     // bought, the result is 5 / 2 * 1 = 2. A buynum of zero
                                     // throws, and the outer catch logs it.
-                                    int buyqty = Convert.ToInt32(Math.Floor(buyRetails.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => prod.Quantity) - giveRetails.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => mm.Quantity) - refundRetails.FindAll(mm => mm.RetailLocalId != mm.RetailLocalId).Sum(mm => mm.Quantity))) / Convert.ToInt32(buyGive.buynum) * Convert.ToInt32(buyGive.givenum);
+                                    int buyqty = Convert.ToInt32(Math.Floor(buyRetails.FindAll(mm => mm.RetailLocalId != prod.RetailLocalId).Sum(mm => mm.Quantity) - giveRetails.FindAll(mm => mm.RetailLocalId != prod.RetailLocalId).Sum(mm => mm.Quantity) - refundRetails.FindAll(mm => mm.RetailLocalId != prod.RetailLocalId).Sum(mm => mm.Quantity))) / Convert.ToInt32(buyGive.buynum) * Convert.ToInt32(buyGive.givenum);
                                     // Only today's stock-lock entry for the gift goods is
                                     // considered, matched on the yyyyMMdd creation stamp.
                                     var giveStack = CurrUserLogin.CurrReadAllOpt.PosStackList.FindAll(mm => mm.goodsid == buyGive.givegoodsid && mm.created == DateTime.Now.ToString("yyyyMMdd")).LastOrDefault();
-                                    List<RetailProdInfo> liGive = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.GoodsId == buyGive.givegoodsid && mm.RetailLocalId != mm.RetailLocalId && mm.FreeGoodsId == mm.GoodsId && mm.IsFree && !mm.IsDel);
+                                    List<RetailProdInfo> liGive = CurrUserLogin.CurrRetailProdInfo.FindAll(mm => mm.GoodsId == buyGive.givegoodsid && mm.RetailLocalId != prod.RetailLocalId && mm.FreeGoodsId == prod.GoodsId && mm.IsFree && !mm.IsDel);
                                     int giveqty = 0;
                                     if (liGive.Count > 0)
                                     {
