@@ -1488,10 +1488,10 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
                                         #region 自动清台+订单完结
                                         //清理桌台和订单
                                         _log.Info("MQTT 订单支付:自动清台:订单ID:" + lockKey + "桌台:" + tableCode + "clientType:" + clientType + "clientCode:" + clientCode);
-                                        // This dereferences item, so a paid push for an order that
-                                        // cannot be queried throws here. The last argument is true
+                                        // When the order cannot be queried, the order code from the
+                                        // payload is used. The last argument is true
                                         // when the payment came from a non-pos client.
-                                        _posTableBc.TableClearance(lockKey, tableCode, item.orderCode, !clientType.ToLower().Contains("pos"));
+                                        _posTableBc.TableClearance(lockKey, tableCode, item != null ? item.orderCode : orderCode, !clientType.ToLower().Contains("pos"));
                                         //更新页面显示
                                         if (_tableMain != null)
                                         {
