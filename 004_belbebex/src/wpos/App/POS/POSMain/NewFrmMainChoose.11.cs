@@ -253,7 +253,10 @@ namespace belbebex.wpos.App.POS.POSMain
                 {
                     if (CurrUserLogin.CurrReadAllOpt.IsDianCan)
                     {
-                        FrmNewTableGoods.Instance.frmNewMain1.RefreshBodyData();
+                        this.SafeInvokeAndClose(() =>
+                        {
+                            FrmNewTableGoods.Instance.frmNewMain1.RefreshBodyData();
+                        });
                         return;
                     }
                 }
