@@ -636,7 +636,7 @@ namespace belbebex.wpos.App.POS.POSMain
             // or cleanup that would block shutdown.
             if (m.Msg == WM_QUERYENDSESSION)
             {
-                _log.Info(string.Format("WM_QUERYENDSESSION lParam=0x{0:x4}", m.LParam.ToInt32()));
+                _log.Info(string.Format("WM_QUERYENDSESSION lParam=0x{0:x4}", m.LParam.ToInt64()));
                 _systemShutdown = true;
             }
             // The message is always passed to the base handler, so the shutdown query is still
