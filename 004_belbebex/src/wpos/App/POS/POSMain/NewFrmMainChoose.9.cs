@@ -111,9 +111,12 @@ namespace belbebex.wpos.App.POS.POSMain
                 // alertOrderList is null too.
                 alertOrderList = posOrderList != null ? JsonUtil.DeepCopy<List<PosOrderInfo>>(posOrderList) : null;  //深 拷贝posOrderList
 
-                // This dereferences posOrderList with no null check, although the line above
-                // allows for null. A null here throws out of AutoPrintOrder, because this branch
-                // has no try.
+                // A null posOrderList is treated as an empty list from here on, because this
+                // branch has no try.
+                if (posOrderList == null)
+                {
+                    posOrderList = new List<PosOrderInfo>();
+                }
                 List<PosOrderInfo> newOrders = posOrderList.FindAll(x => x.orderstatus == 1).ToList();
                 // The voice plays only when at least one order has orderstatus 1 and a voice model
                 // is set (Voice_ModelType > 0). The repeat count comes from the controller, not
