@@ -995,6 +995,7 @@ namespace belbebex.wpos.App.POS.POSMain
                                 }
                                 // A nonzero payVipId makes MemberPay charge the scanned account
                                 // instead of the sale's member; 0 means they are the same person.
+                                deposit = GetDeposit(posMember);
                                 MemberPay(_payTotal, owner, posMemberUtil.posMember.id != posMember.posMember.id ? posMember.posMember.id : 0);
                             }
                         }
@@ -1218,6 +1219,10 @@ namespace belbebex.wpos.App.POS.POSMain
                             catch (Exception ex)
                             {
                                 _log.Error("自助称重扫码付款异常", ex);
+                                if (payStatus == PayStatus.Paying)
+                                {
+                                    SetPaymentProcess(PayStatus.PaymentUnknown);
+                                }
                             }
                         }
                     }
@@ -1411,6 +1416,25 @@ namespace belbebex.wpos.App.POS.POSMain
             {
                 _log.Error("自助称重点击【重新支付】按钮异常", ex);
             }
+        }
+        private decimal GetDeposit(PosMemberUtil member)
+        {
+            try
+            {
+                JObject checkvipjson = JsonUtil.JsonToJObject(PosApi.checkVipType(member.posMember.gradeid));
+                if ("0".Equals((string)checkvipjson["success"]))
+                {
+                    JObject datajson = checkvipjson["object"] != null && checkvipjson["object"].ToString() != "" ? (JObject)checkvipjson["object"] : null;
+                    if (datajson != null && datajson["deposit"] != null && datajson["deposit"].ToString() != "")
+                    {
+                        return (decimal)datajson["deposit"];
+                    }
+                }
+            }
+            catch
+            {
+            }
+            return 0;
         }
         public void AddUnknownPayment()
         {
