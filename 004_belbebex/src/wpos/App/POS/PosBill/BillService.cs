@@ -161,11 +161,13 @@ namespace belbebex.wpos.App.POS.PosBill
                 // The payments come from the confirmed dialog and are written together with the
                 // sale. The antiCheckout flag is passed on as well.
                 List<PosSalePayment> newPosSalePayment = frmRefund.NewPosSalePayment;
-                // A failed write is only logged and the method still returns true. By this point
+                // A failed write is logged and the method returns false. By this point
                 // the table order may already be cleared.
                 if (!_posReportBc.InsertPosSale(currentPosSale, newPosSalePayment, antiCheckout, false, decimal.Zero, null, false, null))
                 {
                     _log.Debug("当前退款成功，但是写库失败。账单号：" + currentPosSale.salecode);
+                    strResult = "退款成功，但是写库失败！账单号：" + currentPosSale.salecode;
+                    return false;
                 }
 
                 // 退单成功，更新销售单号
