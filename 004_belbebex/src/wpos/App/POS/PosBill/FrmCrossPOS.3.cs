@@ -229,7 +229,7 @@ namespace belbebex.wpos.App.POS.PosBill
             // Keeps only rows being refunded: package component goods are kept when a refunded
             // package row shares their parentpackagid, other rows when their id and localid match
             // a refunded row.
-            listPosSaleDetail = listPosSaleDetail.FindAll(detail =>(detail.goodsid > 0 && detail.packageid>0 ? refundsRecord.Any(p=>p.ispackage??false&&p.parentpackagid==detail.parentpackagid) :refundsRecord.Any(item => item.id == detail.id && item.localid == detail.localid)));
+            listPosSaleDetail = listPosSaleDetail.FindAll(detail =>(detail.goodsid > 0 && detail.packageid>0 ? refundsRecord.Any(p=>(p.ispackage??false)&&p.parentpackagid==detail.parentpackagid) :refundsRecord.Any(item => item.id == detail.id && item.localid == detail.localid)));
             // For refund type 0 every original payment is added again with a zero amount, so the
             // saved bill lists each method.
             if (refundType == 0)
