@@ -44,6 +44,7 @@ namespace belbebex.wpos.App.POS.PosBill
         private List<RadiusTextBoxEx> _paymentmethod = new List<RadiusTextBoxEx>();
         private List<PosSalePayment> mnewlistSalePayment = new List<PosSalePayment>();
         private List<Promotion> listPromotion = new List<Promotion>();
+        private bool _bindingFailed;
 
         private IContainer components;
         private Panel panel1;
@@ -240,12 +241,19 @@ namespace belbebex.wpos.App.POS.PosBill
             metroGrid2.Rows.Clear();
             ClearFlpInfoPanel();
             SetBindingSource(posSale.data.sale, posSale.data.saleDetail, posSale.data.salePayment, posSale.data.refundList);
+            if (_bindingFailed)
+            {
+                InitializeControl(false);
+                WindowsControl.ShowTextWindows(this, "数据绑定发生错误");
+                return;
+            }
             InitializeControl(true);
         }
 
 
         private void SetBindingSource(CrossPosSaleTable posSales, List<CrossPosSaleDetailTable> saleDetail, List<CrossPaymentTableS> payment,List<CrossPosRefundList> refundList)
         {
+            _bindingFailed = false;
             try
             {
                 if (posSales != null)
@@ -327,7 +335,7 @@ namespace belbebex.wpos.App.POS.PosBill
                         // Otherwise a placeholder row is added with id -1 and zero amounts that
                         // carries only the refunded local amount.
                         if(salePayments.Find(m => m.paymentcode == sale.paymentCode && !string.IsNullOrEmpty(sale.payVipId) && m.payVipId == sale.payVipId) != null) {
-                            salePayments.Find(m => m.paymentcode == sale.paymentCode && m.payVipId == sale.payVipId).AmountRefunded = Math.Abs(sale.payTotal);
+                            salePayments.Find(m => m.paymentcode == sale.paymentCode && m.payVipId == sale.payVipId).AmountRefunded += Math.Abs(sale.payTotal);
                         }else {
                             //动态生成;
                             salePayments.Add(new PosSalePayment()
@@ -506,6 +514,7 @@ namespace belbebex.wpos.App.POS.PosBill
             catch (Exception exception)
             {
                 _log.Error("数据绑定发生错误", exception);
+                _bindingFailed = true;
             }
         }
     }
