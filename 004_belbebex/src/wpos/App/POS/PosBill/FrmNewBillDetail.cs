@@ -394,7 +394,7 @@ namespace belbebex.wpos.App.POS.PosBill
                                     retail.GoodsId = Convert.ToInt32(item.goodsid);
                                     retail.GoodsName = item.datailname;
                                     retail.SalePriceActual = item.salepriceactual;
-                                    retail.IsRefund = item.isrefund.Value;
+                                    retail.IsRefund = item.isrefund.GetValueOrDefault();
                                     bool isPack;
                                     try
                                     {
