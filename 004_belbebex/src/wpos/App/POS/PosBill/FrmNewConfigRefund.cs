@@ -156,11 +156,14 @@ namespace belbebex.wpos.App.POS.PosBill
             catch (Exception ex)
             {
                 _log.Error("处理退款过程中产生异常", ex);
+                this.ShowOkDialog("处理退款过程中产生异常", false);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
             finally
             {
                 // The finally block runs on every path, including after Close, so the buttons are
-                // re-enabled even when an exception kept the dialog open.
+                // re-enabled on every path.
                 btnCancel.Enabled = true;
                 btnOk.Enabled = true;
                 btnOk.Text = "确认";
@@ -745,10 +748,8 @@ namespace belbebex.wpos.App.POS.PosBill
                                 return;
                             }
 
-                            // The zero amount and the remark are applied after the cashier has
-                            // chosen a replacement method, so the switched payment is stored with
-                            // amount 0.
-                            payment.amount = 0;
+                            // The remark is applied after the cashier has chosen a replacement
+                            // method. The switched payment keeps its amount.
                             payment.remark = @"退款金额：" + pp.amount + @"失败原因：" + errorReason;
                         }
                     }
