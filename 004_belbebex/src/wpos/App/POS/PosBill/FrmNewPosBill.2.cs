@@ -412,8 +412,10 @@ namespace belbebex.wpos.App.POS.PosBill
                     {
                         _PosSales = _posReportBc.GetPosSale(_startTime.ToString("yyyy-MM-dd HH:mm:ss"), _endTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
-                    // The page count is recomputed before binding. Unlike the search button, this
-                    // path keeps the current page number.
+                    // The page count is recomputed before binding. Like the search button, this
+                    // path goes back to the first page.
+                    nCurrPageNum = 1;
+                    newPaging1.CurrPage = 1;
                     nMaxPageNum = Convert.ToInt32(Math.Ceiling((_PosSales.Count / (double)nCurrPageCount)));
                     nMaxPageNum = nMaxPageNum == 0 ? 1 : nMaxPageNum;
                     SetBindingSource(GetCurrPageData(_PosSales));
