@@ -253,12 +253,12 @@ namespace belbebex.wpos.App.POS.PosBill
                         JFData.ForEach(pay =>
                         {
                             // Points and member-wallet refunds are matched on both the trimmed
-                            // payment code and payVipId. The first matching payment row is given
-                            // the whole earlier refunded amount.
+                            // payment code and payVipId. The first matching payment row adds up
+                            // every earlier refunded amount.
                             var item = _mlistPosSalePayment.FirstOrDefault(x => x.paymentcode.Trim() == pay.paymentCode && x.payVipId == pay.payVipId);
                             if (item != null)
                             {
-                                item.AmountRefunded = Math.Abs(pay.payTotal);
+                                item.AmountRefunded += Math.Abs(pay.payTotal);
                             }
                         });
 
