@@ -120,9 +120,8 @@ namespace belbebex.wpos.App.POS.PosBill
                             localretail.GoodsId = Convert.ToInt32(positem.goodsid);
                             localretail.GoodsName = positem.datailname;
                             localretail.SalePriceActual = positem.salepriceactual;
-                            // isrefund.Value throws on a null flag, which ends the whole loop
-                            // through the outer catch, not just this item.
-                            localretail.IsRefund = positem.isrefund.Value;
+                            // A null refund flag counts as not refunded.
+                            localretail.IsRefund = positem.isrefund.GetValueOrDefault();
                             localretail.Total = positem.isfreeofcharge.GetValueOrDefault() ? 0 : positem.totalamount;
                             localretail.SalePrice = positem.saleprice;
 
@@ -247,8 +246,11 @@ namespace belbebex.wpos.App.POS.PosBill
             // when the range turns out invalid.
             string tBtnStartDantTimeText = newPosBillTopControlView1.starttime.Text;
             string tBtnEndDantTimeText = newPosBillTopControlView1.endtime.Text;
+            var tStartTime = _startTime;
+            var tEndTime = _endTime;
             if (btnEx != null)
             {
+                object tBtnTag = btnEx.Tag;
                 var frmDatetimePicker = new NewFrmDateTimePicker();
                 frmDatetimePicker.PickTime = btnEx.Tag as string;
                 int type = 0;
@@ -274,7 +276,7 @@ namespace belbebex.wpos.App.POS.PosBill
                             _endTime = Convert.ToDateTime(frmDatetimePicker.PickTime);
                     }
                     // The new date has already been stored in _startTime or _endTime at this
-                    // point; only the button texts are rolled back, not the fields.
+                    // point; the button texts, the button Tag and the fields are rolled back.
                     if (_startTime > _endTime)
                     {
                         string strT = "选择的开始日期不能大于结束日期！";
@@ -284,6 +286,9 @@ namespace belbebex.wpos.App.POS.PosBill
                         frmT.Dispose();
                         newPosBillTopControlView1.starttime.Text = tBtnStartDantTimeText;
                         newPosBillTopControlView1.endtime.Text = tBtnEndDantTimeText;
+                        btnEx.Tag = tBtnTag;
+                        _startTime = tStartTime;
+                        _endTime = tEndTime;
                         return;
                     }
                 }
