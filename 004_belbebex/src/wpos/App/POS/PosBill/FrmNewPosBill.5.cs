@@ -368,7 +368,7 @@ namespace belbebex.wpos.App.POS.PosBill
         {
             // Child controls are disposed to release their window handles, and then the collection
             // is cleared.
-            foreach (var ctl in pnldetail.Controls)
+            foreach (var ctl in pnldetail.Controls.Cast<Control>().ToList())
             {
                 ((Control)ctl).Dispose();
             }
@@ -377,7 +377,7 @@ namespace belbebex.wpos.App.POS.PosBill
 
         private void ClearPnlPayment()
         {
-            foreach (var ctl in pnlpayment.Controls)
+            foreach (var ctl in pnlpayment.Controls.Cast<Control>().ToList())
             {
                 ((Control)ctl).Dispose();
             }
@@ -386,7 +386,7 @@ namespace belbebex.wpos.App.POS.PosBill
 
         private void ClearPnlRefundMethod()
         {
-            foreach (var ctl in pnlRefundmethod.Controls)
+            foreach (var ctl in pnlRefundmethod.Controls.Cast<Control>().ToList())
             {
                 ((Control)ctl).Dispose();
             }
@@ -395,14 +395,14 @@ namespace belbebex.wpos.App.POS.PosBill
 
         private void ClearFlpInfoPanel()
         {
-            foreach (var ctl in flpInfoPanel.Controls)
+            foreach (var ctl in flpInfoPanel.Controls.Cast<Control>().ToList())
             {
                 // A child panel's own controls are disposed and cleared before the panel itself is
                 // disposed.
                 if (ctl is Panel)
                 {
                     Panel pnl = (Panel)ctl;
-                    foreach (var itemPnl in pnl.Controls)
+                    foreach (var itemPnl in pnl.Controls.Cast<Control>().ToList())
                     {
                         ((Control)itemPnl).Dispose();
                     }
