@@ -144,10 +144,10 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
             var vipMobile = "";
             var cardno = metroTxt.Text;
             var json = JsonUtil.JsonToJObject(PosApi.VerifyUserCard(cardno, CurrUserLogin.SecretKey));
-            // The status defaults to "0", the value treated as active. It changes only when both
-            // server lookups succeed. Status stays "0" on any failed lookup, so the dialog goes on
-            // to the delete call.
-            var status = "0";
+            // The status starts empty; "0" is the value treated as active. It changes only when both
+            // server lookups succeed. Status stays empty on any failed lookup, so the dialog stops
+            // before the delete call.
+            string status = null;
             // The verify response is accepted with either "Result" or "result" as the key. Later
             // lookups check only the key shown on each line.
             if ("SUCCESS".Equals((string)json["Result"]) || "SUCCESS".Equals((string)json["result"]))
