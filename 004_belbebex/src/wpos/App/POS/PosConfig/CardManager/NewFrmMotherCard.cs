@@ -172,6 +172,10 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
                     }
                 }
             }
+            if (_status == 0)
+            {
+                timer1.Enabled = true;
+            }
         }
 
         /// <summary>
