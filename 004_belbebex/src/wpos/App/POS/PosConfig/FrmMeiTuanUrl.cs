@@ -46,9 +46,9 @@ namespace belbebex.wpos.App.POS.PosConfig
         private void FrmMeiTuanUrl_Shown(object sender, EventArgs e)
         {
 
-            // Milliseconds since 1970-01-01, from local time; 621355968000000000 is the tick count
+            // Milliseconds since 1970-01-01, from UTC time; 621355968000000000 is the tick count
             // of that date and 10000 ticks make one millisecond.
-            long timestamp = (DateTime.Now.Ticks - 621355968000000000) / 10000;
+            long timestamp = (DateTime.UtcNow.Ticks - 621355968000000000) / 10000;
             // The signed string is the key followed by parameter names and values joined with no
             // separators, in alphabetical order by name. The callback host is PosPicHome with its
             // trailing "/upload" removed, so PosPicHome must end with that suffix or Substring
