@@ -797,6 +797,10 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
             barCodePre = string.IsNullOrEmpty(barCodePre) ? "" : barCodePre.Substring(0, barCodePre.Length - 1);
             // The in-memory list is refilled from the same string; with no prefixes Split returns
             // one empty element, so the list then holds a single empty string.
+            if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstCustomIdentifier == null)
+            {
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstCustomIdentifier = new List<string>();
+            }
             CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstCustomIdentifier.Clear();
             CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstCustomIdentifier
                 .AddRange(barCodePre.Split('|'));
@@ -914,8 +918,8 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
                 if (cfgBarcodeScales != null && cfgBarcodeScales.Count > 0)
                 {
                     // OnlineIssuing blocks the local single and send-all buttons until this loop
-                    // ends; it is reset after the catch, so an exception in one scale still clears
-                    // it.
+                    // ends; it is reset in the finally block, so an exception in one scale still
+                    // clears it.
                     CurrUserLogin.OnlineIssuing = true;
                     _log.Debug("scaleId:" + scaleId + ",logId:" + logId + ",开始称下传");
 
@@ -944,7 +948,10 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.BarCodeScale
                         DistributeStatus(logId, 3, e.ToString());
                         _log.Error(e.ToString());
                     }
-                    CurrUserLogin.OnlineIssuing = false;
+                    finally
+                    {
+                        CurrUserLogin.OnlineIssuing = false;
+                    }
 
                     _log.Debug($"scaleId:{scaleId},logId:{logId},称id:{String.Join(",", cfgBarcodeScales.Select(x => x.id))},称下传完成");
                 }
