@@ -79,9 +79,10 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
                         else if (isFullEn)
                         {
                             // The full-width comma is written into the text by hand, and the
-                            // handler returns without setting Handled.
-                            txtHotCode.Text = value + e.KeyChar + value.Substring(index);
+                            // key is marked handled so it is not inserted a second time.
+                            txtHotCode.Text = value.Substring(0, index) + e.KeyChar + value.Substring(index);
                             txtHotCode.SelectionStart = index + 1;
+                            e.Handled = true;
                             return;
                         }
                     }
