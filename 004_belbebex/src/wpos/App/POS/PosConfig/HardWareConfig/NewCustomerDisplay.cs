@@ -103,6 +103,10 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
         private void btnSave_Click(object sender, EventArgs e)
         {
             this.Save();
+            if (ComBoxCom.SelectedItem == null || ComBoxType.SelectedItem == null)
+            {
+                return;
+            }
             this.Close();
         }
        
