@@ -195,8 +195,12 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig
             {
                 CurrUserLogin.CurrReadAllOpt.PosOptPrm.Balance = true;
                 CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalanceType = ComBoxType.SelectedItem.ToString();
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalancePort = ComBoxCom.SelectedItem.ToString();
-                // Only the baud lookup is guarded: when the baud list has no selection,
+                // When the port list has no selection, BalancePort keeps its previous value.
+                if (ComBoxCom.SelectedItem != null)
+                {
+                    CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalancePort = ComBoxCom.SelectedItem.ToString();
+                }
+                // When the baud list has no selection,
                 // BalanceBaud keeps its previous value, the failure is logged at Debug level and
                 // saving continues.
                 try
