@@ -130,6 +130,13 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
                                             success.ShowDialog(this);
                                         }
                                     }
+                                    else
+                                    {
+                                        GAC.CloseLoading(this);
+                                        FrmNewConfirmDialog failed = new FrmNewConfirmDialog(true, true);
+                                        failed.SetInit("升级失败", false);
+                                        failed.ShowDialog(this);
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
@@ -237,6 +244,7 @@ namespace belbebex.wpos.App.POS.PosConfig.HardWareConfig.TaltaLixAi
                         _log.Error("预学习失败", ex);
                         this.InvokeAndClose(new ThreadStart(() =>
                         {
+                            GAC.CloseLoading(this);
                             FrmHelper.ShowOkDialog(this, "预学习失败。");
                         }));
                     }
