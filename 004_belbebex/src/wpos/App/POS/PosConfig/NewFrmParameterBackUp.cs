@@ -82,24 +82,31 @@ namespace belbebex.wpos.App.POS.PosConfig
         /// </summary>
         private bool uploadParameterConfig()
         {
-            // Exceptions from the request or the reply parsing are not caught here and reach Load.
+            // Exceptions from the request or the reply parsing are logged and reported as failure.
             bool flag = false;
             PosConfigBC bc = new PosConfigBC();
-
-            string allConfigInfo = bc.getAllParameterConfig();
-            // 调接口，参数上传
-            string res = PosApi.uploadPosSysConfig(allConfigInfo);
-            _log.Info("参数备份返回信息：" + res);
-            JObject obj = JsonUtil.JsonToJObject(res);
-            // Compared as upper-cased text, so a JSON true (rendered "True") and the string "true"
-            // both count as success.
-            if (obj["isSuccess"].ToString().ToUpper() == "TRUE")
+            try
             {
-                JObject data = (JObject)obj["data"];
-                recoverCode = data["recoverCode"].ToString();
-                // Also keeps the code in local settings under "recoverCode".
-                bc.SaveOpt("recoverCode", recoverCode);
-                flag = true;
+                string allConfigInfo = bc.getAllParameterConfig();
+                // 调接口，参数上传
+                string res = PosApi.uploadPosSysConfig(allConfigInfo);
+                _log.Info("参数备份返回信息：" + res);
+                JObject obj = JsonUtil.JsonToJObject(res);
+                // Compared as upper-cased text, so a JSON true (rendered "True") and the string "true"
+                // both count as success.
+                if (obj["isSuccess"].ToString().ToUpper() == "TRUE")
+                {
+                    JObject data = (JObject)obj["data"];
+                    recoverCode = data["recoverCode"].ToString();
+                    // Also keeps the code in local settings under "recoverCode".
+                    bc.SaveOpt("recoverCode", recoverCode);
+                    flag = true;
+                }
+            }
+            catch (Exception e)
+            {
+                flag = false;
+                _log.Error("参数备份出现异常：", e);
             }
             return flag;
         }
