@@ -391,9 +391,9 @@ namespace belbebex.wpos.App.POS.PosConfig
             {
                 GetNewData();
                 // Milliseconds since 1970-01-01: 621355968000000000 is the tick count of that
-                // date, and ticks are 100 ns, so dividing by 10000 gives ms. This uses local
-                // DateTime.Now, not UTC.
-                long timeSpan = (DateTime.Now.Ticks - 621355968000000000) / 10000;
+                // date, and ticks are 100 ns, so dividing by 10000 gives ms. This uses
+                // DateTime.UtcNow.
+                long timeSpan = (DateTime.UtcNow.Ticks - 621355968000000000) / 10000;
                 // The signed string joins parameter names and values in alphabetical name order
                 // (businessId, developerId, ePoiId, ePoiName, timestamp, waimaiDishMap). The URL
                 // below must carry the same values and timestamp, or the sign will not match.
