@@ -314,11 +314,13 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP = btnFasterHZFPayIsFindVIP.Checked ? 1 : 0;
                     _posConfigBc.SaveOpt("FasterHZFPayIsFindVIP", CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP.ToString());
                     // Switching the lookup off unchecks both dependent switches and saves
-                    // StoredPayFirst as off; the show-window switch needs no separate save because
-                    // the value 0 already excludes it.
+                    // StoredPayFirst as off; unchecking the show-window switch runs its own case,
+                    // so the value 0 is restored and saved again afterwards.
                     if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP == 0)
                     {
                         btnIsShowVipWindow.Checked = false;
+                        CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP = 0;
+                        _posConfigBc.SaveOpt("FasterHZFPayIsFindVIP", "0");
                         btnStoredPayFirst.Checked = false;
                         CurrUserLogin.CurrReadAllOpt.PosOptPrm.StoredPayFirst = false;
                         _posConfigBc.SaveOpt("StoredPayFirst", "0");
@@ -332,8 +334,8 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     SetLocationAfterChange();
                     break;
                 case "btnIsShowVipWindow":
-                    // Only reachable while the lookup is on, so it toggles between 2 and 1 and
-                    // never writes 0.
+                    // Toggles between 2 and 1 and never writes 0; when the lookup switch turns
+                    // off and unchecks this one, that case writes 0 again afterwards.
                     CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP = btnIsShowVipWindow.Checked ? 2 : 1;
                     _posConfigBc.SaveOpt("FasterHZFPayIsFindVIP", CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP.ToString());
                     break;
