@@ -605,7 +605,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             if (!string.IsNullOrEmpty(this.lableControlView1.metroTextBox1.Text))
             {
                 // At most 10 columns per row are allowed.
-                if (Convert.ToInt32(this.lableControlView1.metroTextBox1.Text) > 10)
+                if (this.lableControlView1.metroTextBox1.Text.Obj2Int(1) > 10)
                 {
                     WindowsControl.ShowTextWindows(this, "总列数不可大于10");
                     return false;
@@ -640,7 +640,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             // switched on.
             if (btnIsCutomizeRowAndColumns.Checked)
             {
-                if (string.IsNullOrEmpty(this.txtPageRow.Text) || Convert.ToInt32(this.txtPageRow.Text) < 1)
+                if (string.IsNullOrEmpty(this.txtPageRow.Text) || this.txtPageRow.Text.Obj2Int(0) < 1)
                 {
                     WindowsControl.ShowTextWindows(this, "请输入自定义行，默认为1");
                     this.txtPageRow.Text = "1";
@@ -660,7 +660,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             }
             if (btnIsCutomizeRowAndColumns.Checked)
             {
-                if (string.IsNullOrEmpty(this.txtPageColumn.Text) || Convert.ToInt32(this.txtPageColumn.Text) < 1)
+                if (string.IsNullOrEmpty(this.txtPageColumn.Text) || this.txtPageColumn.Text.Obj2Int(0) < 1)
                 {
                     WindowsControl.ShowTextWindows(this, "请输入自定义列，默认为1");
                     this.txtPageColumn.Text = "1";
