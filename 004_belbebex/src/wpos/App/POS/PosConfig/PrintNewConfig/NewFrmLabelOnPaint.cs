@@ -272,7 +272,8 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             var existControls = pnlPreview.Controls.Find(PosPrintPub.GetPreviewControlName(control.Name), false).FirstOrDefault();
             if (existControls != null)
             {
-                RemoveExistItem(existControls, control.Text);
+                var existPtName = _posPrintTagSizes.FirstOrDefault(x => x.RowId == existControls.Tag?.ToString())?.Name ?? control.Text;
+                RemoveExistItem(existControls, existPtName);
                 return;
             }
 
@@ -595,10 +596,10 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            _isChanged = false;
             _isNewPlan = false;
             if (SaveConfig())
             {
+                _isChanged = false;
                 SetPnlPlansSource();
                 LoadPlanContent();
             }
