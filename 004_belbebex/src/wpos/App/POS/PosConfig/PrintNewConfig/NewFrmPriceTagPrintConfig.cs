@@ -616,6 +616,12 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
         private void metroGridOrderInfo_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridView dataGridView = sender as DataGridView;
+            TextBox editBox = e.Control as TextBox;
+            if (editBox != null)
+            {
+                editBox.KeyPress -= alllabel_KeyPress;
+                editBox.TextChanged -= chengNumTextchange;
+            }
             // Only the copies column (4) gets the digit filter, the nine-character limit and the
             // live save handler.
             if (dataGridView.CurrentCell.GetType().Name == "DataGridViewTextBoxCell" && dataGridView.CurrentCell.RowIndex != -1 && dataGridView.CurrentCell.ColumnIndex == 4)
@@ -794,7 +800,7 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
             {
                 PosPrintPlanGoodr planGoodr = new PosPrintPlanGoodr(); //商品单品
                 planGoodr.chooseid = goodtem.Id;//商品id
-                planGoodr.idtype = 1;//商品
+                planGoodr.idtype = 3;//商品
                 planGoodr.choosename = goodtem.ProdName;
                 _posPrintPlanGoodrs.Add(planGoodr);
                 Item goodsitem = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
@@ -1022,7 +1028,20 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                 }
                 // The whole file is read as one JSON PrintPlan holding plans and their tag
                 // configs.
-                PrintPlan printPlan = JsonUtil.DeserializeJsonToObject<PrintPlan>(strJson);
+                PrintPlan printPlan = null;
+                try
+                {
+                    printPlan = JsonUtil.DeserializeJsonToObject<PrintPlan>(strJson);
+                }
+                catch (Exception ex)
+                {
+                    _log.Error("模板导入解析失败", ex);
+                }
+                if (printPlan == null || printPlan.PosPrintPlans == null || printPlan.PosPrintTagConfigs == null)
+                {
+                    WindowsControl.ShowTextWindows(this, "模板导入失败！");
+                    return;
+                }
                 var posPrintPlans = printPlan.PosPrintPlans;
                 posPrintPlans.ForEach(item =>
                 {
