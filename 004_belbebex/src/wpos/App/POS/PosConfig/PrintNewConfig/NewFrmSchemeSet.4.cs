@@ -548,10 +548,9 @@ namespace belbebex.wpos.App.POS.PosConfig.PrintNewConfig
                                         };
                                         myCashier.BillScheme.InsertOnSubmit(scheme);
                                         myCashier.SubmitChanges();
-                                        // The new id is taken as the highest id in the table,
-                                        // which relies on no other row being inserted in the
-                                        // meantime.
-                                        _SchemeID = myCashier.BillScheme.OrderBy(oo => oo.id).Last().id.ToString();
+                                        // The new id is read back from the inserted row after
+                                        // SubmitChanges.
+                                        _SchemeID = scheme.id.ToString();
                                         id = Convert.ToInt32(_SchemeID);
                                     }
                                     else
