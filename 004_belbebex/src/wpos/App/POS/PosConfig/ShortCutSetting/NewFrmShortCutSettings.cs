@@ -292,7 +292,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ShortCutSetting
                     ShortCutSort shortCutSort = new ShortCutSort();
                     shortCutSort.BtnName = btn.Name;
                     shortCutSort.IsShow = true;
-                    shortCutSort.Sort = sort;
+                    shortCutSort.Sort = int.Parse(btn.TipsText);
                     shortCutSort.ShortCutControlName = btn.CtlName;
                     shortCutSort.BtnText = btn.BtnText;
                     saveList.Add(shortCutSort);
