@@ -326,9 +326,9 @@ namespace belbebex.wpos.App.POS.PosLogin
                         frmConfirmInfo.SetInit(str, false, false);
                         frmConfirmInfo.ShowDialog(this);
                         frmConfirmInfo.Dispose();
-                        // On a failed connection the dialog is shown and the left panel is hidden,
+                        // On a failed connection the dialog is shown and the left panel stays visible,
                         // and no data download starts.
-                        newLoginView1.loginLeftView1.Visible = false;
+                        newLoginView1.loginLeftView1.Visible = true;
                         return;
                     }
                 }
