@@ -192,12 +192,12 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		}
 
 		/// <summary>
-		/// An empty or null reply, or one that reports success, returns an empty string, which the
-		/// caller treats as success.
+		/// Only a reply that reports success returns an empty string, which the caller treats as
+		/// success; an empty or null reply returns a failure text, so the local draft is kept.
 		/// </summary>
 		private string CreateBill2Server(BillModel submitModel, List<object> detailList, int type = 1)
 		{
-			string result = string.Empty;
+			string result = "新增失败";
 			string requestData = PosApi.SubmitPurchaseBill(JsonUtil.ObjectToJson(new
 			{
 				tenantId = CurrUserLogin.PosTenantId,
@@ -214,6 +214,10 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			if (!string.IsNullOrEmpty(requestData))
 			{
 				JObject jObject = JsonUtil.JsonToJObject(requestData);
+				if (jObject != null)
+				{
+					result = string.Empty;
+				}
 				if (jObject != null && !jObject["isSuccess"].Obj2Bool())
 				{
 					// Both spellings of the message key are read and joined. If both are empty,
