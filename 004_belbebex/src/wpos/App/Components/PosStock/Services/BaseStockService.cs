@@ -497,11 +497,15 @@ namespace belbebex.wpos.App.Components.PosStock.Services
                 JObject getjObjStore = JsonUtil.JsonToJObject(resultMsg);
                 if (getjObjStore != null)
                 {
-                    if (getjObjStore["code"].Obj2Int() == 0 && getjObjStore["result"].Obj2String() == "SUCCESS")
+                    // A successful delete returns an empty string; a refused one returns the
+                    // server message, or a generic retry text when none is given.
+                    if (getjObjStore["code"].Obj2Int() != 0 || getjObjStore["result"].Obj2String() != "SUCCESS")
                     {
-                        // The server's data field is returned. An empty string is returned when
-                        // the call failed or the reply could not be read.
-                        resMsg = getjObjStore["data"].Obj2String();
+                        resMsg = getjObjStore["message"].Obj2String();
+                        if (string.IsNullOrEmpty(resMsg))
+                        {
+                            resMsg = "请求失败，请重试";
+                        }
                     }
                 }
             }
