@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using belbebex.pos.model.cashierdb;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTableView;
+using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -42,6 +45,30 @@ namespace belbebex.tests.Cloud
                 Assert.Empty(OpenOrders("A02"));
                 var kept = till.Store()["tenants"][0]["orders"].Single(o => (string)o["id"] == orderId);
                 Assert.Equal("A02 6 1", string.Join(" ", kept["tableCode"], kept["orderStatus"], kept["dietOrderDetailShowVoList"].Count()));
+            }
+        }
+
+        [Fact]
+        public void AnOnlineBillKeepsTheAmountDueThatWasChangedOnThePos()
+        {
+            using (MemberTests.AuthorisedTill())
+            {
+                using (var connection = ReadAllOpt.GetConnectionNew())
+                using (var data = new CashierDataContext(connection))
+                {
+                    ReadAllOpt.ReadGoodsInfo(data);
+                }
+                // 矿泉水 ×3 at 2.00, its amount due changed on the POS to 5.00 (1.67 a unit).
+                var order = new TableOrderDetail
+                {
+                    id = "1", orderCode = "T1",
+                    dietOrderDetails = new List<OrderDetail> { new OrderDetail { id = "1", goodsId = "100", goodsName = "矿泉水", quantity = 3, salePrice = 2, posChangeReceivedAmount = true, posActualPrice = 5 } }
+                };
+                var trade = new CurrTradeInfo();
+                var lines = new List<RetailProdInfo>();
+                new PosTableBc().GetOnlinePrintSaleInfo(order, new PosTableControl { Id = 1, Name = "A01" }, ref trade, ref lines);
+
+                Assert.Equal(5.00m, Assert.Single(lines).Total);
             }
         }
 
