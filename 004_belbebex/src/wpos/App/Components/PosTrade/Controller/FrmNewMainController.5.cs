@@ -103,7 +103,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
                     else if (!goodTemp.IsDscOpen || goodTemp.PromotionInfo.IsExistDetail)
                     {
-                        if (goodTemp.isAllowChangePrice && goodTemp.isAllowVipDiscount)
+                        if (goodTemp.isAllowChangePrice && goodTemp.isAllowVipDiscount && vipType.discountrate != null)
                         {
                             // The discount is taken off PrimeSalePrice, not SalePrice. Example:
                             // prime 10.00 at rate 88 gives 10.00 - round(10.00 * 0.12) = 8.80.
@@ -440,7 +440,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             }
             // Lines carrying a JHTGCode coupon are taken off the amount shown and sent to the
             // device, so the caption can be lower than the cart total.
-            amountMoney -= _retailProdInfo.FindAll(p => !string.IsNullOrEmpty(p.JHTGCode) && !p.IsRefund && !p.IsDel && p.Quantity > 0).Sum(p => p.CoupnSalePrice);
+            amountMoney -= _retailProdInfo?.FindAll(p => !string.IsNullOrEmpty(p.JHTGCode) && !p.IsRefund && !p.IsDel && p.Quantity > 0).Sum(p => p.CoupnSalePrice) ?? 0;
 
 
             // The tap-to-pay device is only driven when it is enabled, HZFPaymentMethod is not 1
@@ -448,7 +448,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CanUseAliNFC && CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod != 1 && !CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
             {
                 listgooods.Clear();
-                foreach (var item in _retailProdInfo)
+                foreach (var item in _retailProdInfo ?? Enumerable.Empty<RetailProdInfo>())
                 {
                     if (item.IsDel == false)
                     {
@@ -496,7 +496,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 // goods in the cart starts a new session with the full goods list and order info;
                 // a zero amount stops it; any other change resends the amount. The value is stored
                 // below after every pass, so an unchanged amount sends nothing.
-                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.NfcFirstPayAmount == 0 && _retailProdInfo.Count > 0)
+                if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.NfcFirstPayAmount == 0 && _retailProdInfo?.Count > 0)
                 {
 
                     // Any running polling task is cancelled before a new one starts, so at most
@@ -522,7 +522,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     }
                     AbcpInvoker.AbcpStartService(amountMoney.ToString("0.00"), CurrUserLogin.CurrSaleTradeInfo.LsNo, null, false, false, null);
                 }
-                else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.NfcFirstPayAmount != amountMoney && _retailProdInfo.Count > 0)
+                else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.NfcFirstPayAmount != amountMoney && _retailProdInfo?.Count > 0)
                 {
                     if (_cts != null)
                     {
@@ -720,7 +720,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 _tradeProdBc.GetCurrProdDsc(ProdID, addCurrRetailProdInfo);
             }
             //计算促销 前
-            if (addCurrRetailProdInfo.Count == 0 || addCurrRetailProdInfo[CurrRow].Description == null || !addCurrRetailProdInfo[CurrRow].Description.Equals("奇偶促销"))
+            if (addCurrRetailProdInfo.Count > 0 && (addCurrRetailProdInfo[CurrRow].Description == null || !addCurrRetailProdInfo[CurrRow].Description.Equals("奇偶促销")))
             {
                 PromotionUtil.Instance.DoPromotion(addCurrRetailProdInfo, addCurrRetailProdInfo[CurrRow], vipType, _currTradeInfo.VipID > 0, batchRetailProdInfo, true, neendBuyPresent);
             }
