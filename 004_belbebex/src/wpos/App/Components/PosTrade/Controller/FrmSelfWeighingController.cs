@@ -189,6 +189,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     _cts = new CancellationTokenSource();
                     Task.Factory.StartNew(AliNFCPay, _cts.Token).LogExceptions();
                 }
+                else if (_retailProdInfo.Count > 0)
+                {
+                    // Unchanged nonzero total: the offer on the reader stays, so only polling
+                    // starts again.
+                    _cts = new CancellationTokenSource();
+                    Task.Factory.StartNew(AliNFCPay, _cts.Token).LogExceptions();
+                }
                 // Remembers the total just handled so the next recalculation can tell whether the
                 // amount changed.
                 CurrUserLogin.CurrReadAllOpt.PosOptPrm.NfcFirstPayAmount = CurrUserLogin.CurrSaleTradeInfo.Total;
