@@ -84,11 +84,9 @@ namespace belbebex.tests.Startup
         [Fact]
         public void FirstStartRunsEveryUpgradeStepOnceAndReachesEveryMappedColumn()
         {
-            // The level-49 step's given SQL lacks the ';' between two UPDATEs: a syntax error on any schema.
             var failed = FirstStartDatabase.UpgradeLog
                 .Where(e => e.Level >= Level.Error || e.RenderedMessage.Contains("失败"))
-                .Select(e => e.RenderedMessage)
-                .Where(message => !message.StartsWith("添加更新会员价为0的商品或套餐失败"));
+                .Select(e => e.RenderedMessage);
             Assert.Empty(failed);
             Assert.Equal("237", FirstStartDatabase.SavedLevel);
 
