@@ -60,7 +60,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
@@ -68,7 +68,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
@@ -76,7 +76,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code))) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code))) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
@@ -84,7 +84,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
@@ -94,7 +94,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 				}
@@ -103,7 +103,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
@@ -111,7 +111,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
@@ -119,7 +119,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code))
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code))
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
@@ -127,7 +127,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
@@ -135,7 +135,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 0)
@@ -208,7 +208,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
@@ -224,7 +224,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
@@ -232,7 +232,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
-						         where (a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
+						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
 						         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 					}
 				}
@@ -249,7 +249,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
@@ -265,7 +265,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
@@ -273,7 +273,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
-					         where a.barcode.Equals(str_code) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)
+					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)
 					         select a).Distinct().OrderBy(p => p.mnemonic.Length).Skip(0).Take(limitCount).ToList();
 				}
 				if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 0)
