@@ -84,8 +84,8 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                     order.lowIncomeOrder = false;
                     order.orderAttributeModify = "";
                     order.orderstatus = g.payStatus == 4 ? 6 : 10;
-                    // "hh" is the 12-hour clock with no AM/PM marker.
-                    order.payat = g.payAt.ToString("yyyy-MM-dd hh:mm:ss");
+                    // "HH" is the 24-hour clock.
+                    order.payat = g.payAt.ToString("yyyy-MM-dd HH:mm:ss");
                     order.paystatus = g.payStatus == 1 ? 1 : 3;
                     order.payway = Convert.ToInt32(g.payWay);
                     order.receivedamount = g.receivedAmount;
