@@ -507,9 +507,8 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                         // payStatus 4 is treated as a refund. It maps to order status 6 and sets
                         // isrefund; every other status maps to 10.
                         order.orderstatus = g.payStatus == 4 ? 6 : 10;
-                        // "hh" is the 12-hour clock with no AM/PM marker, so 14:05 and 02:05 print
-                        // the same.
-                        order.payat = g.payAt.ToString("yyyy-MM-dd hh:mm:ss");
+                        // "HH" is the 24-hour clock, so 14:05 prints as 14:05.
+                        order.payat = g.payAt.ToString("yyyy-MM-dd HH:mm:ss");
                         // Only payStatus 1 maps to paid (1); any other value maps to 3.
                         order.paystatus = g.payStatus == 1 ? 1 : 3;
                         order.payway = Convert.ToInt32(g.payWay);
