@@ -131,6 +131,25 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void ScanningABarcodeFindsItsGoodsWhenAnotherGoodsHasNoBarcode()
+        {
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearch = 1;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType = 2;
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<belbebex.pos.goods.models.Item>
+            {
+                new belbebex.pos.goods.models.Item { id = 1, goodsname = "散装米", barcode = null, mnemonic = "SZM" },
+                new belbebex.pos.goods.models.Item { id = 2, goodsname = "可乐", barcode = "6900000000017", mnemonic = "KL" },
+            };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR = new List<GoodsBarCodeR>();
+            int id = 0;
+            string msg = "";
+            GoodTemp found = null;
+
+            Assert.True(TradeProdBC.Instance.GetProdID(false, "6900000000017", ref id, ref msg, ref found, null));
+            Assert.Equal(2, id);
+        }
+
+        [Fact]
         public void ALineDiscountRateTakesTheRoundedUnitDiscountOffEveryPiece()
         {
             GoodTemp goods = Goods(3, 10.00m);
