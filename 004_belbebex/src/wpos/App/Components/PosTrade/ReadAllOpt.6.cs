@@ -256,11 +256,11 @@ namespace belbebex.wpos.App.Components.PosTrade
             string now = now1.ToString("yyyy-MM-dd HH:mm:ss");
             CurrUserLogin.CurrReadAllOpt.TradePromotion.PosPromotions = new List<PosPromotion>();
             // AsEnumerable pulls every promotion row into memory, and the filter then runs in C#.
-            // The branchids check is a substring match, so branch 1 also matches a list holding 12
-            // or 21.
+            // The branch id must equal one whole number in branchids, so branch 1 does not match a
+            // list holding only 12 or 21.
             List<PosPromotion> list = cashierData.PosPromotion
                 .AsEnumerable()
-                .Where(x => (x.branchids.Contains(CurrUserLogin.BranchId.ToString()) && x.isdeleted == false) && x.promotionstatus == 0 && (x.startdate.CompareTo(now) <= 0 && x.enddate.CompareTo(now) >= 0)).ToList();
+                .Where(x => (System.Text.RegularExpressions.Regex.Split(x.branchids, @"\D+").Contains(CurrUserLogin.BranchId.ToString()) && x.isdeleted == false) && x.promotionstatus == 0 && (x.startdate.CompareTo(now) <= 0 && x.enddate.CompareTo(now) >= 0)).ToList();
 
             //2.细分体
             //查出所有最外壳
