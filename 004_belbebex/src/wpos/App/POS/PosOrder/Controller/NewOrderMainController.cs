@@ -2616,7 +2616,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                     bool customPrice = false;
                     if (CurrUserLogin.CurrReadAllOpt.MenuId > 0 && CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                     {
-                        customPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1 ? true : false;
+                        customPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1 ? true : false;
                     }
                     if (menuGood != null)
                     {
@@ -2742,7 +2742,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                         bool customPrice = false;
                         if (CurrUserLogin.CurrReadAllOpt.MenuId > 0 && CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                         {
-                            customPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1 ? true : false;
+                            customPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1 ? true : false;
                         }
                         if (!string.IsNullOrEmpty(vipCode) && tempVipType != null)
                         {
