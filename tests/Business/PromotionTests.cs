@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Linq;
+using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosPayOut.Info;
@@ -99,6 +101,26 @@ namespace belbebex.tests.Business
             Assert.Equal(2m, line.Quantity);
             Assert.Equal(2m, line.MljTotal);
             Assert.Equal(5m, line.SalePriceActual);
+        }
+
+        [Fact]
+        public void LoadingThePromotionsKeepsOnlyThoseWhoseBranchListNamesThisBranch()
+        {
+            PosPromotion mine = Promotion(504, 11), other = Promotion(505, 11);
+            mine.localid = "p504";
+            other.localid = "p505";
+            other.branchids = "12001";
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var db = new CashierDataContext(conn))
+            {
+                db.PosPromotion.InsertOnSubmit(mine);
+                db.PosPromotion.InsertOnSubmit(other);
+                db.SubmitChanges();
+            }
+
+            ReadAllOpt.RepeatCheckPromotion();
+
+            Assert.Equal(new[] { 504 }, CurrUserLogin.CurrReadAllOpt.TradePromotion.SourcePosPromotions.Select(p => p.id));
         }
     }
 }
