@@ -46,6 +46,7 @@ namespace belbebex.wpos.App.POS
                 return;
             }
             _log.Debug("FormMain页面点击了【清空】按钮");
+            bool cleared = false;
             try {
                 //先判断权限 usercontrol
                 if (!_frmMainController.CurrCashier.GetCashierRight(AuthorityRight.qingkong, true, FindForm()))
@@ -62,6 +63,7 @@ namespace belbebex.wpos.App.POS
                         return;
                     }
                 }
+                cleared = true;
 
                 #region 开启餐台管理清空处理 2017-12-18 add
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
@@ -245,6 +247,19 @@ namespace belbebex.wpos.App.POS
                     #region 开启餐台与关闭餐台入口不一样，故分开，这里是没有开启餐台情况
                     try
                     {
+                        if (_retailProdInfo.Count > 0)
+                        {
+                            int dataInfo = _retailProdInfo.Where(p => p.IsDel == false).Count();
+                            if (dataInfo > 0)
+                            {
+                                // The deleted-line log is written before TradeDataReset and
+                                // _retailProdInfo.Clear() below. If this runs afterwards, nothing
+                                // is recorded.
+                                PosCalculate.SaveDelete_Detail(_retailProdInfo.Where(p => p.IsDel == false).ToList(), OperationType.clear.GetHashCode(), CurrUserLogin.CurrSaleTradeInfo.LsNo,
+                                        CurrUserLogin.CurrSaleTradeInfo.VipID, CurrUserLogin.CurrSaleTradeInfo.TableId);
+
+                            }
+                        }
                         // Without table management, any not-deleted line with a coupon is recorded
                         // as an abnormal JHTG payment. Each line becomes one payment row, numbered
                         // by RecOrder from 1.
@@ -336,18 +351,6 @@ namespace belbebex.wpos.App.POS
                             PosCalculate.GetSaleCode();
                             topLeftView1.labBillNumberText = "交易单号：" + CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(CurrUserLogin.CurrSaleTradeInfo.LsNo.Length - 4, 4);
                         }
-                        if (_retailProdInfo.Count > 0)
-                        {
-                            int dataInfo = _retailProdInfo.Where(p => p.IsDel == false).Count();
-                            if (dataInfo > 0)
-                            {
-                                // The deleted-line log is written before _retailProdInfo.Clear()
-                                // below. If this runs afterwards, nothing is recorded.
-                                PosCalculate.SaveDelete_Detail(_retailProdInfo.Where(p => p.IsDel == false).ToList(), OperationType.clear.GetHashCode(), CurrUserLogin.CurrSaleTradeInfo.LsNo,
-                                        CurrUserLogin.CurrSaleTradeInfo.VipID, CurrUserLogin.CurrSaleTradeInfo.TableId);
-
-                            }
-                        }
                         
 
                     }
@@ -436,9 +439,9 @@ namespace belbebex.wpos.App.POS
             }
             finally
             {
-                // OnClearGoods fires even after an error or an early exit inside try. A null
-                // sender means a call from code, which suppresses the event.
-                if (sender != null)
+                // OnClearGoods fires once the clear is confirmed, even after an error or an early
+                // exit inside try. A null sender means a call from code, which suppresses the event.
+                if (cleared && sender != null)
                 {
                     if (OnClearGoods != null)
                         OnClearGoods(this,1);
