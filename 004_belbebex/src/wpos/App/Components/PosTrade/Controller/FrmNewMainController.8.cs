@@ -266,7 +266,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 					PosStackSell posStackSell = (from mm in CurrUserLogin.CurrReadAllOpt.PosStackList
 					where mm.goodsid == posDietPromotionBuyGive.givegoodsid && mm.created == DateTime.Now.ToString("yyyyMMdd")
 					select mm).LastOrDefault<PosStackSell>();
-					List<RetailProdInfo> giftRetails = CurrUserLogin.CurrRetailProdInfo.FindAll((RetailProdInfo mm) => mm.GoodsId == posDietPromotionBuyGive.givegoodsid && mm.FreeGoodsId == mm.GoodsId && mm.IsFree && !mm.IsDel);
+					List<RetailProdInfo> giftRetails = CurrUserLogin.CurrRetailProdInfo.FindAll((RetailProdInfo mm) => mm.GoodsId == posDietPromotionBuyGive.givegoodsid && mm.FreeGoodsId == originalRetail.GoodsId && mm.IsFree && !mm.IsDel);
 					int num2 = 0;
 					if (giftRetails.Count > 0)
 					{
