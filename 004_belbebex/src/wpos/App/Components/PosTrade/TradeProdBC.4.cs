@@ -234,7 +234,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                     // exist.
                     if (CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                     {
-                        isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1;
+                        isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1;
                     }
 
                     if (goodstemp != null)
@@ -369,7 +369,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         bool isCustomPrice = false;
                         if (CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                         {
-                            isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1;
+                            isCustomPrice = CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice == 1;
                         }
 
                         if (!String.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.VipCode))
