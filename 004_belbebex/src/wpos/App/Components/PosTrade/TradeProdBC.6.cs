@@ -129,7 +129,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                                 // Discount policy: discountrate is a percentage kept, so a rate of
                                 // 90 on 25.00 subtracts round(25.00 * 10 / 100, 2) = 2.50, giving
                                 // 22.50. Midpoint values round away from zero.
-                                Price = Price - Math.Round(Price * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate)) / 100), 2, MidpointRounding.AwayFromZero);
+                                Price = Price - Math.Round(Price * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate ?? 100)) / 100), 2, MidpointRounding.AwayFromZero);
                             }
                             else if (CurrUserLogin.CurrSaleTradeInfo.VipType.preferentialpolicy == 2)
                             {
@@ -178,7 +178,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         {
                             if (CurrUserLogin.CurrSaleTradeInfo.VipType.preferentialpolicy == 3)
                             {
-                                Price = Price - Math.Round(Price * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate)) / 100), 2, MidpointRounding.AwayFromZero);
+                                Price = Price - Math.Round(Price * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate ?? 100)) / 100), 2, MidpointRounding.AwayFromZero);
                             }
                             else if (CurrUserLogin.CurrSaleTradeInfo.VipType.preferentialpolicy == 2)
                             {
@@ -295,9 +295,9 @@ namespace belbebex.wpos.App.Components.PosTrade
                 else if (CurrUserLogin.CurrSaleTradeInfo.VipType.preferentialpolicy == 3)
                 {
                     // The discount is computed from PrimeSalePrice, not SalePrice, so a price that
-                    // was already adjusted is not discounted a second time. discountrate.Value
-                    // throws if the rate is null.
-                    price = goodTemp.PrimeSalePrice - Math.Round(goodTemp.PrimeSalePrice * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate.Value)) / 100), 2, MidpointRounding.AwayFromZero);
+                    // was already adjusted is not discounted a second time. A null rate gives no
+                    // discount.
+                    price = goodTemp.PrimeSalePrice - Math.Round(goodTemp.PrimeSalePrice * ((100 - Convert.ToDecimal(CurrUserLogin.CurrSaleTradeInfo.VipType.discountrate ?? 100)) / 100), 2, MidpointRounding.AwayFromZero);
                     price = price.DecRound(2);
                     goodTemp.VipPrice = price.ToString("0.##");
                 }
