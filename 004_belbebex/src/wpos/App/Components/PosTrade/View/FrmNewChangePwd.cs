@@ -159,7 +159,16 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             }
             // The local record changes only after the back office did not answer "FAILURE", so a
             // rejected change leaves both sides on the old password.
-            _frmGrantController.ChangePwd(txtNewPwd.Text, posEmployee.localid);
+            try
+            {
+                _frmGrantController.ChangePwd(txtNewPwd.Text, posEmployee.localid);
+            }
+            catch (Exception ex)
+            {
+                _log.Error("本地密码更新失败", ex);
+                Alert("更新失败");
+                return;
+            }
             Alert("修改成功");
             this.Close();
         }
