@@ -1195,9 +1195,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                         {
                                                             // The leftover goes to the part with the largest
                                                             // received amount among non-free parts of this
-                                                            // package instance. DetailLocalCode tells apart two
-                                                            // copies of the same package in one sale.
-                                                            var mPosSaleDetails = mPosSaleDetailsAll.FindAll(v => (Convert.ToBoolean(v.ispackage) && v.parentpackagid == posSaleDetail.packageid && v.DetailLocalCode == posSaleDetail.DetailLocalCode && !Convert.ToBoolean(v.isfreeofcharge))).ToList();
+                                                            // package instance, or among all of them when the
+                                                            // package itself is free. DetailLocalCode tells apart
+                                                            // two copies of the same package in one sale.
+                                                            var mPosSaleDetails = mPosSaleDetailsAll.FindAll(v => (Convert.ToBoolean(v.ispackage) && v.parentpackagid == posSaleDetail.packageid && v.DetailLocalCode == posSaleDetail.DetailLocalCode && (!Convert.ToBoolean(v.isfreeofcharge) || Convert.ToBoolean(posSaleDetail.isfreeofcharge)))).ToList();
                                                             // Receivedamounts are compared as whole numbers
                                                             // here, so parts within the same whole unit tie and
                                                             // the first of them is picked.
@@ -1226,7 +1227,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                                 detail.packagerealprice = b;
                                                                 detail.salepriceactual = b;
                                                                 detail.receivedamount = receivedamount;
-                                                                detail.discountamount = totalamount - receivedamount;
+                                                                detail.discountamount = Convert.ToBoolean(detail.isfreeofcharge) ? 0 : totalamount - receivedamount;
                                                                 detail.totalamount = totalamount;
                                                                 dao.SubmitChanges();
                                                             }
