@@ -22,6 +22,7 @@ using belbebex.wpos.App.Components.PosReport.ReportModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
+using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using Xunit;
 
 namespace belbebex.tests.Business
@@ -147,6 +148,26 @@ namespace belbebex.tests.Business
 
             Assert.True(TradeProdBC.Instance.GetProdID(false, "6900000000017", ref id, ref msg, ref found, null));
             Assert.Equal(2, id);
+        }
+
+        [Fact]
+        public void AFreePackageWithABoxFeeIsKeptAndItsPartsTakeTheWholeFee()
+        {
+            var parts = new List<GoodTemp>();
+            for (int id = 1; id <= 3; id++)
+            {
+                parts.Add(new GoodTemp { Id = id, ProdName = "商品" + id, Quantity = 1, SalePrice = 1m });
+            }
+            CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo
+            {
+                GoodsId = 900, GoodsName = "套餐", IsPackage = true, IsFree = true, Quantity = 1, boxPrice = 1.00m,
+                PromotionInfo = new PromotionModel(), GoodTemps = parts
+            });
+
+            Assert.True(PosCalculate.SaveSaleInfoNotTable(CurrUserLogin.CurrRetailProdInfo, null, "打包"));
+
+            // The 1.00 box fee is shared as 0.33 a part and the cent left over goes onto one part.
+            Assert.Equal("3|1.00", Scalar("select count(*)||'|'||printf('%.2f', sum(received_amount)) from Pos_Sale_Detail where parent_packag_id = 900"));
         }
 
         [Fact]
