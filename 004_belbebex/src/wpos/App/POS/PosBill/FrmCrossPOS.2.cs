@@ -142,13 +142,13 @@ namespace belbebex.wpos.App.POS.PosBill
         {
             // Child controls are disposed along with each panel because Controls.Clear alone
             // removes them without releasing their handles.
-            foreach (Control c in flpInfoPanel.Controls)
+            foreach (Control c in flpInfoPanel.Controls.Cast<Control>().ToList())
             {
                 Panel p = c as Panel;
 
                 if (p != null)
                 {
-                    foreach (Control a in p.Controls)
+                    foreach (Control a in p.Controls.Cast<Control>().ToList())
                     {
                         a.Dispose();
                     }
