@@ -23,6 +23,7 @@ using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
+using belbebex.wpos.App.Components.PosTrade.View;
 using Xunit;
 
 namespace belbebex.tests.Business
@@ -111,6 +112,22 @@ namespace belbebex.tests.Business
             Assert.Equal(28.20m, CurrUserLogin.CurrSaleTradeInfo.Total);
             Assert.Equal(3m, CurrUserLogin.CurrSaleTradeInfo.currCount);
             Assert.Equal(2, CurrUserLogin.CurrSaleTradeInfo.CurrCountp);
+        }
+
+        [Fact]
+        public void TheFoodEditionsCartPanelTotalsItsLines()
+        {
+            int rec = 0;
+            TradeProdBC.Instance.AddEntity(1, Goods(1, 12.50m), "", false, 12.50m, 1, ref rec);
+            TradeProdBC.Instance.AddEntity(1, Goods(2, 3.20m), "", false, 3.20m, 1, ref rec);
+            decimal count = 0, total = 0, dsc = 0;
+            using (var panel = new NewCommodity())
+            {
+                panel.SetBindingSource();
+                panel.GetCurrTotal(ref count, ref total, ref dsc);
+            }
+
+            Assert.Equal(15.70m, total);
         }
 
         [Fact]
