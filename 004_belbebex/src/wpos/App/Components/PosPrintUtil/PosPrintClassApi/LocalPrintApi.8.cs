@@ -84,7 +84,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     // Paid lines merge only when the goods, original price,
                                     // printed actual price, actual sale price and detail name all
                                     // match.
-                                    resultSale = saleDetail.FindAll(p => p.packageid == 0 && p.isrefund.Value == false && (temp.parentpackagid == null || temp.parentpackagid == 0)
+                                    resultSale = saleDetail.FindAll(p => p.packageid == 0 && p.isrefund != true && (temp.parentpackagid == null || temp.parentpackagid == 0)
                                          && p.isfreeofcharge == false && temp.Printpriceactual == p.Printpriceactual && temp.datailname == p.datailname).FindAll(p => p.goodsid == temp.goodsid && p.primeSaleprice == temp.primeSaleprice && temp.salepriceactual == p.salepriceactual).ToList();
                                 }
                                 else
@@ -92,7 +92,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     // Free lines ignore the actual prices but must share the same
                                     // free reason, so lines freed for different reasons print
                                     // apart.
-                                    resultSale = saleDetail.FindAll(p => p.packageid == 0 && p.isrefund.Value == false && (temp.parentpackagid == null || temp.parentpackagid == 0)
+                                    resultSale = saleDetail.FindAll(p => p.packageid == 0 && p.isrefund != true && (temp.parentpackagid == null || temp.parentpackagid == 0)
 
                                         && p.isfreeofcharge == true && temp.datailname == p.datailname && p.freereason == temp.freereason).FindAll(p => p.goodsid == temp.goodsid && p.primeSaleprice == temp.primeSaleprice).ToList();
                                 }
