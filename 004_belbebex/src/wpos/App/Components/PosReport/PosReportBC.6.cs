@@ -350,7 +350,7 @@ namespace belbebex.wpos.App.Components.PosReport
                         // all of its lines and tags each one with the refund reason.
                         if (!po.isrefund)
                         {
-                            if (saledetailmd.isrefund.Value) continue;
+                            if (saledetailmd.isrefund == true) continue;
                         }
                         List<pos.model.cashierdb.table.PromotionList> promotionList1 = GetPosSaleDetailpromotionList(saledetailmd.localid);
                         promotionList.AddRange(promotionList1);
