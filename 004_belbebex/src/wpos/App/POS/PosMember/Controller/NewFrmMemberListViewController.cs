@@ -188,8 +188,9 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
             else
             {
                 _isFuzzySearch = true;
-                // The search reuses the current page number and page size, so a search started on
-                // page 3 asks the server for page 3 of the results.
+                // A new search starts at page 1 and keeps the current page size.
+                nCurrPageNum = 1;
+                _memberListView.paging1.CurrPage = 1;
                 this.ShowResult();//显示所有信息并搜索获取手机号信息并显示
             }
         }
@@ -392,17 +393,20 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
                                 if (!string.IsNullOrEmpty(newVipCardNo))
                                 {
                                     // The order matters. The old card code is read from the nested
-                                    // "Card" JSON, deleted on the server and saved locally with
-                                    // status 0, before the new card is bound and saved with status
-                                    // 1.
+                                    // "Card" JSON and deleted on the server before the new card is
+                                    // bound. Local card status is saved only when binding succeeds.
                                     string code = (string)JsonUtil.JsonToJObject((string)json["Card"])["code"];
                                     PosApi.DeleCard(code, CurrUserLogin.AuthCard, CurrUserLogin.SecretKey);
-                                    _posConfigBc.SaveCardInfo(code, vip.phone1, 0);
-                                    this.HandleExistAndUserCardVip(vip, newVipCardNo);
-                                    // The new card is saved locally with status 1 even if
-                                    // HandleExistAndUserCardVip reported a failure, because that
-                                    // method only shows a message and does not return a result.
-                                    _posConfigBc.SaveCardInfo(newVipCardNo, vip.phone1, 1);
+                                    if (this.HandleExistAndUserCardVip(vip, newVipCardNo))
+                                    {
+                                        _posConfigBc.SaveCardInfo(code, vip.phone1, 0);
+                                        _posConfigBc.SaveCardInfo(newVipCardNo, vip.phone1, 1);
+                                    }
+                                    else
+                                    {
+                                        // 新卡绑定失败时重新关联原卡
+                                        PosApi.InitUserCard(code, CurrUserLogin.AuthCard, vip.id.ToString(), CurrUserLogin.SecretKey, vip.cardFaceNum ?? "");
+                                    }
                                 }
                             }
                         }
@@ -422,8 +426,8 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
                                 string cardCode = cardNoInput.ShowDialog(this.FindForm()) == DialogResult.OK ? cardNoInput.Tag.ToString() : null;
                                 if (!string.IsNullOrEmpty(cardCode))
                                 {
-                                    this.HandleExistAndUserCardVip(vip, cardCode);
-                                    _posConfigBc.SaveCardInfo(cardCode, vip.phone1, 1);
+                                    if (this.HandleExistAndUserCardVip(vip, cardCode))
+                                        _posConfigBc.SaveCardInfo(cardCode, vip.phone1, 1);
                                 }
                             }
                         }
@@ -441,7 +445,8 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
         /// </summary>
         /// <param name="posmember">会员</param>
         /// <param name="cardId">卡Id</param>
-        public void HandleExistAndUserCardVip(belbebex.pos.model.cashierdb.table.PosMember posmember, string cardId)
+        /// <returns>绑卡是否成功</returns>
+        public bool HandleExistAndUserCardVip(belbebex.pos.model.cashierdb.table.PosMember posmember, string cardId)
         {
             try
             {
@@ -469,6 +474,7 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
                         confirmDialog.SetInit(a, false, false);
                         confirmDialog.ShowDialog(this.FindForm());
                     }
+                    return true;
                 }
             }
             catch (Exception ex)
@@ -480,6 +486,7 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
                     confirmDialog.ShowDialog(this.FindForm());
                 }
             }
+            return false;
         }
 
         /// <summary>
@@ -766,6 +773,7 @@ namespace belbebex.wpos.App.POS.PosMember.Controller
                 return;
             }
             belbebex.pos.model.cashierdb.table.PosMember vip = GetCurrentPosMember();
+            if (vip == null) return;
             _posConfigBc = new PosConfigBC();
             // Members without a card face number skip the overwrite confirmation. Cancelling the
             // confirmation stops the action.
