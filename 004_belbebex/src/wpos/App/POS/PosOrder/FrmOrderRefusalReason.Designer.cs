@@ -69,7 +69,7 @@ namespace belbebex.wpos.App.POS.PosOrder
             // metroReason
             // 
             this.metroReason.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.metroReason.ForeColor = System.Drawing.Color.White;
+            this.metroReason.ForeColor = System.Drawing.Color.Black;
             this.metroReason.IsShowBorder = true;
             this.metroReason.Lines = new string[0];
             this.metroReason.Location = new System.Drawing.Point(18, 363);

@@ -180,6 +180,10 @@ namespace belbebex.wpos.App.POS.PosOrder {
 
 		private void FrmOrderRefusalReason_Shown(object sender, EventArgs e) {
 			this.metroReason.BackColor = this.pnlBody.BackColor;
+			// Other themes paint the body dark, so the typed text takes the theme's content colour.
+			if(this.themeInfo != null && !this.themeInfo.IsDefaultTheme) {
+				this.metroReason.ForeColor = this.themeInfo.ContentColor;
+			}
 			if(this.metroReason.CanFocus) {
 				this.metroReason.Focus();
 			}
