@@ -51,7 +51,7 @@ namespace belbebex.wpos.App.POS.PosOrder {
 				this._DicReason.Add("用户要求取消", "2006");
 				this._DicReason.Add("店铺太忙", "2008");
 				this._DicReason.Add("商品已售完", "2009");
-				this._DicReason.Add("地址无法配送", "20110");
+				this._DicReason.Add("地址无法配送", "2010");
 				this._DicReason.Add("店铺已打烊", "2011");
 				this._DicReason.Add("联系不上用户", "2012");
 				this._DicReason.Add("重复订单", "2013");
