@@ -288,6 +288,8 @@ namespace belbebex.wpos.App.POS.PosOrder
             {
                 _log.DebugFormat("Thread start: '{0}'", "GetPosOrderList");
                 _isCanClose = false;
+                try
+                {
                 _log.Info("订单页面获取所有单据");
                 GetPosOrderList(0);
                 if (tempOrderInfos.Count > 0)
@@ -320,7 +322,15 @@ namespace belbebex.wpos.App.POS.PosOrder
                         this.btnpeisong.Visible = false;
                     });
                 }
-                _isCanClose = true;
+                }
+                catch (Exception ex)
+                {
+                    _log.Error("GetPosOrderList", ex);
+                }
+                finally
+                {
+                    _isCanClose = true;
+                }
                 _log.DebugFormat("Thread end: '{0}'", "GetPosOrderList");
             })
             { IsBackground = true }.Start();
@@ -446,6 +456,8 @@ namespace belbebex.wpos.App.POS.PosOrder
                 new Thread(() =>
                 {
                     _log.DebugFormat("Thread start: '{0}'", "TakeoutEnable");
+                    try
+                    {
                     var oregion = JsonUtil.JsonToJObject(PosApi.TakeoutEnable());
                     if ("SUCCESS".Equals((String)oregion["result"]))
                     {
@@ -456,6 +468,11 @@ namespace belbebex.wpos.App.POS.PosOrder
                             btnGetWebOrder.CtlName = btnGetWebOrder.CtlName;
                         });
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        _log.Error("TakeoutEnable", ex);
+                    }
                     _log.DebugFormat("Thread end: '{0}'", "TakeoutEnable");
                 })
                 { IsBackground = true }.Start();
@@ -465,6 +482,8 @@ namespace belbebex.wpos.App.POS.PosOrder
                 new Thread(() =>
                 {
                     _log.DebugFormat("Thread start: '{0}'", "TakeoutDisable");
+                    try
+                    {
                     var oregion = JsonUtil.JsonToJObject(PosApi.TakeoutDisenable());
                     if ("SUCCESS".Equals((String)oregion["result"]))
                     {
@@ -474,6 +493,11 @@ namespace belbebex.wpos.App.POS.PosOrder
                             btnGetWebOrder.Text = "已开启";
                             btnGetWebOrder.CtlName = btnGetWebOrder.CtlName;
                         });
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        _log.Error("TakeoutDisable", ex);
                     }
                     _log.DebugFormat("Thread end: '{0}'", "TakeoutDisable");
                 })
