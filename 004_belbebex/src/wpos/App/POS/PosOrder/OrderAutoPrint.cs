@@ -35,7 +35,7 @@ namespace belbebex.wpos.App.POS.PosOrder
         private bool flag;
 
 
-        private const string PosOrderStatusYishoudao = "ORDERSTATUS_YIJIEDAN ";
+        private const string PosOrderStatusYishoudao = "ORDERSTATUS_YIJIEDAN";
         private string PosOrderStatusPaisongZhong = "ORDERSTATUS_PAISONGZHONG";
         private const string PosOrderStatusPaisong = "ORDERSTATUS_YIPAISONG";
         private static PosTableBc _posTableBc = new PosTableBc();
@@ -67,11 +67,12 @@ namespace belbebex.wpos.App.POS.PosOrder
             // Alert counts are taken from the full poll before any order is processed. The
             // branches below then subtract what they handle themselves, and the remainder is added
             // to TTSTimes.
-            int totalNeedPlayTTsTimesCnt = _newPosMainChooseController.GetTTsTimesCntFromList(_tempOrderInfos);
-            int cntOfLowIncomOrder = _newPosMainChooseController.GetLowIncomOrderCnt(_tempOrderInfos);
+            POSMain.Controller.NewPosMainChooseController countController = _newPosMainChooseController ?? new POSMain.Controller.NewPosMainChooseController();
+            int totalNeedPlayTTsTimesCnt = countController.GetTTsTimesCntFromList(_tempOrderInfos);
+            int cntOfLowIncomOrder = countController.GetLowIncomOrderCnt(_tempOrderInfos);
             CurrUserLogin.CurrReadAllOpt.PosOptPrm.LowIncomeOrderTimes = cntOfLowIncomOrder;
 
-            int cntOfElmDeliveryCapacityShortageOrder = _newPosMainChooseController.GetElmDeliveryCapacityShortageCnt(_tempOrderInfos);
+            int cntOfElmDeliveryCapacityShortageOrder = countController.GetElmDeliveryCapacityShortageCnt(_tempOrderInfos);
             // With isTTS the shortage count accumulates across polls; otherwise it replaces the
             // previous total. A zero count leaves the stored value untouched in both cases.
             if (cntOfElmDeliveryCapacityShortageOrder>0)
@@ -407,9 +408,8 @@ namespace belbebex.wpos.App.POS.PosOrder
                                             {
                                                 var sendResponse = PosApi.PolymerizationSend(order.id, "", "");
                                                 var poolymerization = JsonUtil.JsonToJObject(sendResponse);
-                                                // A missing `isSuccess` makes this cast throw inside
-                                                // the background thread, where no handler is shown.
-                                                if ((bool)poolymerization["isSuccess"])
+                                                // A missing `isSuccess` is treated as a failed send.
+                                                if ((bool?)poolymerization["isSuccess"] == true)
                                                     order.orderstatus = (int)(OrderStatusEnum.CusmorReviced);
                                             }
                                             else
@@ -668,6 +668,7 @@ namespace belbebex.wpos.App.POS.PosOrder
             _log.InfoFormat("下载订单信息：currentPage={0}, response={1}", currentPage, responseInfo);
             var posJObject = JsonUtil.JsonToJObject(responseInfo);
             List<PosOrderInfo> POInfos = new List<PosOrderInfo>();
+            flag = false;
             if ("True" == (string)posJObject["isSuccess"])
             {
                 // `nTotal` and `flag` are shared fields written by reference. GetNewPosOrderList
