@@ -69,9 +69,9 @@ namespace belbebex.wpos.App.POS.PosStock.FrmInStorageBill
                 if (t.Result == null) return;
                 // Old cards are disposed before Clear, because Clear only detaches them and would
                 // leave their handles alive.
-                foreach (Control p in pnlCenter.Controls)
+                for (int i = pnlCenter.Controls.Count - 1; i >= 0; i--)
                 {
-                    p.Dispose();
+                    pnlCenter.Controls[i].Dispose();
                 }
                 pnlCenter.Controls.Clear();
                 _requestModel.TotalRows = _requestModel.TotalRows;
