@@ -270,7 +270,7 @@ namespace belbebex.wpos.App.POS.PosStock
                 }
                 // Old buttons are disposed as well as removed so that each rebuild releases their
                 // handles.
-                foreach (Control control in nbpShoppingGuide.Controls)
+                foreach (Control control in nbpShoppingGuide.Controls.Cast<Control>().ToList())
                 {
                     control.Dispose();
                 }
