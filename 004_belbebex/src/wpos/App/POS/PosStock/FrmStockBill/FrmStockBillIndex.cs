@@ -272,6 +272,7 @@ namespace belbebex.wpos.App.POS.PosStock.FrmStockBill
 
 		private void SetBindEvent()
 		{
+			Load -= FrmStockBillIndex_Load;
 			Load += FrmStockBillIndex_Load;
 			btnExchange.SelectedChangedEvent += btnExchange_SelectedChangedEvent;
 			btnCopy.BtnClick += btnCopy_BtnClick;
