@@ -234,7 +234,7 @@ public partial class FrmNewJionTablesShow : BaseCornerForm
             // FirstOrDefault return null here.
             PosTableControl currTable = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll((PosTableControl x) => x.Id == _posSaleOrders.FirstOrDefault().tableid).FirstOrDefault();
             // If no table matched, currTable is null and the exception from the length read is
-            // caught here. Later uses of currTable.Name are outside this guard.
+            // caught here. Later uses of currTable below tolerate null.
             try
             {
                 length = currTable.Name.Trim().Length;
@@ -250,19 +250,19 @@ public partial class FrmNewJionTablesShow : BaseCornerForm
             }
             else
             {
-                _ = currTable.Name;
+                _ = currTable?.Name;
             }
-            lblTableName.Text = currTable.Name;
+            lblTableName.Text = currTable?.Name;
             // Only areas that are not soft-deleted count, and a null isdeleted counts as not
             // deleted.
-            lbltitile.Text = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosAreaList.Where((PosArea x) => x.id == currTable.AreaId && !x.isdeleted.GetValueOrDefault()).FirstOrDefault().name;
+            lbltitile.Text = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosAreaList.Where((PosArea x) => x.id == currTable?.AreaId && !x.isdeleted.GetValueOrDefault()).FirstOrDefault()?.name;
             for (int i = 0; i < count; i++)
             {
                 NewJionTablesShow tablesShow = new NewJionTablesShow();
                 // Each row code is the table code joined to the last three characters of the sale
                 // code. For example, table code "A1" and sale code "SO20001" give "A1-001". A sale
                 // code shorter than three characters throws.
-                tablesShow.lblCode.Text = currTable.Code + "-" + _posSaleOrders[i].salecode.Substring(_posSaleOrders[i].salecode.Length - 3);
+                tablesShow.lblCode.Text = currTable?.Code + "-" + _posSaleOrders[i].salecode.Substring(_posSaleOrders[i].salecode.Length - 3);
                 tablesShow.lblTime.Text = _posSaleOrders[i].tableopenat.ToString("t");
                 tablesShow.lblPeopleAmount.Text = _posSaleOrders[i].tableamount.ToString() + "人";
                 // Status precedence: a pending payment is shown first, then orderstatus 1. Every
