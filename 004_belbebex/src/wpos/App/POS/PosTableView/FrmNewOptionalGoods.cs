@@ -266,7 +266,7 @@ namespace belbebex.wpos.App.POS.PosTableView
             }
             else
             {
-                buf = tableControl.Name;
+                buf = tableControl != null ? tableControl.Name : string.Empty;
             }
             for (int j = 0; j < _od.Count(); j++)
             {
