@@ -106,9 +106,11 @@ namespace belbebex.wpos.App.POS.PosTableView
                                 }
                                 if (orderInfo.orderStatus == (int)SaleOrderStatus.SO_NOT_PAID)
                                 {
-                                    // An order whose pay way is not the pay-ahead type and whose
-                                    // payStatus is "0" is still being paid by the guest, so
-                                    // accepting is refused until payment completes.
+                                    // An order whose pay way is not PaymentType_Ahead (5, the
+                                    // scan order paid after eating, as in the MQTT accept check)
+                                    // and whose payStatus is "0" is a pay-first order still being
+                                    // paid by the guest, so accepting is refused until payment
+                                    // completes.
                                     if ((PaymentTypeCode.PaymentType_Ahead != orderInfo.payWay && orderInfo.payStatus == "0"))
                                     {
                                         _log.Info("【接单】先付后吃，未支付:订单ID:" + posSaleOrder.posOrderid + "订单号:" + orderInfo.orderCode + "桌台:" + posTableControl.Code);
@@ -174,11 +176,11 @@ namespace belbebex.wpos.App.POS.PosTableView
                                     JsonUtil.JsonToJObject(_posTableBc.ChangeOrderStatusRetry(posSaleOrder.posOrderid,
                                         "ORDERSTATUS_REFUSED", out yunSuccess)); //拒单
 
-                                // Leaves the handler when the cloud flag is set or the JSON
+                                // Leaves the handler when the cloud flag is not set and the JSON
                                 // success field is anything other than "true", so the screen
                                 // refreshes and returns here instead of at the common refresh
                                 // below.
-                                if (yunSuccess || !("true".Equals((string)objCancel["success"])))
+                                if (!yunSuccess && !("true".Equals((string)objCancel["success"])))
                                 {
                                     WindowsControl.ShowTextWindows(this.FindForm(), "订单状态修改失败，无法拒绝");
                                     RefreshTableShow(new List<PosTableControl> { posTableControl });
