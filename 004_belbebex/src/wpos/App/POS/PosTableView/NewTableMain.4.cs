@@ -175,9 +175,12 @@ namespace belbebex.wpos.App.POS.PosTableView
                                 tableBtn.BtnClearTableClick -= NewTableMain_BtnClearTableClick;
                                 tableBtn.BtnClearTableClick += NewTableMain_BtnClearTableClick;
                                 // _posSaleOrders is a field shared with RefreshStatus and the
-                                // button handlers, so refreshing a table that is awaiting cleaning
-                                // overwrites the order list of the currently selected table.
-                                _posSaleOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Where(p => p.tableid == Convert.ToInt32(nowTable.Id) && p.status == 0).ToList();
+                                // button handlers, so it is only updated when this table is the
+                                // currently selected one.
+                                if (_posTableControl != null && Equals(_posTableControl.Id, nowTable.Id))
+                                {
+                                    _posSaleOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Where(p => p.tableid == Convert.ToInt32(nowTable.Id) && p.status == 0).ToList();
+                                }
                                 if (tableBtn.PlatterQuantity > 1)
                                 {
                                     tableBtn.BtnViewOrdersClick -= BodyButtonViewOrdersClick;
