@@ -53,8 +53,8 @@ namespace belbebex.wpos.App.POS.PosTableView
                         {
                             List<PosSaleOrder> ps = new List<PosSaleOrder>();
                             // When IsLaunchTable is off, no status change or batch close is made.
-                            // All dirty orders except the ones skipped below are cleared locally,
-                            // because ps only gets entries inside this branch.
+                            // All dirty orders except the ones skipped below are cleared locally;
+                            // when it is off, ps takes every dirty order.
                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
                             {
                                 Dictionary<string, string> salecodes = new Dictionary<string, string>();
@@ -63,9 +63,10 @@ namespace belbebex.wpos.App.POS.PosTableView
                                     if (ReadAllOpt.isScanOrder && !string.IsNullOrEmpty(SaleOrder.posOrderid))
                                     {
                                         // Inside the outer branch isScanOrder is already true, so
-                                        // this reduces to: local scan mode, or online mode with a
-                                        // cloud connection. When neither holds, the scan order is
-                                        // neither cleared nor reported as failed.
+                                        // this reduces to: local scan mode, and online mode with a
+                                        // cloud connection, as ScanJudgement requires for one
+                                        // table. When either fails, the scan order is neither
+                                        // cleared nor reported as failed.
                                         if ((!ReadAllOpt.isScanOrder || ReadAllOpt.isScanOrder_local) && (!ReadAllOpt.isScanOrder || (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode && CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)))
                                         {
                                             bool iErr = false;
@@ -111,8 +112,12 @@ namespace belbebex.wpos.App.POS.PosTableView
                                     _posTableBc.BatchCloseOrder(salecodes);
                                 }
                             }
-                            // ps can be empty here when IsLaunchTable is off, in which case
-                            // nothing is cleared locally.
+                            else
+                            {
+                                ps.AddRange(dirtyOrders);
+                            }
+                            // ps can be empty here when no order could be marked as dispatched,
+                            // in which case nothing is cleared locally.
                             _posTableBc.ClearTableSaleOrder(ps);
                             List<PosTableControl> tables = new List<PosTableControl>();
                             // The refresh list is built from all dirty orders, not just the
