@@ -306,8 +306,15 @@ namespace belbebex.wpos.App.POS.PosTableView
                     CurrUserLogin.CurrSaleTradeInfo.VipType = _posMemberBc.GetPosMemberGrade(posmember.gradeid);
                     CurrUserLogin.CurrSaleTradeInfo.MobilePhone = posmember.phone1;
                 }
-                // The return skips the reset even when the cloud lookup finds no member. In that
-                // case VipID stays set and the other fields keep their earlier values.
+                else
+                {
+                    CurrUserLogin.CurrSaleTradeInfo.VipCode = "";
+                    CurrUserLogin.CurrSaleTradeInfo.VipName = "";
+                    CurrUserLogin.CurrSaleTradeInfo.VipType = new PosMemberGrade();
+                    CurrUserLogin.CurrSaleTradeInfo.MobilePhone = "";
+                }
+                // The return skips the reset below even when the cloud lookup finds no member. In
+                // that case VipID stays set and the other member fields are cleared above.
                 return;
             }
 
