@@ -401,7 +401,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 		private void CleanBodyControls()
 		{
 			((Control)numberUpDownPages1).Visible = false;
-			foreach (Control item in ((Control)pBody).Controls)
+			foreach (Control item in ((Control)pBody).Controls.Cast<Control>().ToList())
 			{
 				// NumberUpDownPages and the pnlYiJie and pnlDaiJie panels are kept alive and only
 				// taken out of pBody, so they can be added back.
