@@ -238,12 +238,13 @@ namespace belbebex.wpos.App.POS.PosTableView
                     return;
                 }
             }
+            var details = TimePosSaleOrderDetails;
             Action action = () =>
            {
-               PrintFunc();
+               PrintFunc(details);
            };
             // Printing runs on a thread-pool thread so the dialog stays responsive. PrintFunc
-            // reads TimePosSaleOrderDetails when it runs, not when this button is clicked.
+            // prints the TimePosSaleOrderDetails taken when this button is clicked.
             action.BeginInvoke(null, null);
         }
 
@@ -374,9 +375,9 @@ namespace belbebex.wpos.App.POS.PosTableView
         }
         #endregion
 
-        private void PrintFunc()
+        private void PrintFunc(List<RetailProdInfo> details)
         {
-            var temp = TimePosSaleOrderDetails.FindAll(x => x.Status != 4);
+            var temp = details.FindAll(x => x.Status != 4);
             // A deep copy is made so that resetting Status and the print conversion below leave
             // the displayed lines untouched.
             List<RetailProdInfo> posOrderPrintData = JsonUtil.DeepCopy(temp);
@@ -413,7 +414,7 @@ namespace belbebex.wpos.App.POS.PosTableView
             {
                 // The uncopied list, filtered again by status, is passed alongside the converted
                 // copies.
-                posPrintController.TablePrint(sale, printSaleDetails, printPayments, lSpecs, currTradeInfo_Tmp, _timePosSaleOrderDetails.FindAll(x => x.Status != 4), "厨打单-重打");
+                posPrintController.TablePrint(sale, printSaleDetails, printPayments, lSpecs, currTradeInfo_Tmp, details.FindAll(x => x.Status != 4), "厨打单-重打");
             }
         }
 
