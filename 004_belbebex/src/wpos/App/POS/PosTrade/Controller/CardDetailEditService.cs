@@ -93,9 +93,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
             if (goodsSpecGroupRs.Count > 0)
             {
                 var toppingIds = goodsSpecGroupRs.Select(x => x.groupId).ToArray();
-                // groupId.Value throws if any spec has a null group id while this item has group
-                // bindings.
-                goodsSpecs = goodsSpecs.Where(x => toppingIds.Contains(x.groupId.Value)).ToList();
+                // Specs with a null group id are skipped before groupId.Value is read.
+                goodsSpecs = goodsSpecs.Where(x => x.groupId.HasValue && toppingIds.Contains(x.groupId.Value)).ToList();
                 var groupIds = goodsSpecs.Select(x => x.groupId.Value).Distinct().ToArray();
                 // Keeps only groups that actually have at least one spec, not every group bound to
                 // the item.
