@@ -830,6 +830,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         SetEnabled(_btnBigU, _big_pageCurrent != 1);
                         SetEnabled(_btnSmallD, _big_pageCurrent != _big_pageCount);
                         InitBigAndSmallBtn();
+                        _dataGridView1.Rows.Clear();
                         // After redrawing, the goods of every small category under the first
                         // category on the page are gathered into one list.
                         _liSmall = _TradeProdBC.ReadSmall(_catname, _small_bigID);
@@ -1033,6 +1034,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     }
                     else
                     {
+                        _dataGridView1.Rows.Clear();
                         _liBody = null;
                     }
 
@@ -1080,6 +1082,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         SetEnabled(_btnBigU, _big_pageCurrent != 1);
                         SetEnabled(_btnSmallD, _big_pageCurrent != _big_pageCount);
                         InitBigAndSmallBtn();
+                        _dataGridView1.Rows.Clear();
                         _liSmall = _TradeProdBC.ReadSmall(_catname, _small_bigID);
 
                         List<GoodTemp> goods = new List<GoodTemp>();
@@ -1534,8 +1537,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                             {
                                 var changeGood = mList.FirstOrDefault(x => x.goodsid == row.Id);
                                 // Only entries made in the frequently-sold category can create a
-                                // new row. Entries from ordinary categories can only update or
-                                // delete a row that already exists.
+                                // new row. Entries from ordinary categories can only delete a
+                                // row that already exists.
                                 if (row.IsFrequentlyCategory)
                                 {
                                     if (changeGood != null)
@@ -1572,10 +1575,6 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                         if (!row.IsFrequentlySold)
                                         {
                                             db.GoodsFrequentlySold.DeleteOnSubmit(changeGood);
-                                        }
-                                        else
-                                        {
-                                            changeGood.sortno = (int)row.New_orderid;
                                         }
                                     }
                                 }
@@ -1685,6 +1684,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
             {
                 _log.Debug($"点击了【{btnText}】按钮");
                 var goodsIsShow = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses.Where(p => p.isshow == true).ToList();
+                var skippedGoods = new List<Item>();
                 foreach (var item in goodsIsShow)
                 {
                     // Goods whose stock count (GuqingNum) across all standards is still above zero
@@ -1695,6 +1695,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     if (guqingNum > 0)
                     {
                         WindowsControl.ShowTextWindows(_btn_Save.FindForm(), $"估清商品[{item.goodsname}]未售罄，不可设置禁用状态！");
+                        skippedGoods.Add(item);
                         continue;
                     }
 
@@ -1740,10 +1741,15 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     }
                 }
 
-                // This flips every pending entry to off, including entries the stock check above
+                // This flips every pending entry to off, except entries the stock check above
                 // skipped.
                 foreach (var item in _changePriceAndSort)
                 {
+                    if (skippedGoods.Any(p => p.id == item.Id))
+                    {
+                        continue;
+                    }
+
                     ChangePriceAndSort ChangePrice = new ChangePriceAndSort();
                     ChangePrice.Id = item.Id;
                     ChangePrice.Price = item.Price;
@@ -2055,6 +2061,10 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
             if (iGoods != null)
             {
                 iGoods.IsFrequentlySold = isFrequentlySold;
+                if (!iGoods.IsFrequentlyCategory && isFrequentlySold)
+                {
+                    AddFrequentlyCategoryChange(iGoods);
+                }
             }
             else
             {
@@ -2063,7 +2073,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     Id = currRow.Cells["id"].Value.Obj2Int(0),
                     Price = currRow.Cells["change_price"].Value.ToString(),
                     New_orderid = currRow.Cells["order_id"].Value.ToString().Obj2Long(),
-                    Weightplu = currRow.Cells["plu"].Value.ToString(),
+                    Weightplu = currRow.Cells["plu"].Value?.ToString() ?? "0",
                     Isshow = currRow.Cells["is_show"].Value.ToString() == "开",
                     IsFrequentlySold = isFrequentlySold,
                     IsFrequentlyCategory = _c_cat_id == -1
@@ -2073,22 +2083,29 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                 // UpdateGoodsFrequentlySold only inserts new rows for entries with that flag.
                 if (!changeModel.IsFrequentlyCategory && changeModel.IsFrequentlySold)
                 {
-                    //增加常用商品换价记录
-                    var systemGood = _changePriceAndSort.FirstOrDefault(x =>
-                        x.Id == changeModel.Id && x.IsFrequentlyCategory);
-                    if (systemGood == null)
-                    {
-                        var frequentlyGood = changeModel.CloneObj();
-                        frequentlyGood.IsFrequentlyCategory = true;
-                        _changePriceAndSort.Add(frequentlyGood);
-                    }
-                    else
-                    {
-                        systemGood.IsFrequentlySold = true;
-                    }
+                    AddFrequentlyCategoryChange(changeModel);
                 }
 
                 _changePriceAndSort.Add(changeModel);
+            }
+        }
+
+        /// <summary>
+        /// 增加常用商品换价记录：常用分类中还没有这个商品的记录时复制一条，已有时把常用打开
+        /// </summary>
+        private void AddFrequentlyCategoryChange(ChangePriceAndSort goods)
+        {
+            var systemGood = _changePriceAndSort.FirstOrDefault(x =>
+                x.Id == goods.Id && x.IsFrequentlyCategory);
+            if (systemGood == null)
+            {
+                var frequentlyGood = goods.CloneObj();
+                frequentlyGood.IsFrequentlyCategory = true;
+                _changePriceAndSort.Add(frequentlyGood);
+            }
+            else
+            {
+                systemGood.IsFrequentlySold = true;
             }
         }
 
@@ -2646,9 +2663,13 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                 // was shown.
                                 if (vmodel.Price != price || vmodel.IsShow != isShow || vmodel.IsFrequentlySold != isFrequentlySold)
                                 {
-                                    iGoods.Price = vmodel.Price.ToString();
+                                    iGoods.Price = vmodel.Price != price ? vmodel.Price.ToString() : iGoods.Price;
                                     iGoods.Isshow = vmodel.IsShow;
                                     iGoods.IsFrequentlySold = vmodel.IsFrequentlySold;
+                                    if (iGoods.IsFrequentlySold && !isFrequentlySold)
+                                    {
+                                        AddFrequentlyCategoryChange(iGoods);
+                                    }
                                 }
                             }
                             else
@@ -2658,7 +2679,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                     ChangePriceAndSort ChangeSort = new ChangePriceAndSort()
                                     {
                                         Id = goodtemp.Id,
-                                        Price = vmodel.Price.ToString(),
+                                        Price = vmodel.Price != price ? vmodel.Price.ToString() : goodtemp.SalePrice.ToString(),
+                                        New_orderid = (long)goodtemp.Orderid,
                                         Isshow = vmodel.IsShow,
                                         IsFrequentlySold = vmodel.IsFrequentlySold
                                     };
@@ -2667,19 +2689,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                     // entry.
                                     if (ChangeSort.IsFrequentlySold)
                                     {
-                                        //增加常用商品换价记录
-                                        var systemGood = _changePriceAndSort.FirstOrDefault(x =>
-                                            x.Id == ChangeSort.Id && x.IsFrequentlyCategory);
-                                        if (systemGood == null)
-                                        {
-                                            var frequentlyGood = ChangeSort.CloneObj();
-                                            frequentlyGood.IsFrequentlyCategory = true;
-                                            _changePriceAndSort.Add(frequentlyGood);
-                                        }
-                                        else
-                                        {
-                                            systemGood.IsFrequentlySold = true;
-                                        }
+                                        AddFrequentlyCategoryChange(ChangeSort);
                                     }
 
                                     _changePriceAndSort.Add(ChangeSort);
