@@ -62,6 +62,11 @@ namespace belbebex.wpos.App.POS.PosTrade
 
         private TradeProdBC _tradeProdBc = TradeProdBC.Instance;
 
+        /// <summary>
+        /// 计算用明细副本
+        /// </summary>
+        private List<RetailProdInfo> _calcRetails = new List<RetailProdInfo>();
+
         public CardDetailEditViewModel ViewModel { get; set; }
 
         /// <summary>
@@ -405,6 +410,17 @@ namespace belbebex.wpos.App.POS.PosTrade
 
             ViewModel.CardRetail = _orgCardRetail;
             ViewModel.InputSalePrice = txtPrice.Text.Trim().Obj2Decimal();
+            //确认后联动套餐关联商品的数量
+            if (_orgCardRetail.IsPackage && ViewModel.Quantity != _orgCardRetail.Quantity)
+            {
+                foreach (var r in CurrUserLogin.CurrRetailProdInfo.FindAll(v => v.IsPackageRetail
+                    && v.IsFree == ViewModel.IsGived
+                    && v.ParentRetailLocalId == _orgCardRetail.RetailLocalId))
+                {
+                    r.Quantity = r.Quantity / _orgCardRetail.Quantity * ViewModel.Quantity;
+                    r.Total = r.SalePriceActual * r.Quantity;
+                }
+            }
         }
 
         #endregion
@@ -721,13 +737,13 @@ namespace belbebex.wpos.App.POS.PosTrade
                 if (Retail.IsPackage)
                 {
                     //1.赠送数量改变联动套餐关联商品的数量
-                    foreach (var r in CurrUserLogin.CurrRetailProdInfo.FindAll(v => v.IsPackageRetail
+                    foreach (var r in _calcRetails.FindAll(v => v.IsPackageRetail
                         && v.IsFree == Retail.IsFree
                         && v.ParentRetailLocalId == Retail.RetailLocalId
                         ))
                     {
                         //改变数量后的套餐赠送商品数=套餐赠送商品数*新数量/旧数量
-                        r.Quantity = r.Quantity / dOldQty * Retail.Quantity;
+                        r.Quantity = r.Quantity / _orgCardRetail.Quantity * Retail.Quantity;
                         r.Total = r.SalePriceActual * r.Quantity;
                     }
                 }
@@ -765,6 +781,7 @@ namespace belbebex.wpos.App.POS.PosTrade
         {
             var emptyRetail = CurrUserLogin.CurrRetailProdInfo.DeepCopy();
             emptyRetail.RemoveAll(x => x.RetailLocalId == _orgCardRetail.RetailLocalId);
+            _calcRetails = emptyRetail;
             var currRetail = ViewModel.CardRetail.DeepCopy();
             currRetail.PromotionInfo = new PromotionModel
                     (currRetail.PromotionInfo.PromotionId, System.Convert.ToInt32(currRetail.GoodsId));
