@@ -40,6 +40,7 @@ namespace belbebex.wpos.App.POS.PosTrade
         private readonly PosMemberBC _posMemberBc = new PosMemberBC();
         DataTable datatable = new DataTable();
         private readonly RemainProdController rpc = new RemainProdController();
+        private bool _restoreFailed;
 
         /// <summary>
         /// 挂账记录ID
@@ -173,7 +174,12 @@ namespace belbebex.wpos.App.POS.PosTrade
             // A silent restore: with showForm false and a known id, the record is restored at once
             // and the grid is never filled.
             if (!showForm && !string.IsNullOrEmpty(_id))
+            {
+                int found = _rSum.FindIndex(p => p.ID == _id);
+                if (found >= 0)
+                    index = found;
                 return PformBase(out message, _id);
+            }
             try
             {
                 lv.DataSource = null;
@@ -690,10 +696,13 @@ namespace belbebex.wpos.App.POS.PosTrade
 
         private void FrmNewRemainProd_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter restores the selection and then always closes the dialog with OK.
+            // Enter restores the selection and closes the dialog with OK when the restore succeeds.
             if (e.KeyCode == Keys.Return)
             {
+                _restoreFailed = false;
                 btnOK_Click(btnOK, EventArgs.Empty);
+                if (_restoreFailed)
+                    return;
                 DialogResult = DialogResult.OK;
                 this.Close();
                 return;
@@ -770,6 +779,7 @@ namespace belbebex.wpos.App.POS.PosTrade
                     confmdlg.SetInit(message, false, false);
                     confmdlg.ShowDialog(this);
                     confmdlg.Dispose();
+                    _restoreFailed = true;
                     return;
                 }
             }
