@@ -199,7 +199,7 @@ namespace belbebex.wpos.App.POS.PosTrade
 
                                         // The property names must match the grid columns'
                                         // DataPropertyName values for the cells to bind.
-                                        return new { name = ProdName, attr_01 = $"￥{Price}", attr_02 = Amount };
+                                        return new { ProdName = ProdName, Amount = Amount, Total = $"￥{Price}" };
                                     }).ToList();
                             }
                             catch (Exception ex)
@@ -488,6 +488,10 @@ namespace belbebex.wpos.App.POS.PosTrade
         private void PformBase(string RnoID, bool isdel, ref CurrTradeInfo tradeInfo, ref List<RetailProdInfo> prodInfos)
         {
             string sMsg = "";
+            CurrTradeInfo tmpCurrTrade = null;
+            List<RetailProdInfo> tmpCurrProdDetalis = null;
+            var tmpDescription = CurrUserLogin.Description;
+            var tmpGuide = CurrUserLogin.CurrReadAllOpt.CurrGuide;
             try
             {
                 //保存往Detail里加载, RDetail是挂单明细
@@ -502,8 +506,6 @@ namespace belbebex.wpos.App.POS.PosTrade
                 }
                 else
                 {
-                    CurrTradeInfo tmpCurrTrade = null;
-                    List<RetailProdInfo> tmpCurrProdDetalis = null;
                     if (isdel)
                     {
                         // The snapshot must be taken before any CurrUserLogin field is overwritten
@@ -924,6 +926,8 @@ namespace belbebex.wpos.App.POS.PosTrade
                         // voiding leaves the cashier's current sale unchanged.
                         CurrUserLogin.CurrSaleTradeInfo = JsonUtil.DeepCopy(tmpCurrTrade);
                         CurrUserLogin.CurrRetailProdInfo = JsonUtil.DeepCopy(tmpCurrProdDetalis);
+                        CurrUserLogin.Description = tmpDescription;
+                        CurrUserLogin.CurrReadAllOpt.CurrGuide = tmpGuide;
                     }
                 }
 
@@ -945,6 +949,13 @@ namespace belbebex.wpos.App.POS.PosTrade
             }
             catch (Exception ex)
             {
+                if (isdel && tmpCurrTrade != null)
+                {
+                    CurrUserLogin.CurrSaleTradeInfo = tmpCurrTrade;
+                    CurrUserLogin.CurrRetailProdInfo = tmpCurrProdDetalis;
+                    CurrUserLogin.Description = tmpDescription;
+                    CurrUserLogin.CurrReadAllOpt.CurrGuide = tmpGuide;
+                }
                 _log.Error("挂账数据读取失败", ex);
                 string msg = "挂账数据读取失败，原因：" + ex.Message;
                 var frmConfirmDialog = new FrmNewConfirmDialog(true, true);
