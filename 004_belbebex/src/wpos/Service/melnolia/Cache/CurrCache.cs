@@ -209,9 +209,9 @@ namespace belbebex.wpos.Service.melnolia.Cache
             {
                 case CategoryShowModeEnum.Default:
                 case CategoryShowModeEnum.OnlyTwo:
-                    // CachingLevelMenuGoods returns null on any error. The lookups after the
-                    // switch then dereference _firstCategoryCacheModels without a check.
-                    _firstCategoryCacheModels = CachingLevelMenuGoods(parentItems);
+                    // CachingLevelMenuGoods returns null on any error. An empty menu is used in
+                    // that case so the lookups after the switch can proceed.
+                    _firstCategoryCacheModels = CachingLevelMenuGoods(parentItems) ?? new List<FirstCategoryCacheModel>();
                     break;
                 case CategoryShowModeEnum.OnlyLast:
                     _firstCategoryCacheModels = CachingLastLevelMenuGoods(parentItems);
@@ -403,7 +403,7 @@ namespace belbebex.wpos.Service.melnolia.Cache
             {
                 case CategoryShowModeEnum.Default:
                 case CategoryShowModeEnum.OnlyTwo:
-                    resList = CachingLevelMenuGoods(goodsList, CacheModeEnum.Stock);
+                    resList = CachingLevelMenuGoods(goodsList, CacheModeEnum.Stock) ?? new List<FirstCategoryCacheModel>();
                     break;
                 case CategoryShowModeEnum.OnlyLast:
                     resList = CachingLastLevelMenuGoods(goodsList, CacheModeEnum.Stock);
@@ -464,7 +464,7 @@ namespace belbebex.wpos.Service.melnolia.Cache
             {
                 case CategoryShowModeEnum.Default:
                 case CategoryShowModeEnum.OnlyTwo:
-                    _firstCategoryCachesPrePack = CachingLevelMenuGoods(parentItems);
+                    _firstCategoryCachesPrePack = CachingLevelMenuGoods(parentItems) ?? new List<FirstCategoryCacheModel>();
                     break;
                 case CategoryShowModeEnum.OnlyLast:
                     _firstCategoryCachesPrePack = CachingLastLevelMenuGoods(parentItems);
