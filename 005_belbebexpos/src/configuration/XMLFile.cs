@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using belbebex.pos.constant;
 using System.Configuration;
@@ -121,27 +122,29 @@ namespace belbebex.pos.configuration
                 xmlDoc.LoadXml(xmlContent);
                 xmlDoc.Save(tempXMLFile);
                 
-                // The old file is deleted before encrypting. If encryption then fails, nothing is
-                // left at uri and the caller gets ConfigurationErrorsException instead of the
-                // original error.
+                // The content is encrypted to a separate temp file and only then copied over uri,
+                // so a failed encryption leaves the old file in place. The caller gets
+                // ConfigurationErrorsException with the original error as its inner exception.
+                string tempEncryptFile = tempXMLFile + ".enc";
                 try
                 {
                     //保存加密文件
-                    File.Delete(uri);
                     EncryptFile.Encrypt(
                         tempXMLFile,
-                        uri,
+                        tempEncryptFile,
                         ENCRYPT_KEY);
+                    File.Copy(tempEncryptFile, uri, true);
                 }
-                catch
+                catch (Exception ex)
                 {
-                    throw new ConfigurationErrorsException("文件生成失败");
+                    throw new ConfigurationErrorsException("文件生成失败", ex);
                 }
                 finally
                 {
                     // This runs on success and failure alike, so the plain-text temp copy is
                     // always removed.
                     File.Delete(tempXMLFile);
+                    File.Delete(tempEncryptFile);
                 }
 
             }
