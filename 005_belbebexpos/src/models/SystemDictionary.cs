@@ -115,7 +115,7 @@ namespace belbebex.pos.models
         {
             return new List<ValueAndName>()
             {
-                new ValueAndName("1", "2000"),
+                new ValueAndName("1", "1200"),
                 new ValueAndName("2", "2400"),
                 new ValueAndName("3", "4800"),
                 new ValueAndName("4", "9600"),
