@@ -37,7 +37,7 @@ namespace belbebex.pos.security
         }
 
         /// <summary>
-        /// Leaves UserType unset, because only the optional-argument overload assigns it.
+        /// Sets UserType to Employee, as the optional-argument overload does.
         /// </summary>
         public EmployeeUser(string username,
             string password,
@@ -50,10 +50,11 @@ namespace belbebex.pos.security
                 roles,
                 permissions)
         {
+            UserType = UserType.Employee;
         }
 
         /// <summary>
-        /// The only path apart from the copy constructor that fixes UserType as Employee.
+        /// Fixes UserType as Employee, as the role-name overload does.
         /// </summary>
         public EmployeeUser(string username,
             string password = null,
