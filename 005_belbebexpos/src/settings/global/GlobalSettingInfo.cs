@@ -38,9 +38,8 @@ namespace belbebex.pos.settings.@global
         /// </summary>
         public Decimal WipeZeroFormula(Decimal Amount, GlobalSettingInfo info)
         {
-            // Starts at zero, but every path that reaches the return assigns it, so zero is never
-            // returned by itself.
-            Decimal amt = 0;
+            // Starts at the amount, so a path that assigns nothing returns the amount as is.
+            Decimal amt = Amount;
             //当抹零数不小于起始金额时执行抹零公式
             if (Amount >= Convert.ToDecimal(info.CashierSettingInfo.WipeZeroAndPay.WipeZero.StartMoney))
             {
@@ -55,7 +54,7 @@ namespace belbebex.pos.settings.@global
                     //四舍五入
                     case "2":
                         // Precision codes follow GetWipeZeroPrecision: 1 yuan, 2 jiao, 3 fen. An
-                        // unknown precision leaves amt at 0.
+                        // unknown precision leaves the amount as is.
                         switch (info.CashierSettingInfo.WipeZeroAndPay.WipeZero.WipeZeroPrecision)
                         {
                             //精确到元
