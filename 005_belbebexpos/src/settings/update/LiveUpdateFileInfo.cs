@@ -25,6 +25,7 @@ namespace belbebex.pos.settings.update
         /// <summary>
         /// 文件信息
         /// </summary>
+        [XmlIgnore]
         public FileInfo File { get; set; }
 
         /// <summary>
