@@ -53,9 +53,10 @@ namespace belbebex.pos.ui.DateSVN
             }
             set
             {
-                // The hint shows only when the assigned text equals string.Empty. Visibility is
+                // The hint shows only when the assigned text equals string.Empty and the box does
+                // not have focus. Visibility is
                 // set before the base text changes.
-                labelPlaceholder.Visible = ((value) == string.Empty);
+                labelPlaceholder.Visible = ((value) == string.Empty) && !this.Focused;
                 base.Text = value;
             }
         }
