@@ -80,10 +80,12 @@ namespace belbebex.pos.utils
                     // Rewind after CopyTo left the position at the end; otherwise FromStream would
                     // read nothing.
                     memoryStream.Seek(0, SeekOrigin.Begin);
-                    // The returned Image is read from memoryStream, which is disposed on return.
-                    // GDI+ may need the stream for the image's lifetime, so later use of the image
-                    // can fail.
-                    return Bitmap.FromStream(memoryStream);
+                    // The returned Image is a copy of the one read from memoryStream, so it does not
+                    // depend on the stream, which is disposed on return.
+                    using (Image image = Bitmap.FromStream(memoryStream))
+                    {
+                        return new Bitmap(image);
+                    }
                 }
             }
         }
