@@ -251,26 +251,25 @@ namespace belbebex.pos.utils
         /// <returns></returns>
         public static string ParamsToStringObj(Dictionary<string, object> paramDict)
         {
-            // Column types come from each value, so a null value throws NullReferenceException
-            // here.
+            // Column types come from each value; a null value gets an object column.
             DataTable dt = new DataTable();
             foreach (KeyValuePair<string, object> item in paramDict)
             {
                 //先加载column
-                dt.Columns.Add(item.Key, item.Value.GetType());
+                dt.Columns.Add(item.Key, item.Value?.GetType() ?? typeof(object));
             }
             DataRow dr = dt.NewRow();
             foreach (KeyValuePair<string, object> item in paramDict)
             {
                 //先加载row
-                dr[item.Key] = item.Value;
+                dr[item.Key] = item.Value ?? DBNull.Value;
             }
             dt.Rows.Add(dr);
-            // Strips every bracket, including any inside string values or nested arrays, not just
-            // the outer array brackets.
+            // Strips only the outer array brackets.
+            string json = JsonConvert.SerializeObject(dt);
             return
                 HttpUtility.UrlEncode(
-                    JsonConvert.SerializeObject(dt).Replace("[", "").Replace("]", ""));
+                    json.Substring(1, json.Length - 2));
         }
 
         /// <summary>
@@ -284,16 +283,16 @@ namespace belbebex.pos.utils
             foreach (KeyValuePair<string, object> item in paramDict)
             {
                 //先加载column
-                dt.Columns.Add(item.Key, item.Value.GetType());
+                dt.Columns.Add(item.Key, item.Value?.GetType() ?? typeof(object));
             }
             DataRow dr = dt.NewRow();
             foreach (KeyValuePair<string, object> item in paramDict)
             {
                 //先加载row
-                dr[item.Key] = item.Value;
+                dr[item.Key] = item.Value ?? DBNull.Value;
             }
             dt.Rows.Add(dr);
-            // Unlike ParamsToStringObj, this trims only the first and last characters, so brackets
+            // Like ParamsToStringObj, this trims only the first and last characters, so brackets
             // inside values survive. An empty dictionary serializes to "[{}]" and yields "{}".
             string str = JsonConvert.SerializeObject(dt);
             str = str.Substring(0, str.Length - 1);
@@ -427,6 +426,11 @@ namespace belbebex.pos.utils
                 var newType = pInfo.PropertyType.Name.Contains("Nullable")
                     ? pInfo.PropertyType.GetGenericArguments().First()
                     : pInfo.PropertyType;
+                if (jProperty.Value.Type == JTokenType.Null && newType != pInfo.PropertyType)
+                {
+                    pInfo.SetValue(newT, null, null);
+                    continue;
+                }
                 if (newType == typeof(DateTime))
                 {
                     // TryParse overwrites this seed, so an unparsable date sets DateTime.MinValue,
