@@ -356,15 +356,14 @@ namespace belbebex.pos.utils
                             break;
                     }
 
-                    // haveGetNotZero becomes true after the first digit is processed, so this
-                    // branch can only fire while that flag is still false. Because bitCount is 1
-                    // on the first pass, the "零" is in practice never added here.
-                    if (!haveGetNotZero && (bitCount != 1))
+                    // haveGetNotZero is true only when the next lower digit was non-zero, so a
+                    // single "零" is added at the start of each run of zeros between digits.
+                    if (haveGetNotZero && (bitCount != 1))
                     {
                         thisChar = thisChar + "零";
                     }
                     bigMoneyGetted = thisChar + bigMoneyGetted;
-                    haveGetNotZero = true;
+                    haveGetNotZero = false;
                 }
                 else
                 {
@@ -683,11 +682,9 @@ namespace belbebex.pos.utils
                         try
                         {
                             DirectoryInfo d1 = new DirectoryInfo(d);
-                            // The recursion happens only when the subfolder directly holds files.
-                            // A subfolder holding only other folders goes straight to
-                            // Directory.Delete, which fails on a non-empty folder, and that error
-                            // is swallowed.
-                            if (d1.GetFiles().Length != 0)
+                            // The recursion happens whenever the subfolder holds files or other
+                            // folders, so it is empty by the time Directory.Delete runs.
+                            if (d1.GetFileSystemInfos().Length != 0)
                             {
                                 DeleteFolder(d1.FullName);////递归删除子文件夹
                             }
@@ -739,7 +736,8 @@ namespace belbebex.pos.utils
                 return false;
             double num;
             // The text is parsed as a double, so "12.5" or "1e3" is also accepted even though the
-            // method is named IsInteger.
+            // method is named IsInteger. The weighing dialog's integer-type box relies on this to
+            // take a decimal weight such as "1.25".
             if (!double.TryParse(numStr, out num))
             {
                 return false;
