@@ -272,6 +272,8 @@ namespace belbebex.pos.utils
                 // steps, so a timeout of 25 kills the process only after 30 seconds.
                 int maxExcuteSeconds = timeoutSeconds == 0 ? int.MaxValue : timeoutSeconds;
                 int processedSeconds = 0;
+                var stdOut = p.StandardOutput.ReadToEndAsync();
+                var stdErr = p.StandardError.ReadToEndAsync();
                 while (!p.WaitForExit(10000))
                 {
                     processedSeconds+=10;
@@ -286,16 +288,15 @@ namespace belbebex.pos.utils
                     }
                 }
                 string msg;
-                // Output is read only after the process exits. A child that writes more than the
-                // pipe buffer holds can block before exiting, and the wait then runs until the
-                // timeout.
+                // Output is read while the process runs, so a child that writes more than the
+                // pipe buffer holds does not block.
                 if (p.ExitCode == 0)
                 {
-                    msg = p.StandardOutput.ReadToEnd();
+                    msg = stdOut.Result;
                 }
                 else
                 {
-                    msg = p.StandardError.ReadToEnd();
+                    msg = stdErr.Result;
                     throw new Exception(msg.ToString());
                 }
                 return msg.ToString();
@@ -349,12 +350,8 @@ namespace belbebex.pos.utils
         {
             try
             {
-                Util.MEMORYSTATUS1 info = new Util.MEMORYSTATUS1();
-                info = new Util.MEMORYSTATUS1();
-                Util.GlobalMemoryStatus(ref info);
-                // dwAvailPhys is a 32-bit field, so the result is in whole MB and cannot report
-                // more than about 4 GB.
-                return Convert.ToInt64(info.dwAvailPhys) / 1024 / 1024;
+                // MemoryUtil reads the 64-bit counts; the result is in whole MB.
+                return Math.Floor(belbebex.core.utils.MemoryUtil.GetRemainingMemory());
             }catch(Exception ex)
             {
                 throw ex;
