@@ -18,7 +18,9 @@ namespace belbebex.core.io
         public static string GenerateKey()
         {
             DESCryptoServiceProvider desCrypto = (DESCryptoServiceProvider)System.Security.Cryptography.DES.Create();
-            return Encoding.ASCII.GetString(desCrypto.Key);
+            byte[] keyBytes = desCrypto.Key;
+            for (int i = 0; i < keyBytes.Length; i++) keyBytes[i] = (byte)(keyBytes[i] & 0x7F);
+            return Encoding.ASCII.GetString(keyBytes);
         }
 
         /// <summary>
