@@ -74,7 +74,7 @@ namespace belbebex.core.modular
         public int CompareTo(Feature other)
         {
             if (other == null) return -1;
-            if (ReferenceEquals(this, other)) return 1;
+            if (ReferenceEquals(this, other)) return 0;
 
             var compared = string.Compare(Name, other.Name, StringComparison.Ordinal);
             if (compared != 0) return compared;
