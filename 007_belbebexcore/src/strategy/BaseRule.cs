@@ -26,7 +26,10 @@ namespace belbebex.core.strategy
 
         public virtual IRule And(IRule[] rules)
         {
-            return new AndRule(rules);
+            var all = new IRule[rules.Length + 1];
+            all[0] = this;
+            System.Array.Copy(rules, 0, all, 1, rules.Length);
+            return new AndRule(all);
         }
 
         public virtual IRule Or(IRule rule)
