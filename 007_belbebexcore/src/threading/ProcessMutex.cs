@@ -60,7 +60,7 @@ namespace belbebex.core.threading
                 try
                 {
                     var name = Name;
-                    if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 5)
+                    if (!string.IsNullOrEmpty(Name) && Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 5)
                     {
                         name = "Global\\" + Name;
                     }
