@@ -77,17 +77,35 @@ namespace belbebex.core.utils
         [DllImport("kernel32.dll")]
         private static extern bool SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
 
+        [StructLayout(LayoutKind.Sequential)]
+        private struct MEMORYSTATUSEX
+        {
+            internal uint dwLength;
+            internal uint dwMemoryLoad;
+            internal ulong ullTotalPhys;
+            internal ulong ullAvailPhys;
+            internal ulong ullTotalPageFile;
+            internal ulong ullAvailPageFile;
+            internal ulong ullTotalVirtual;
+            internal ulong ullAvailVirtual;
+            internal ulong ullAvailExtendedVirtual;
+        }
+
+        [DllImport("kernel32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool GlobalMemoryStatusEx(ref MEMORYSTATUSEX lpBuffer);
+
         /// <summary>
         /// 获取剩余未使用的内存值（单位 MB，10242）
         /// </summary>
         /// <returns></returns>
         public static double GetRemainingMemory()
         {
-            // All fields are 32-bit, matching this struct's field layout.
-            var memoryStatus = new MEMORYSTATUS1();
-            GlobalMemoryStatus(ref memoryStatus);
+            // Sizes are 64-bit fields, matching this struct's field layout.
+            var memoryStatus = new MEMORYSTATUSEX { dwLength = (uint)Marshal.SizeOf(typeof(MEMORYSTATUSEX)) };
+            GlobalMemoryStatusEx(ref memoryStatus);
             // Bytes to MB: 2147483648 available bytes gives 2048.
-            return double.Parse(memoryStatus.dwAvailPhys.ToString()) / 1024 / 1024;
+            return double.Parse(memoryStatus.ullAvailPhys.ToString()) / 1024 / 1024;
         }
 
         /// <summary>
