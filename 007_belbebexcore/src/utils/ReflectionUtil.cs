@@ -164,7 +164,7 @@ namespace belbebex.core.utils
                         }
                         else if (prop.PropertyType.IsValueType)
                         {
-                            MethodInfo mi = prop.PropertyType.GetMethod("Parse", new Type[] { typeof(string) });
+                            MethodInfo mi = (Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType).GetMethod("Parse", new Type[] { typeof(string) });
                             if (mi != null)
                             {
                                 prop.SetValue(obj, mi.Invoke(null, new object[] { value }), null);
