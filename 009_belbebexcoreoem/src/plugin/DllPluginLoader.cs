@@ -70,9 +70,17 @@ namespace belbebex.core.oem.plugin
         {
             using (var imageStream = GetResourceStream(assembly, rootNamespace, resourceName))
             {
-                // Image.FromStream expects its stream to stay open for the image's lifetime, but
-                // this using block closes it on return.
-                return imageStream == null ? null : Image.FromStream(imageStream);
+                // Image.FromStream expects its stream to stay open for the image's lifetime, so the
+                // image reads from an in-memory copy that outlives this using block.
+                if (imageStream == null)
+                {
+                    return null;
+                }
+
+                var memoryStream = new MemoryStream();
+                imageStream.CopyTo(memoryStream);
+                memoryStream.Position = 0;
+                return Image.FromStream(memoryStream);
             }
         }
 
