@@ -89,7 +89,7 @@ namespace belbebex.core.security.authentication
                     // from authentication
                     ((ICredentialsContainer) result).EraseCredentials();
                 }
-                AuthenticationSuccess?.Invoke(this, new AuthenticationSuccessEventArgs(authRequest));
+                AuthenticationSuccess?.Invoke(this, new AuthenticationSuccessEventArgs(result));
                 return result;
             }
 
