@@ -43,7 +43,11 @@ namespace belbebex.core.security.crypto.password
         {
             var saltedPassword = rawPassword + salt;
             var saltedPasswordBytes = System.Text.Encoding.UTF8.GetBytes(saltedPassword);
-            var digest = _digester.ComputeHash(saltedPasswordBytes);
+            byte[] digest;
+            lock (_digester)
+            {
+                digest = _digester.ComputeHash(saltedPasswordBytes);
+            }
             var encoded = Encode(digest);
             return salt + encoded;
         }
