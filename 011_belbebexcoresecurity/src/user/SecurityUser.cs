@@ -139,7 +139,7 @@ namespace belbebex.core.security.user
                     authorities.Add(role.StartsWith("ROLE_") ? new RoleGrantedAuthority(role) : new RoleGrantedAuthority("ROLE_" + role));
                 }
             }
-            if (roles != null && permissions != null && permissions.Count > 0)
+            if (permissions != null && permissions.Count > 0)
             {
                 foreach (string permission in permissions)
                 {
