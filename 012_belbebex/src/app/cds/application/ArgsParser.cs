@@ -23,7 +23,7 @@ namespace belbebex.app.cds.application
 
             var bounds = Rectangle.Empty;
             // Options are read in name/value pairs, with i moving by 2. A flag without a value,
-            // such as --debug, shifts every following pair out of step.
+            // such as --debug, steps i back by 1 so the next name is read in turn.
             for (int i = 0; i < args.Length; i += 2)
             {
                 switch (args[i])
@@ -75,6 +75,7 @@ namespace belbebex.app.cds.application
                         continue;
                     case "--debug":
                         options.Debug = true;
+                        i--;
                         continue;
                     // An unknown name only logs the usage text; its following argument is still
                     // skipped as if it were a value.
