@@ -294,7 +294,7 @@ namespace belbebex.pos.cds.controls
 										if (uri.IsFile)
 										{
 											// 如果是本地文件路径，直接使用
-											newImagePath = uri.AbsolutePath;
+											newImagePath = uri.LocalPath;
 										}
 									}
 									else if (CurrentItem.Data is string)
@@ -335,7 +335,7 @@ namespace belbebex.pos.cds.controls
 										Uri uri = CurrentItem.Data as Uri;
 										if (uri.IsFile)
 										{
-											videoExists = FileExists(uri.AbsolutePath);
+											videoExists = FileExists(uri.LocalPath);
 										}
 									}
 									else if (CurrentItem.Data is string)
