@@ -96,13 +96,12 @@ namespace belbebex.pos.cds.controls
 
             if (d is ColumnDefinition column)
             {
-                // The scaled value is written to Width, not to MaxWidth, so this behaves as a
-                // second way of setting the scaled width.
-                column.SetCurrentValue(ColumnDefinition.WidthProperty, new GridLength(WidthConverter((double)e.NewValue)));
+                // The scaled value is written to MaxWidth, which on a column is a plain double.
+                column.SetCurrentValue(ColumnDefinition.MaxWidthProperty, WidthConverter((double)e.NewValue));
             }
             else if (d is FrameworkElement element)
             {
-                element.SetCurrentValue(FrameworkElement.WidthProperty, WidthConverter((double)e.NewValue));
+                element.SetCurrentValue(FrameworkElement.MaxWidthProperty, WidthConverter((double)e.NewValue));
             }
         }
 
