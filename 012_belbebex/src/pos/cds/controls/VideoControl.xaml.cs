@@ -34,6 +34,7 @@ namespace belbebex.pos.cds.controls
         private static bool _isVLCCreated = false;
         private static readonly object _vlcPlayerLocker = new object();
         private static VlcControl _vlcPlayer = null;
+        private static VideoControl _owner = null;
 
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("FinishedCommand", typeof(ICommand), typeof(VideoControl), new PropertyMetadata(null));
 
@@ -114,6 +115,13 @@ namespace belbebex.pos.cds.controls
                     }
 
                 }
+                // The control that held the shared player before stops receiving its events.
+                if (_owner != null && _owner != this)
+                {
+                    _vlcPlayer.SourceProvider.MediaPlayer.EndReached -= _owner.MediaPlayer_EndReached;
+                    _owner.DataContextChanged -= _owner.VideoControl_DataContextChanged;
+                }
+                _owner = this;
                 // Removing the handler before adding it stops a repeated Init from subscribing the
                 // same handler twice.
                 _vlcPlayer.SourceProvider.MediaPlayer.EndReached -= MediaPlayer_EndReached;
@@ -132,9 +140,18 @@ namespace belbebex.pos.cds.controls
 
         private static void AllowedPlayPropertyChangedCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (bool.TryParse(e.NewValue?.ToString(), out bool value) && !value)
+            if (bool.TryParse(e.NewValue?.ToString(), out bool value) && _isVLCCreated && d == _owner)
             {
-                _vlcPlayer.SourceProvider.MediaPlayer.IsPlaying();
+                if (!value && _vlcPlayer.SourceProvider.MediaPlayer.IsPlaying())
+                {
+                    _vlcPlayer.SourceProvider.MediaPlayer.Stop();
+                }
+                // Playing is allowed again: the stopped video starts over, so the carousel still
+                // gets its end of video.
+                else if (value && _owner.DataContext != null && _owner._video != null && !_vlcPlayer.SourceProvider.MediaPlayer.IsPlaying())
+                {
+                    _vlcPlayer.SourceProvider.MediaPlayer.Play(_owner._video);
+                }
             }
         }
 
@@ -192,6 +209,12 @@ namespace belbebex.pos.cds.controls
         {
             lock (_vlcPlayerLocker)
             {
+                if (_isVLCCreated && _vlcPlayer != null)
+                {
+                    _vlcPlayer.SourceProvider.MediaPlayer.Dispose();
+                    _vlcPlayer.SourceProvider.Dispose();
+                    _vlcPlayer.Dispose();
+                }
                 _isVLCCreated = false;
             }
         }
@@ -238,7 +261,7 @@ namespace belbebex.pos.cds.controls
                 {
                     PART_BORDER.Child = null;
                 }
-                if (_isVLCCreated)
+                if (_isVLCCreated && _owner == this)
                 {
                     // The shared player is disposed and set to null, so the next VideoControl
                     // builds a new one.
@@ -250,6 +273,7 @@ namespace belbebex.pos.cds.controls
                             _vlcPlayer.SourceProvider.Dispose();
                             _vlcPlayer.Dispose();
                             _vlcPlayer = null;
+                            _owner = null;
                             _isVLCCreated = false;
                         }
                     }
