@@ -9,12 +9,12 @@ namespace belbebex.pos.cds.converters
     {
 
         /// <summary>
-        /// List branch only runs when the target type can take an IList; the parameter is then a
+        /// List branch runs when the bound value is an IList; the parameter is then a
         /// minimum count, e.g. "2" shows lists of 3 or more.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (targetType.IsAssignableFrom(typeof(IList)))
+            if (value is IList)
             {
                 var list = value as IList;
                 if (list != null)
