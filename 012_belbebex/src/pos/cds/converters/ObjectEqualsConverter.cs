@@ -9,8 +9,8 @@ namespace belbebex.pos.cds.converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Reference equality: boxed values or separate equal strings compare false.
-            return parameter == value;
+            // Value equality: boxed values and separate equal strings compare by value.
+            return Equals(parameter, value);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
