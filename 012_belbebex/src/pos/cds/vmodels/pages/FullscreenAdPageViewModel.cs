@@ -194,18 +194,20 @@ namespace belbebex.pos.cds.vmodels.pages
 
 				// The old slides are always cleared, so a message with null Slides empties the
 				// carousel and keeps the old interval.
+				System.Windows.Application.Current.Dispatcher.Invoke(new Action(() => {
 				this.CarouselSource.Clear();
 				if (carouselSource.Slides != null)
 				{
 					this.CarouselInterval = carouselSource.Interval;
 					foreach (var slide in carouselSource.Slides) {
-						// The collection is changed from a background task while the notification
-						// setter marshals to the UI thread; it is not itself marshalled.
+						// The collection is changed on the UI thread, like the notification
+						// setter.
 						this.CarouselSource.Add(slide);
 					}
 					this.RaisePropertyChanged("Count");
 					this.RaisePropertyChanged("CarouselSource");
 				}
+				}));
 			});
 		}
 
