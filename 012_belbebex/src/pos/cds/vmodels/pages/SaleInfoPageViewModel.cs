@@ -275,16 +275,19 @@ namespace belbebex.pos.cds.vmodels.pages
 
                 PageTitle = screenConfig.Title;
 
-                // Clear and Add run on the task thread, not through the dispatcher the way
+                // Clear and Add run through the dispatcher, the same way
                 // ShoppingCartAreaCarouselSource is updated further down.
-                SubTitlesCarouselSource.Clear();
-                if (screenConfig.Subtitles != null)
+                Application.Current.Dispatcher.Invoke(() =>
                 {
-                    foreach (var t in screenConfig.Subtitles)
+                    SubTitlesCarouselSource.Clear();
+                    if (screenConfig.Subtitles != null)
                     {
-                        SubTitlesCarouselSource.Add(new CarouselSlide(t, true));
+                        foreach (var t in screenConfig.Subtitles)
+                        {
+                            SubTitlesCarouselSource.Add(new CarouselSlide(t, true));
+                        }
                     }
-                }
+                });
 
                 RaisePropertyChanged("SubTitlesCarouselSource");
                 RaisePropertyChanged("Count");
@@ -296,7 +299,7 @@ namespace belbebex.pos.cds.vmodels.pages
                 // cleared only on the three-row path.
                 if (screenConfig.TextDisplayAreaContent != null && screenConfig.TextDisplayAreaContent.Count >= 3)
                 {
-                    TextCarouselSource.Clear();
+                    Application.Current.Dispatcher.Invoke(() => TextCarouselSource.Clear());
                     Row1Text = screenConfig.TextDisplayAreaContent[0];
                     Row2Text = screenConfig.TextDisplayAreaContent[1];
                     Row3Text = screenConfig.TextDisplayAreaContent[2];
@@ -351,14 +354,17 @@ namespace belbebex.pos.cds.vmodels.pages
                 }
 
                 // 商品列表轮播图
-                MainCarouselSource.Clear();
-                if (screenConfig.AdCarouselSources != null)
+                Application.Current.Dispatcher.Invoke(() =>
                 {
-                    foreach (var t in screenConfig.AdCarouselSources)
+                    MainCarouselSource.Clear();
+                    if (screenConfig.AdCarouselSources != null)
                     {
-                        MainCarouselSource.Add(t);
+                        foreach (var t in screenConfig.AdCarouselSources)
+                        {
+                            MainCarouselSource.Add(t);
+                        }
                     }
-                }
+                });
                 RaisePropertyChanged("MainCarouselSource");
                 RaisePropertyChanged("Count");
 
@@ -521,21 +527,24 @@ namespace belbebex.pos.cds.vmodels.pages
 
                 if (slide != null)
                 {
-                    if (!slide.IsAppend)
+                    Application.Current.Dispatcher.Invoke(() =>
                     {
-                        TextCarouselSource.Clear();
-                    }
+                        if (!slide.IsAppend)
+                        {
+                            TextCarouselSource.Clear();
+                        }
 
-                    switch (slide.DataType)
-                    {
-                        case CarouselDataType.Text:
-                            if (!TextCarouselSource.Contains(slide))
-                            {
-                                TextCarouselSource.Add(slide);
-                            }
+                        switch (slide.DataType)
+                        {
+                            case CarouselDataType.Text:
+                                if (!TextCarouselSource.Contains(slide))
+                                {
+                                    TextCarouselSource.Add(slide);
+                                }
 
-                            break;
-                    }
+                                break;
+                        }
+                    });
                 }
 
                 RaisePropertyChanged("TextCarouselSource");
@@ -723,14 +732,17 @@ namespace belbebex.pos.cds.vmodels.pages
                         // CarouselSources is only reached when it is non-null, so the null check
                         // below is always true.
                         case "CarouselSources":
-                            MainCarouselSource.Clear();
-                            if (screenUpdate.CarouselSources != null)
+                            Application.Current.Dispatcher.Invoke(() =>
                             {
-                                foreach (var t in screenUpdate.CarouselSources)
+                                MainCarouselSource.Clear();
+                                if (screenUpdate.CarouselSources != null)
                                 {
-                                    MainCarouselSource.Add(t);
+                                    foreach (var t in screenUpdate.CarouselSources)
+                                    {
+                                        MainCarouselSource.Add(t);
+                                    }
                                 }
-                            }
+                            });
                             break;
                     }
 
