@@ -139,7 +139,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
 
                 // The grid and the page handlers work on this reference to the shared list, so
                 // paging reflects whatever CurrUserLogin.MallPosOrderInfo held at the last full
-                // refresh.
+                // refresh, until a search replaces it with the matching orders.
                 MallMallPosOrderInfo = CurrUserLogin.MallPosOrderInfo;
                 if (MallMallPosOrderInfo != null)
                 {
@@ -167,11 +167,12 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                 {
 
                     // The search is a case-sensitive substring match on orderCode. Paging starts
-                    // from whatever nCurrPageNum was last set to, not necessarily page 1.
+                    // from page 1 of the matches.
                     List<MallPosOrderInfo> mall1 = CurrUserLogin.MallPosOrderInfo.FindAll(p => p.orderCode.Contains(text));
-                    // The page count here is taken from the full list, not from the filtered
-                    // matches in mall1, so it can exceed the pages the matches actually fill.
-                    nMaxPageNum = Convert.ToInt32(Math.Ceiling((double)CurrUserLogin.MallPosOrderInfo.Count / (double)nCurrPageCount));
+                    nCurrPageNum = 1;
+                    MallMallPosOrderInfo = mall1;
+                    // The page count here is taken from the filtered matches in mall1.
+                    nMaxPageNum = Convert.ToInt32(Math.Ceiling((double)mall1.Count / (double)nCurrPageCount));
                     nMaxPageNum = nMaxPageNum == 0 ? 1 : nMaxPageNum;
                     SetBindingMallSource(GetCurrPageData(mall1));
                 }
