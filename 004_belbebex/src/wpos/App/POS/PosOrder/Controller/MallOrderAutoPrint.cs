@@ -58,11 +58,6 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                         string result = PosApi.MallprintedBillCallBack(g.orderId);
                         _log.Debug(result);
                     };
-                    // Each order is reported as printed asynchronously before its receipt is
-                    // printed, and the result is only logged. If printing then fails, the order is
-                    // still reported.
-                    act.BeginInvoke(null, null);
-
                     PosOrderInfo order = new PosOrderInfo();
                     order.address = g.consigneeAddress;
                     order.amount = Convert.ToInt32(g.quantity);
@@ -117,6 +112,9 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                     // An exception here is not caught, so it stops printing for the rest of the
                     // batch.
                     posPrintController.OrderPrint(order, PosConvert.ConvertToListObject(details), 2, false, false);
+                    // Each order is reported as printed asynchronously after its receipt is
+                    // printed, and the result is only logged.
+                    act.BeginInvoke(null, null);
 
                 }
             }
