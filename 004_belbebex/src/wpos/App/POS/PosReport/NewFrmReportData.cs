@@ -330,7 +330,7 @@ namespace belbebex.wpos.App.POS.PosReport
                             datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:59");
                         }
 
-                        decimal reserveAmount = Convert.ToInt32(metroGrid1.CurrentRow.Cells[4].Value);
+                        decimal reserveAmount = Convert.ToDecimal(metroGrid1.CurrentRow.Cells[3].Value);
                         string userName = metroGrid1.CurrentRow.Cells[3].Value.ToString();
                         List<TransferPaymentPrintRecord> payments = new List<TransferPaymentPrintRecord>();
                         // 获取交班班次支付方式
@@ -926,11 +926,12 @@ namespace belbebex.wpos.App.POS.PosReport
                 }
 
                 // When the cashier chooses to retry, reUpload calls itself with the same ids and
-                // amounts. The retry passes no trade record, zero for the previous total and no
-                // phone. Each failed attempt can offer another retry, until the cashier cancels.
+                // amounts. The retry passes the same trade record, previous total and phone, and
+                // its result becomes this call's result. Each failed attempt can offer another
+                // retry, until the cashier cancels.
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    reUpload(vipId, currAmount, storeHistoryId, payType, refund_fee,null,0,isMarkingHzf);
+                    success = reUpload(vipId, currAmount, storeHistoryId, payType, refund_fee, vipTrade, pretotal, isMarkingHzf, vipPhone);
                     dialog.Close();
                 }
             }
