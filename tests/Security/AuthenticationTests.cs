@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Security.Authentication;
 using belbebex.core.security;
 using belbebex.core.security.authentication;
+using belbebex.core.security.authentication.dao;
 using belbebex.core.security.context;
+using belbebex.core.security.crypto.password;
 using belbebex.core.security.exception;
 using belbebex.core.security.user;
 using belbebex.core.security.utils;
@@ -92,6 +94,18 @@ namespace belbebex.tests.Security
             Login("cashier02", "123456");
             Assert.Null(_handlers.Succeeded);
             Assert.IsType<LockedException>(_handlers.Failed);
+        }
+
+        [Fact]
+        public void SuccessEventCarriesTheResultWithoutThePassword()
+        {
+            var manager = new ProviderManager(new DaoAuthenticationProvider { UserDetailsService = new CashierDirectory(), PasswordEncoder = new NoPrefixMd5PasswordEncoder() });
+            IAuthentication published = null;
+            manager.AuthenticationSuccess += (sender, e) => published = e.Authentication;
+
+            manager.Authenticate(new UsernamePasswordAuthenticationToken("cashier01", "123456"));
+            Assert.True(published.IsAuthenticated);
+            Assert.Null(published.Credentials);
         }
 
         [Fact]
