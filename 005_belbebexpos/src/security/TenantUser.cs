@@ -12,8 +12,8 @@ namespace belbebex.pos.security
     public class TenantUser : PosUser
     {
         /// <summary>
-        /// Like the other overloads except the optional-argument and copy ones, this one leaves
-        /// UserType at its default.
+        /// Like the other overloads except the optional-argument, role-name and copy ones, this
+        /// one leaves UserType at its default.
         /// </summary>
         public TenantUser()
             : base(default(string),
@@ -44,10 +44,11 @@ namespace belbebex.pos.security
                 roles,
                 permissions)
         {
+            UserType = UserType.Tenant;
         }
 
         /// <summary>
-        /// Sole path apart from the copy that marks the user as Tenant.
+        /// Marks the user as Tenant, as the role-name overload does.
         /// </summary>
         public TenantUser(string username,
             string password = null,
