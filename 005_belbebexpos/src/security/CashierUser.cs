@@ -12,8 +12,7 @@ namespace belbebex.pos.security
     public class CashierUser : EmployeeUser
     {
         /// <summary>
-        /// Empty login with Active state and no authorities. It goes through EmployeeUser's
-        /// (string, string, ICollection) overload, which never sets UserType.
+        /// Empty login with Active state and no authorities.
         /// </summary>
         public CashierUser()
             : base(default(string),
@@ -23,10 +22,6 @@ namespace belbebex.pos.security
         {
         }
 
-        /// <summary>
-        /// This overload and the roles overload pass through constructors of EmployeeUser that
-        /// leave UserType at its default.
-        /// </summary>
         public CashierUser(string username,
             string password,
             ICollection<IGrantedAuthority> authorities = null)
@@ -43,10 +38,6 @@ namespace belbebex.pos.security
         {
         }
 
-        /// <summary>
-        /// Only this overload and the copy overload go through the EmployeeUser constructor that
-        /// sets UserType to Employee.
-        /// </summary>
         public CashierUser(string username,
             string password = null,
             UserState state = UserState.Enabled,
