@@ -255,7 +255,7 @@ namespace belbebex.wpos.App.POS.PosTableView
             // SetInit is expected to belong to that table, and the list must hold at least one
             // order.
             PosTableControl posTableControl = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll((PosTableControl x) => x.Id == _posSaleOrders.FirstOrDefault().tableid).FirstOrDefault();
-            lblTableName.Text = posTableControl.Name;
+            lblTableName.Text = posTableControl?.Name;
             for (int i = 0; i < num2; i++)
             {
                 // Full rows hold bodyWCount buttons, and the last row holds whatever is left. For
@@ -267,11 +267,11 @@ namespace belbebex.wpos.App.POS.PosTableView
                     btnG[i, j].ThemeColor = ThemeHelper.Str2ThemeColorEnum(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect);
                     // The button caption is the table name plus the last three characters of
                     // salecode, so salecode must be at least three characters long.
-                    btnG[i, j].TableName = posTableControl.Name + "-" + _posSaleOrders[num].salecode.Substring(_posSaleOrders[num].salecode.Length - 3);
-                    btnG[i, j].TableCode = posTableControl.Code;
+                    btnG[i, j].TableName = posTableControl?.Name + "-" + _posSaleOrders[num].salecode.Substring(_posSaleOrders[num].salecode.Length - 3);
+                    btnG[i, j].TableCode = posTableControl?.Code;
                     btnG[i, j].Tag = _posSaleOrders[num];
-                    btnG[i, j].IsShowPinTai = posTableControl.IsOrderTogether;
-                    btnG[i, j].NumberOfpeole = posTableControl.Num.ToString();
+                    btnG[i, j].IsShowPinTai = posTableControl?.IsOrderTogether == true;
+                    btnG[i, j].NumberOfpeole = posTableControl?.Num.ToString();
                     // Orders waiting to be paid show only the wait-clean mode, with no time,
                     // amount or guest count.
                     if (!_posSaleOrders[num].IsToPay)
@@ -279,8 +279,8 @@ namespace belbebex.wpos.App.POS.PosTableView
                         btnG[i, j].ShowMode = TableShowModeEnum.Opened_table;
                         btnG[i, j].OpeningTime = _posSaleOrders[num].tableopenat;
                         btnG[i, j].TableAmount = _posSaleOrders[num].totalamount;
-                        btnG[i, j].NumberOfpeole = posTableControl.TableAmount + "/" + posTableControl.Num;
-                        btnG[i, j].NumberOfpeole = _posSaleOrders[num].tableamount + "/" + posTableControl.Num;
+                        btnG[i, j].NumberOfpeole = posTableControl?.TableAmount + "/" + posTableControl?.Num;
+                        btnG[i, j].NumberOfpeole = _posSaleOrders[num].tableamount + "/" + posTableControl?.Num;
                         if (_posSaleOrders[num].orderstatus == 1)
                         {
                             btnG[i, j].OpenTableStatus = 1;
@@ -333,7 +333,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                     btnG[i, j].BtnClick += BodyButtonClick;
                     // When the table status is 0, the buttons are still shown but cannot be
                     // picked.
-                    if (posTableControl.Status == 0)
+                    if (posTableControl?.Status == 0)
                     {
                         btnG[i, j].Enabled = false;
                     }
