@@ -2,14 +2,13 @@ namespace belbebex.wpos.App.Components.PosTableView.PosTableModel
 {
     /// <summary>
     /// 扫码点餐订单的支付方式（TableOrderDetail.payWay，int 常量）。
-    /// payWay 注释列出的数值为 1 余额、2 积分、16 第三方在线、17 饭票、18 积分余额、20 储值卡、22 收银串台；
-    /// 先付的数值未见于代码，取不与它们重复的 3。
+    /// 与 MQTT 接单推送（NewPosMainChooseController 中 payWay != 5 且未支付即先付后吃未支付）的判断一致，取 5。
     /// </summary>
     public static class PaymentTypeCode
     {
         /// <summary>
-        /// 先付
+        /// 扫码点餐后付单的支付方式（微信小程序，5）；不是它又未支付的单是先付后吃的单
         /// </summary>
-        public const int PaymentType_Ahead = 3;
+        public const int PaymentType_Ahead = 5;
     }
 }
