@@ -12,6 +12,7 @@ using belbebex.pos.configuration;
 using belbebex.pos.context;
 using belbebex.pos.ui.Forms;
 using belbebex.wpos.App.POS;
+using belbebex.wpos.App.POS.PosTrade;
 using belbebex.pos.constant;
 using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosPayOut;
@@ -328,6 +329,30 @@ namespace belbebex.tests.Business
             {
                 Application.Idle -= confirm;
             }
+        }
+
+        [Fact]
+        public void TakingUpAParkedSaleByItsIdTakesThatSalesGuide()
+        {
+            var second = new RSum { ID = Guid.NewGuid().ToString(), RNo = 2, CustType = "1", guideId = 5, OrderNo = "0002" };
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.RSum.InsertOnSubmit(new RSum { ID = Guid.NewGuid().ToString(), RNo = 1, CustType = "1", OrderNo = "0001" });
+                dc.RSum.InsertOnSubmit(second);
+                dc.SubmitChanges();
+            }
+            CurrUserLogin.CurrReadAllOpt.GuideList = new List<PosEmployee> { new PosEmployee { id = 5, isdeleted = false } };
+
+            // As the cashier screen takes up the parked sale clicked in its list.
+            using (var view = new NewRetailstProdView())
+            using (var form = new FrmNewRemainProd(null, view, second.ID, second))
+            {
+                Assert.True(form.InitPage(out string error, false), error);
+            }
+
+            Assert.Equal(5, CurrUserLogin.CurrReadAllOpt.CurrGuide?.id);
         }
 
         [Fact]
