@@ -1143,11 +1143,17 @@ namespace belbebex.wpos.App.Components.PosMember.View
                                     //先作废之前的卡
                                     string olderCardNo = (string)JsonUtil.JsonToJObject((string)data["Card"])["code"];
                                     PosApi.DeleCard(olderCardNo, CurrUserLogin.AuthCard, CurrUserLogin.SecretKey);
-                                    //记录旧卡数据
-                                    _posConfigBc.SaveCardInfo(olderCardNo, vip.phone1, 0);
-                                    
-                                    mbl.HandleExistAndUserCardVip(vip, cardNo);
-                                    _posConfigBc.SaveCardInfo(cardNo, vip.phone1,1);
+                                    if (mbl.HandleExistAndUserCardVip(vip, cardNo))
+                                    {
+                                        //记录旧卡数据
+                                        _posConfigBc.SaveCardInfo(olderCardNo, vip.phone1, 0);
+                                        _posConfigBc.SaveCardInfo(cardNo, vip.phone1,1);
+                                    }
+                                    else
+                                    {
+                                        // 新卡绑定失败时重新关联原卡
+                                        PosApi.InitUserCard(olderCardNo, CurrUserLogin.AuthCard, vip.id.ToString(), CurrUserLogin.SecretKey, vip.cardFaceNum ?? "");
+                                    }
                                     //重新获取会员信息
                                     Refurbish();
                                 }
@@ -1171,8 +1177,8 @@ namespace belbebex.wpos.App.Components.PosMember.View
                                 {
                                     // With no existing card there is nothing to void, so the new
                                     // card is linked and recorded directly.
-                                    mbl.HandleExistAndUserCardVip(vip, cardNo);
-                                    _posConfigBc.SaveCardInfo(cardNo, vip.phone1,1);
+                                    if (mbl.HandleExistAndUserCardVip(vip, cardNo))
+                                        _posConfigBc.SaveCardInfo(cardNo, vip.phone1,1);
                                     //重新获取会员信息
                                     Refurbish();
                                 }
