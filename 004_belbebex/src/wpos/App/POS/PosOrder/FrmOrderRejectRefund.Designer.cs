@@ -68,7 +68,7 @@ namespace belbebex.wpos.App.POS.PosOrder
             // metroTbReason
             // 
             this.metroTbReason.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.metroTbReason.ForeColor = System.Drawing.Color.White;
+            this.metroTbReason.ForeColor = System.Drawing.Color.Black;
             this.metroTbReason.IsShowBorder = true;
             this.metroTbReason.Lines = new string[0];
             this.metroTbReason.Location = new System.Drawing.Point(8, 6);
