@@ -51,6 +51,11 @@ namespace belbebex.wpos.App.POS.PosOrder
         private void FrmOrderRejectRefund_Shown(object sender, EventArgs e)
         {
             this.metroTbReason.BackColor = this.pnlBody.BackColor;
+            // Other themes paint the body dark, so the typed text takes the theme's content colour.
+            if (this.themeInfo != null && !this.themeInfo.IsDefaultTheme)
+            {
+                this.metroTbReason.ForeColor = this.themeInfo.ContentColor;
+            }
         }
     }
 }
