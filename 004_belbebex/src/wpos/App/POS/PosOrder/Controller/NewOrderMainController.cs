@@ -664,7 +664,7 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
                                         {
                                             JObject jsonPeisong = JsonUtil.JsonToJObject(PosApi.PolymerizationSend(posSale.id, "", ""));
 
-                                            if ((bool)jsonPeisong["isSuccess"])
+                                            if ((bool?)jsonPeisong["isSuccess"] == true)
                                             {
                                                 posSale.orderstatus = (int)OrderStatusEnum.Pendeliver;
                                                 //配送成功后刷新数据
