@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using belbebex.pos.extension;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
@@ -39,6 +41,14 @@ namespace belbebex.tests.Pos
             // PosCalculate pads the till's serial number this way.
             Assert.Equal("0007", "7".StrByRightFormat(4, "0"));
             Assert.Equal("1234", "1234".StrByRightFormat(4, "0"));
+        }
+
+        [Fact]
+        public void RequestParametersKeepBracketsAndNullsInValues()
+        {
+            // PosApi sends this as paramsJson, e.g. a refund remark and a vipId left out.
+            var sent = JsonUtil.ParamsToStringObj(new Dictionary<string, object> { { "remark", "[退款]" }, { "vipId", null } });
+            Assert.Equal("{\"remark\":\"[退款]\",\"vipId\":null}", Uri.UnescapeDataString(sent));
         }
     }
 }
