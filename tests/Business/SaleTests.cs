@@ -25,6 +25,7 @@ using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosTrade.PosTradeModel;
 using belbebex.wpos.App.Components.PosTrade.View;
+using belbebex.wpos.App.Components.PosCashier;
 using Xunit;
 
 namespace belbebex.tests.Business
@@ -353,6 +354,37 @@ namespace belbebex.tests.Business
             }
 
             Assert.Equal(5, CurrUserLogin.CurrReadAllOpt.CurrGuide?.id);
+        }
+
+        [Fact]
+        public void ThePartsOfAPackageFollowAQuantityChangedInTheLineDialogOnlyWhenItIsConfirmed()
+        {
+            var part = new RetailProdInfo { GoodsId = 1, IsPackageRetail = true, ParentRetailLocalId = "p", RetailLocalId = "c", Quantity = 2, PromotionInfo = new PromotionModel() };
+            var package = new RetailProdInfo { GoodsId = 900, GoodsName = "套餐", IsPackage = true, RetailLocalId = "p", Quantity = 1, PromotionInfo = new PromotionModel() };
+            CurrUserLogin.CurrRetailProdInfo.AddRange(new[] { package, part });
+            CurrUserLogin.CurrentUserRight.Authority.AddRange(new[] { AuthorityRight.gaishu, AuthorityRight.gaijia, AuthorityRight.zhekou, AuthorityRight.zengcai, AuthorityRight.hangqing, AuthorityRight.zhekou_changePrice });
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                ReadAllOpt.ReadGoodsInfo(dc);
+            }
+            foreach (bool confirm in new[] { false, true })
+            {
+                using (var dialog = new FrmCardDetailEdit(package, 4))
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    // 数量 1 -> 3, then the dialog is closed without 确定, or with it.
+                    ((UCQuantityAddSub) typeof(FrmCardDetailEdit).GetField("ucQuantity", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).InputValue = 3;
+                    if (confirm)
+                    {
+                        typeof(FrmCardDetailEdit).GetMethod("BtnConfirm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+                    }
+                }
+
+                Assert.Equal(confirm ? 6m : 2m, part.Quantity);
+            }
         }
 
         [Fact]
