@@ -1,108 +1,165 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Reflection;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace SeriAndDeSeri
 {
-    /// <summary>
-    /// Marked serializable because BinaryFormatter writes ORDER and its nested structs as they are;
-    /// every field type here must also pass UBinder's allow list or reading back fails.
-    /// </summary>
-    [Serializable]
-    public struct ORDER
+    public class serianddeseri
     {
-        public int printType;
-        public OrderInfo orderinfo;
+        public string strFile;
+        //序列化及打包对象
+        public void Serialize(object result, string filepath)
+        {
+            strFile = filepath;
+            // The file is created or truncated before anything is written, so a failed serialize
+            // leaves a partial archive behind.
+            FileStream ss = new FileStream(filepath, FileMode.Create);
+            using (ZipOutputStream s = new ZipOutputStream(ss))
+            {
+                // Level 9 is the strongest compression SharpZipLib offers, trading speed for size.
+                s.SetLevel(9);
+                // DeSerialize reads only the first entry, so the payload must be the single entry
+                // written here.
+                ZipEntry entry = new ZipEntry("1");
+                entry.DateTime = DateTime.Now;
+                s.PutNextEntry(entry);
+                BinaryFormatter formatter = new BinaryFormatter();
+                //将result序列化至文件 
+                formatter.Serialize(s, result);
+                s.Close();
+            }
+            ss.Close();
+        }
+
+        public bool serializeObjToStr(object obj,out string serializedStr)
+        {
+            bool blnResult = false;
+            serializedStr = "";
+            try
+            {
+                // No compression here: the string is plain Base64 of the binary form, unlike the
+                // zipped file format.
+                MemoryStream memStream = new MemoryStream();
+                BinaryFormatter binaryFormatter = new BinaryFormatter();
+                binaryFormatter.Serialize(memStream, obj);
+                serializedStr = Convert.ToBase64String(memStream.ToArray());
+                blnResult = true;
+            }
+            catch
+            {
+                // Any failure, including a non-serializable object, returns false with an empty
+                // string.
+                blnResult = false;
+            }
+            return blnResult;
+        }
+
         /// <summary>
-        /// The list may be null after default construction; a null list serializes and restores as
-        /// null.
+        /// On failure the out value is a default ORDER with null members, so callers must check the
+        /// result.
         /// </summary>
-        public List<OrderDetailInfo> orderdetailinfo;
-    }
-    [Serializable]
-    public struct OrderDetailInfo
-    {
-        /// <summary>
-        /// Nullable fields keep "not set" apart from zero, and that distinction survives a round
-        /// trip.
-        /// </summary>
-        public Nullable<decimal> cashierdiscount;
-        public Nullable<System.DateTime> createat;
-        public Nullable<int> createby;
-        public Nullable<int> goodsinfoid;
-        public string goodsinfoname;
-        public Nullable<int> goodspackageid;
-        public string goodspackagename;
-        public int id;
-        public Nullable<bool> isdeleted;
-        public Nullable<bool> isfreeofcharge;
-        public bool ispackage;
-        public Nullable<bool> isrefund;
-        public Nullable<System.DateTime> lastupdateat;
-        public Nullable<int> lastupdateby;
-        public string ordercode;
-        public string orderinfoid;
-        public Nullable<decimal> quantity;
-        public Nullable<decimal> receivedamount;
-        public Nullable<decimal> saleprice;
-        public Nullable<decimal> salepriceactual;
-        public string size;
-        public string taste;
-        public Nullable<decimal> totalamount;
-        public int updatestate;
+        public bool deserializeStrToObj(string serializedStr, out ORDER deserializedObj)
+        {
+            bool blnResult = false;
+            deserializedObj = new ORDER();
+            try
+            {
+                byte[] bytes = Convert.FromBase64String(serializedStr);
+                MemoryStream ms = new MemoryStream(bytes);
+                IFormatter formatter = new BinaryFormatter();
+                // The binder limits which types the formatter may create; anything outside the
+                // allow list throws and yields false.
+                formatter.Binder = new UBinder();
+                MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length);
+                // The cast throws if the payload root is not an ORDER, which the catch turns into
+                // false.
+                deserializedObj = (ORDER)formatter.Deserialize(stream);
+                blnResult = true;
+            }
+            catch
+            { 
+                blnResult = false;
+            }
+            return blnResult;
+        }
+
+        //反序列化
+        public object DeSerialize(byte[] data)
+        {
+            object result = null;
+            using (ZipInputStream s = new ZipInputStream(new MemoryStream(data)))
+            {
+                ZipEntry theEntry = s.GetNextEntry();
+                // An archive with no entries gives null rather than an exception.
+                if (theEntry == null)
+                {
+                    s.Close();
+                    return null;
+                }
+                IFormatter formatter = new BinaryFormatter();
+                // The same allow list as the string path applies to zipped files.
+                formatter.Binder = new UBinder();
+                result = formatter.Deserialize(s);
+                s.Close();
+            }
+            return result;
+        }
     }
 
-    /// <summary>
-    /// Renaming or retyping any field changes the stored layout, so older saved files or strings
-    /// may no longer deserialize into it.
-    /// </summary>
-    [Serializable]
-    public struct OrderInfo
+    public class UBinder : SerializationBinder
     {
-        public string address;
-        public string allocationdate;
-        public Nullable<int> amount;
-        public string appointmentdate;
-        public string arrivedate;
-        public Nullable<int> branchid;
-        public string branchname;
-        public string cashier;
-        public string consignee;
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            // Types from this assembly are looked up by name alone, so they resolve even if the
+            // recorded assembly name differs.
+            Type type = Assembly.GetExecutingAssembly().GetType(typeName);
+            if (type == null)
+            {
+                type = Type.GetType(typeName + ", " + assemblyName, false);
+            }
+            if (type == null || !IsAllowedType(type))
+            {
+                throw new SerializationException("Type not permitted for deserialization: " + typeName);
+            }
+            return type;
+        }
+
         /// <summary>
-        /// Unlike most dates in OrderInfo, createat is a plain DateTime, so an unset value comes
-        /// back as DateTime.MinValue rather than null.
+        /// Allows arrays and List&lt;&gt; or Nullable&lt;&gt; built from allowed types, this
+        /// assembly's types, primitives, string, decimal and DateTime; for example
+        /// List&lt;OrderDetailInfo&gt; passes, Dictionary&lt;,&gt; does not.
         /// </summary>
-        public System.DateTime createat;
-        public string createby;
-        public Nullable<int> createscore;
-        public decimal discountamount;
-        public Nullable<int> eatpeople;
-        public Nullable<int> eatstatus;
-        public decimal giveamount;
-        public string id;
-        public Nullable<bool> isdeleted;
-        public Nullable<bool> isfreeofcharge;
-        public Nullable<bool> isrefund;
-        public Nullable<bool> isuseprivilege;
-        public string lastupdateat;
-        public string lastupdateby;
-        public Nullable<int> memberinfoid;
-        public string mobilephone;
-        public string ordercode;
-        public Nullable<int> ordermode;
-        public Nullable<int> orderstatus;
-        public string payat;
-        public Nullable<int> paystatus;
-        public string poscode;
-        public Nullable<decimal> receivedamount;
-        public string remark;
-        public string tablecode;
-        public string tableopenat;
-        public Nullable<int> tenantid;
-        public Nullable<decimal> totalamount;
-        public decimal truncamount;
-        public int updatestate;
-        public Nullable<int> usescore;
-        public string elemeorderstatus;
-        public string meituandayseq;
+        private static bool IsAllowedType(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsAllowedType(type.GetElementType());
+            }
+            if (type.IsGenericType)
+            {
+                Type definition = type.GetGenericTypeDefinition();
+                if (definition != typeof(List<>) && definition != typeof(Nullable<>))
+                {
+                    return false;
+                }
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    if (!IsAllowedType(argument))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+            return type.Assembly == Assembly.GetExecutingAssembly()
+                || type.IsPrimitive
+                || type == typeof(string)
+                || type == typeof(decimal)
+                || type == typeof(DateTime);
+        }
     }
 }
