@@ -157,7 +157,7 @@ namespace belbebex.wpos.App.Components.PosWeb
         paramList = paramList + "&timestamp=" + CurrUserLogin.CurrReadAllOpt.PosOptPrm.Timestamp;
         paramList = paramList + "&page=" + page.ToString();
         paramList = paramList + "&rows=" + rows;
-        _log.Debug((object)("[自动查询订单]本地时间戳：" + CurrUserLogin.CurrReadAllOpt.PosOptPrm.Timestamp));
+        _log.Debug("[自动查询订单]本地时间戳：" + CurrUserLogin.CurrReadAllOpt.PosOptPrm.Timestamp);
         return PosService.DoGetWithToken(paramList, PosServiceConfig.ListNewOrderInfoByTelPosUrl, 30);
       }
       finally
@@ -609,7 +609,7 @@ namespace belbebex.wpos.App.Components.PosWeb
       string param = string.Empty;
       param = param + "?token=" + token + "&jsonData=" + HttpUtility.UrlEncode(jsonData);
       string str = PosService.DoGetWithToken(param, PosServiceConfig.UploadVipGlideUrl, 15);
-      _log.Info((object)("会员支付返回结果：" + str));
+      _log.Info("会员支付返回结果：" + str);
       return str;
     }
 
@@ -1245,7 +1245,7 @@ namespace belbebex.wpos.App.Components.PosWeb
     public static string uploadPosSysConfig(string data)
     {
       string paramList = string.Empty;
-      _log.Info((object)"参数上传接口开始。");
+      _log.Info("参数上传接口开始。");
       Dictionary<string, string> dictionary = new Dictionary<string, string>();
       dictionary.Add("branchId", CurrUserLogin.BranchId.ToString());
       dictionary.Add("tenantId", CurrUserLogin.PosTenantId);

@@ -381,7 +381,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 
 		private void BigButtonClick(object sender, EventArgs e)
 		{
-			_log.Debug((object)("后结窗口区域按钮点击事件" + sender));
+			_log.Debug("后结窗口区域按钮点击事件" + sender);
 			try
 			{
 				if (!_canClickUpdata)
@@ -431,7 +431,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception e2)
 			{
-				_log.Error((object)("后结窗口区域点击事件异常" + sender), e2);
+				_log.Error("后结窗口区域点击事件异常" + sender, e2);
 			}
 		}
 
@@ -733,7 +733,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 		{
 			try
 			{
-				_log.Debug((object)("后结窗口点击了桌台菜品按钮" + sender));
+				_log.Debug("后结窗口点击了桌台菜品按钮" + sender);
 				if (!_canClickUpdata)
 				{
 					string msg = "请稍后，正在进行数据更新！";
@@ -802,13 +802,13 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception e2)
 			{
-				_log.Error((object)("后结窗口点击了桌台菜单按钮发生异常" + sender), e2);
+				_log.Error("后结窗口点击了桌台菜单按钮发生异常" + sender, e2);
 			}
 		}
 
 		private void BodyButtonViewOrdersClick(object sender, EventArgs e)
 		{
-			_log.Debug((object)"后结窗口点击【查看拼台信息】按钮");
+			_log.Debug("后结窗口点击【查看拼台信息】按钮");
 			try
 			{
 				if (sender is TableBtn tableBtn)
@@ -822,7 +822,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception e2)
 			{
-				_log.Error((object)"后结窗口点击【查看拼台信息】按钮发生了异常", e2);
+				_log.Error("后结窗口点击【查看拼台信息】按钮发生了异常", e2);
 			}
 		}
 
@@ -943,7 +943,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception ex)
 			{
-				_log.Error((object)("转台主界面timer2定时刷新界面出现异常，异常信息：" + ex.ToString()));
+				_log.Error("转台主界面timer2定时刷新界面出现异常，异常信息：" + ex.ToString());
 			}
 		}
 
@@ -971,7 +971,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception value)
 			{
-				_log.Error((object)value);
+				_log.Error(value);
 			}
 		}
 
@@ -991,7 +991,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception value)
 			{
-				_log.Error((object)value);
+				_log.Error(value);
 			}
 		}
 
@@ -1195,7 +1195,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			catch (Exception value)
 			{
-				_log.Error((object)value);
+				_log.Error(value);
 			}
 		}
 

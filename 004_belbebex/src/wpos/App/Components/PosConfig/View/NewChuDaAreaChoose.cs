@@ -179,7 +179,7 @@ namespace belbebex.wpos.App.Components.PosConfig.View
             }
             catch (Exception ex)
             {
-                _log.Error((object)"添加打印区域选择控件出现错误。", ex);
+                _log.Error("添加打印区域选择控件出现错误。", ex);
             }
         }
 

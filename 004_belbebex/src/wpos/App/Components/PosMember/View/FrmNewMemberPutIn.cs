@@ -246,7 +246,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
 			// it through StartIcWorker, but it will fail again until the window is reopened.
 			if (_cardNo == "未检测到设备")
 			{
-				_log.Debug((object)"读卡失败，未检测到设备");
+				_log.Debug("读卡失败，未检测到设备");
 				readerErrorLabel.Text = "请连接设备并重新打开该窗口";
 				readerErrorLabel.Visible = true;
 				StopIcWorker();
@@ -455,7 +455,7 @@ namespace belbebex.wpos.App.Components.PosMember.View
 				_isMemberAvailable = true;
 				_posMembers = new PosMemberUtil();
 				_vipInformationList = new List<Vipinformation>();
-				_log.Info((object)("查询内容：" + txtCode1.Text));
+				_log.Info("查询内容：" + txtCode1.Text);
 				if (string.IsNullOrEmpty(txtCode1.Text))
 				{
 					return null;

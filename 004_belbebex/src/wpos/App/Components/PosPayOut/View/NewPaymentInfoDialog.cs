@@ -156,7 +156,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       Control.CheckForIllegalCrossThreadCalls = true;
       this._moveLocationHandler = (Action<Point>) (x => this.Location = x);
       this.moveFormLabel1.MoveLoactionEvent += this._moveLocationHandler;
-      this.BackColor = Color.FromArgb((int) byte.MaxValue, 35, 41, 57);
+      this.BackColor = Color.FromArgb(byte.MaxValue, 35, 41, 57);
       this.themeInfo = ThemeHelper.GetComplexDialogTheme1(Theme.CurrentTheme);
       NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} New, Handle={1}", (object) DateTime.Now, (object) (this.IsHandleCreated ? this.Handle.ToString() : "0"));
     }
@@ -189,7 +189,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Error((object) nameof (OnClosed), ex);
+        NewPaymentInfoDialog._log.Error(nameof (OnClosed), ex);
       }
     }
 
@@ -210,7 +210,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         this._paymentcode = string.Empty;
         this._payUserId = string.Empty;
       }
-      NewPaymentInfoDialog._log.Info((object) ("支付界面展示" + sign.ToString()));
+      NewPaymentInfoDialog._log.Info("支付界面展示" + sign.ToString());
       this.type = _type;
       this._RetailProdInfo = mRetailProdInfo;
       this._isMemberStored = isMemberStored;
@@ -222,7 +222,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Info((object) ("界面展示重新加载" + sign.ToString() + "。原因：" + ex.Message));
+        NewPaymentInfoDialog._log.Info("界面展示重新加载" + sign.ToString() + "。原因：" + ex.Message);
         // If setting up the controls fails, any running poll is stopped and the field values
         // captured below are restored before the setup is retried.
         if (this._cts != null)
@@ -255,7 +255,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           this._paymentcode = string.Empty;
           this._payUserId = string.Empty;
         }
-        NewPaymentInfoDialog._log.Info((object) ("支付界面重新展示" + sign.ToString()));
+        NewPaymentInfoDialog._log.Info("支付界面重新展示" + sign.ToString());
         this.type = _type;
         this._RetailProdInfo = mRetailProdInfo;
         this._isMemberStored = isMemberStored;
@@ -419,7 +419,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       else if (isChanged && this.pay > CurrUserLogin.CurrSaleTradeInfo.Total)
       {
-        NewPaymentInfoDialog._log.Debug((object) ("原支付金额:" + this.pay.ToString() + ",大于重算会员优惠后小计:" + CurrUserLogin.CurrSaleTradeInfo.Total.ToString() + ",使用优惠后小计支付"));
+        NewPaymentInfoDialog._log.Debug("原支付金额:" + this.pay.ToString() + ",大于重算会员优惠后小计:" + CurrUserLogin.CurrSaleTradeInfo.Total.ToString() + ",使用优惠后小计支付");
         this.pay = CurrUserLogin.CurrSaleTradeInfo.Total;
         this.txtPay.Text = this.pay.ToString("0.00");
       }
@@ -446,7 +446,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           // Zero or negative amounts show the warning here, but the code continues. The click
           // handler already blocks this case before Pay starts.
           if (this.pay <= 0.0M && this.IsHandleCreated && this.Visible)
-            ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+            ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               this.metroLabel1.Text = "支付金额为零时，不能使用移动支付！";
               this.payCode.ReadOnly = false;
@@ -468,17 +468,17 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           // written. The record keeps the generated number.
           if (this.storeNo != "" && this.storeNo != null)
             this.tradeNo = this.storeNo;
-          NewPaymentInfoDialog._log.Debug((object) ("tradeNo::" + this.tradeNo));
+          NewPaymentInfoDialog._log.Debug("tradeNo::" + this.tradeNo);
           if (this._sign == 0)
           {
             string json = PosApi.AlipayBar(this.tradeNo, this.pay.ToString("0.00"), this._paycode);
             if (this.IsHandleCreated && this.Visible)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
               {
                 JObject objinfo = JsonUtil.JsonToJObject(json);
                 if ("SUCCESS".Equals((string) objinfo["result"]) || "SUCCESS".Equals((string) objinfo["Result"]))
                 {
-                  NewPaymentInfoDialog._log.Debug((object) "支付宝支付，成功");
+                  NewPaymentInfoDialog._log.Debug("支付宝支付，成功");
                   this.TmpPayInfo.OutTradeNo = this.tradeNo;
                   PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
                   if ("ORDER_SUCCESS_PAY_SUCCESS".Equals((string) objinfo["data"]))
@@ -498,7 +498,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 }
                 else
                 {
-                  NewPaymentInfoDialog._log.Debug((object) "支付宝支付，失败");
+                  NewPaymentInfoDialog._log.Debug("支付宝支付，失败");
                   string strerror = (string) objinfo["error"];
                   message = (string) objinfo["message"];
                   if (strerror == "ILLEGAL_SIGN")
@@ -537,11 +537,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             string str1 = PosApi.WxPayScan(this.tradeNo, Convert.ToInt32(this.pay * new Decimal(100)), this._paycode);
             this.BeginInvoke((Delegate) new ThreadStart(() =>
             {
-              NewPaymentInfoDialog._log.Debug((object) str1);
+              NewPaymentInfoDialog._log.Debug(str1);
               JObject objinfo = JsonUtil.JsonToJObject(str1);
               if ("SUCCESS".Equals((string) objinfo["result"]) || "SUCCESS".Equals((string) objinfo["Result"]))
               {
-                NewPaymentInfoDialog._log.Debug((object) "微信支付，成功");
+                NewPaymentInfoDialog._log.Debug("微信支付，成功");
                 PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
                 this.TmpPayInfo.OutTradeNo = this.tradeNo;
                 this.TmpPayInfo.PayTotal = this.pay;
@@ -550,7 +550,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               }
               else
               {
-                NewPaymentInfoDialog._log.Debug((object) "微信支付，失败");
+                NewPaymentInfoDialog._log.Debug("微信支付，失败");
                 string strerror = (string) objinfo["error"];
                 message = (string) objinfo["message"];
                 if (strerror == "ILLEGAL_SIGN")
@@ -584,7 +584,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           else if (this._sign == 2)
           {
             if (this.IsHandleCreated && this.Visible && this.IsScanPay)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() => this.labDetails.Text = ""));
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() => this.labDetails.Text = ""));
             this.goodsmsgList.Clear();
             PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
             try
@@ -601,7 +601,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               // LsNo plus HHmmss is used instead.
               this.tradeNo = CurrUserLogin.CurrSaleTradeInfo.LsNo + PosCalculate.timestr;
             }
-            NewPaymentInfoDialog._log.Debug((object) ("惠支付：tradeNo::" + this.tradeNo));
+            NewPaymentInfoDialog._log.Debug("惠支付：tradeNo::" + this.tradeNo);
             if (!this._isMemberStored)
             {
               foreach (RetailProdInfo retailProdInfo in CurrUserLogin.CurrRetailProdInfo)
@@ -634,7 +634,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             // order is never sent.
             if (this.isCancelHZF)
             {
-              NewPaymentInfoDialog._log.Debug((object) "惠支付支付中断");
+              NewPaymentInfoDialog._log.Debug("惠支付支付中断");
               return;
             }
             else
@@ -643,13 +643,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               // The last flag asks for a push order only in push mode when no payment code was
               // passed in.
               string str2 = PosApi.HZFScanPay(this.tradeNo, "销售商品", Convert.ToDecimal(this.pay * new Decimal(100)).ToString("0.##"), "", this._paycode, tradeProduct, this._payUserId, CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 2 && string.IsNullOrEmpty(this._paymentcode));
-              NewPaymentInfoDialog._log.Debug((object) ("惠支付支付，结果返回：" + str2));
+              NewPaymentInfoDialog._log.Debug("惠支付支付，结果返回：" + str2);
               JObject objJObject = JsonUtil.JsonToJObject(str2);
               // The success flag may come back as "True" or "true", so both spellings are
               // accepted.
               if ("True".Equals((string) objJObject["isSuccess"]) || "true".Equals((string) objJObject["isSuccess"]))
               {
-                NewPaymentInfoDialog._log.Debug((object) "惠支付支付，成功");
+                NewPaymentInfoDialog._log.Debug("惠支付支付，成功");
                 PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
                 this.TmpPayInfo.OutTradeNo = this.tradeNo;
                 this.TmpPayInfo.PayTotal = this.pay;
@@ -675,7 +675,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 // left open even though the service reported success.
                 if (this.isCancelHZF)
                 {
-                  NewPaymentInfoDialog._log.Debug((object) "惠支付支付中断");
+                  NewPaymentInfoDialog._log.Debug("惠支付支付中断");
                   return;
                 }
                 else
@@ -691,7 +691,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 if ("0002".Equals((string) objJObject["code"]))
                 {
                   if (this.IsHandleCreated && this.Visible)
-                    ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                    ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                     {
                       if (!this.IsScanPay)
                         return;
@@ -709,10 +709,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     return;
                   if (!flag)
                   {
-                    NewPaymentInfoDialog._log.Debug((object) "惠支付支付，失败");
+                    NewPaymentInfoDialog._log.Debug("惠支付支付，失败");
                     string errmsg = (string) objJObject["error"];
                     if (this.IsHandleCreated && this.Visible)
-                      ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                      ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                       {
                         if (this.IsScanPay)
                         {
@@ -729,7 +729,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     if (message == null || string.IsNullOrEmpty(message))
                       message = "请求超时，请点击“查询”，确认支付结果";
                     if (this.IsHandleCreated && this.Visible)
-                      ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                      ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                       {
                         if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod != 2)
                         {
@@ -770,7 +770,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   if (!string.IsNullOrEmpty(option2))
                   {
                     if (this.IsHandleCreated && this.Visible)
-                      ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                      ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                       {
                         if (!this.IsScanPay)
                           return;
@@ -786,7 +786,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     this.isInitiateRefund = false;
                     this.ConfirmDialog(str3);
                     if (this.IsHandleCreated && this.Visible)
-                      ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                      ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                       {
                         if (this.IsScanPay)
                         {
@@ -824,7 +824,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Error((object) "pay", ex);
+        NewPaymentInfoDialog._log.Error("pay", ex);
         if (this.IsHandleCreated && this.Visible)
           this.ConfirmDialog("网络原因支付错误,请取消后,重新支付");
       }
@@ -884,7 +884,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           string jsoninfo = "";
           jsoninfo = this.TmpPayInfo != null ? PosApi.wxAlipayQueryRetry(this.tradeNo) : PosApi.wxAlipayQueryRetry(this.storeNo);
           if (this.IsHandleCreated && this.Visible)
-            ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+            ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               JObject objinfo = JsonUtil.JsonToJObject(jsoninfo);
               if ("SUCCESS".Equals((string) objinfo["result"]))
@@ -994,7 +994,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Error((object) "刷新状态发生错误", ex);
+        NewPaymentInfoDialog._log.Error("刷新状态发生错误", ex);
         string str = "刷新失败，即将撤销本次订单";
         this.ConfirmDialog(str);
         this._isCancel = true;
@@ -1004,12 +1004,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private bool AutoCheck()
     {
-      NewPaymentInfoDialog._log.Info((object) ("开始自动查询惠支付查询本次订单" + this.tradeNo));
+      NewPaymentInfoDialog._log.Info("开始自动查询惠支付查询本次订单" + this.tradeNo);
       string str1 = "";
       int num1 = 0;
       bool flag = false;
       if (this.isCancelHZF)
-        NewPaymentInfoDialog._log.Info((object) "AutoCheck惠支付支付中断");
+        NewPaymentInfoDialog._log.Info("AutoCheck惠支付支付中断");
       string jsoninfo = PosApi.HZFPayQuery(this.tradeNo, false);
       JObject jObjectinfo = JsonUtil.JsonToJObject(jsoninfo);
       // This is the retry cap, not seconds. Each round sleeps about 2 × 1000 ms, so 21 rounds give
@@ -1038,7 +1038,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             this.isAutomaticQuery = false;
             flag = false;
             if (this.IsHandleCreated && this.Visible)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
               {
                 if (this.IsScanPay)
                 {
@@ -1053,9 +1053,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           ++num1;
           if (this.IsHandleCreated && this.Visible)
           {
-            ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+            ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
-              NewPaymentInfoDialog._log.Debug((object) ("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString()));
+              NewPaymentInfoDialog._log.Debug("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
               if (!this.IsHandleCreated)
                 return;
               if ("SUCCESS".Equals((string) jObjectinfo["result"]))
@@ -1128,7 +1128,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               {
                 str1 = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
                 if (this.IsHandleCreated && this.Visible)
-                  ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+                  ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                   {
                     if (this.IsScanPay)
                     {
@@ -1165,7 +1165,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           this.isAutomaticQuery = false;
           flag = false;
           if (this.IsHandleCreated && this.Visible)
-            ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+            ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 1)
                 return;
@@ -1179,7 +1179,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         str1 = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
         if (this.IsHandleCreated && this.Visible)
         {
-          ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+          ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
           {
             if (!this.IsScanPay)
               return;
@@ -1203,14 +1203,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         string message = "";
         if (this._sign == 0)
         {
-          NewPaymentInfoDialog._log.Info((object) ("开始查询本次订单" + this.tradeNo));
+          NewPaymentInfoDialog._log.Info("开始查询本次订单" + this.tradeNo);
           // Alipay is queried up to 5 times, 1 s apart. On the 5th failure the button becomes
           // Query again.
           for (int i = 1; i < 6; ++i)
           {
             string jsoninfo = PosApi.AlipayQueryRetry(this.tradeNo);
             if (this.IsHandleCreated && this.Visible)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               JObject baseobj = JsonUtil.JsonToJObject(jsoninfo);
               if ("SUCCESS".Equals((string) baseobj["result"]))
@@ -1222,7 +1222,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   this.payCode.ReadOnly = false;
                   this._isCancel = true;
                   this.btnOk.Enabled = true;
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.metroLabel1.Text = "支付失败，请查证客户手机支付信息！";
                 }
                 else if (str == "WAIT_BUYER_PAY")
@@ -1230,7 +1230,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   this.metroLabel1.Visible = true;
                   this.metroLabel1.Text = "当前订单正等待支付";
                   this._isCancel = true;
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.payCode.ReadOnly = false;
                   this.btnOk.Enabled = true;
                 }
@@ -1266,7 +1266,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 {
                   this.metroLabel1.Text = "查询支付信息失败！";
                   this.labDetails.Text = string.IsNullOrEmpty(message) ? "" : "第" + i.ToString() + "次查询支付信息失败:请查证客户手机支付信息！";
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.btnOk.Text = "查询";
                   this.btnOk.Enabled = true;
                   this.payCode.ReadOnly = false;
@@ -1290,7 +1290,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             if (this != null && this.IsDisposed)
               return;
             if (this.IsHandleCreated && this.Visible)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               JObject baseobj = JsonUtil.JsonToJObject(jsoninfo);
               if ("SUCCESS".Equals((string) baseobj["result"]))
@@ -1303,7 +1303,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   this.payCode.ReadOnly = false;
                   this._isCancel = true;
                   this.btnOk.Enabled = true;
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.metroLabel1.Text = "支付失败，请查证客户手机支付信息！";
                 }
                 else if (str == "USERPAYING")
@@ -1311,7 +1311,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   this.metroLabel1.Visible = true;
                   this.metroLabel1.Text = "当前订单正等待支付";
                   this._isCancel = true;
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.payCode.ReadOnly = false;
                   this.btnOk.Enabled = true;
                 }
@@ -1334,7 +1334,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     this.labDetails.Visible = true;
                     this.metroLabel1.Text = "支付失败！";
                     this.labDetails.Text = string.IsNullOrEmpty(message) ? "" : "支付失败:" + message;
-                    this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                    this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                     this.btnOk.Text = "确定";
                     this.btnOk.Enabled = true;
                   }
@@ -1348,7 +1348,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     message = message == null ? message : Regex.Replace(message, "\\d", "");
                     this.metroLabel1.Text = "支付失败！";
                     this.labDetails.Text = string.IsNullOrEmpty(message) ? "" : "支付失败:" + message;
-                    this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                    this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                     this.btnOk.Enabled = true;
                   }
                   else
@@ -1381,7 +1381,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 {
                   this.metroLabel1.Text = "查询支付信息失败！";
                   this.labDetails.Text = string.IsNullOrEmpty(message) ? "" : "第" + i.ToString() + "次查询支付信息失败:请查证客户手机支付信息！";
-                  this.btnOk.BackColor = Color.FromArgb((int) byte.MaxValue, 128, 4);
+                  this.btnOk.BackColor = Color.FromArgb(byte.MaxValue, 128, 4);
                   this.btnOk.Text = "查询";
                   this.btnOk.Enabled = true;
                   this.payCode.ReadOnly = false;
@@ -1399,15 +1399,15 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         }
         else if (this._sign == 2)
         {
-          NewPaymentInfoDialog._log.Info((object) ("开始惠支付查询本次订单" + this.tradeNo));
+          NewPaymentInfoDialog._log.Info("开始惠支付查询本次订单" + this.tradeNo);
           for (int i = 1; i < 6; ++i)
           {
             string jsoninfo = PosApi.HZFPayQuery(this.tradeNo, false);
             if (this.IsHandleCreated && this.Visible)
-              ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+              ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               JObject objJObject = JsonUtil.JsonToJObject(jsoninfo);
-              NewPaymentInfoDialog._log.Debug((object) ("第" + i.ToString() + "次惠支付查询结果：" + objJObject?.ToString()));
+              NewPaymentInfoDialog._log.Debug("第" + i.ToString() + "次惠支付查询结果：" + objJObject?.ToString());
               if ("0002".Equals((string) objJObject["code"]) || "SUCCESS".Equals((string) objJObject["result"]))
               {
                 if ("SUCCESS".Equals((string) objJObject["result"]))
@@ -1494,12 +1494,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         }
         else if (this._sign == 3)
         {
-          NewPaymentInfoDialog._log.Info((object) ("开始会员储值支付查询本次订单" + this.lsno));
+          NewPaymentInfoDialog._log.Info("开始会员储值支付查询本次订单" + this.lsno);
           // For sign 3, re-uploading the stored-value record doubles as the check. SUCCESS means
           // the member payment is on record.
           string checkInfo = PosApi.UploadVipGlide(this.lsno, this.json);
           if (this.IsHandleCreated && this.Visible)
-            ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+            ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
               this.metroLabel1.Text = "";
               JObject checkObj = JsonUtil.JsonToJObject(checkInfo);
@@ -1521,7 +1521,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Error((object) ex.ToString());
+        NewPaymentInfoDialog._log.Error(ex.ToString());
       }
       NewPaymentInfoDialog._log.DebugFormat("Thread end: '{0}'", (object) nameof (check));
     }
@@ -1536,13 +1536,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         if (this._sign == 0)
         {
           msg = this.TmpPayInfo != null ? PosApi.AlipayCancel(this.tradeNo) : PosApi.AlipayCancel(this.storeNo);
-          NewPaymentInfoDialog._log.Info((object) ("本次支付宝撤销结果" + msg));
+          NewPaymentInfoDialog._log.Info("本次支付宝撤销结果" + msg);
         }
         else
         {
           // A refund amount of 0 is passed to the WeChat reverse call.
           msg = this.TmpPayInfo != null ? PosApi.WxPayScanReverse(this.tradeNo, 0M) : PosApi.WxPayScanReverse(this.storeNo, 0M);
-          NewPaymentInfoDialog._log.Info((object) ("本次微信撤销结果" + msg));
+          NewPaymentInfoDialog._log.Info("本次微信撤销结果" + msg);
         }
         string str = "";
         JObject jObject = JsonUtil.JsonToJObject(msg);
@@ -1559,7 +1559,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           model.createdBy = CurrUserLogin.CurrentUserRight.CashierID.ToString();
           model.tradeNo = this.tradeNo;
           str = "支付撤销失败，：" + model.errorreson;
-          NewPaymentInfoDialog._log.Info((object) str);
+          NewPaymentInfoDialog._log.Info(str);
           this.mHZFupLoad.SaveHZFRefundUponCancellation(model, this.type, this._RetailProdInfo);
         }
         else
@@ -1630,7 +1630,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void btnCancel_Click(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.Info((object) "点击支付页面取消按钮");
+      NewPaymentInfoDialog._log.Info("点击支付页面取消按钮");
       // With no trade number on record, or HZF before any request was sent, nothing can be
       // charged. The dialog just closes, and isCancelHZF stops a Pay that is about to start.
       if (string.IsNullOrEmpty(this.tradeNo) && string.IsNullOrEmpty(this.CsanBtradeNo) || this._sign == 2 && !this.isInitiateRefund)
@@ -1693,7 +1693,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   {
                     if (dialogResult == DialogResult.Retry)
                     {
-                      NewPaymentInfoDialog._log.Debug((object) "收银员点击重新支付");
+                      NewPaymentInfoDialog._log.Debug("收银员点击重新支付");
                       this.isCancelHZF = true;
                       if (!string.IsNullOrEmpty(this.CsanBtradeNo))
                       {
@@ -1719,7 +1719,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   }
                   else
                   {
-                    NewPaymentInfoDialog._log.Debug((object) "收银员点击继续查询");
+                    NewPaymentInfoDialog._log.Debug("收银员点击继续查询");
                     // Re-queries by hand only when automatic polling is not already running, so
                     // two pollers do not run at once.
                     if (!this.isAutomaticQuery)
@@ -1748,7 +1748,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }
           catch (Exception ex)
           {
-            NewPaymentInfoDialog._log.Error((object) "惠支付取消时是否发起退款错误", ex);
+            NewPaymentInfoDialog._log.Error("惠支付取消时是否发起退款错误", ex);
           }
         }
       }
@@ -1791,7 +1791,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void btnSNPay_Click(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.Debug((object) "点击SN推单支付");
+      NewPaymentInfoDialog._log.Debug("点击SN推单支付");
       // Ignored when push mode is already active.
       if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 2)
         return;
@@ -1855,7 +1855,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void btnSanPaymentCode_Click(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.Debug((object) "点击扫描付款码");
+      NewPaymentInfoDialog._log.Debug("点击扫描付款码");
       if (this.IsScanPay)
         return;
       if (!string.IsNullOrEmpty(this.CsanBtradeNo))
@@ -1941,7 +1941,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void btnShowPaymentCode_Click(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.Debug((object) "点击出示收款码");
+      NewPaymentInfoDialog._log.Debug("点击出示收款码");
       if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 1)
         return;
       // QR mode needs the customer display to show the code.
@@ -2039,7 +2039,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       this.goodsmsgList.Clear();
       PosCalculate.timestr = DateTime.Now.ToString("HHmmss");
       this.CsanBtradeNo = CurrUserLogin.CurrSaleTradeInfo.LsNo + PosCalculate.timestr;
-      NewPaymentInfoDialog._log.Debug((object) ("惠支付：C扫B支付CsanBtradeNo::" + this.CsanBtradeNo));
+      NewPaymentInfoDialog._log.Debug("惠支付：C扫B支付CsanBtradeNo::" + this.CsanBtradeNo);
       foreach (RetailProdInfo retailProdInfo in CurrUserLogin.CurrRetailProdInfo)
       {
         if (!retailProdInfo.IsDel)
@@ -2065,7 +2065,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       // Creates a customer-scans-merchant order. The amount is in cents, so 8.5 becomes "850".
       string msg = PosApi.HZFOrderPay(this.CsanBtradeNo, Convert.ToDecimal(this.pay * new Decimal(100)).ToString("0.##"), tradeProduct);
       this.isInitiateRefund = true;
-      NewPaymentInfoDialog._log.Debug((object) ("惠支付支付，结果返回：" + msg));
+      NewPaymentInfoDialog._log.Debug("惠支付支付，结果返回：" + msg);
       JObject jObject = JsonUtil.JsonToJObject(msg);
       if ("True".Equals((string) jObject["isSuccess"]) || "true".Equals((string) jObject["isSuccess"]))
       {
@@ -2111,7 +2111,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       int hashCode = this._cts.Token.GetHashCode();
       string message = "";
       this.isCancelHZF = false;
-      NewPaymentInfoDialog._log.Info((object) ("开始自动查询惠支付查询本次订单" + this.CsanBtradeNo));
+      NewPaymentInfoDialog._log.Info("开始自动查询惠支付查询本次订单" + this.CsanBtradeNo);
       int num1 = 0;
       string jsoninfo = PosApi.HZFPayQuery(this.CsanBtradeNo, true);
       JObject jObjectinfo = JsonUtil.JsonToJObject(jsoninfo);
@@ -2133,9 +2133,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         ++num1;
         if (!this.IsHandleCreated || !this.Visible || (this._cts == null || this._cts.IsCancellationRequested) || hashCode != this._cts.Token.GetHashCode())
           break;
-        ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+        ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
         {
-          NewPaymentInfoDialog._log.Debug((object) ("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString()));
+          NewPaymentInfoDialog._log.Debug("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
           if ("SUCCESS".Equals((string) jObjectinfo["result"]))
           {
             this.isAutomaticQuery = false;
@@ -2185,7 +2185,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         // On the last round the code is treated as expired. Refresh is re-enabled here because it
         // was disabled while the poll ran.
         if (num1 == Convert.ToInt32(expire / 2))
-          ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+          ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
         {
           this.btnOk.Enabled = true;
           this.labshowPaymentcode.Text = "二维码已过期，请重新刷新";
@@ -2238,7 +2238,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         this._ctsCancel = true;
         string str1 = "";
         string sSrcStr = PosApi.HZFCSanBCancelOrder(order, CurrUserLogin.CurrSaleTradeInfo.LsNo);
-        NewPaymentInfoDialog._log.Debug((object) ("惠支付撤销接口返回信息：" + sSrcStr));
+        NewPaymentInfoDialog._log.Debug("惠支付撤销接口返回信息：" + sSrcStr);
         JObject jObject = JsonUtil.JsonToJObject(sSrcStr);
         // A reply without `isSuccess` makes this cast throw. The catch below then reports failure
         // with no refund record saved.
@@ -2262,7 +2262,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           else
             model.type = 6;
           str1 = "惠支付撤销失败，" + model.errorreson;
-          NewPaymentInfoDialog._log.Info((object) str1);
+          NewPaymentInfoDialog._log.Info(str1);
           this.CsanBtradeNo = "";
           this.mHZFupLoad.SaveHZFRefundUponCancellation(model, this.type, this._RetailProdInfo);
         }
@@ -2273,7 +2273,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Info((object) ex.ToString());
+        NewPaymentInfoDialog._log.Info(ex.ToString());
         return "撤销失败请检查";
       }
     }
@@ -2286,7 +2286,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
     {
       if (!this.IsHandleCreated || !this.Visible)
         return;
-      ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+      ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
       {
         using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
         {
@@ -2592,10 +2592,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         case 0:
           AbcpInvoker.AbcpInit((AbcpOptions) null);
-          NewPaymentInfoDialog._log.Debug((object) "[支付宝NFC]支付界面显示时，服务未初始化成功");
+          NewPaymentInfoDialog._log.Debug("[支付宝NFC]支付界面显示时，服务未初始化成功");
           break;
         case 1:
-          NewPaymentInfoDialog._log.Debug((object) "[支付宝NFC]支付界面显示时，服务未初始化等待中");
+          NewPaymentInfoDialog._log.Debug("[支付宝NFC]支付界面显示时，服务未初始化等待中");
           break;
         default:
           this.listgooods.Clear();
@@ -2660,7 +2660,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }
           // The shared code is cleared before it is used, so the same code is not submitted twice.
           AbcpInvoker.AbcpPayCode = string.Empty;
-          ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) new ThreadStart(() =>
+          ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
           {
             this.btnOk.Text = "确定";
             // The button text is reset first because the click handler dispatches on the text.
@@ -2682,7 +2682,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Error((object) "语音播放出错", ex);
+        NewPaymentInfoDialog._log.Error("语音播放出错", ex);
       }
     }
 
@@ -2715,7 +2715,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void NewPaymentInfoDialog_Shown(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.Debug((object) "窗体shown开始");
+      NewPaymentInfoDialog._log.Debug("窗体shown开始");
       if (this._sign == 2)
       {
         // A code passed in by the caller is paid at once without cashier input.
@@ -2749,7 +2749,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         this.payCode.Focus();
         this.payCode.SelectAll();
       }
-      NewPaymentInfoDialog._log.Debug((object) "窗体shown结束");
+      NewPaymentInfoDialog._log.Debug("窗体shown结束");
       this.Refresh();
     }
 
@@ -2769,7 +2769,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Debug((object) "Unsubscribe MoveLoactionEvent", ex);
+        NewPaymentInfoDialog._log.Debug("Unsubscribe MoveLoactionEvent", ex);
       }
       try
       {
@@ -2781,7 +2781,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Debug((object) "Stop timer1", ex);
+        NewPaymentInfoDialog._log.Debug("Stop timer1", ex);
       }
       try
       {
@@ -2794,7 +2794,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (Exception ex)
       {
-        NewPaymentInfoDialog._log.Debug((object) "Dispose _cts", ex);
+        NewPaymentInfoDialog._log.Debug("Dispose _cts", ex);
       }
     }
 
