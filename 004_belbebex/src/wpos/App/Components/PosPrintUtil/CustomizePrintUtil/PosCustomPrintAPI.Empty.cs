@@ -1,6 +1,0 @@
-namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
-{
-    public partial class PosCustomPrintAPI
-    {
-    }
-}
