@@ -1,6 +1,0 @@
-namespace belbebex.wpos.App.Components.PosReport
-{
-    public partial class PosReportBC
-    {
-    }
-}
