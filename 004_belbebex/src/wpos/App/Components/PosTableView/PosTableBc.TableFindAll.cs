@@ -50,7 +50,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 							JObject obj = JsonUtil.JsonToJObject(responseVal);
 							if (obj["isSuccess"].ToString().ToUpper().Equals("TRUE"))
 							{
-								PosTableBc._log.Info((object)("查询状态为:" + status + "所有桌台信息成功"));
+								PosTableBc._log.Info("查询状态为:" + status + "所有桌台信息成功");
 								JArray array = (JArray)obj["data"];
 								if (array != null && array.Count > 0)
 								{
@@ -108,7 +108,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 																		// it, so it is not pulled out from under the
 																		// cashier.
 																		localorder.RemoveAll((Predicate<PosSaleOrder>)(x => x.salecode == lsNo));
-																		PosTableBc._log.Debug((object)("本地订单:" + lsNo + "正在点餐/结账，无需删除"));
+																		PosTableBc._log.Debug("本地订单:" + lsNo + "正在点餐/结账，无需删除");
 																	}
 																}
 																foreach (PosSaleOrder posSaleOrder in localorder)
@@ -301,7 +301,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 																if (delOrders != null && delOrders.Count > 0)
 																{
 																	delOrders.RemoveAll((Predicate<PosTableOrder>)(x => x.orderCode == lsNo));
-																	PosTableBc._log.Debug((object)("PosTableOrder本地订单:" + lsNo + "正在点餐/结账，无需删除"));
+																	PosTableBc._log.Debug("PosTableOrder本地订单:" + lsNo + "正在点餐/结账，无需删除");
 																}
 															}
 															if (delOrders != null && delOrders.Count > 0)
@@ -313,7 +313,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 																if (list != null && list.Count > 0)
 																{
 																	list.RemoveAll((Predicate<PosSaleOrder>)(x => x.salecode == lsNo));
-																	PosTableBc._log.Debug((object)("PosTableOrder本地订单:" + lsNo + "正在点餐/结账，无需删除"));
+																	PosTableBc._log.Debug("PosTableOrder本地订单:" + lsNo + "正在点餐/结账，无需删除");
 																}
 															}
 															// Throws if the query produced null. That is caught
@@ -356,7 +356,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 											}
 											catch (Exception ex)
 											{
-												PosTableBc._log.Debug((object)"保存桌台信息过程中产生异常，异常信息：", ex);
+												PosTableBc._log.Debug("保存桌台信息过程中产生异常，异常信息：", ex);
 											}
 										}
 									}
@@ -364,8 +364,8 @@ namespace belbebex.wpos.App.Components.PosTableView
 							}
 							else
 							{
-								PosTableBc._log.Error((object)responseVal);
-								PosTableBc._log.Error((object)"查询所有桌台信息失败");
+								PosTableBc._log.Error(responseVal);
+								PosTableBc._log.Error("查询所有桌台信息失败");
 							}
 							// This runs even when the cloud query failed, so a searched table is
 							// rebuilt from whatever is stored locally.
@@ -403,7 +403,7 @@ namespace belbebex.wpos.App.Components.PosTableView
 					}
 					catch (Exception ex)
 					{
-						PosTableBc._log.Debug((object)"查询所有桌台信息失败过程中产生异常，异常信息：", ex);
+						PosTableBc._log.Debug("查询所有桌台信息失败过程中产生异常，异常信息：", ex);
 					}
 
 				}

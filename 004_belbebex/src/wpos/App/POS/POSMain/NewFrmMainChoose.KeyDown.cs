@@ -27,10 +27,10 @@ namespace belbebex.wpos.App.POS.POSMain
 		private void FrmMainChoose_KeyDown(object sender, KeyEventArgs e)
 		{
 			CurrUserLogin.CurrReadAllOpt.PosOptPrm.isClen = false;
-			_log.Debug((object)("keyValue 发生变化：" + e.KeyValue.ToString()));
+			_log.Debug("keyValue 发生变化：" + e.KeyValue.ToString());
 			if (e.KeyCode == Keys.F4 && e.Alt)
 			{
-				_log.Info((object)"【ALT】+【F4】 pressed");
+				_log.Info("【ALT】+【F4】 pressed");
 				e.Handled = true;
 				OpenHandOver();
 			}
@@ -163,7 +163,7 @@ namespace belbebex.wpos.App.POS.POSMain
 					}
 					catch (Exception err)
 					{
-						_log.Error((object)"FrmMainChoose_KeyDown 发生错误", err);
+						_log.Error("FrmMainChoose_KeyDown 发生错误", err);
 					}
 					// Outside table mode, typing into a focused TextBox skips the timer while not
 					// in real-time mode. On the first main form the text is first copied into the
@@ -361,7 +361,7 @@ namespace belbebex.wpos.App.POS.POSMain
 						}
 						if (!CdsMaster.StartCdsApplicationIfNotStarted(num))
 						{
-							_log.Warn((object)"开启副屏失败");
+							_log.Warn("开启副屏失败");
 						}
 						return;
 					}
@@ -376,14 +376,14 @@ namespace belbebex.wpos.App.POS.POSMain
 							}
 							catch (Exception err)
 							{
-								_log.Error((object)err);
+								_log.Error(err);
 							}
 						}
 					}
 				}
 				catch (Exception err2)
 				{
-					_log.Error((object)"开启副屏失败", err2);
+					_log.Error("开启副屏失败", err2);
 				}
 			}
 		}
@@ -410,12 +410,12 @@ namespace belbebex.wpos.App.POS.POSMain
 			}
 			try
 			{
-				_log.Info((object)"自动上传待传流水数据 - 开始");
+				_log.Info("自动上传待传流水数据 - 开始");
 				new HistLsBC().UploadSale();
 			}
 			finally
 			{
-				_log.Info((object)"自动上传待传流水数据 - 结束");
+				_log.Info("自动上传待传流水数据 - 结束");
 				uploadLsDataTaskLocker = _uploadLsDataTaskLocker;
 				// The flag is cleared in finally so a failed upload does not block all later ones.
 				lock (uploadLsDataTaskLocker)
@@ -429,7 +429,7 @@ namespace belbebex.wpos.App.POS.POSMain
 		{
 			if (ContextHolder.App.Aborted)
 			{
-				_log.Info((object)"程序被中止执行，停止 CurrLogin");
+				_log.Info("程序被中止执行，停止 CurrLogin");
 				return false;
 			}
 			// Set before the dialog is shown so automatic data updates stay off during login.
@@ -439,7 +439,7 @@ namespace belbebex.wpos.App.POS.POSMain
 			{
 				CurrUserLogin.CurrReadAllOpt.PosOptPrm.CurrentInputMethod = (ReadAllOpt.IsChineseInputMethod() ? 1 : 0);
 				frmNewLogin = new FrmNewLogin();
-				_log.Debug((object)"日志监测点7");
+				_log.Debug("日志监测点7");
 				// On OK the form hides and disposes itself and returns false.
 				if (frmNewLogin.ShowDialog() == DialogResult.OK)
 				{
@@ -466,7 +466,7 @@ namespace belbebex.wpos.App.POS.POSMain
 			}
 			catch (Exception err)
 			{
-				_log.Error((object)"CurrLogin 错误", err);
+				_log.Error("CurrLogin 错误", err);
 				return false;
 			}
 			finally

@@ -33,7 +33,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
     /// </summary>
     private void Vip_MouseDown(object sender, MouseEventArgs e)
     {
-      FrmNewPayMeony._log.Debug((object) "\u70B9\u51FB\u4E86\u3010\u70B9\u51FB\u5F55\u5165\u4F1A\u5458\u3011");
+      FrmNewPayMeony._log.Debug("\u70B9\u51FB\u4E86\u3010\u70B9\u51FB\u5F55\u5165\u4F1A\u5458\u3011");
       bool flag = false;
       try
       {
@@ -383,7 +383,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       catch (System.Exception ex)
       {
-        FrmNewPayMeony._log.Error((object) "\u3010\u70B9\u51FB\u5F55\u5165\u4F1A\u5458\u3011\u540E\u53D1\u751F\u5F02\u5E38", ex);
+        FrmNewPayMeony._log.Error("\u3010\u70B9\u51FB\u5F55\u5165\u4F1A\u5458\u3011\u540E\u53D1\u751F\u5F02\u5E38", ex);
       }
     }
 
@@ -432,9 +432,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           // a coupon the server reports as unused is not treated as lost. If jobject is null, the
           // indexer throws here, and nothing in this method catches it.
           if ("True".Equals((string) jobject["isSuccess"]) || "\u8BE5\u5361\u5238\u5C1A\u672A\u4F7F\u7528!".Equals((string) jobject["message"]))
-            FrmNewPayMeony._log.Debug((object) ("\u5361\u5238\u56DE\u9000\u6210\u529F\uFF0C\u5238\u53F7\u4E3A\uFF1A" + this.HistLsPayDetailEntityInfo.YHQCode));
+            FrmNewPayMeony._log.Debug("\u5361\u5238\u56DE\u9000\u6210\u529F\uFF0C\u5238\u53F7\u4E3A\uFF1A" + this.HistLsPayDetailEntityInfo.YHQCode);
           else
-            FrmNewPayMeony._log.Debug((object) ("\u5361\u5238\u56DE\u9000\u5931\u8D25\uFF0C\u5238\u53F7\u4E3A\uFF1A" + this.HistLsPayDetailEntityInfo.YHQCode));
+            FrmNewPayMeony._log.Debug("\u5361\u5238\u56DE\u9000\u5931\u8D25\uFF0C\u5238\u53F7\u4E3A\uFF1A" + this.HistLsPayDetailEntityInfo.YHQCode);
         }
         // The dialog is created without a using block, so it is disposed by hand here. If anything
         // above throws, this line is skipped and the dialog is not disposed.

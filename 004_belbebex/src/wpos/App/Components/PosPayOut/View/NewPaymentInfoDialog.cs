@@ -1584,7 +1584,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         NewPaymentInfoDialog.SetBtnVisible method = new NewPaymentInfoDialog.SetBtnVisible(this.SetBtn);
         object[] objArray = new object[1]{ (object) value };
-        ControlInvokeExtensions.InvokeAndClose((Control) this, (Delegate) method, objArray);
+        ControlInvokeExtensions.InvokeAndClose(this, method, objArray);
       }
       else
         this.btnCancel.Visible = value;

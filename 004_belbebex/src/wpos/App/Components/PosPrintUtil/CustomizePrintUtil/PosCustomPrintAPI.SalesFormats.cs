@@ -287,7 +287,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             if (model.childs != null && model.childs.Count > 0)
             {
                 model.ColumnCount = model.childs.Count;
-                _log.Debug((object)("[交班]销售金额格式化中GoodsSalesInfos数量为" + this.GoodsSalesInfos.Count().ToString()));
+                _log.Debug("[交班]销售金额格式化中GoodsSalesInfos数量为" + this.GoodsSalesInfos.Count().ToString());
                 // Lines are grouped per sale. A sale is kept if at least one of its lines is not a
                 // refund. For example, sale A with lines {sale 20, refund -5} is kept, while sale
                 // B with {refund -8} is dropped.
@@ -304,8 +304,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 {
                     return g;
                 });
-                _log.Debug((object)("[交班]销售金额格式化中saleid分组后的数量为" + list.Count().ToString()));
-                _log.Debug((object)("[交班]销售金额格式化中的totalamount为" + list.Sum((GoodsSalesInfo x) => x.TotalAmount).ToString()));
+                _log.Debug("[交班]销售金额格式化中saleid分组后的数量为" + list.Count().ToString());
+                _log.Debug("[交班]销售金额格式化中的totalamount为" + list.Sum((GoodsSalesInfo x) => x.TotalAmount).ToString());
                 foreach (CustomizeSettlementTemplate child in model.childs)
                 {
                     string iD = child.id;
@@ -316,14 +316,14 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                             // This counts distinct sales, not lines. For the example above it
                             // gives "1笔".
                             child.text = list.Select((GoodsSalesInfo item) => item.SaleId).Distinct().Count().ToString() + "笔";
-                            _log.Debug((object)("[交班]销售金额格式化中显示的数量为" + child.text));
+                            _log.Debug("[交班]销售金额格式化中显示的数量为" + child.text);
                         }
                         else if (iD == "sell-price-price")
                         {
                             // Refund lines are excluded from the amount even inside kept sales, so
                             // sale A contributes 20.00, not 15.00.
                             child.text = list.Where((GoodsSalesInfo x) => !x.IsRefund).Sum((GoodsSalesInfo item) => item.TotalAmount).ToString("F2");
-                            _log.Debug((object)("[交班]销售金额格式化中显示的totalamount为" + child.text));
+                            _log.Debug("[交班]销售金额格式化中显示的totalamount为" + child.text);
                         }
                     }
                     else
