@@ -2,7 +2,7 @@ namespace belbebex.wpos.App.Components.PosTableView.PosTableModel
 {
     /// <summary>
     /// 扫码点餐订单的支付方式（TableOrderDetail.payWay，int 常量）。
-    /// 与 MQTT 接单推送（NewPosMainChooseController 中 payWay != 5 且未支付即先付后吃未支付）的判断一致，取 5。
+    /// MQTT 接单推送（NewPosMainChooseController）也以它判断：不是它又未支付即先付后吃未支付。
     /// </summary>
     public static class PaymentTypeCode
     {

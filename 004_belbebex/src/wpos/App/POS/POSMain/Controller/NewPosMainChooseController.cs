@@ -1251,7 +1251,7 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
                                         if (itemCreate != null)
                                         {
                                             //先付后吃-未支付状态，不进行更新
-                                            if (itemCreate.payWay.GetValueOrDefault() != 5
+                                            if (itemCreate.payWay.GetValueOrDefault() != PaymentTypeCode.PaymentType_Ahead
                                                 && itemCreate.payStatus == "0")
                                             {
                                                 _log.Info($"先付后吃，未支付先不接单:订单ID:{lockKey}" +
@@ -1322,7 +1322,7 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
 
                                             _posTableBc.GetTableOrderInfo(lockKey, posTableControl, itemCreate, false);
                                             //判斷是否為已支付订单
-                                            if (itemCreate.payWay.GetValueOrDefault() != 5
+                                            if (itemCreate.payWay.GetValueOrDefault() != PaymentTypeCode.PaymentType_Ahead
                                                 && itemCreate.payStatus == "1")
                                             {
                                                 // Once a prepay order is paid and no longer
@@ -1354,7 +1354,7 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
                                         {
                                             // isWait marks a prepay order that has already been
                                             // paid.
-                                            bool isWait = item.payWay.GetValueOrDefault() != 5
+                                            bool isWait = item.payWay.GetValueOrDefault() != PaymentTypeCode.PaymentType_Ahead
                                                           && item.payStatus == "1";
                                             //新的支付流程-添加一个判断：当订单为已下单时，执行后续流程
                                             if (isWait && item.orderStatus.GetValueOrDefault() == (int)OrderStatus.Preparing)
