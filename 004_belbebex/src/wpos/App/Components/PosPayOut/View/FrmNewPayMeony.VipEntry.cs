@@ -41,11 +41,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         // shown.
         if (!CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode)
         {
-          WindowsControl.ShowTextWindows((IWin32Window) this, "\u79BB\u7EBF\u6A21\u5F0F\u65E0\u6CD5\u8FDB\u884C\u6B64\u64CD\u4F5C");
+          WindowsControl.ShowTextWindows(this, "\u79BB\u7EBF\u6A21\u5F0F\u65E0\u6CD5\u8FDB\u884C\u6B64\u64CD\u4F5C");
         }
         else if (!CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
         {
-          WindowsControl.ShowTextWindows((IWin32Window) this, "\u4E91\u5E73\u53F0\u94FE\u63A5\u5F02\u5E38\uFF0C\u6682\u65E0\u6CD5\u64CD\u4F5C\u4F1A\u5458");
+          WindowsControl.ShowTextWindows(this, "\u4E91\u5E73\u53F0\u94FE\u63A5\u5F02\u5E38\uFF0C\u6682\u65E0\u6CD5\u64CD\u4F5C\u4F1A\u5458");
         }
         else
         {
@@ -56,7 +56,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             str = "\u9884\u5305\u88C5\u6A21\u5F0F\u4E0B\u4E0D\u5141\u8BB8\u4F7F\u7528\u4F1A\u5458\u8BF7\u9000\u51FA\u9884\u5305\u88C5\u6A21\u5F0F";
             FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
             frmNewConfirmDialog.SetInit(str, false, false);
-            int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this.Parent);
+            frmNewConfirmDialog.ShowDialog(this.Parent);
           }
           else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsTakeAway)
           {
@@ -79,14 +79,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               {
                 if (!CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
                 {
-                  WindowsControl.ShowTextWindows((IWin32Window) this, "\u5F53\u524D\u4E91\u5E73\u53F0\u4E0D\u901A\u65E0\u6CD5\u4F7F\u7528\u4F1A\u5458\uFF01");
+                  WindowsControl.ShowTextWindows(this, "\u5F53\u524D\u4E91\u5E73\u53F0\u4E0D\u901A\u65E0\u6CD5\u4F7F\u7528\u4F1A\u5458\uFF01");
                   return;
                 }
                 // A member cannot be attached after any payment has been taken, because member
                 // prices would change an amount that is partly paid.
                 if (CurrUserLogin.CurrSaleTradeInfo.TotalPay > 0M)
                 {
-                  WindowsControl.ShowTextWindows((IWin32Window) this, "\u5DF2\u7ECF\u652F\u4ED8\u4E0D\u5141\u8BB8\u518D\u5F55\u5165\u4F1A\u5458");
+                  WindowsControl.ShowTextWindows(this, "\u5DF2\u7ECF\u652F\u4ED8\u4E0D\u5141\u8BB8\u518D\u5F55\u5165\u4F1A\u5458");
                   return;
                 }
                 // Any line with Status 2 blocks this, but only in table mode.
@@ -96,13 +96,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
                   {
                     frmNewConfirmDialog.SetInit(str, false, false);
-                    int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this.FindForm());
+                    frmNewConfirmDialog.ShowDialog(this.FindForm());
                     return;
                   }
                 }
                 using (FrmNewMemberPutIn frmNewMemberPutIn = new FrmNewMemberPutIn(CurrUserLogin.CurrReadAllOpt.PosOptPrm))
                 {
-                  DialogResult dialogResult = frmNewMemberPutIn.ShowDialog((IWin32Window) this.FindForm());
+                  DialogResult dialogResult = frmNewMemberPutIn.ShowDialog(this.FindForm());
                   if (dialogResult == DialogResult.OK)
                   {
                     this.posMemberUtil = frmNewMemberPutIn.Tag as PosMemberUtil;
@@ -116,7 +116,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         using (FrmNewConfirmDialog frmNewConfirmDialog1 = new FrmNewConfirmDialog(true, true, false))
                         {
                           frmNewConfirmDialog1.SetInit("\u5F53\u524D\u8BA2\u5355\u4F18\u60E0\u53D1\u751F\u53D8\u5316\uFF0C\u5DF2\u81EA\u52A8\u53D6\u6D88\u6574\u5355\u4F18\u60E0\u3002", false, false);
-                          int num1 = (int) frmNewConfirmDialog1.ShowDialog((IWin32Window) this);
+                          frmNewConfirmDialog1.ShowDialog(this);
                         }
                       }
                       // A scanned table order must be updated on the server before the local sale
@@ -160,7 +160,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     // The customer display is refreshed even when the dialog returned OK without a
                     // member, so it stays in step with the cart.
                     if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                      belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, (string) null);
+                      belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
                   }
                   else
                   {
@@ -174,7 +174,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
                         {
                           frmNewConfirmDialog.SetInit(str, false, false);
-                          int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this.FindForm());
+                          frmNewConfirmDialog.ShowDialog(this.FindForm());
                           return;
                         }
                       }
@@ -182,7 +182,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                       {
                         using (FrmNewMemberCreate frmNewMemberCreate = new FrmNewMemberCreate((string) null))
                         {
-                          if (frmNewMemberCreate.ShowDialog((IWin32Window) this.FindForm()) == DialogResult.OK)
+                          if (frmNewMemberCreate.ShowDialog(this.FindForm()) == DialogResult.OK)
                           {
                             this.posMemberUtil = frmNewMemberCreate.Tag as PosMemberUtil;
                             if (this.posMemberUtil != null)
@@ -193,7 +193,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                 using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
                                 {
                                   frmNewConfirmDialog.SetInit("\u5F53\u524D\u8BA2\u5355\u4F18\u60E0\u53D1\u751F\u53D8\u5316\uFF0C\u5DF2\u81EA\u52A8\u53D6\u6D88\u6574\u5355\u4F18\u60E0\u3002", false, false);
-                                  int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this);
+                                  frmNewConfirmDialog.ShowDialog(this);
                                 }
                               }
                               if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && ReadAllOpt.isScanOrder && (CurrUserLogin.Mstep != "\u9000\u8D27" && !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.PosOrderId)))
@@ -223,7 +223,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                               this.TradeInfos[3] = this.GetCurrTradeInfo();
                             }
                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                              belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, (string) null);
+                              belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
                           }
                         }
                       }
@@ -247,13 +247,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                             JArray jarray2 = (JArray) jobject1["data"][(object) "rows"];
                             frmNewMemberShow.pp = jarray2;
                           }
-                          frmNewMemberShow.Tag = (object) this.posMemberUtil;
+                          frmNewMemberShow.Tag = this.posMemberUtil;
                           FrmNewMemberShow frmNewMemberShow1 = frmNewMemberShow;
                           id1 = this.posMemberUtil.posMember.id;
                           string vipId = id1.ToString();
                           frmNewMemberShow1.GetPosMember(vipId);
                           frmNewMemberShow.ShowVipForCancel = false;
-                          if (frmNewMemberShow.ShowDialog((IWin32Window) this) == DialogResult.OK)
+                          if (frmNewMemberShow.ShowDialog(this) == DialogResult.OK)
                           {
                             this.posMemberUtil = frmNewMemberShow.Tag as PosMemberUtil;
                             if (this.posMemberUtil != null)
@@ -264,7 +264,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                                 using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
                                 {
                                   frmNewConfirmDialog.SetInit("\u5F53\u524D\u8BA2\u5355\u4F18\u60E0\u53D1\u751F\u53D8\u5316\uFF0C\u5DF2\u81EA\u52A8\u53D6\u6D88\u6574\u5355\u4F18\u60E0\u3002", false, false);
-                                  int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this);
+                                  frmNewConfirmDialog.ShowDialog(this);
                                 }
                               }
                               if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && ReadAllOpt.isScanOrder && CurrUserLogin.Mstep != "\u9000\u8D27" && !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.PosOrderId))
@@ -294,7 +294,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                               this.TradeInfos[3] = this.GetCurrTradeInfo();
                             }
                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
-                              belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo, (string) null);
+                              belbebex.pos.cds.master.CdsMaster.SendShoppingCartData(CurrUserLogin.CurrRetailProdInfo);
                           }
                           else
                             this.posMemberUtil = new PosMemberUtil();
@@ -321,7 +321,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
               {
                 frmNewConfirmDialog.SetInit(str, false, false);
-                int num1 = (int) frmNewConfirmDialog.ShowDialog((IWin32Window) this.Parent);
+                frmNewConfirmDialog.ShowDialog(this.Parent);
               }
             }
             else
@@ -338,7 +338,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   jarray = (JArray) jobject1["data"][(object) "rows"];
                 using (FrmNewMemberShow frmNewMemberShow = new FrmNewMemberShow(true))
                 {
-                  frmNewMemberShow.Tag = (object) posMemberUtil;
+                  frmNewMemberShow.Tag = posMemberUtil;
                   frmNewMemberShow.pp = jarray;
                   FrmNewMemberShow frmNewMemberShow1 = frmNewMemberShow;
                   id1 = posMemberUtil.posMember.id;
@@ -350,8 +350,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   frmNewMemberShow.btnMemberConsumptionOrCancellation.Enabled = frmNewMemberShow.btnMemberConsumptionOrCancellation.Visible = true;
                   // "hadpay" tells the detail form that payment has started. A blank value means
                   // nothing is paid yet.
-                  frmNewMemberShow.btnMemberConsumptionOrCancellation.Tag = CurrUserLogin.CurrSaleTradeInfo.TotalPay <= 0M ? (object) " " : (object) "hadpay";
-                  DialogResult dialogResult = frmNewMemberShow.ShowDialog((IWin32Window) this);
+                  frmNewMemberShow.btnMemberConsumptionOrCancellation.Tag = CurrUserLogin.CurrSaleTradeInfo.TotalPay <= 0M ? " " : "hadpay";
+                  DialogResult dialogResult = frmNewMemberShow.ShowDialog(this);
                   // No from the detail form detaches the member from the sale.
                   if (dialogResult == DialogResult.No)
                   {
@@ -401,9 +401,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         BtnEx component = control as BtnEx;
         // A null Tag is compared as an empty string, so untagged buttons never match and never
         // throw.
-        if (component != null && (component.Tag ?? (object) "").ToString() == str)
+        if (component != null && (component.Tag ?? "").ToString() == str)
         {
-          this._payOutNewController.NewPaymentButtonClick((object) component, (EventArgs) null);
+          this._payOutNewController.NewPaymentButtonClick(component, null);
           flag = false;
           // The click is fired only for the first matching button. A second button with the same
           // tag is ignored.
@@ -424,7 +424,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         CurrUserLogin.CurrSaleTradeInfo.DscTotal = Convert.ToDecimal(this.frmNewPayOut1.labTotalPreferences.Text) - this.HistLsPayDetailEntityInfo.PayTotal;
         FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
         frmNewConfirmDialog.SetInit("\u5DF2\u4F7F\u7528\u4F18\u60E0\u5238\uFF0C\u662F\u5426\u9000\u56DE\u4F18\u60E0\u5238\uFF1F", "\u6E29\u99A8\u63D0\u793A", "\u786E\u5B9A", "\u53D6\u6D88", true, false, false, false, 10);
-        if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) == DialogResult.OK && !string.IsNullOrEmpty(this.HistLsPayDetailEntityInfo.YHQCode))
+        if (frmNewConfirmDialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(this.HistLsPayDetailEntityInfo.YHQCode))
         {
           bool? nullable;
           JObject jobject = JsonUtil.JsonToJObject(PosApi.backupCard(this.HistLsPayDetailEntityInfo.YHQCode, out nullable));

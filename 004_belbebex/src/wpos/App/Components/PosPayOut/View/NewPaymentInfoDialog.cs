@@ -158,13 +158,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       this.moveFormLabel1.MoveLoactionEvent += this._moveLocationHandler;
       this.BackColor = Color.FromArgb(byte.MaxValue, 35, 41, 57);
       this.themeInfo = ThemeHelper.GetComplexDialogTheme1(Theme.CurrentTheme);
-      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} New, Handle={1}", (object) DateTime.Now, (object) (this.IsHandleCreated ? this.Handle.ToString() : "0"));
+      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} New, Handle={1}", DateTime.Now, (this.IsHandleCreated ? this.Handle.ToString() : "0"));
     }
 
     protected override void OnLoad(EventArgs e)
     {
-      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} Load Event, Handle={1}, Owner={2}", (object) DateTime.Now, (object) this.Handle.ToString(), (object) (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
-      this.themeInfo = Theme.ComplexDialogTheme1InfoOf((Form) this);
+      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} Load Event, Handle={1}, Owner={2}", DateTime.Now, this.Handle.ToString(), (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
+      this.themeInfo = Theme.ComplexDialogTheme1InfoOf(this);
       this.SetTheme();
       if (this.themeInfo != null && !this.themeInfo.IsDefaultTheme)
         this.ResizeForm();
@@ -184,7 +184,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           this._cts.Dispose();
           this._cts = (CancellationTokenSource) null;
         }
-        NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} OnClosed, Handle={1}, Owner={2}", (object) DateTime.Now, (object) (this.IsHandleCreated ? this.Handle.ToInt32() : 0), (object) (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
+        NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} OnClosed, Handle={1}, Owner={2}", DateTime.Now, (this.IsHandleCreated ? this.Handle.ToInt32() : 0), (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
         base.OnClosed(e);
       }
       catch (Exception ex)
@@ -335,7 +335,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           {
             FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
             frmNewConfirmDialog.SetInit("已出示收款码，如顾客扣款成功请点击【继续查询】，确认二维码过期，更换二维码请点击【确认】！", "温馨提示", "确认", "继续查询", true, false, false, false, 10);
-            if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) == DialogResult.OK)
+            if (frmNewConfirmDialog.ShowDialog(this) == DialogResult.OK)
             {
               if (!string.IsNullOrEmpty(this.CsanBtradeNo))
               {
@@ -396,7 +396,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       if (this._sign != 2 || this._isMemberStored || this._isScanCodePay)
         return true;
       bool isChanged = false;
-      if (this._posPayOutNewBC.HZFPayIsFindVIPDeal(this._paycode, (Form) this, ref this.posMemberUtil, ref isChanged, false, this.TmpPayInfo.PayType, this._jiuCanType))
+      if (this._posPayOutNewBC.HZFPayIsFindVIPDeal(this._paycode, this, ref this.posMemberUtil, ref isChanged, false, this.TmpPayInfo.PayType, this._jiuCanType))
       {
         // Only the first payment method with code "HYQB" that is not deleted is used. If there is
         // none, the payment continues as mobile pay.
@@ -428,7 +428,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void Pay()
     {
-      NewPaymentInfoDialog._log.DebugFormat("Thread start: '{0}'", (object) nameof (Pay));
+      NewPaymentInfoDialog._log.DebugFormat("Thread start: '{0}'", nameof (Pay));
       try
       {
         // Guards against a second concurrent Pay, for example Enter pressed twice or the NFC
@@ -535,7 +535,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             // WeChat takes the amount as integer cents. Convert.ToInt32 rounds half to even, so
             // 12.345 becomes 1234.
             string str1 = PosApi.WxPayScan(this.tradeNo, Convert.ToInt32(this.pay * new Decimal(100)), this._paycode);
-            this.BeginInvoke((Delegate) new ThreadStart(() =>
+            this.BeginInvoke(new ThreadStart(() =>
             {
               NewPaymentInfoDialog._log.Debug(str1);
               JObject objinfo = JsonUtil.JsonToJObject(str1);
@@ -626,7 +626,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 }
               }
             }
-            string tradeProduct = JsonUtil.ObjectToJson((object) this.goodsmsgList, "yyyy-MM-dd HH:mm:ss");
+            string tradeProduct = JsonUtil.ObjectToJson(this.goodsmsgList, "yyyy-MM-dd HH:mm:ss");
             // From this point an order may exist at the payment service, so Cancel must go through
             // the cancel/refund path and not just close the dialog.
             this.isInitiateRefund = true;
@@ -828,7 +828,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         if (this.IsHandleCreated && this.Visible)
           this.ConfirmDialog("网络原因支付错误,请取消后,重新支付");
       }
-      NewPaymentInfoDialog._log.DebugFormat("Thread end: '{0}'", (object) nameof (Pay));
+      NewPaymentInfoDialog._log.DebugFormat("Thread end: '{0}'", nameof (Pay));
     }
 
     private void AddTransactionInfo(HistLsPayDetailEntityInfo mHistLsPayDetailEntityInfo, CurrTradeInfo CurrSaleTradeInfo, List<RetailProdInfo> CurrRetailProdInfo, string Mstep, bool isFirst)
@@ -1197,7 +1197,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void check()
     {
-      NewPaymentInfoDialog._log.DebugFormat("Thread start: '{0}'", (object) nameof (check));
+      NewPaymentInfoDialog._log.DebugFormat("Thread start: '{0}'", nameof (check));
      try
       {
         string message = "";
@@ -1523,7 +1523,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         NewPaymentInfoDialog._log.Error(ex.ToString());
       }
-      NewPaymentInfoDialog._log.DebugFormat("Thread end: '{0}'", (object) nameof (check));
+      NewPaymentInfoDialog._log.DebugFormat("Thread end: '{0}'", nameof (check));
     }
 
     private void OrderCancel()
@@ -1567,7 +1567,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         string text = str;
         FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
         frmNewConfirmDialog.SetInit(text, false, false);
-        if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) == DialogResult.OK)
+        if (frmNewConfirmDialog.ShowDialog(this) == DialogResult.OK)
           this.DialogResult = DialogResult.Cancel;
       }
       // The dialog always ends as Cancel and the pending payment record is removed, whether the
@@ -1645,7 +1645,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
           frmNewConfirmDialog.SetInit("点击取消将关闭支付，支付成功的金额将被退回，是否确定取消，更换其他支付方式支付？", "温馨提示", "确定", "取消", true, false, false, false, 10);
           frmNewConfirmDialog.StartPosition = FormStartPosition.CenterScreen;
-          if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) == DialogResult.OK)
+          if (frmNewConfirmDialog.ShowDialog(this) == DialogResult.OK)
           {
             this._isCancel = true;
             this.OrderCancel();
@@ -1663,7 +1663,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 string str = "已出示收款码，等待支付查询结果中，如顾客扣款成功请点击【继续查询】，确认支付失败请点击【重新支付】！";
                 FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
                 frmNewConfirmDialog.SetInit(str, "温馨提示", "重新支付", "继续查询", true, false, false, false, 10);
-                if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) != DialogResult.OK)
+                if (frmNewConfirmDialog.ShowDialog(this) != DialogResult.OK)
                   return;
                 // Clearing the customer display and setting the flag run asynchronously, so the
                 // cancel request below is not delayed by the display.
@@ -1688,7 +1688,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 using (FrmCancelHZFPayment frmCancelHzfPayment = this.mFrmCancelHZFPayment = new FrmCancelHZFPayment())
                 {
                   this.mFrmCancelHZFPayment.StartPosition = FormStartPosition.CenterScreen;
-                  DialogResult dialogResult = this.mFrmCancelHZFPayment.ShowDialog((IWin32Window) this);
+                  DialogResult dialogResult = this.mFrmCancelHZFPayment.ShowDialog(this);
                   if (dialogResult != DialogResult.Cancel)
                   {
                     if (dialogResult == DialogResult.Retry)
@@ -1702,7 +1702,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         string str = this.CancelCSanBOrder(ref this.CsanBtradeNo);
                         FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
                         frmNewConfirmDialog.SetInit(str, false, false);
-                        if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) == DialogResult.OK)
+                        if (frmNewConfirmDialog.ShowDialog(this) == DialogResult.OK)
                           this.DialogResult = DialogResult.Cancel;
                       }
                       // IsPay 2 and IsSearchSucces 3 tell the caller the HZF attempt was abandoned
@@ -1808,7 +1808,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
           {
             frmNewConfirmDialog.SetInit("已出示收款码，等待支付查询结果中，如顾客扣款成功请点击【继续查询】，确认切换收款方式请点击【重新支付】！", "温馨提示", "重新支付", "继续查询", true, false, false, false, 10);
-            if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) != DialogResult.OK)
+            if (frmNewConfirmDialog.ShowDialog(this) != DialogResult.OK)
               return;
             new Action(() =>
             {
@@ -1864,7 +1864,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
         {
           frmNewConfirmDialog.SetInit(str, "温馨提示", "重新支付", "继续查询", true, false, false, false, 10);
-          if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) != DialogResult.OK)
+          if (frmNewConfirmDialog.ShowDialog(this) != DialogResult.OK)
             return;
           new Action(() =>
           {
@@ -1890,7 +1890,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
           {
             frmNewConfirmDialog.SetInit(message, "温馨提示", "重新支付", "继续等待", true, false, false, false, 10);
-            if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) != DialogResult.OK)
+            if (frmNewConfirmDialog.ShowDialog(this) != DialogResult.OK)
               return;
             // A live push order is cancelled before switching mode.
             this.CancelSNPay();
@@ -1963,7 +1963,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
             {
               frmNewConfirmDialog.SetInit(message, "温馨提示", "重新支付", "继续等待", true, false, false, false, 10);
-              if (frmNewConfirmDialog.ShowDialog((IWin32Window) this) != DialogResult.OK)
+              if (frmNewConfirmDialog.ShowDialog(this) != DialogResult.OK)
                 return;
               this.CancelSNPay();
             }
@@ -2061,7 +2061,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }
         }
       }
-      string tradeProduct = JsonUtil.ObjectToJson((object) this.goodsmsgList, "yyyy-MM-dd HH:mm:ss");
+      string tradeProduct = JsonUtil.ObjectToJson(this.goodsmsgList, "yyyy-MM-dd HH:mm:ss");
       // Creates a customer-scans-merchant order. The amount is in cents, so 8.5 becomes "850".
       string msg = PosApi.HZFOrderPay(this.CsanBtradeNo, Convert.ToDecimal(this.pay * new Decimal(100)).ToString("0.##"), tradeProduct);
       this.isInitiateRefund = true;
@@ -2291,7 +2291,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
         {
           frmNewConfirmDialog.SetInit(confirmStr, false, false);
-          frmNewConfirmDialog.ShowDialog((IWin32Window) this);
+          frmNewConfirmDialog.ShowDialog(this);
         }
       }));
     }
@@ -2560,7 +2560,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void NewPaymentInfoDialog_Load(object sender, EventArgs e)
     {
-      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} Load Event, Handle={1}, Owner={2}", (object) DateTime.Now, (object) this.Handle.ToString(), (object) (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
+      NewPaymentInfoDialog._log.DebugFormat("{0:yyyy-MM-dd HH:mm:ss.fff} Load Event, Handle={1}, Owner={2}", DateTime.Now, this.Handle.ToString(), (this.Owner == null ? "NULL" : this.Owner.GetType().ToString()));
       // The instance is reused by GetInstance. Every flag, and the token source, is reset on each
       // load so no state carries over from a previous sale.
       this.IsSearchSucces = 0;
@@ -2625,7 +2625,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               }
             }
           }
-          string goodsInfo = JsonUtil.ObjectToJson((object) this.listgooods, "yyyy-MM-dd HH:mm:ss");
+          string goodsInfo = JsonUtil.ObjectToJson(this.listgooods, "yyyy-MM-dd HH:mm:ss");
           AbcpInvoker.AbcpStartService(this.pay.ToString("0.00"), CurrUserLogin.CurrSaleTradeInfo.LsNo, goodsInfo, true, false, (string) null);
           if (this._ctsCancel)
           {
@@ -2639,7 +2639,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void AliNFCPay()
     {
-      NewPaymentInfoDialog._log.DebugFormat("AliNFCPay Thread start: '{0}'", (object) nameof (AliNFCPay));
+      NewPaymentInfoDialog._log.DebugFormat("AliNFCPay Thread start: '{0}'", nameof (AliNFCPay));
       // Polls the NFC reader every 100 ms until the dialog's token is cancelled.
       while (this._cts != null && !this._cts.IsCancellationRequested)
       {
@@ -2704,7 +2704,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       base.OnShown(e);
       // Deferred so the relayout runs after the first paint, once the panel positions from SetCtrl
       // are final.
-      this.BeginInvoke((Delegate) new MethodInvoker(() =>
+      this.BeginInvoke(new MethodInvoker(() =>
       {
         this.SuspendLayout();
         this.Refresh();
@@ -3038,7 +3038,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       this.btnOk.Name = "btnOk";
       this.btnOk.Size = new Size(126, 62);
       this.btnOk.TabIndex = 8;
-      this.btnOk.Tag = (object) " ";
+      this.btnOk.Tag = " ";
       this.btnOk.Text = "确定";
       this.btnOk.UseCustomBackColor = true;
       this.btnOk.UseCustomForeColor = true;
