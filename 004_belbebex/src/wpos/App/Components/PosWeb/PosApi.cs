@@ -2858,9 +2858,9 @@ namespace belbebex.wpos.App.Components.PosWeb
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       // Each id is converted to Int64, so non-numeric text throws FormatException before any
       // request is sent.
-      dictionary.Add("goodsId", (object) Convert.ToInt64(goodsid));
-      dictionary.Add("branchId", (object) Convert.ToInt64(CurrUserLogin.BranchId));
-      dictionary.Add("tenantId", (object) Convert.ToInt64(CurrUserLogin.PosTenantId));
+      dictionary.Add("goodsId", Convert.ToInt64(goodsid));
+      dictionary.Add("branchId", Convert.ToInt64(CurrUserLogin.BranchId));
+      dictionary.Add("tenantId", Convert.ToInt64(CurrUserLogin.PosTenantId));
       return PosService.DoPostFormWithToken(str + "&paramsJson=" + JsonUtil.ParamsToStringObj(dictionary) + "&mediaType=2", PosServiceConfig.PosServices, 15000);
     }
      public static string UpdateGoodPrice(int goodsid, Decimal price)
@@ -2870,17 +2870,16 @@ namespace belbebex.wpos.App.Components.PosWeb
       mediaType += "&controllerName=admin/erp/pos";
       mediaType += "&actionName=goods/updatePrice";
       Dictionary<string, object> dictionary1 = new Dictionary<string, object>();
-      dictionary1.Add("branchId", (object) CurrUserLogin.BranchId.ToString());
-      dictionary1.Add("tenantId", (object) CurrUserLogin.PosTenantId.ToString());
-      Dictionary<string, object> object1 = dictionary1;
+      dictionary1.Add("branchId", CurrUserLogin.BranchId.ToString());
+      dictionary1.Add("tenantId", CurrUserLogin.PosTenantId.ToString());
       Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
       dictionary2.Add("id", goodsid.ToString());
       dictionary2.Add("salePrice", price.ToString());
       // The price update is sent as a one-element infos array holding the goods id and new sale
       // price.
-      object1.Add("infos", (object) new Dictionary<string, string>[1]{ dictionary2 });
-      dictionary1.Add("userId", (object) CurrUserLogin.CurrentUserRight?.CashierUserId);
-      mediaType = mediaType + "&paramsJson=" + JsonUtil.ObjectToJson((object) dictionary1, "yyyy-MM-dd HH:mm:ss");
+      dictionary1.Add("infos", new Dictionary<string, string>[1]{ dictionary2 });
+      dictionary1.Add("userId", CurrUserLogin.CurrentUserRight?.CashierUserId);
+      mediaType = mediaType + "&paramsJson=" + JsonUtil.ObjectToJson(dictionary1, "yyyy-MM-dd HH:mm:ss");
       return PosService.DoPostFormWithToken(mediaType, PosServiceConfig.PosServices, 15000);
     }
 

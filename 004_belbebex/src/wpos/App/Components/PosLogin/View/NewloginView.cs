@@ -1671,7 +1671,7 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                     {
                         FrmNewNumPutIn f = new FrmNewNumPutIn(3);
 
-                        res = f.ShowDialog((IWin32Window)this.FindParentForm());
+                        res = f.ShowDialog(this.FindParentForm());
                         reserve = f.Tag as string;
                         f.Dispose();
 

@@ -242,9 +242,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                           JObject jobject1 = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
                           // The times-card list is optional. When the call fails, the show form
                           // keeps its own default for pp.
-                          if (jobject1 != null && jobject1["isSuccess"] != null && ((object) jobject1["isSuccess"]).ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
+                          if (jobject1 != null && jobject1["isSuccess"] != null && jobject1["isSuccess"].ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
                           {
-                            JArray jarray2 = (JArray) jobject1["data"][(object) "rows"];
+                            JArray jarray2 = (JArray) jobject1["data"]["rows"];
                             frmNewMemberShow.pp = jarray2;
                           }
                           frmNewMemberShow.Tag = this.posMemberUtil;
@@ -334,8 +334,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 JObject jobject1 = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
                 // The cast to JArray throws if rows is missing or is not an array. The catch then
                 // swallows it and no detail view opens.
-                if (jobject1 != null && jobject1["isSuccess"] != null && ((object) jobject1["isSuccess"]).ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
-                  jarray = (JArray) jobject1["data"][(object) "rows"];
+                if (jobject1 != null && jobject1["isSuccess"] != null && jobject1["isSuccess"].ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
+                  jarray = (JArray) jobject1["data"]["rows"];
                 using (FrmNewMemberShow frmNewMemberShow = new FrmNewMemberShow(true))
                 {
                   frmNewMemberShow.Tag = posMemberUtil;
@@ -468,7 +468,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         this.TmpPayInfo.ExchgRate = Convert.ToDecimal(posPayment.currencyrate);
         this.TmpPayInfo.NoDsc = posPayment.Nodsc;
         this.TmpPayInfo.IsNeedInsert = true;
-        this.TmpPayInfo.IsScore = Convert.ToBoolean((object) posPayment.isscore);
+        this.TmpPayInfo.IsScore = Convert.ToBoolean(posPayment.isscore);
         this.TmpPayInfo.IsPay = 0;
         this.TmpPayInfo.PayTotal = 0.0M;
         // A null isvoucher counts as 0, which means not a voucher.

@@ -410,7 +410,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           this.TmpPayInfo.IsGetCode = sendVipPay.IsGetCode;
           this.TmpPayInfo.ExchgRate = Convert.ToDecimal(sendVipPay.currencyrate);
           this.TmpPayInfo.NoDsc = sendVipPay.Nodsc;
-          this.TmpPayInfo.IsScore = Convert.ToBoolean((object) sendVipPay.isscore);
+          this.TmpPayInfo.IsScore = Convert.ToBoolean(sendVipPay.isscore);
           this.TmpPayInfo.isvoucher = sendVipPay.isvoucher.GetValueOrDefault() == 1;
           this.IsSearchSucces = 4;
           this.DialogResult = DialogResult.OK;
@@ -1583,7 +1583,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       if (this.InvokeRequired)
       {
         NewPaymentInfoDialog.SetBtnVisible method = new NewPaymentInfoDialog.SetBtnVisible(this.SetBtn);
-        object[] objArray = new object[1]{ (object) value };
+        object[] objArray = new object[1]{ value };
         ControlInvokeExtensions.InvokeAndClose(this, method, objArray);
       }
       else
@@ -1598,13 +1598,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         if (!this.btnOk.Enabled)
           return;
-        this.btnOk_Click((object) this.btnOk, EventArgs.Empty);
+        this.btnOk_Click(this.btnOk, EventArgs.Empty);
       }
       else
       {
         if (e.KeyCode != Keys.Escape)
           return;
-        this.btnCancel_Click((object) this.btnCancel, EventArgs.Empty);
+        this.btnCancel_Click(this.btnCancel, EventArgs.Empty);
       }
     }
 
@@ -1672,7 +1672,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
                     CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
                   this.isCancelHZF = true;
-                }).BeginInvoke((AsyncCallback) null, (object) null);
+                }).BeginInvoke(null, null);
                 string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
                 this.ConfirmDialog(order);
                 this.DialogResult = DialogResult.Cancel;
@@ -1725,7 +1725,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     if (!this.isAutomaticQuery)
                     {
                       this.btnOk.Text = "查询";
-                      this.btnOk_Click((object) this.btnOk, EventArgs.Empty);
+                      this.btnOk_Click(this.btnOk, EventArgs.Empty);
                     }
                   }
                 }
@@ -1815,7 +1815,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
                 CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
               this.isCancelHZF = true;
-            }).BeginInvoke((AsyncCallback) null, (object) null);
+            }).BeginInvoke(null, null);
             string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
             this.ConfirmDialog(order);
           }
@@ -1871,7 +1871,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsDoubleScreen == 1)
               CdsMaster.SendPopupQrCode("", "", this.pay.ToString("0.00"));
             this.isCancelHZF = true;
-          }).BeginInvoke((AsyncCallback) null, (object) null);
+          }).BeginInvoke(null, null);
           string order = this.CancelCSanBOrder(ref this.CsanBtradeNo);
           this.ConfirmDialog(order);
         }
@@ -2645,14 +2645,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         // A code is consumed only while this dialog is the active form, so a code read while
         // another dialog is on top is not used here.
-        if (!string.IsNullOrEmpty(AbcpInvoker.AbcpPayCode) && (object) this == (object) Form.ActiveForm)
+        if (!string.IsNullOrEmpty(AbcpInvoker.AbcpPayCode) && this == Form.ActiveForm)
         {
           if (this.ispaying)
             break;
           string paycode = AbcpInvoker.AbcpPayCode;
           if (this.payCode.InvokeRequired)
           {
-            this.payCode.Invoke((Delegate) (Action<string>) (x => this.payCode.Text = x.ToString()), (object) paycode);
+            this.payCode.Invoke((Action<string>) (x => this.payCode.Text = x.ToString()), paycode);
           }
           else
           {
@@ -2664,7 +2664,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           {
             this.btnOk.Text = "确定";
             // The button text is reset first because the click handler dispatches on the text.
-            this.btnOk_Click((object) null, (EventArgs) null);
+            this.btnOk_Click(null, null);
           }));
           break;
         }
@@ -2722,7 +2722,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         if (!string.IsNullOrEmpty(this._paymentcode))
         {
           this.payCode.Text = this._paymentcode;
-          this.btnOk_Click((object) this.btnOk, EventArgs.Empty);
+          this.btnOk_Click(this.btnOk, EventArgs.Empty);
         }
         else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 1 && CurrUserLogin.IsisUseOrderPay && string.IsNullOrEmpty(this._paymentcode))
           this.GetPayUrl();

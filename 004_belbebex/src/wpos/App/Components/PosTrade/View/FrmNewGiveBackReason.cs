@@ -234,7 +234,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 string msgText = "原因不可为空，请前往后台设置，或手动填写！";
                 FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
                 frmNewConfirmDialog.SetInit(msgText, false, false);
-                frmNewConfirmDialog.ShowDialog((IWin32Window)this);
+                frmNewConfirmDialog.ShowDialog(this);
             }
         }
 

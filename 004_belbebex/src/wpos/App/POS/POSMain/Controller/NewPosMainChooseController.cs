@@ -76,7 +76,7 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
             if (_channel == null && CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
             {
                 JObject joMqttInfo = JsonUtil.JsonToJObject(PosApi.GetClientAccount());
-                if (((object) joMqttInfo["isSuccess"]).ToString().ToUpper().Equals("TRUE"))
+                if (joMqttInfo["isSuccess"].ToString().ToUpper().Equals("TRUE"))
                 {
                     JObject joData = (JObject) joMqttInfo["data"];
                     if (joData != null)
