@@ -202,10 +202,10 @@ namespace belbebex.wpos.App.Components.PosWeb
     public static string ChangeOrderStatus(string orderId, string staus, string type = null)
     {
       string paramList = string.Empty;
-      string str1 = paramList + "?acn=" + PosServiceConfig.PosChange;
-      string str2 = str1 + "&dietOrderInfoId=" + orderId;
-      string str3 = str2 + "&order_status=" + staus;
-      paramList = str3 + "&onlineVersion=1";
+      string withAcn = paramList + "?acn=" + PosServiceConfig.PosChange;
+      string withOrderId = withAcn + "&dietOrderInfoId=" + orderId;
+      string withStatus = withOrderId + "&order_status=" + staus;
+      paramList = withStatus + "&onlineVersion=1";
       // detailStatus is appended only when a type is given.
       if (!string.IsNullOrEmpty(type))
         paramList = paramList + "&detailStatus=" + type;
@@ -370,13 +370,13 @@ namespace belbebex.wpos.App.Components.PosWeb
     public static string WxPayScanReverse(string outTradeNo, decimal refund_amount = 0.0M)
     {
       string paramList = string.Empty;
-      string str1 = paramList + "?acn=wxpayScanReverse";
-      string str2 = str1 + "&out_trade_no=" + outTradeNo;
+      string withAcn = paramList + "?acn=wxpayScanReverse";
+      string withRefundAmount = withAcn + "&out_trade_no=" + outTradeNo;
       // A zero amount leaves refund_amount out of the request entirely.
       if (refund_amount != 0.0M)
-        str2 = str2 + "&refund_amount=" + refund_amount.ToString();
-      string str3 = str2 + "&saleCode=" + CurrUserLogin.CurrSaleTradeInfo.LsNo;
-      return PosService.DoGetWithToken(str3, PosServiceConfig.PosPayUrl, 15);
+        withRefundAmount = withRefundAmount + "&refund_amount=" + refund_amount.ToString();
+      string reverseParams = withRefundAmount + "&saleCode=" + CurrUserLogin.CurrSaleTradeInfo.LsNo;
+      return PosService.DoGetWithToken(reverseParams, PosServiceConfig.PosPayUrl, 15);
     }
 
     /// <summary>
@@ -384,15 +384,15 @@ namespace belbebex.wpos.App.Components.PosWeb
     /// </summary>
     public static string WxPayRefund(string outTradeNo, string refundLsNo, int totalAmount, int refundAmount, out Boolean? netFailed)
     {
-      string str1 = "?appName=out" + "&controllerName=pay" + "&actionName=wxpayRefund";
+      string paramList = "?appName=out" + "&controllerName=pay" + "&actionName=wxpayRefund";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("op_user_id", CurrUserLogin.CurrentUserRight.CashierID);
       dictionary.Add("out_trade_no", outTradeNo);
       dictionary.Add("out_refund_no", refundLsNo);
       dictionary.Add("total_fee", totalAmount);
       dictionary.Add("refund_fee", refundAmount);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, out netFailed, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, out netFailed, 15);
     }
 
     public static string TakeoutEnable()
@@ -419,10 +419,10 @@ namespace belbebex.wpos.App.Components.PosWeb
     public static string Version()
     {
       string paramList = string.Empty;
-      string str1 = paramList + "acn=version";
-      string str2 = str1 + "&name=wpos";
-      string str3 = str2 + "&version=" + POSInformation.Version + "-" + POSInformation.CheckForUpdateACN;
-      return PosService.DoPostFormWithToken(str3, PosServiceConfig.PosSetUrl, 15000);
+      string withAcn = paramList + "acn=version";
+      string withName = withAcn + "&name=wpos";
+      string versionParams = withName + "&version=" + POSInformation.Version + "-" + POSInformation.CheckForUpdateACN;
+      return PosService.DoPostFormWithToken(versionParams, PosServiceConfig.PosSetUrl, 15000);
     }
 
     public static string SaveVip(int typeId, string vipName, int sex, string birthday, string phone, string email, int status, string createdBy, string passwordForTrading, string labelId, string memo, string cardFaceNum)
@@ -440,24 +440,24 @@ namespace belbebex.wpos.App.Components.PosWeb
       if (!string.IsNullOrEmpty(createdBy))
         createdBy = HttpUtility.UrlEncode(createdBy, Encoding.GetEncoding("UTF-8"));
       string paramList = string.Empty;
-      string str1 = paramList + "acn=save";
-      string str2 = str1 + "&typeId=" + typeId.ToString();
+      string withAcn = paramList + "acn=save";
+      string withLabelId = withAcn + "&typeId=" + typeId.ToString();
       // labelId and birthday are sent only when non-empty. Every other field is always present,
       // even when empty.
       if (!string.IsNullOrEmpty(labelId))
-        str2 = str2 + "&labelId=" + labelId;
-      string str3 = str2 + "&vipName=" + vipName;
-      string str4 = str3 + "&sex=" + sex.ToString();
+        withLabelId = withLabelId + "&labelId=" + labelId;
+      string withVipName = withLabelId + "&vipName=" + vipName;
+      string withBirthday = withVipName + "&sex=" + sex.ToString();
       if (!string.IsNullOrEmpty(birthday))
-        str4 = str4 + "&birthday=" + birthday;
-      string str5 = str4 + "&phone=" + phone;
-      string str6 = str5 + "&email=" + email;
-      string str7 = str6 + "&status=" + status.ToString();
-      string str8 = str7 + "&memo=" + memo;
-      string str9 = str8 + "&cardFaceNum=" + cardFaceNum;
-      string str10 = str9 + "&createBy=" + createdBy;
-      string str11 = str10 + "&passwordForTrading=" + passwordForTrading;
-      return PosService.DoPostFormWithToken(str11, PosServiceConfig.PosVipUrl, 15000);
+        withBirthday = withBirthday + "&birthday=" + birthday;
+      string withPhone = withBirthday + "&phone=" + phone;
+      string withEmail = withPhone + "&email=" + email;
+      string withStatus = withEmail + "&status=" + status.ToString();
+      string withMemo = withStatus + "&memo=" + memo;
+      string withCardFaceNum = withMemo + "&cardFaceNum=" + cardFaceNum;
+      string withCreateBy = withCardFaceNum + "&createBy=" + createdBy;
+      string vipParams = withCreateBy + "&passwordForTrading=" + passwordForTrading;
+      return PosService.DoPostFormWithToken(vipParams, PosServiceConfig.PosVipUrl, 15000);
     }
 
     public static string checkCard(long vipId, string key)
@@ -480,26 +480,26 @@ namespace belbebex.wpos.App.Components.PosWeb
       if (!string.IsNullOrEmpty(lastUpdateBy))
         lastUpdateBy = HttpUtility.UrlEncode(lastUpdateBy, Encoding.GetEncoding("UTF-8"));
       string paramList = string.Empty;
-      string str1 = paramList + "acn=save";
-      string str2 = str1 + "&typeId=" + typeId.ToString();
-      string str3 = str2 + "&vipName=" + vipName;
-      string str4 = str3 + "&sex=" + sex.ToString();
+      string withAcn = paramList + "acn=save";
+      string withTypeId = withAcn + "&typeId=" + typeId.ToString();
+      string withVipName = withTypeId + "&vipName=" + vipName;
+      string withSex = withVipName + "&sex=" + sex.ToString();
       // Unlike SaveVip, birthday is always appended, even when empty.
-      string str5 = str4 + "&birthday=" + birthday;
-      string str6 = str5 + "&phone=" + phone;
-      string str7 = str6 + "&email=" + email;
-      string str8 = str7 + "&status=" + status.ToString();
-      string str9 = str8 + "&memo=" + memo;
-      string str10 = str9 + "&cardFaceNum=" + cardFaceNum;
+      string withBirthday = withSex + "&birthday=" + birthday;
+      string withPhone = withBirthday + "&phone=" + phone;
+      string withEmail = withPhone + "&email=" + email;
+      string withStatus = withEmail + "&status=" + status.ToString();
+      string withMemo = withStatus + "&memo=" + memo;
+      string withCardFaceNum = withMemo + "&cardFaceNum=" + cardFaceNum;
       // The id field is what distinguishes an update from SaveVip; both use the same "save"
       // action.
-      string str11 = str10 + "&id=" + id.ToString();
+      string withId = withCardFaceNum + "&id=" + id.ToString();
       // The updater's name is sent under createBy, the same key SaveVip uses.
-      string str12 = str11 + "&createBy=" + lastUpdateBy;
+      string withCreateBy = withId + "&createBy=" + lastUpdateBy;
       // The password is left out only when it is exactly "". A null password is still appended, as
       // an empty value.
-      string str13 = passwordForTrading != "" ? (str12 + "&passwordForTrading=" + passwordForTrading) : (str12);
-      return PosService.DoPostFormWithToken(str13, PosServiceConfig.PosVipUrl, 15000);
+      string vipParams = passwordForTrading != "" ? (withCreateBy + "&passwordForTrading=" + passwordForTrading) : (withCreateBy);
+      return PosService.DoPostFormWithToken(vipParams, PosServiceConfig.PosVipUrl, 15000);
     }
 
     public static string ResetMembershipPaymentPassword(string vipId)
@@ -535,7 +535,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string VipStore(string id, string amount, string paymentId, string inputPresent, string payType, string token = "", string orderNumber = "", bool _is_marking_hzf = false)
     {
-      string str1 = "?appName=rest" + "&controllerName=vipInterface" + "&actionName=vipStoreV2";
+      string paramList = "?appName=rest" + "&controllerName=vipInterface" + "&actionName=vipStoreV2";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("vipId", id);
       dictionary.Add("amount", amount);
@@ -548,8 +548,8 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("storeOperId", CurrUserLogin.CurrentUserRight.CashierID);
       if (!string.IsNullOrEmpty(orderNumber))
         dictionary.Add("orderNumber", orderNumber);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string QryVipById(string id)
@@ -639,13 +639,13 @@ namespace belbebex.wpos.App.Components.PosWeb
     {
       // The POS code "-999" is replaced by this terminal's PosId padded to three digits, e.g. 7
       // becomes "007".
-      string str1 = posCode.Equals("-999") ? CurrUserLogin.PosId.ToString().PadLeft(3, '0') : posCode;
-      string str2 = " { \"tenantCode\":\"" + tenantCode + "\",";
-      string str3 = str2 + "  \"posCode\":\"" + str1 + "\",";
-      string str4 = str3 + "  \"now\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\"}";
+      string resolvedPosCode = posCode.Equals("-999") ? CurrUserLogin.PosId.ToString().PadLeft(3, '0') : posCode;
+      string withTenantCode = " { \"tenantCode\":\"" + tenantCode + "\",";
+      string withPosCode = withTenantCode + "  \"posCode\":\"" + resolvedPosCode + "\",";
+      string dataJson = withPosCode + "  \"now\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\"}";
       // The request is RSA-encrypted with the exponent and modulus returned by Rsa(), so that call
       // must come first.
-      return PosService.DoGetWithToken("?acn=AES" + "&data=" + HttpUtility.UrlEncode(RSAUtils.RSAEncrypt(str4, exponent, modulus)), PosServiceConfig.RsaUrl, 15);
+      return PosService.DoGetWithToken("?acn=AES" + "&data=" + HttpUtility.UrlEncode(RSAUtils.RSAEncrypt(dataJson, exponent, modulus)), PosServiceConfig.RsaUrl, 15);
     }
 
     public static string SendAuthCode()
@@ -657,21 +657,21 @@ namespace belbebex.wpos.App.Components.PosWeb
     {
       // Values are inserted into the JSON text as they are, so a quote or backslash in any of them
       // produces invalid JSON before encryption.
-      string str1 = " { \"cardId\":\"" + cardId + "\",";
-      string str2 = str1 + "  \"tenantCode\":\"" + tenantCode + "\",";
-      string str3 = str2 + "  \"posCode\":\"" + posCode + "\",";
-      string str4 = str3 + "  \"authCode\":\"" + authCode + "\"}";
-      return PosService.DoPostFormWithToken("acn=initMasterCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str4, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardId = " { \"cardId\":\"" + cardId + "\",";
+      string withTenantCode = withCardId + "  \"tenantCode\":\"" + tenantCode + "\",";
+      string withPosCode = withTenantCode + "  \"posCode\":\"" + posCode + "\",";
+      string dataJson = withPosCode + "  \"authCode\":\"" + authCode + "\"}";
+      return PosService.DoPostFormWithToken("acn=initMasterCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static string InitAuthCard(string cardId, string masterCardId, string employeeCode, string tenantCode, string posCode, string key)
     {
-      string str1 = " { \"cardId\":\"" + cardId + "\",";
-      string str2 = str1 + "  \"masterCardId\":\"" + masterCardId + "\",";
-      string str3 = str2 + "  \"employeeCode\":\"" + employeeCode + "\",";
-      string str4 = str3 + "  \"tenantCode\":\"" + tenantCode + "\",";
-      string str5 = str4 + "  \"posCode\":\"" + posCode + "\"}";
-      return PosService.DoPostFormWithToken("acn=initAuthCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str5, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardId = " { \"cardId\":\"" + cardId + "\",";
+      string withMasterCardId = withCardId + "  \"masterCardId\":\"" + masterCardId + "\",";
+      string withEmployeeCode = withMasterCardId + "  \"employeeCode\":\"" + employeeCode + "\",";
+      string withTenantCode = withEmployeeCode + "  \"tenantCode\":\"" + tenantCode + "\",";
+      string dataJson = withTenantCode + "  \"posCode\":\"" + posCode + "\"}";
+      return PosService.DoPostFormWithToken("acn=initAuthCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static string VerifyAuthCard(string cardId, string key)
@@ -682,11 +682,11 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string InitUserCard(string cardId, string authCardId, string vipId, string key, string cardFaceNum = "")
     {
-      string str1 = " { \"cardId\":\"" + cardId + "\",";
-      string str2 = str1 + "  \"authCardId\":\"" + authCardId + "\",";
-      string str3 = str2 + "  \"cardFaceNum\":\"" + cardFaceNum + "\",";
-      string str4 = str3 + "  \"vipId\":\"" + vipId + "\"}";
-      return PosService.DoPostFormWithToken("acn=initUserCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str4, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardId = " { \"cardId\":\"" + cardId + "\",";
+      string withAuthCardId = withCardId + "  \"authCardId\":\"" + authCardId + "\",";
+      string withCardFaceNum = withAuthCardId + "  \"cardFaceNum\":\"" + cardFaceNum + "\",";
+      string dataJson = withCardFaceNum + "  \"vipId\":\"" + vipId + "\"}";
+      return PosService.DoPostFormWithToken("acn=initUserCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static string VerifyUserCard(string cardId, string key)
@@ -697,7 +697,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string AddVipScore(int bookType, string AdjustPoint, string remark, long vipId, string token = "")
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=addVipScore";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=addVipScore";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       // The token is sent only when bookType is 4.
       if (bookType == 4)
@@ -712,8 +712,8 @@ namespace belbebex.wpos.App.Components.PosWeb
       // The payment code is a per-second timestamp, so two adjustments within the same second
       // share one code.
       dictionary.Add("paymentCode", DateTime.Now.ToString("yyyyMMddHHmmss"));
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string checkVipType(int vipId)
@@ -727,7 +727,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string VipRefundCard(string cardCode, string remark, string memRefundAmount)
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=refundCard";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=refundCard";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardCode);
       dictionary.Add("remark", remark);
@@ -735,13 +735,13 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("createBy", CurrUserLogin.CurrentUserRight.CashierName);
       dictionary.Add("branchId", CurrUserLogin.BranchId.ToString());
       dictionary.Add("tenantId", CurrUserLogin.PosTenantId.ToString());
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string RefundVipStore(string cardCode, string remark, string memRefundAmount, string vipid = null, bool isRefundByHistory = false)
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=refundVipStore";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=refundVipStore";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardCode);
       dictionary.Add("vipId", vipid);
@@ -754,13 +754,13 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("tenantId", CurrUserLogin.PosTenantId);
       dictionary.Add("empCode", CurrUserLogin.CurrentUserRight.CashierCode);
       dictionary.Add("posCode", CurrUserLogin.PosCode);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string DeleCode(long id, string remark, string memRefundAmount)
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=refundCard";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=refundCard";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("vipId", id);
       dictionary.Add("remark", remark);
@@ -769,17 +769,17 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("createBy", CurrUserLogin.CurrentUserRight.CashierName);
       dictionary.Add("branchId", CurrUserLogin.BranchId.ToString());
       dictionary.Add("tenantId", CurrUserLogin.PosTenantId);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string DeleCard(string cardId, string authCardId, string key)
     {
       // The JSON is built by hand and has no leading space, unlike the other card payloads. It is
       // AES-encrypted with the given key and then URL-encoded.
-      string str1 = "{\"cardId\":\"" + cardId + "\",";
-      string str2 = str1 + "\"authCardId\":\"" + authCardId + "\"}";
-      return PosService.DoPostFormWithToken("acn=deleCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str2, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardId = "{\"cardId\":\"" + cardId + "\",";
+      string dataJson = withCardId + "\"authCardId\":\"" + authCardId + "\"}";
+      return PosService.DoPostFormWithToken("acn=deleCard" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static bool CompareVersion(string serverVersion, string appVersion)
@@ -809,12 +809,12 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string UploadPrintData(string uploadJson)
     {
-      string str1 = "appName=rest" + "&controllerName=report" + "&actionName=saveBalanceReport" + "&branchId=" + CurrUserLogin.BranchId.ToString() + "&tenantId=" + CurrUserLogin.PosTenantId;
+      string paramList = "appName=rest" + "&controllerName=report" + "&actionName=saveBalanceReport" + "&branchId=" + CurrUserLogin.BranchId.ToString() + "&tenantId=" + CurrUserLogin.PosTenantId;
       Dictionary<string, string> dictionary = new Dictionary<string, string>();
       dictionary.Add("data", uploadJson);
       dictionary.Add("empId", CurrUserLogin.CurrentUserRight.CashierID.ToString());
-      string str2 = JsonUtil.ParamsToString(dictionary);
-      return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15000);
+      string jsonParams = JsonUtil.ParamsToString(dictionary);
+      return PosService.DoPostFormWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15000);
     }
 
     public static string SetRedis(PosConfigUtil.RedisConfig redis)
@@ -1108,11 +1108,11 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string SelectGoods(string queryStr)
     {
-      string str1 = "?appName=goods" + "&controllerName=libGoodsQuery" + "&actionName=getGoodsByBarcode";
+      string paramList = "?appName=goods" + "&controllerName=libGoodsQuery" + "&actionName=getGoodsByBarcode";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("barcode", queryStr);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string SaveUnCodeGoods()
@@ -1236,10 +1236,10 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string initMasterCardNoAuth(string cardId, string tenantCode, string posCode, string key)
     {
-      string str1 = " { \"cardId\":\"" + cardId + "\",";
-      string str2 = str1 + "  \"tenantCode\":\"" + tenantCode + "\",";
-      string str3 = str2 + "  \"posCode\":\"" + posCode + "\"}";
-      return PosService.DoPostFormWithToken("acn=initMasterCardNoAuthCode" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str3, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardId = " { \"cardId\":\"" + cardId + "\",";
+      string withTenantCode = withCardId + "  \"tenantCode\":\"" + tenantCode + "\",";
+      string dataJson = withTenantCode + "  \"posCode\":\"" + posCode + "\"}";
+      return PosService.DoPostFormWithToken("acn=initMasterCardNoAuthCode" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static string uploadPosSysConfig(string data)
@@ -1416,35 +1416,35 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string DenominationCardQuery(string cardcode)
     {
-      string str1 = "?appName=rest" + "&controllerName=prepaidCard" + "&actionName=getPreCardInfoByCode";
+      string paramList = "?appName=rest" + "&controllerName=prepaidCard" + "&actionName=getPreCardInfoByCode";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardcode);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string MTTGPrepareCoupony(string cardcode)
     {
-      string str1 = "?abc=out" + "&appName=out" + "&controllerName=meiTuan" + "&actionName=prepareCoupon" + "&Content-Type=application/x-www-form-urlencoded";
+      string paramList = "?abc=out" + "&appName=out" + "&controllerName=meiTuan" + "&actionName=prepareCoupon" + "&Content-Type=application/x-www-form-urlencoded";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("couponCode", cardcode);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string MTTGCheckCoupon(string cardcode, string eOrderId)
     {
-      string str1 = "?abc=out" + "&appName=out" + "&controllerName=meiTuan" + "&actionName=checkCoupon" + "&Content-Type=application/x-www-form-urlencoded";
+      string paramList = "?abc=out" + "&appName=out" + "&controllerName=meiTuan" + "&actionName=checkCoupon" + "&Content-Type=application/x-www-form-urlencoded";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("couponCode", cardcode);
       dictionary.Add("eOrderId", eOrderId);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string DenominationCardVerificationpay(string cardcode, string paymentid, string amount, string sOrderCode, int isRefund)
     {
-      string str1 = "appName=rest" + "&controllerName=prepaidCard" + "&actionName=pay";
+      string paramList = "appName=rest" + "&controllerName=prepaidCard" + "&actionName=pay";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardcode);
       dictionary.Add("isRefund", isRefund.ToString());
@@ -1454,13 +1454,13 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("amount", amount);
       dictionary.Add("opId", CurrUserLogin.CurrentUserRight.CashierID.ToString());
       dictionary.Add("createBy", CurrUserLogin.CurrentUserRight.CashierName);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, 15000);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoPostFormWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15000);
     }
 
     public static string DenominationCardVerificationrefund(string cardcode, string paymentid, string amount, string sOrderCode, int isRefund, out Boolean? netFailed)
     {
-      string str1 = "appName=rest" + "&controllerName=prepaidCard" + "&actionName=refund";
+      string paramList = "appName=rest" + "&controllerName=prepaidCard" + "&actionName=refund";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardcode);
       dictionary.Add("isRefund", isRefund.ToString());
@@ -1470,18 +1470,18 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("amount", amount);
       dictionary.Add("opId", CurrUserLogin.CurrentUserRight.CashierID.ToString());
       dictionary.Add("createBy", CurrUserLogin.CurrentUserRight.CashierName);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + HttpUtility.UrlEncode(str2), PosServiceConfig.PosServices, out netFailed, 15000);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoPostFormWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, out netFailed, 15000);
     }
 
     public static string DenominationCardVerificationquery(string cardcode, string sOrderCode)
     {
-      string str1 = "?appName=rest" + "&controllerName=prepaidCard" + "&actionName=query";
+      string paramList = "?appName=rest" + "&controllerName=prepaidCard" + "&actionName=query";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("cardCode", cardcode);
       dictionary.Add("orderCode", sOrderCode);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string MiyaVoucherVerificationpay(string authCode, string amount, string sOrderCode, string goodsmsgListstr)
@@ -1636,7 +1636,7 @@ namespace belbebex.wpos.App.Components.PosWeb
     //取消线上团购券,释放券
     public static string JHTGCancelCoupn(string platCode, string couponCode, string saleCode)
     {
-      string str1 = "?appName=o2o" + "&controllerName=api/erp/takeout" + "&actionName=groupPurchase/cancel";
+      string paramList = "?appName=o2o" + "&controllerName=api/erp/takeout" + "&actionName=groupPurchase/cancel";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("platCode", platCode);
       dictionary.Add("branchId", CurrUserLogin.BranchId.ToString());
@@ -1644,15 +1644,15 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("userId", CurrUserLogin.CurrentUserRight?.CashierUserId);
       dictionary.Add("couponCode", couponCode);
       dictionary.Add("saleCode", saleCode);
-      string str2 = JsonUtil.ParamsToString(dictionary);
+      string jsonParams = JsonUtil.ParamsToString(dictionary);
      
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
 
     }
 
     public static string checkVipStory(string startDate = "", string endDate = "", string vipId = "", string page = "", string rows = "", string storeType = "", string newData = "")
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=listVipStore";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=listVipStore";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       // Empty filters are left out of the JSON rather than sent as empty strings.
       if (!string.IsNullOrEmpty(startDate))
@@ -1671,19 +1671,19 @@ namespace belbebex.wpos.App.Components.PosWeb
         dictionary.Add("storeType", storeType);
       if (!string.IsNullOrEmpty(newData))
         dictionary.Add("newData", newData);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string checkVipPointAndCoupon(int StoredId)
     {
-      string str1 = "?appName=rest" + "&controllerName=vip" + "&actionName=queryGiftScoreOrGiftCouponsNames";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=queryGiftScoreOrGiftCouponsNames";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("branchId", CurrUserLogin.BranchId.ToString());
       dictionary.Add("tenantId", CurrUserLogin.PosTenantId);
       dictionary.Add("vipStoreHistoryId", StoredId);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
     public static string correctStoreHistory(string vipId, string currAmount, string storeHistoryId, string payType, string remark = "")
@@ -1708,16 +1708,16 @@ namespace belbebex.wpos.App.Components.PosWeb
     {
       // payType "3" maps to ZFB and "5" to HZF. Any other value, including unknown ones, maps to
       // WX.
-      string str1 = "WX";
+      string onlinePayType = "WX";
       if (payType.Equals("3"))
-        str1 = "ZFB";
+        onlinePayType = "ZFB";
       else if (payType.Equals("5"))
-        str1 = "HZF";
-      string str2 = "?appName=rest" + "&controllerName=vip" + "&actionName=correctStoreHistoryOnlinePay";
+        onlinePayType = "HZF";
+      string paramList = "?appName=rest" + "&controllerName=vip" + "&actionName=correctStoreHistoryOnlinePay";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("vipId", vipId);
       dictionary.Add("currAmount", currAmount);
-      dictionary.Add("type", str1);
+      dictionary.Add("type", onlinePayType);
       dictionary.Add("storeHistoryId", storeHistoryId);
       dictionary.Add("payType", payType);
       dictionary.Add("branchName", CurrUserLogin.BranchName);
@@ -1726,13 +1726,13 @@ namespace belbebex.wpos.App.Components.PosWeb
       dictionary.Add("createBy", CurrUserLogin.CurrentUserRight.CashierName);
       dictionary.Add("remark", remark);
       // Only HZF corrections carry the POS and cashier codes.
-      if (str1 == "HZF")
+      if (onlinePayType == "HZF")
       {
         dictionary.Add("posCode", CurrUserLogin.PosCode);
         dictionary.Add("empCode", CurrUserLogin.CurrentUserRight.CashierCode);
       }
       string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str2 + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + HttpUtility.UrlEncode(jsonParams), PosServiceConfig.PosServices, 15);
     }
 
     public static string DisableAutoPull()
@@ -1844,9 +1844,9 @@ namespace belbebex.wpos.App.Components.PosWeb
     public static string UpdateCardFaceNum(string vipId, string key, string cardFaceNum)
     {
       // Values are inserted without escaping, so cardFaceNum and vipId must not contain quotes.
-      string str1 = " { \"cardFaceNum\":\"" + cardFaceNum + "\",";
-      string str2 = str1 + "  \"vipId\":\"" + vipId + "\"}";
-      return PosService.DoPostFormWithToken("acn=updateCardFaceNum" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(str2, key)), PosServiceConfig.RsaUrl, 15000);
+      string withCardFaceNum = " { \"cardFaceNum\":\"" + cardFaceNum + "\",";
+      string dataJson = withCardFaceNum + "  \"vipId\":\"" + vipId + "\"}";
+      return PosService.DoPostFormWithToken("acn=updateCardFaceNum" + "&data=" + HttpUtility.UrlEncode(AESUtils.AesEncrypt(dataJson, key)), PosServiceConfig.RsaUrl, 15000);
     }
 
     public static string CancelVipTrade(string vipId, string saleCode, string token)
@@ -1864,12 +1864,12 @@ namespace belbebex.wpos.App.Components.PosWeb
 
     public static string ResetLoginName(string id, string name)
     {
-      string str = "?appName=rest" + "&controllerName=employee" + "&actionName=changeEmpInfo";
+      string paramList = "?appName=rest" + "&controllerName=employee" + "&actionName=changeEmpInfo";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("id", id);
       dictionary.Add("newName", name);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoGetWithToken(str + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoGetWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15);
     }
 
 
@@ -2101,11 +2101,11 @@ namespace belbebex.wpos.App.Components.PosWeb
     /// <param name="sPosCode"></param>
     public static string AutoInitCallBack(string sPosCode)
     {
-      string str1 = "appName=bs" + "&controllerName=pos" + "&actionName=autoInitCallBack";
+      string paramList = "appName=bs" + "&controllerName=pos" + "&actionName=autoInitCallBack";
       Dictionary<string, object> dictionary = new Dictionary<string, object>();
       dictionary.Add("deviceCode", sPosCode);
-      string str2 = JsonUtil.ParamsToStringObj(dictionary);
-      return PosService.DoPostFormWithToken(str1 + "&paramsJson=" + str2, PosServiceConfig.PosServices, 15000);
+      string jsonParams = JsonUtil.ParamsToStringObj(dictionary);
+      return PosService.DoPostFormWithToken(paramList + "&paramsJson=" + jsonParams, PosServiceConfig.PosServices, 15000);
     }
 
     public static string GetBusinessData()
@@ -2869,17 +2869,17 @@ namespace belbebex.wpos.App.Components.PosWeb
       mediaType += "appName=pos";
       mediaType += "&controllerName=admin/erp/pos";
       mediaType += "&actionName=goods/updatePrice";
-      Dictionary<string, object> dictionary1 = new Dictionary<string, object>();
-      dictionary1.Add("branchId", CurrUserLogin.BranchId.ToString());
-      dictionary1.Add("tenantId", CurrUserLogin.PosTenantId.ToString());
-      Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-      dictionary2.Add("id", goodsid.ToString());
-      dictionary2.Add("salePrice", price.ToString());
+      Dictionary<string, object> updateParams = new Dictionary<string, object>();
+      updateParams.Add("branchId", CurrUserLogin.BranchId.ToString());
+      updateParams.Add("tenantId", CurrUserLogin.PosTenantId.ToString());
+      Dictionary<string, string> priceInfo = new Dictionary<string, string>();
+      priceInfo.Add("id", goodsid.ToString());
+      priceInfo.Add("salePrice", price.ToString());
       // The price update is sent as a one-element infos array holding the goods id and new sale
       // price.
-      dictionary1.Add("infos", new Dictionary<string, string>[1]{ dictionary2 });
-      dictionary1.Add("userId", CurrUserLogin.CurrentUserRight?.CashierUserId);
-      mediaType = mediaType + "&paramsJson=" + JsonUtil.ObjectToJson(dictionary1, "yyyy-MM-dd HH:mm:ss");
+      updateParams.Add("infos", new Dictionary<string, string>[1]{ priceInfo });
+      updateParams.Add("userId", CurrUserLogin.CurrentUserRight?.CashierUserId);
+      mediaType = mediaType + "&paramsJson=" + JsonUtil.ObjectToJson(updateParams, "yyyy-MM-dd HH:mm:ss");
       return PosService.DoPostFormWithToken(mediaType, PosServiceConfig.PosServices, 15000);
     }
 
