@@ -63,13 +63,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         PrintBlankLine();
                     }
 
-                    string str1 = "";
-                    string str4;
+                    string lineText = "";
+                    string priceText;
                     // The price is rounded to two decimals before it goes into text. Example:
                     // 12.345 becomes "12.35" under the default midpoint-to-even rounding of
                     // Math.Round on decimal, because 4 is even... actually 12.345 rounds to 12.34
                     // under to-even. Keep this in mind if the display must always round halves up.
-                    str4 = Math.Round(price, 2).ToString();
+                    priceText = Math.Round(price, 2).ToString();
                     //数量修约
                     leftcount = leftcount.DecRound(CurrUserLogin.CurrReadAllOpt.PosOptPrm.NumShow);
                     rightcount = rightcount.DecRound(CurrUserLogin.CurrReadAllOpt.PosOptPrm.NumShow);
@@ -134,8 +134,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         // character usually takes two bytes. The byte count is halved so the pad
                         // width accounts for wide characters.
                         var textCount = System.Text.Encoding.Default.GetBytes(print1.ShopNameInfo).Length;
-                        str1 = PosPub.StrByLeftFormat(print1.ShopNameInfo, _lineNum - (textCount / 2));
-                        PrintStr(str1);
+                        lineText = PosPub.StrByLeftFormat(print1.ShopNameInfo, _lineNum - (textCount / 2));
+                        PrintStr(lineText);
                         // A blank line after the shop name is spent only while at least 3 spare
                         // lines remain, which keeps enough room for the later optional gaps.
                         if (lines >= 3)
@@ -155,36 +155,36 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             {
                                 // Paper types other than 30x40 or 30x50 build the same row in the
                                 // last branch below.
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                             }
                             else
                             {
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " " + rightcount + "/" + leftcount, _lineNum - 26);
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " " + rightcount + "/" + leftcount, _lineNum - 26);
                             }
                         }
                         else if (_paperType == PaperType.X30x50)
                         {
                             if (isprice)
                             {
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                             }
                             else
                             {
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
                             }
                         }
                         else
                         {
                             if (isprice)
                             {
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                             }
                             else
                             {
-                                str1 = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                                lineText = PosPub.StrByLeftFormat("桌台:" + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
                             }
                         }
-                        PrintStr(str1);
+                        PrintStr(lineText);
                     }
                     else
                     {
@@ -225,37 +225,37 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                     // Example: "202400123" with 4 digits gives "0123". Substring
                                     // throws if PrintNoDigit is greater than the code length or
                                     // negative.
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 25);
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 25);
                                 }
-                                PrintStr(str1, false, 1);
+                                PrintStr(lineText, false, 1);
                             }
                             else if (_paperType == PaperType.X30x50)
                             {
                                 if (isprice)
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 26);
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 26);
                                 }
-                                PrintStr(str1, false, 1);
+                                PrintStr(lineText, false, 1);
                             }
                             else
                             {
                                 if (isprice)
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 26);
+                                    lineText = PosPub.StrByLeftFormat(hz + colon + saleCode.Substring(saleCode.Length - CurrUserLogin.CurrReadAllOpt.PosOptPrm.PrintNoDigit) + " " + rightcount + "/" + leftcount, _lineNum - 26);
                                 }
-                                PrintStr(str1, false, 3);
+                                PrintStr(lineText, false, 3);
                             }
 
 
@@ -275,36 +275,36 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 {
                                     // In this branch hz is printed without the configured prefix
                                     // colon, unlike the order-number branch.
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
                                 }
                             }
                             else if (_paperType == PaperType.X30x50)
                             {
                                 if (isprice)
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
                                 }
                             }
                             else
                             {
                                 if (isprice)
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + str4, _lineNum - 27) + " " + rightcount + "/" + leftcount;
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + " ￥" + priceText, _lineNum - 27) + " " + rightcount + "/" + leftcount;
                                 }
                                 else
                                 {
-                                    str1 = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
+                                    lineText = PosPub.StrByLeftFormat(hz + CurrUserLogin.CurrSaleTradeInfo.DeskNoCopy + "  " + rightcount + "/" + leftcount, _lineNum - 26);
                                 }
                             }
-                            PrintStr(str1);
+                            PrintStr(lineText);
 
                         }
 
@@ -325,27 +325,27 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     // during order printing. A grouping change would alter that.
                     if (CurrUserLogin.MstepCopy == "退货" | isrefund == true && !this._isOrderPrint)
                     {
-                        string str2 = "<退>";
+                        string refundMark = "<退>";
                         if (_paperType == PaperType.X40x60)
                         {
-                            PrintStr(str1 = (str2 + goodsname), true, 2, "Bold");
+                            PrintStr(lineText = (refundMark + goodsname), true, 2, "Bold");
 
                         }
                         else
                         {
-                            PrintStr(str1 = (str2 + goodsname), false, 2, "Bold");
+                            PrintStr(lineText = (refundMark + goodsname), false, 2, "Bold");
                         }
                     }
                     else
                     {
                         if (_paperType == PaperType.X40x60)
                         {
-                            PrintStr(str1 = (goodsname), true, 2, "Bold");
+                            PrintStr(lineText = (goodsname), true, 2, "Bold");
 
                         }
                         else
                         {
-                            PrintStr(str1 = (goodsname), false, 2, "Bold");
+                            PrintStr(lineText = (goodsname), false, 2, "Bold");
                         }
                     }
                     if (lines >= 1)
@@ -364,8 +364,8 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             // thing, and the second part is not truncated.
                             if (flavor.Length < 15 || flavor.Length == 15)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor, _lineNum);
-                                PrintStr(str1, false, 3);
+                                lineText = PosPub.StrByLeftFormat(flavor, _lineNum);
+                                PrintStr(lineText, false, 3);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
@@ -374,35 +374,35 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             }
                             else if (flavor.Length > 15 && flavor.Length < 30 || flavor.Length == 30)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 13), _lineNum);
-                                PrintStr(str1, false, 3);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 13), _lineNum);
+                                PrintStr(lineText, false, 3);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(13, flavor.Length - 13), _lineNum);
-                                PrintStr(str1, false, 3);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(13, flavor.Length - 13), _lineNum);
+                                PrintStr(lineText, false, 3);
                             }
                             else if (flavor.Length > 30)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 13), _lineNum);
-                                PrintStr(str1, false, 3);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 13), _lineNum);
+                                PrintStr(lineText, false, 3);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(13, flavor.Length - 13), _lineNum);
-                                PrintStr(str1, false, 3);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(13, flavor.Length - 13), _lineNum);
+                                PrintStr(lineText, false, 3);
                             }
                         }
                         else if (_paperType == PaperType.X30x50)
                         {
                             if (flavor.Length < 15 || flavor.Length == 15)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor, _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor, _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
@@ -411,35 +411,35 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             }
                             else if (flavor.Length > 15 && flavor.Length < 30 || flavor.Length == 30)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
+                                PrintStr(lineText, false);
                             }
                             else if (flavor.Length > 30)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
+                                PrintStr(lineText, false);
                             }
                         }
                         else
                         {
                             if (flavor.Length < 13 || flavor.Length == 13)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor, _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor, _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
@@ -451,27 +451,27 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                                 // On 30x40 labels, flavors of 14 to 22 characters break after 11
                                 // characters, while longer ones break after 15. Example: a flavor
                                 // of 20 characters prints as 11 + 9.
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 11), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 11), _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(11, flavor.Length - 11), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(11, flavor.Length - 11), _lineNum);
+                                PrintStr(lineText, false);
                             }
                             else if (flavor.Length > 22)
                             {
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(0, 15), _lineNum);
+                                PrintStr(lineText, false);
                                 if (lines >= 1)
                                 {
                                     PrintBlankLine();
                                     lines--;
                                 }
-                                str1 = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
-                                PrintStr(str1, false);
+                                lineText = PosPub.StrByLeftFormat(flavor.Substring(15, flavor.Length - 15), _lineNum);
+                                PrintStr(lineText, false);
                             }
                         }
                     }
@@ -480,13 +480,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         if (_paperType == PaperType.X30x50 || _paperType == PaperType.X30x40)
                         {
                             // Narrow labels drop the seconds so the time fits on one line.
-                            str1 = "时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                            PrintStr(str1, false);
+                            lineText = "时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                            PrintStr(lineText, false);
                         }
                         else
                         {
-                            str1 = "时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                            PrintStr(str1, false, 3);
+                            lineText = "时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                            PrintStr(lineText, false, 3);
                         }
                     }
                     if (lines >= 1)
@@ -499,13 +499,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (_paperType == PaperType.X30x50 || _paperType == PaperType.X30x40)
                         {
-                            str1 = print1.Remark1Info;
-                            PrintStr(str1, false);
+                            lineText = print1.Remark1Info;
+                            PrintStr(lineText, false);
                         }
                         else
                         {
-                            str1 = print1.Remark1Info;
-                            PrintStr(str1, false, 3);
+                            lineText = print1.Remark1Info;
+                            PrintStr(lineText, false, 3);
                         }
                     }
                     if (lines >= 1)
@@ -518,13 +518,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (_paperType == PaperType.X30x50 || _paperType == PaperType.X30x40)
                         {
-                            str1 = print1.Remark2Info;
-                            PrintStr(str1, false);
+                            lineText = print1.Remark2Info;
+                            PrintStr(lineText, false);
                         }
                         else
                         {
-                            str1 = print1.Remark2Info;
-                            PrintStr(str1, false, 3);
+                            lineText = print1.Remark2Info;
+                            PrintStr(lineText, false, 3);
                         }
                     }
 
@@ -672,7 +672,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     InitPrint();
                     PosConfigUtil.ChudaPrintS chuDaConfig = CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint;
                     var headstr = "转台单";
-                    string str1 = string.Empty;
+                    string lineText = string.Empty;
                     // All three branches compute the same centered header. ParallelPort and UPort
                     // match the first branch, so the third branch only ever handles Web. A
                     // HeadFontSize outside 1 to 3 leaves the header empty.
@@ -680,68 +680,68 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     {
                         if (chuDaConfig.HeadFontSize == 1)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
                         }
                         else if (chuDaConfig.HeadFontSize == 2)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
                         }
                         else if (chuDaConfig.HeadFontSize == 3)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
                         }
                     }
                     else if (_printKind == PrintKind.Com)
                     {
                         if (chuDaConfig.HeadFontSize == 1)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
                         }
                         else if (chuDaConfig.HeadFontSize == 2)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
                         }
                         else if (chuDaConfig.HeadFontSize == 3)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
                         }
                     }
                     else if (_printKind == PrintKind.Web || _printKind == PrintKind.ParallelPort || _printKind == PrintKind.UPort)
                     {
                         if (chuDaConfig.HeadFontSize == 1)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
                         }
                         else if (chuDaConfig.HeadFontSize == 2)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
                         }
                         else if (chuDaConfig.HeadFontSize == 3)
                         {
-                            str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
+                            lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
                         }
                     }
                     // headstr is a constant and never empty, so the header is always printed, even
                     // when str1 stayed empty.
                     if (!string.IsNullOrEmpty(headstr))
                     {
-                        PrintStr(str1, true, chuDaConfig.HeadFontSize, "Regular");
+                        PrintStr(lineText, true, chuDaConfig.HeadFontSize, "Regular");
                     }
 
-                    str1 = "原桌台:" + tableOld;
-                    PrintStr(str1, true, 1, "Regular");
+                    lineText = "原桌台:" + tableOld;
+                    PrintStr(lineText, true, 1, "Regular");
 
-                    str1 = "账单号:" + posSale.salecode;
+                    lineText = "账单号:" + posSale.salecode;
                     // The bill number can be long, so it uses auto-wrap instead of one line.
-                    PrintStrAutoWrap(str1, false, 1);
+                    PrintStrAutoWrap(lineText, false, 1);
 
-                    str1 = "打印时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "打印时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    PrintStr(lineText, false, 1, "Regular");
 
                     PrintDivideLine();
                     //转到
-                    str1 = "转到：" + tableNew;
-                    PrintStr(str1, true, CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.DetailFontSize, "Regular");
+                    lineText = "转到：" + tableNew;
+                    PrintStr(lineText, true, CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint.DetailFontSize, "Regular");
 
                     PrintBottomBlank();
                     //结束打印
@@ -778,44 +778,44 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     string headstr = "转菜单";
                     PosConfigUtil.ChudaPrintS chuDaConfig = CurrUserLogin.CurrReadAllOpt.PosConfig.ChudaPrint;
 
-                    string str1 = string.Empty;
+                    string lineText = string.Empty;
                     // A larger header font holds fewer characters per line, so the centering width
                     // shrinks: 15, 18 and 20 columns fewer for font sizes 1, 2 and 3.
                     if (chuDaConfig.HeadFontSize == 1)
                     {
-                        str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
+                        lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 15);
                     }
                     else if (chuDaConfig.HeadFontSize == 2)
                     {
-                        str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
+                        lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 18);
                     }
                     else if (chuDaConfig.HeadFontSize == 3)
                     {
-                        str1 = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
+                        lineText = PosPub.StrByCenterFormat(headstr, _lineNum - 20);
                     }
-                    PrintStr(str1, true, chuDaConfig.HeadFontSize, "Regular");
+                    PrintStr(lineText, true, chuDaConfig.HeadFontSize, "Regular");
 
-                    str1 = "原桌台:" + tableOld;
-                    PrintStr(str1, true, 1, "Regular");
+                    lineText = "原桌台:" + tableOld;
+                    PrintStr(lineText, true, 1, "Regular");
 
-                    str1 = "转桌台:" + tableNew;
-                    PrintStr(str1, true, 1, "Regular");
+                    lineText = "转桌台:" + tableNew;
+                    PrintStr(lineText, true, 1, "Regular");
 
-                    str1 = "人数：" + posSale.tableamount;
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "人数：" + posSale.tableamount;
+                    PrintStr(lineText, false, 1, "Regular");
 
                     // The column caption exists only for 30x40 and 80mm paper. On other sizes,
                     // str1 still holds the people-count line and that line is printed a second
                     // time.
                     if (_paperType == PaperType.X30x40)
                     {
-                        str1 = "菜品                   数量";
+                        lineText = "菜品                   数量";
                     }
                     else if (_paperType == PaperType.X80)
                     {
-                        str1 = "菜品                             数量";
+                        lineText = "菜品                             数量";
                     }
-                    PrintStr(str1, false, 1, "Regular");
+                    PrintStr(lineText, false, 1, "Regular");
                     PrintDivideLine();
 
                     string goodsDetailMsg = "";
@@ -912,19 +912,19 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     }
                     PrintDivideLine();
 
-                    str1 = "单号：" + posSale.salecode;
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "单号：" + posSale.salecode;
+                    PrintStr(lineText, false, 1, "Regular");
 
-                    str1 = "原单号：" + oldSaleCode;
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "原单号：" + oldSaleCode;
+                    PrintStr(lineText, false, 1, "Regular");
 
                     // The operator comes from the current logged-in user at print time, not from
                     // the sale record.
-                    str1 = "操作人：" + ServiceLocator.CurrentUser.UserName;
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "操作人：" + ServiceLocator.CurrentUser.UserName;
+                    PrintStr(lineText, false, 1, "Regular");
 
-                    str1 = "时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                    PrintStr(str1, false, 1, "Regular");
+                    lineText = "时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    PrintStr(lineText, false, 1, "Regular");
 
                     PrintBottomBlank();
                     //结束打印
