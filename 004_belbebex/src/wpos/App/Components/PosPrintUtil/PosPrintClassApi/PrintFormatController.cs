@@ -640,36 +640,36 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         // 45 per line gives 100 % 45 > 0, so floor(100 / 45 + 1) = 3 lines.
                         int rtnline2 = Convert.ToInt32(Math.Floor((Convert.ToDouble(rtnlength) % rtnline > 0 ? Convert.ToDouble(rtnlength) / rtnline + 1 : Convert.ToDouble(rtnlength) / rtnline)));
 
-                        string text = strText;
+                        string remaining = strText;
 
-                        string text1;
+                        string lineText;
                         for (int i = 0; i < rtnline2; i++)
                         {
                             if (i != (rtnline2 - 1))
                             {
-                                if (Encoding.Default.GetByteCount(text) <= rtnline)
+                                if (Encoding.Default.GetByteCount(remaining) <= rtnline)
                                 {
 
-                                    text1 = text;
-                                    text = "";
+                                    lineText = remaining;
+                                    remaining = "";
                                 }
                                 else
                                 {
 
-                                    int rtninfo = CutString(text, rtnline);
+                                    int rtninfo = CutString(remaining, rtnline);
                                     // A negative cut position is clamped to 0.
-                                    text1 = text.Substring(0, rtninfo >= 0 ? rtninfo : 0);//通过这个截取好的数去截取字符串
-                                    text = text.Remove(0, rtninfo);
+                                    lineText = remaining.Substring(0, rtninfo >= 0 ? rtninfo : 0);//通过这个截取好的数去截取字符串
+                                    remaining = remaining.Remove(0, rtninfo);
                                 }
                             }
                             else
                             {
 
                                 // The last line takes all remaining text, padded to rtnline.
-                                text1 = PosPub.StrByLeftFormat(text, rtnline);
+                                lineText = PosPub.StrByLeftFormat(remaining, rtnline);
                             }
 
-                            PrintStr(text1, false, 1, "Regular");
+                            PrintStr(lineText, false, 1, "Regular");
                         }
 
                         strText = "包含数量:" + PosPub.StrByRightFormat(timesCardInfo.tmTotalTimes.ToString(), _lineNum - 15, " ");
