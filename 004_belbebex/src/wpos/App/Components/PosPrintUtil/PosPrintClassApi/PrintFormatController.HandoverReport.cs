@@ -337,19 +337,19 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
                 {
-                    decimal num1 = 0;
-                    decimal num2 = 0;
+                    decimal returnedDetailAmount = 0;
+                    decimal refundTicketAmount = 0;
                     List<PosSale> zhengdom = posSales.FindAll(p => p.isrefund == false);
                     List<PosSale> tuidan = posSales.FindAll(p => p.isrefund == true);
                     // In table mode the returned amount is the received amount on refund tickets,
                     // plus returned non-package detail lines on normal tickets joined by sale id.
                     if (tuidan != null && tuidan.Count > 0)
                     {
-                        num2 = tuidan.Sum(p => p.receivedamount);// 退单退货金额
+                        refundTicketAmount = tuidan.Sum(p => p.receivedamount);// 退单退货金额
                     }
                     if (zhengdom.Count > 0)
                     {
-                        num1 += zhengdom.Join(posSaleDetails, s => s.id, psd => psd.saleid, (s, psd) =>
+                        returnedDetailAmount += zhengdom.Join(posSaleDetails, s => s.id, psd => psd.saleid, (s, psd) =>
                         {
                             if (!Convert.ToBoolean(psd.isrefund) || psd.parentpackagid != null)
                                 return 0;
@@ -360,7 +360,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
 
                     }
 
-                    paynum = num1 + num2;
+                    paynum = returnedDetailAmount + refundTicketAmount;
                 }
                 else
                 {
