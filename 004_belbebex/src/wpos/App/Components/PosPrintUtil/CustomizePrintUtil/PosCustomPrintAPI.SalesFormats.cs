@@ -25,7 +25,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
 
         private void DishPriceFormat(CustomizeSettlementTemplate model)
         {
-            decimal num = Decimal.Zero;
+            decimal receivedTotal = Decimal.Zero;
             switch (this.BillType)
             {
                 case BillType.JieZhangDan:
@@ -35,7 +35,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                     // lines of a package are not counted on top of the package line. Each line
                     // adds its rounding, and the total is rounded to 2 places. For example, 10.00
                     // + 0.004 and 5.50 + 0 give 15.50.
-                    num = Math.Round(this._posSaleDetails.FindAll((PosSaleDetail x) => x.parentpackagid.GetValueOrDefault() == 0L).Sum((PosSaleDetail x) => x.receivedamount.GetValueOrDefault() + x.RoundingOff), 2);
+                    receivedTotal = Math.Round(this._posSaleDetails.FindAll((PosSaleDetail x) => x.parentpackagid.GetValueOrDefault() == 0L).Sum((PosSaleDetail x) => x.receivedamount.GetValueOrDefault() + x.RoundingOff), 2);
                     break;
                 case BillType.PeiSongDan:
                     model.text = "实收金额：";
@@ -47,26 +47,26 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                             return;
                         }
                         int? paystatus = posOrderInfo.paystatus;
-                        int num2 = 0;
+                        int unpaidStatus = 0;
                         // Only a paystatus of exactly 0 means the order has not been paid yet and
                         // shows 0. A null paystatus falls through and shows the order's received
                         // amount.
-                        if (paystatus.GetValueOrDefault() == num2 && paystatus.HasValue)
+                        if (paystatus.GetValueOrDefault() == unpaidStatus && paystatus.HasValue)
                         {
-                            num = Decimal.Zero;
+                            receivedTotal = Decimal.Zero;
                         }
                         else
                         {
-                            num = this._posOrderInfo.receivedamount ?? Decimal.Zero;
+                            receivedTotal = this._posOrderInfo.receivedamount ?? Decimal.Zero;
                         }
                     }
                     else if (this._posSale.orderstatus != 4)
                     {
-                        num = Decimal.Zero;
+                        receivedTotal = Decimal.Zero;
                     }
                     else
                     {
-                        num = this._posSale.receivedamount;
+                        receivedTotal = this._posSale.receivedamount;
                     }
                     break;
                 case BillType.YuDaDan:
@@ -95,7 +95,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 {
                     // "0.##" drops trailing zeros, so 15.50 prints as "15.5" and 15.00 prints as
                     // "15".
-                    customizeSettlementTemplate.text = num.ToString("0.##");
+                    customizeSettlementTemplate.text = receivedTotal.ToString("0.##");
                 }
                 else
                 {
@@ -104,7 +104,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
             }
             else
             {
-                customizeSettlementTemplate.text = num.ToString("0.##");
+                customizeSettlementTemplate.text = receivedTotal.ToString("0.##");
             }
         }
 
@@ -341,7 +341,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 model.ColumnCount = model.childs.Count;
                 // Only sales whose every line is a refund are kept, which is the complement of the
                 // sales section's filter. A sale with mixed lines appears in neither section.
-                IEnumerable<GoodsSalesInfo> list3 = this.GoodsSalesInfos.GroupBy(delegate (GoodsSalesInfo detail)
+                IEnumerable<GoodsSalesInfo> refundOnlyLines = this.GoodsSalesInfos.GroupBy(delegate (GoodsSalesInfo detail)
                 {
                     return detail.SaleId;
                 }).Where(delegate (IGrouping<string, GoodsSalesInfo> g)
@@ -361,13 +361,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                     {
                         if (iD == "sell-return-count")
                         {
-                            child.text = list3.Select((GoodsSalesInfo item) => item.SaleId).Distinct().Count().ToString() + "笔";
+                            child.text = refundOnlyLines.Select((GoodsSalesInfo item) => item.SaleId).Distinct().Count().ToString() + "笔";
                         }
                         else if (iD == "sell-return-price")
                         {
                             // The sign is flipped for printing. Lines totalling -8 print as
                             // "8.00".
-                            child.text = list3.Sum((GoodsSalesInfo item) => item.TotalAmount * Decimal.MinusOne).ToString("F2");
+                            child.text = refundOnlyLines.Sum((GoodsSalesInfo item) => item.TotalAmount * Decimal.MinusOne).ToString("F2");
                         }
                     }
                     else
