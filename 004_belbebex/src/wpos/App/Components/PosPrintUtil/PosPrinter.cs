@@ -572,35 +572,35 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             // the container is the one allowed to change. For example, toContain (3,0,200,90) with
             // a 100x100 image keeps height 90, gets width 90, and is centred at x 103, so left is
             // 58.
-            bool flag = false;
+            bool isLandscape = false;
             if (toContain.Width > toContain.Height)
             {
-                flag = true;
+                isLandscape = true;
             }
-            float num = (float)objectSize.Height / (float)objectSize.Width;
-            int num2 = toContain.Left + toContain.Width / 2;
-            int num3 = toContain.Top + toContain.Height / 2;
+            float heightToWidth = (float)objectSize.Height / (float)objectSize.Width;
+            int centerX = toContain.Left + toContain.Width / 2;
+            int centerY = toContain.Top + toContain.Height / 2;
             int left = 0;
             int right = 0;
             int top = 0;
             int bottom = 0;
             // For a portrait or square container, the width is kept and the height follows the
             // image ratio, centred vertically. The result can extend beyond the container.
-            if (!flag)
+            if (!isLandscape)
             {
                 left = toContain.Left;
                 right = toContain.Right;
-                int num5 = (int)((float)toContain.Width * num);
-                top = num3 - num5 / 2;
-                bottom = top + num5;
+                int fittedHeight = (int)((float)toContain.Width * heightToWidth);
+                top = centerY - fittedHeight / 2;
+                bottom = top + fittedHeight;
             }
             else
             {
                 top = toContain.Top;
                 bottom = toContain.Bottom;
-                int num6 = (int)((float)toContain.Height / num);
-                left = num2 - num6 / 2;
-                right = left + num6;
+                int fittedWidth = (int)((float)toContain.Height / heightToWidth);
+                left = centerX - fittedWidth / 2;
+                right = left + fittedWidth;
             }
             return new Rectangle(left, top, right - left, bottom - top);
         }
