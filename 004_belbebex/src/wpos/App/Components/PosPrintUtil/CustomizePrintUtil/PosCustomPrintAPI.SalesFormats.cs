@@ -88,7 +88,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                 return;
             }
             // When IsLaunchTable is on, ChuDaDan and QingDan keep the computed line sum. Every
-            // other bill type prints the sale's totalamount instead, so num is ignored for them.
+            // other bill type prints the sale's totalamount instead, so receivedTotal is ignored for them.
             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
             {
                 if (this.BillType == BillType.ChuDaDan || this.BillType == BillType.QingDan)

@@ -722,7 +722,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                         }
                     }
                     // headstr is a constant and never empty, so the header is always printed, even
-                    // when str1 stayed empty.
+                    // when lineText stayed empty.
                     if (!string.IsNullOrEmpty(headstr))
                     {
                         PrintStr(lineText, true, chuDaConfig.HeadFontSize, "Regular");
@@ -805,7 +805,7 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                     PrintStr(lineText, false, 1, "Regular");
 
                     // The column caption exists only for 30x40 and 80mm paper. On other sizes,
-                    // str1 still holds the people-count line and that line is printed a second
+                    // lineText still holds the people-count line and that line is printed a second
                     // time.
                     if (_paperType == PaperType.X30x40)
                     {
