@@ -267,8 +267,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
     private void btnOk_Click(object sender, EventArgs e)
     {
-      string text1 = this.btnOk.Text;
-      if (text1.Equals("确定"))
+      string okButtonText = this.btnOk.Text;
+      if (okButtonText.Equals("确定"))
       {
         if (this.pay <= 0.0M)
         {
@@ -322,12 +322,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       else
       {
-        string text2 = text1;
-        if (!(text2 == "查询"))
+        string okButtonCommand = okButtonText;
+        if (!(okButtonCommand == "查询"))
         {
-          if (!(text2 == "刷新"))
+          if (!(okButtonCommand == "刷新"))
           {
-            if (!(text2 == "重新推单"))
+            if (!(okButtonCommand == "重新推单"))
               return;
             this.ZFBsnPay();
           }
@@ -534,11 +534,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           {
             // WeChat takes the amount as integer cents. Convert.ToInt32 rounds half to even, so
             // 12.345 becomes 1234.
-            string str1 = PosApi.WxPayScan(this.tradeNo, Convert.ToInt32(this.pay * new Decimal(100)), this._paycode);
+            string wxPayResponse = PosApi.WxPayScan(this.tradeNo, Convert.ToInt32(this.pay * new Decimal(100)), this._paycode);
             this.BeginInvoke(new ThreadStart(() =>
             {
-              NewPaymentInfoDialog._log.Debug(str1);
-              JObject objinfo = JsonUtil.JsonToJObject(str1);
+              NewPaymentInfoDialog._log.Debug(wxPayResponse);
+              JObject objinfo = JsonUtil.JsonToJObject(wxPayResponse);
               if ("SUCCESS".Equals((string) objinfo["result"]) || "SUCCESS".Equals((string) objinfo["Result"]))
               {
                 NewPaymentInfoDialog._log.Debug("微信支付，成功");
@@ -642,9 +642,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               // The amount is sent in cents with no decimal point. A pay of 12.34 becomes "1234".
               // The last flag asks for a push order only in push mode when no payment code was
               // passed in.
-              string str2 = PosApi.HZFScanPay(this.tradeNo, "销售商品", Convert.ToDecimal(this.pay * new Decimal(100)).ToString("0.##"), "", this._paycode, tradeProduct, this._payUserId, CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 2 && string.IsNullOrEmpty(this._paymentcode));
-              NewPaymentInfoDialog._log.Debug("惠支付支付，结果返回：" + str2);
-              JObject objJObject = JsonUtil.JsonToJObject(str2);
+              string hzfPayResponse = PosApi.HZFScanPay(this.tradeNo, "销售商品", Convert.ToDecimal(this.pay * new Decimal(100)).ToString("0.##"), "", this._paycode, tradeProduct, this._payUserId, CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 2 && string.IsNullOrEmpty(this._paymentcode));
+              NewPaymentInfoDialog._log.Debug("惠支付支付，结果返回：" + hzfPayResponse);
+              JObject objJObject = JsonUtil.JsonToJObject(hzfPayResponse);
               // The success flag may come back as "True" or "true", so both spellings are
               // accepted.
               if ("True".Equals((string) objJObject["isSuccess"]) || "true".Equals((string) objJObject["isSuccess"]))
@@ -747,24 +747,24 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 }
                 else
                 {
-                  string str3 = "";
+                  string errorMessage = "";
                   string strerror = JsonUtil.GetValue(objJObject, "error", "");
-                  string str4 = JsonUtil.GetValue(objJObject, "message", "");
+                  string serviceMessage = JsonUtil.GetValue(objJObject, "message", "");
                   string option2 = JsonUtil.GetValue(objJObject, "Message", "");
                   // For this OEM build, an account that is not enabled gets a message with the
                   // OEM's service phone number instead of the raw error code.
                   if (!string.IsNullOrEmpty(strerror) && strerror == "noAccount" && OemConfigHolder.IsOem() && OemConfigHolder.OemName == "belmeno")
                   {
-                    str4 = "当前未开通惠支付，开通热线：" + OemConfigHolder.OemConfig.PayServiceCall;
+                    serviceMessage = "当前未开通惠支付，开通热线：" + OemConfigHolder.OemConfig.PayServiceCall;
                   }
-                  if (!string.IsNullOrEmpty(str4))
-                    str3 = str4;
+                  if (!string.IsNullOrEmpty(serviceMessage))
+                    errorMessage = serviceMessage;
                   else if (!string.IsNullOrEmpty(strerror))
-                    str3 = strerror;
+                    errorMessage = strerror;
                   else if (!string.IsNullOrEmpty(option2))
-                    str3 = option2;
+                    errorMessage = option2;
                   else
-                    str3 = "支付失败，请重试！";
+                    errorMessage = "支付失败，请重试！";
                   // A capital-M "Message" field sends the result to polling instead of failure.
                   // Only when it is absent is the error shown and the pending record deleted.
                   if (!string.IsNullOrEmpty(option2))
@@ -784,7 +784,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   else
                   {
                     this.isInitiateRefund = false;
-                    this.ConfirmDialog(str3);
+                    this.ConfirmDialog(errorMessage);
                     if (this.IsHandleCreated && this.Visible)
                       ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                       {
@@ -845,25 +845,25 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       {
         if (this._sign == 0)
         {
-          string str = this.TmpPayInfo != null ? PosApi.AlipayQueryRetry(this.tradeNo) : PosApi.AlipayQueryRetry(this.storeNo);
-          JObject jObject = JsonUtil.JsonToJObject(str);
+          string queryResponse = this.TmpPayInfo != null ? PosApi.AlipayQueryRetry(this.tradeNo) : PosApi.AlipayQueryRetry(this.storeNo);
+          JObject jObject = JsonUtil.JsonToJObject(queryResponse);
           if ("SUCCESS".Equals((string) jObject["result"]))
           {
             string s = (string) jObject["data"];
-            string str1 = (string) JsonUtil.JsonToJObject(s)["alipay_trade_query_response"]["trade_status"];
-            if (str1 == "WAIT_BUYER_PAY")
+            string tradeStatus = (string) JsonUtil.JsonToJObject(s)["alipay_trade_query_response"]["trade_status"];
+            if (tradeStatus == "WAIT_BUYER_PAY")
             {
               this.metroLabel1.Text = "当前订单正等待支付！";
               this._isCancel = true;
             }
-            else if (str1 == "TRADE_SUCCESS")
+            else if (tradeStatus == "TRADE_SUCCESS")
             {
               this._isCancel = false;
               if (this.TmpPayInfo != null)
                 this.TmpPayInfo.PayTotal = this.pay;
               this.DialogResult = DialogResult.OK;
             }
-            else if (str1 == "TRADE_CLOSED")
+            else if (tradeStatus == "TRADE_CLOSED")
             {
               this.metroLabel1.Text = "支付失败，即将撤销本次订单！";
               this.ConfirmDialog("支付失败，即将撤销本次订单");
@@ -962,25 +962,25 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           JObject objinfo = JsonUtil.JsonToJObject(PosApi.AlipayQueryRetry(this.tradeNo));
           if ("SUCCESS".Equals((string) objinfo["result"]))
           {
-            string str = JsonUtil.GetValue((JObject) objinfo["data"], "trade_state", "");
-            if (str == "WAIT_BUYER_PAY")
+            string tradeState = JsonUtil.GetValue((JObject) objinfo["data"], "trade_state", "");
+            if (tradeState == "WAIT_BUYER_PAY")
             {
               this.metroLabel1.Text = "当前订单正等待支付";
               this._isCancel = true;
             }
-            else if (str == "TRADE_SUCCESS")
+            else if (tradeState == "TRADE_SUCCESS")
             {
               this._isCancel = false;
               if (this.TmpPayInfo != null)
                 this.TmpPayInfo.PayTotal = this.pay;
               this.DialogResult = DialogResult.OK;
             }
-            else if (str == "TRADE_CLOSED")
+            else if (tradeState == "TRADE_CLOSED")
             {
               this.metroLabel1.Text = "支付失败，即将撤销本次订单";
-              string str1 = "支付失败，即将撤销本次订单";
+              string closedMessage = "支付失败，即将撤销本次订单";
               this._isCancel = true;
-              this.ConfirmDialog(str1);
+              this.ConfirmDialog(closedMessage);
               CurrTransactionInfo.DelAfootPayInfo();
             }
           }
@@ -995,8 +995,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       catch (Exception ex)
       {
         NewPaymentInfoDialog._log.Error("刷新状态发生错误", ex);
-        string str = "刷新失败，即将撤销本次订单";
-        this.ConfirmDialog(str);
+        string refreshFailedMessage = "刷新失败，即将撤销本次订单";
+        this.ConfirmDialog(refreshFailedMessage);
         this._isCancel = true;
         this.OrderCancel();
       }
@@ -1005,9 +1005,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
     private bool AutoCheck()
     {
       NewPaymentInfoDialog._log.Info("开始自动查询惠支付查询本次订单" + this.tradeNo);
-      string str1 = "";
-      int num1 = 0;
-      bool flag = false;
+      string failReason = "";
+      int queryCount = 0;
+      bool isPaid = false;
       if (this.isCancelHZF)
         NewPaymentInfoDialog._log.Info("AutoCheck惠支付支付中断");
       string jsoninfo = PosApi.HZFPayQuery(this.tradeNo, false);
@@ -1027,7 +1027,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         // Polls the payment service until success, the retry cap, or cancellation. `_cts` is set
         // to null by the cancel paths, so the null check must come before
         // `IsCancellationRequested`.
-        while (!flag && num1 < sheng && (this._cts != null && !this._cts.IsCancellationRequested))
+        while (!isPaid && queryCount < sheng && (this._cts != null && !this._cts.IsCancellationRequested))
         {
           if (!this.IsHandleCreated || !this.Visible)
             return false;
@@ -1036,7 +1036,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           {
             this.isCancelHZF = false;
             this.isAutomaticQuery = false;
-            flag = false;
+            isPaid = false;
             if (this.IsHandleCreated && this.Visible)
               ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
               {
@@ -1048,14 +1048,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 }
                 this.btnOk.Enabled = true;
               }));
-            return flag;
+            return isPaid;
           }
-          ++num1;
+          ++queryCount;
           if (this.IsHandleCreated && this.Visible)
           {
             ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
-              NewPaymentInfoDialog._log.Debug("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
+              NewPaymentInfoDialog._log.Debug("第" + queryCount.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
               if (!this.IsHandleCreated)
                 return;
               if ("SUCCESS".Equals((string) jObjectinfo["result"]))
@@ -1083,7 +1083,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   this.isAutomaticQuery = true;
                   this.mFrmCancelHZFPayment.Close();
                 }
-                flag = true;
+                isPaid = true;
                 this.DialogResult = DialogResult.OK;
               }
               else
@@ -1096,24 +1096,24 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                 this.labDetails.Visible = true;
                 // Seconds left, counted at 2 s per round. With sheng 21 and num1 1 this shows (21
                 // - 1) × 2 = 40.
-                this.metroLabel1.Text = string.IsNullOrEmpty(message) ? "正在自动查询支付结果..." : "倒计时：第" + ((sheng - Convert.ToInt32(num1)) * 2).ToString() + "秒！";
+                this.metroLabel1.Text = string.IsNullOrEmpty(message) ? "正在自动查询支付结果..." : "倒计时：第" + ((sheng - Convert.ToInt32(queryCount)) * 2).ToString() + "秒！";
                 this.labDetails.Text = !string.IsNullOrEmpty(message) ? message : "";
               }
             }));
           }
-          if (!flag)
+          if (!isPaid)
           {
             // The first sleep runs only when the source is already cancelled. The second runs only
             // when it is not. Together they wait about one second either way before the cancel
             // check.
-            if (!this.isCancelHZF && num1 < sheng)
+            if (!this.isCancelHZF && queryCount < sheng)
             {
               if (this._cts != null && this._cts.IsCancellationRequested)
                 Thread.Sleep(1000);
               if (this._cts != null && this._cts.IsCancellationRequested)
                 return false;
             }
-            if (!this.isCancelHZF && num1 < sheng)
+            if (!this.isCancelHZF && queryCount < sheng)
             {
               if (this._cts != null && !this._cts.IsCancellationRequested)
                 Thread.Sleep(1000);
@@ -1126,14 +1126,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               // nothing was charged.
               if ("FAILURE".Equals((string) jObjectinfo["result"]) && !"0002".Equals((string) jObjectinfo["code"]))
               {
-                str1 = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
+                failReason = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
                 if (this.IsHandleCreated && this.Visible)
                   ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
                   {
                     if (this.IsScanPay)
                     {
                       this.labDetails.Visible = true;
-                      this.labDetails.Text = "自动查询失败原因，" + str1;
+                      this.labDetails.Text = "自动查询失败原因，" + failReason;
                       this.metroLabel1.Text = "查询失败，请重新查询！";
                       this.btnOk.Text = "查询";
                       this.btnOk.Enabled = true;
@@ -1153,17 +1153,17 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   }));
                 this.isInitiateRefund = false;
                 // Forces the loop to exit and lets the timeout branch below run.
-                num1 = end;
+                queryCount = end;
               }
             }
           }
         }
         // The retries ran out without a success. Query is re-enabled so the cashier can check
         // again by hand. For QR mode (method 1) the button is left as the QR flow set it.
-        if (num1 >= sheng)
+        if (queryCount >= sheng)
         {
           this.isAutomaticQuery = false;
-          flag = false;
+          isPaid = false;
           if (this.IsHandleCreated && this.Visible)
             ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
             {
@@ -1176,7 +1176,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       }
       else
       {
-        str1 = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
+        failReason = !string.IsNullOrEmpty((string) jObjectinfo["message"]) ? (string) jObjectinfo["message"] : (string) jObjectinfo["error"];
         if (this.IsHandleCreated && this.Visible)
         {
           ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
@@ -1184,7 +1184,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             if (!this.IsScanPay)
               return;
             this.labDetails.Visible = true;
-            this.labDetails.Text = "自动查询失败原因，" + str1;
+            this.labDetails.Text = "自动查询失败原因，" + failReason;
             this.metroLabel1.Text = "查询失败，请重新查询！";
             this.btnOk.Text = "查询";
             this.btnOk.Enabled = true;
@@ -1192,7 +1192,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           }));
         }
       }
-      return flag;
+      return isPaid;
     }
 
     private void check()
@@ -2112,14 +2112,14 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       string message = "";
       this.isCancelHZF = false;
       NewPaymentInfoDialog._log.Info("开始自动查询惠支付查询本次订单" + this.CsanBtradeNo);
-      int num1 = 0;
+      int queryCount = 0;
       string jsoninfo = PosApi.HZFPayQuery(this.CsanBtradeNo, true);
       JObject jObjectinfo = JsonUtil.JsonToJObject(jsoninfo);
       // The loop runs only while the token source is still the one captured at the start. Its hash
       // code is compared on each pass. A cancel-and-recreate (a refresh, a switch of payment
       // method, or a cancel) ends this loop even when the new source is not cancelled, so two
       // pollers never write to the same labels.
-      while (!Flag && num1 < Convert.ToInt32(expire / 2) && (this._cts != null && !this._cts.IsCancellationRequested) && (hashCode == this._cts.Token.GetHashCode()))
+      while (!Flag && queryCount < Convert.ToInt32(expire / 2) && (this._cts != null && !this._cts.IsCancellationRequested) && (hashCode == this._cts.Token.GetHashCode()))
       {
         this.isAutomaticQuery = true;
         if (this.isCancelHZF)
@@ -2130,12 +2130,12 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
         }
         // With the default `expire` of 21 this runs 21 / 2 = 10 rounds. Each round sleeps 2 × 1000
         // ms, so the QR code is polled for about 20 seconds before it is reported as expired.
-        ++num1;
+        ++queryCount;
         if (!this.IsHandleCreated || !this.Visible || (this._cts == null || this._cts.IsCancellationRequested) || hashCode != this._cts.Token.GetHashCode())
           break;
         ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
         {
-          NewPaymentInfoDialog._log.Debug("第" + num1.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
+          NewPaymentInfoDialog._log.Debug("第" + queryCount.ToString() + "次自动查询惠支付结果：" + jObjectinfo?.ToString());
           if ("SUCCESS".Equals((string) jObjectinfo["result"]))
           {
             this.isAutomaticQuery = false;
@@ -2169,7 +2169,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             this.btnOk.Enabled = false;
             // Shows the rounds left, not seconds. With expire 21 and num1 3 the label shows 10 - 3
             // = 7.
-            this.labshowPaymentcode.Text = (string.IsNullOrEmpty(message) ? "" : message + ",") + "自动查询中倒计时：第" + (expire / 2 - Convert.ToInt32(num1)).ToString() + "次！";
+            this.labshowPaymentcode.Text = (string.IsNullOrEmpty(message) ? "" : message + ",") + "自动查询中倒计时：第" + (expire / 2 - Convert.ToInt32(queryCount)).ToString() + "次！";
           }
         }));
         // The cancellation and identity checks are repeated around each sleep, so a cancel stops
@@ -2184,7 +2184,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           break;
         // On the last round the code is treated as expired. Refresh is re-enabled here because it
         // was disabled while the poll ran.
-        if (num1 == Convert.ToInt32(expire / 2))
+        if (queryCount == Convert.ToInt32(expire / 2))
           ControlInvokeExtensions.InvokeAndClose(this, new ThreadStart(() =>
         {
           this.btnOk.Enabled = true;
@@ -2236,7 +2236,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
           this._cts = (CancellationTokenSource) null;
         }
         this._ctsCancel = true;
-        string str1 = "";
+        string cancelMessage = "";
         string sSrcStr = PosApi.HZFCSanBCancelOrder(order, CurrUserLogin.CurrSaleTradeInfo.LsNo);
         NewPaymentInfoDialog._log.Debug("惠支付撤销接口返回信息：" + sSrcStr);
         JObject jObject = JsonUtil.JsonToJObject(sSrcStr);
@@ -2261,15 +2261,15 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             model.type = 5;
           else
             model.type = 6;
-          str1 = "惠支付撤销失败，" + model.errorreson;
-          NewPaymentInfoDialog._log.Info(str1);
+          cancelMessage = "惠支付撤销失败，" + model.errorreson;
+          NewPaymentInfoDialog._log.Info(cancelMessage);
           this.CsanBtradeNo = "";
           this.mHZFupLoad.SaveHZFRefundUponCancellation(model, this.type, this._RetailProdInfo);
         }
         else
-          str1 = "惠支付撤销成功";
+          cancelMessage = "惠支付撤销成功";
         order = "";
-        return str1;
+        return cancelMessage;
       }
       catch (Exception ex)
       {
