@@ -239,13 +239,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                         if (this.posMemberUtil.posMemberGrade != null)
                         {
                           long id1 = this.posMemberUtil.posMember.id;
-                          JObject jobject1 = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
+                          JObject timesCardResponse = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
                           // The times-card list is optional. When the call fails, the show form
                           // keeps its own default for pp.
-                          if (jobject1 != null && jobject1["isSuccess"] != null && jobject1["isSuccess"].ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
+                          if (timesCardResponse != null && timesCardResponse["isSuccess"] != null && timesCardResponse["isSuccess"].ToString().ToUpper().Equals("TRUE") && timesCardResponse["data"] != null)
                           {
-                            JArray jarray2 = (JArray) jobject1["data"]["rows"];
-                            frmNewMemberShow.pp = jarray2;
+                            JArray timesCardRows = (JArray) timesCardResponse["data"]["rows"];
+                            frmNewMemberShow.pp = timesCardRows;
                           }
                           frmNewMemberShow.Tag = this.posMemberUtil;
                           FrmNewMemberShow frmNewMemberShow1 = frmNewMemberShow;
@@ -329,17 +329,17 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
               // A holder without a posMember gets no dialog and no message.
               if (posMemberUtil != null && posMemberUtil.posMember != null)
               {
-                JArray jarray = new JArray();
+                JArray timesCardRows = new JArray();
                 long id1 = posMemberUtil.posMember.id;
-                JObject jobject1 = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
+                JObject timesCardResponse = JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard(id1.ToString(), "", "", ""));
                 // The cast to JArray throws if rows is missing or is not an array. The catch then
                 // swallows it and no detail view opens.
-                if (jobject1 != null && jobject1["isSuccess"] != null && jobject1["isSuccess"].ToString().ToUpper().Equals("TRUE") && jobject1["data"] != null)
-                  jarray = (JArray) jobject1["data"]["rows"];
+                if (timesCardResponse != null && timesCardResponse["isSuccess"] != null && timesCardResponse["isSuccess"].ToString().ToUpper().Equals("TRUE") && timesCardResponse["data"] != null)
+                  timesCardRows = (JArray) timesCardResponse["data"]["rows"];
                 using (FrmNewMemberShow frmNewMemberShow = new FrmNewMemberShow(true))
                 {
                   frmNewMemberShow.Tag = posMemberUtil;
-                  frmNewMemberShow.pp = jarray;
+                  frmNewMemberShow.pp = timesCardRows;
                   FrmNewMemberShow frmNewMemberShow1 = frmNewMemberShow;
                   id1 = posMemberUtil.posMember.id;
                   string vipId = id1.ToString();
