@@ -182,7 +182,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 
 		private void mynegKeyEditUC_BtnOKClick(object obj)
 		{
-			decimal num = 0m;
+			decimal enteredValue = 0m;
 			if (txtBox.Text.Trim() == "")
 			{
 				string confirstr = (_isDsc ? "请输入折扣率！" : "请输入优惠金额！");
@@ -193,10 +193,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				txtBox.Text = "";
 				return;
 			}
-			string text = txtBox.Text.Trim().Normalize(NormalizationForm.FormKC);
+			string enteredText = txtBox.Text.Trim().Normalize(NormalizationForm.FormKC);
 			try
 			{
-				num = Convert.ToDecimal(text);
+				enteredValue = Convert.ToDecimal(enteredText);
 			}
 			catch
 			{
@@ -212,7 +212,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 			if (_isDsc)
 			{
 				// Rates run from above 0 to 100. A rate of 100 means no discount.
-				if (num.CompareTo(new decimal(100)) > 0)
+				if (enteredValue.CompareTo(new decimal(100)) > 0)
 				{
 					string confirstr3 = "折扣率不允许超过100％！";
 					ShowConfirmDlg(confirstr3);
@@ -221,7 +221,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 					txtBox.Focus();
 					return;
 				}
-				if (num.CompareTo(0m) == 0)
+				if (enteredValue.CompareTo(0m) == 0)
 				{
 					string confirstr4 = "折扣率输入不正确！";
 					ShowConfirmDlg(confirstr4);
@@ -233,11 +233,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				// A lower rate means a deeper discount, so anything below the cashier's minimum
 				// rate needs a supervisor's approval. A supervisor who approves is returned in
 				// discauth, and the amount check below uses that supervisor's limits.
-				if (num < CurrUserLogin.CurrentUserRight.HDscRate && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, num, true, ref discauth, this))
+				if (enteredValue < CurrUserLogin.CurrentUserRight.HDscRate && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, enteredValue, true, ref discauth, this))
 				{
 					WindowsControl.ShowTextWindows(this, "您的最大折扣率为：" + CurrUserLogin.CurrentUserRight.HDscRate);
-					string text2 = "当前折扣已超过您的最大折扣权限！";
-					ShowConfirmDlg(text2);
+					string rateRefusedMessage = "当前折扣已超过您的最大折扣权限！";
+					ShowConfirmDlg(rateRefusedMessage);
 					DscAmt = decimal.MinusOne;
 					DscPer = decimal.MinusOne;
 					txtBox.Focus();
@@ -246,7 +246,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				// Rate mode turns a percentage into an amount off the discountable part only,
 				// rounded to two places. Example: CanDscTotal 200 at rate 85 gives 200 * (100 -
 				// 85) / 100 = 30.00 off.
-				decimal val = Math.Round(CanDscTotal * (new decimal(100) - num) / new decimal(1000, 0, 0, isNegative: false, 1), 2);
+				decimal val = Math.Round(CanDscTotal * (new decimal(100) - enteredValue) / new decimal(1000, 0, 0, isNegative: false, 1), 2);
 				decimal val2 = CurrUserLogin.CurrentUserRight.HDscAmount;
 				// When a supervisor approved the rate, the larger of the cashier's amount limit
 				// and the supervisor's amount limit applies; otherwise only the cashier's limit
@@ -267,49 +267,49 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				// cashier who needed no approval for the rate is asked for one now.
 				if (val > val2)
 				{
-					bool flag = false;
+					bool isAmountRefused = false;
 					if (discauth == null)
 					{
 						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, val, false, ref discauth, this))
 						{
-							flag = true;
+							isAmountRefused = true;
 						}
 					}
 					else
 					{
-						flag = true;
+						isAmountRefused = true;
 					}
-					if (flag)
+					if (isAmountRefused)
 					{
 						WindowsControl.ShowTextWindows(this, "您目前的最大优惠额为：" + val2);
-						string text3 = "当前优惠额已超过您的最大优惠额权限！";
-						ShowConfirmDlg(text3);
+						string amountRefusedMessage = "当前优惠额已超过您的最大优惠额权限！";
+						ShowConfirmDlg(amountRefusedMessage);
 						DscAmt = decimal.MinusOne;
 						DscPer = decimal.MinusOne;
 						txtBox.Focus();
 						return;
 					}
 				}
-				DscPer = num;
+				DscPer = enteredValue;
 				DscAmt = decimal.MinusOne;
 			}
 			else
 			{
 				DscPer = decimal.MinusOne;
-				decimal num2 = 0m;
+				decimal amountOff = 0m;
 				// In mode 3 the entry is the new order total, so the amount off is the old total
 				// minus the entry. Example: total 120 and entry 100 give 20 off. In mode 2 the
 				// entry is already the amount off.
-				num2 = ((dscType != 3) ? num : (TotalAmountDiscount - num));
+				amountOff = ((dscType != 3) ? enteredValue : (TotalAmountDiscount - enteredValue));
 				// The amount off may never exceed the discountable part, even with approval. This
 				// returns without clearing DscAmt or DscPer.
-				if (num2 > CanDscTotal)
+				if (amountOff > CanDscTotal)
 				{
 					string confirstr5 = "当前优惠额已超过本单可优惠额！";
 					ShowConfirmDlg(confirstr5);
 					return;
 				}
-				if (num2 > CurrUserLogin.CurrentUserRight.HDscAmount && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, num2, false, ref discauth, this))
+				if (amountOff > CurrUserLogin.CurrentUserRight.HDscAmount && !CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscAmount, amountOff, false, ref discauth, this))
 				{
 					string confirstr6 = "当前优惠额已超过您的最大优惠额权限！";
 					ShowConfirmDlg(confirstr6);
@@ -332,22 +332,22 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 				// The amount off is turned back into an equivalent rate over the whole order so
 				// the rate limit also holds in amount modes. Example: 20 off a total of 200 gives
 				// 100 - 20 / 200 * 100 = 90. A total of zero throws here.
-				decimal val4 = new decimal(100) - num2 / TotalAmountDiscount * new decimal(100);
+				decimal val4 = new decimal(100) - amountOff / TotalAmountDiscount * new decimal(100);
 				if (val4 < val3)
 				{
-					bool flag2 = false;
+					bool isRateRefused = false;
 					if (discauth == null)
 					{
 						if (!CurrUserLogin.CurrentUserRight.GetCashierMaxDscRight(AuthorityRight.zhengdanzhekou, CurrUserLogin.CurrentUserRight.HDscRate, val4, true, ref discauth, this))
 						{
-							flag2 = true;
+							isRateRefused = true;
 						}
 					}
 					else
 					{
-						flag2 = true;
+						isRateRefused = true;
 					}
-					if (flag2)
+					if (isRateRefused)
 					{
 						string confirstr7 = "当前折扣已超过您的最大折扣权限！";
 						ShowConfirmDlg(confirstr7);
@@ -357,7 +357,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
 						return;
 					}
 				}
-				DscAmt = num2;
+				DscAmt = amountOff;
 			}
 			DscAuth = discauth;
 			base.DialogResult = DialogResult.OK;
