@@ -162,9 +162,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View {
                                 context.Connection.Open();
                             }
                             HZFRefundUponCancellation tradePayments = null;
-                            List<HZFRefundUponCancellation> list1 = (from opd in context.HZFRefundUponCancellation.Where(oo => oo.localid == idNew) select opd).ToList();
-                            if (list1.ToList().Any()) {
-                                tradePayments = list1.First();
+                            List<HZFRefundUponCancellation> matchingRecords = (from opd in context.HZFRefundUponCancellation.Where(oo => oo.localid == idNew) select opd).ToList();
+                            if (matchingRecords.ToList().Any()) {
+                                tradePayments = matchingRecords.First();
                             }
                             if (tradePayments != null) {
                                 tradePayments.lastupdateat = DateTime.Now;
@@ -631,9 +631,9 @@ namespace belbebex.wpos.App.Components.PosPayOut.View {
                                 context.Connection.Open();
                             }
                             HZFAbnormalPaymentRecords tradePayments = null;
-                            List<HZFAbnormalPaymentRecords> list1 = (from opd in context.HZFAbnormalPaymentRecords.Where(oo => oo.localId == idNew) select opd).ToList();
-                            if (list1.ToList().Any()) {
-                                tradePayments = list1.First();
+                            List<HZFAbnormalPaymentRecords> matchingRecords = (from opd in context.HZFAbnormalPaymentRecords.Where(oo => oo.localId == idNew) select opd).ToList();
+                            if (matchingRecords.ToList().Any()) {
+                                tradePayments = matchingRecords.First();
                             }
                             if (tradePayments != null) {
                                 tradePayments.lastUpdateAt = DateTime.Now;
