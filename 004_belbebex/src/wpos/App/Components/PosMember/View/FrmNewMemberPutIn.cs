@@ -480,11 +480,11 @@ namespace belbebex.wpos.App.Components.PosMember.View
 							if ("SUCCESS".Equals((string)jObject2["result"]))
 							{
 								JObject jObject3 = (JObject)jObject2["data"];
-								string text = (string)jObject2["data"]?["status"];
+								string wxMemberStatus = (string)jObject2["data"]?["status"];
 								// Only status "0" counts as usable. A missing status is treated as
 								// disabled, and _isMemberAvailable = false lets the caller show
 								// the "disabled" message instead of "not found".
-								if (text == null || !text.Equals("0"))
+								if (wxMemberStatus == null || !wxMemberStatus.Equals("0"))
 								{
 									_isMemberAvailable = false;
 									return null;
@@ -495,42 +495,42 @@ namespace belbebex.wpos.App.Components.PosMember.View
 								// example, "a,b,c" becomes "a、b、c". A missing labelName leaves an
 								// empty string.
 								string[] array = jObject3?["labelName"]?.ToString().Split(',');
-								string text2 = "";
+								string wxMemberLabels = "";
 								if (array != null)
 								{
 									string[] array2 = array;
-									foreach (string text3 in array2)
+									foreach (string wxMemberLabel in array2)
 									{
-										text2 = ((!string.IsNullOrEmpty(text2)) ? (text2 + "、" + text3) : text3);
+										wxMemberLabels = ((!string.IsNullOrEmpty(wxMemberLabels)) ? (wxMemberLabels + "、" + wxMemberLabel) : wxMemberLabel);
 									}
 								}
-								_posMembers.posMemberLable = text2;
+								_posMembers.posMemberLable = wxMemberLabels;
 								return _posMembers;
 							}
-							string text4 = (string)jObject["message"];
-							if (string.IsNullOrEmpty(text4))
+							string verifyMessage = (string)jObject["message"];
+							if (string.IsNullOrEmpty(verifyMessage))
 							{
 								// isInterrupt is set only when the lowercase "message" is empty
 								// and the capitalised "Message" is shown instead. Callers then
 								// skip their own follow-up prompts, so only one dialog appears.
 								isInterrupt = true;
-								string text5 = (string)jObject["Message"];
-								this.ShowOkDialog(text5);
+								string verifyFallbackMessage = (string)jObject["Message"];
+								this.ShowOkDialog(verifyFallbackMessage);
 							}
 							else
 							{
-								string text6 = text4;
-								this.ShowOkDialog(text6);
+								string messageToShow = verifyMessage;
+								this.ShowOkDialog(messageToShow);
 							}
 							return null;
 						}
-						string text7 = jObject["message"]?.ToString();
-						if (string.IsNullOrEmpty(text7))
+						string verifyErrorMessage = jObject["message"]?.ToString();
+						if (string.IsNullOrEmpty(verifyErrorMessage))
 						{
 							isInterrupt = true;
-							text7 = jObject["Message"]?.ToString();
+							verifyErrorMessage = jObject["Message"]?.ToString();
 						}
-						this.ShowOkDialog(text7);
+						this.ShowOkDialog(verifyErrorMessage);
 						return null;
 					}
 					catch (Exception ex)
@@ -547,8 +547,8 @@ namespace belbebex.wpos.App.Components.PosMember.View
 					{
 						return null;
 					}
-					int num = jObject4["data"]["total"].Obj2Int();
-					if (num > 0 && jArray.Count > 0)
+					int memberTotal = jObject4["data"]["total"].Obj2Int();
+					if (memberTotal > 0 && jArray.Count > 0)
 					{
 						foreach (JObject item in jArray)
 						{
@@ -569,12 +569,12 @@ namespace belbebex.wpos.App.Components.PosMember.View
 					{
 						return null;
 					}
-					string text8;
+					string selectedVipId;
 					// The member id is used directly only when the server total and the parsed
 					// rows are both exactly 1.
-					if (num == 1 && _vipInformationList.Count == 1)
+					if (memberTotal == 1 && _vipInformationList.Count == 1)
 					{
-						text8 = _vipInformationList[0].id;
+						selectedVipId = _vipInformationList[0].id;
 					}
 					else
 					{
@@ -600,16 +600,16 @@ namespace belbebex.wpos.App.Components.PosMember.View
 							{
 								return null;
 							}
-							text8 = frmNewMemberSelection.Tag.ToString();
+							selectedVipId = frmNewMemberSelection.Tag.ToString();
 						}
 					}
-					JObject jObject5 = JsonUtil.JsonToJObject(PosApi.QryVipById(text8));
+					JObject jObject5 = JsonUtil.JsonToJObject(PosApi.QryVipById(selectedVipId));
 					if (!"SUCCESS".Equals((string)jObject5["result"]))
 					{
 						return null;
 					}
-					string text10 = (string)jObject5["data"]?["status"];
-					if (text10 == null || !text10.Equals("0"))
+					string memberStatus = (string)jObject5["data"]?["status"];
+					if (memberStatus == null || !memberStatus.Equals("0"))
 					{
 						_isMemberAvailable = false;
 						return null;
@@ -618,27 +618,27 @@ namespace belbebex.wpos.App.Components.PosMember.View
 					_posMembers.posMember = DowloadBaseData.JsonToPosMember(jObject6);
 					_posMembers.posMemberGrade = DowloadBaseData.JsonToMemberType(jObject6);
 					string[] array3 = jObject6?["labelName"]?.ToString().Split(',');
-					string text11 = "";
+					string memberLabels = "";
 					if (array3 != null)
 					{
 						string[] array4 = array3;
-						foreach (string text12 in array4)
+						foreach (string memberLabel in array4)
 						{
-							text11 = ((!string.IsNullOrEmpty(text11)) ? (text11 + "、" + text12) : text12);
+							memberLabels = ((!string.IsNullOrEmpty(memberLabels)) ? (memberLabels + "、" + memberLabel) : memberLabel);
 						}
 					}
-					_posMembers.posMemberLable = text11;
+					_posMembers.posMemberLable = memberLabels;
 					return _posMembers;
 				}
 				// Error text is read from "msg", or from "Message" when "msg" is empty; only the
 				// second case sets isInterrupt.
-				string text9 = jObject4["msg"]?.ToString();
-				if (string.IsNullOrEmpty(text9))
+				string queryErrorMessage = jObject4["msg"]?.ToString();
+				if (string.IsNullOrEmpty(queryErrorMessage))
 				{
-					text9 = jObject4["Message"]?.ToString();
+					queryErrorMessage = jObject4["Message"]?.ToString();
 					isInterrupt = true;
 				}
-				this.ShowOkDialog(text9);
+				this.ShowOkDialog(queryErrorMessage);
 				return null;
 			}
 			catch (Exception ex3)
