@@ -165,13 +165,13 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
 
         private void InitAuthCard()
         {
-            JObject obj2;
-            string text;
+            JObject initResponse;
+            string placeCardMessage;
             if (string.IsNullOrEmpty(this.metroTxt.Text))
             {
-                text = "请放上授权卡";
+                placeCardMessage = "请放上授权卡";
                 FrmNewConfirmDialog dialog = new FrmNewConfirmDialog(true, true, false);
-                dialog.SetInit(text, false, false);
+                dialog.SetInit(placeCardMessage, false, false);
                 dialog.ShowDialog(this);
                 dialog.Dispose();
             }
@@ -180,14 +180,14 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
                 this._authCard = this.metroTxt.Text;
                 // The server is called with the authorized card first and then the master card,
                 // followed by the cashier, tenant and terminal codes and the AES key.
-                obj2 = JsonUtil.JsonToJObject(PosApi.InitAuthCard(this._authCard, this._cardId, CurrUserLogin.CurrentUserRight.CashierCode, CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, this._secretKey));
+                initResponse = JsonUtil.JsonToJObject(PosApi.InitAuthCard(this._authCard, this._cardId, CurrUserLogin.CurrentUserRight.CashierCode, CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, this._secretKey));
                 // Any Result other than "SUCCESS", a missing Result included, is reported as a
                 // failure and the form stays open for another try.
-                if ((string) obj2["Result"] == "SUCCESS")
+                if ((string) initResponse["Result"] == "SUCCESS")
                 {
-                    string text2 = "授权卡创建成功！";
+                    string successMessage = "授权卡创建成功！";
                     FrmNewConfirmDialog dialog2 = new FrmNewConfirmDialog(true, true, false);
-                    dialog2.SetInit(text2, false, false);
+                    dialog2.SetInit(successMessage, false, false);
                     dialog2.ShowDialog(this);
                     dialog2.Dispose();
                     // The form closes only on success. If _forceOpen is still set, FormClosing
@@ -196,9 +196,9 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
                 }
                 else
                 {
-                    string text3 = "授权卡创建失败：" + ((string) obj2["Message"]);
+                    string failureMessage = "授权卡创建失败：" + ((string) initResponse["Message"]);
                     FrmNewConfirmDialog dialog3 = new FrmNewConfirmDialog(true, true, false);
-                    dialog3.SetInit(text3, false, false);
+                    dialog3.SetInit(failureMessage, false, false);
                     dialog3.ShowDialog(this);
                     dialog3.Dispose();
                 }
@@ -271,15 +271,15 @@ namespace belbebex.wpos.App.POS.PosConfig.CardManager
                 // Two-step exchange: fetch the RSA exponent and modulus, send them with the tenant
                 // and terminal codes, then decrypt the returned Data with the same pair to get the
                 // AES key.
-                JObject obj2 = JsonUtil.JsonToJObject(PosApi.Rsa());
-                if ((string) obj2["Result"] == "SUCCESS")
+                JObject keyResponse = JsonUtil.JsonToJObject(PosApi.Rsa());
+                if ((string) keyResponse["Result"] == "SUCCESS")
                 {
-                    this._exponent = (string) obj2["exponent"];
-                    this._modulus = (string) obj2["modulus"];
-                    obj2 = JsonUtil.JsonToJObject(PosApi.Aes(CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, this._exponent, this._modulus));
-                    if ((string) obj2["Result"] == "SUCCESS")
+                    this._exponent = (string) keyResponse["exponent"];
+                    this._modulus = (string) keyResponse["modulus"];
+                    keyResponse = JsonUtil.JsonToJObject(PosApi.Aes(CurrUserLogin.PosTenantCode, CurrUserLogin.PosCode, this._exponent, this._modulus));
+                    if ((string) keyResponse["Result"] == "SUCCESS")
                     {
-                        string text = (string) obj2["Data"];
+                        string text = (string) keyResponse["Data"];
                         this._secretKey = RSAPrivateKeyCrypto.Decrypt(text, this._exponent, this._modulus);
                     }
                     else
