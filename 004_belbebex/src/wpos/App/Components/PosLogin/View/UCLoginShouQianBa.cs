@@ -977,9 +977,9 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                             }
                             ServiceLocator.CurrentUser.LoginTime = DateTime.Now;
                             CurrUserLogin.CurrentUserRight = cashierRight;
-                            string str1 = "用户：" + cashierRight.CashierCode + "-" + cashierRight.CashierName + "登录";
-                            string str2 = "";
-                            TradeProdBC.WritePosLog(str1, str2);
+                            string loginLog = "用户：" + cashierRight.CashierCode + "-" + cashierRight.CashierName + "登录";
+                            string funcCode = "";
+                            TradeProdBC.WritePosLog(loginLog, funcCode);
                             this.loginController.LoginBc.CashierLoginInfo(FindParentForm());
                             //验证用户协议
                             if (!VerifyUserProtocol())
@@ -1007,9 +1007,9 @@ namespace belbebex.wpos.App.Components.PosLogin.View
                     ServiceLocator.CurrentUser.UserName = cashierRight.CashierName;
                     ServiceLocator.CurrentUser.Password = cashierRight.CashierPwd;
                     CurrUserLogin.CurrentUserRight = cashierRight;
-                    string str1 = "用户：" + cashierRight.CashierCode + "-" + cashierRight.CashierName + "登录";
-                    string str2 = "";
-                    TradeProdBC.WritePosLog(str1, str2);
+                    string loginLog = "用户：" + cashierRight.CashierCode + "-" + cashierRight.CashierName + "登录";
+                    string funcCode = "";
+                    TradeProdBC.WritePosLog(loginLog, funcCode);
                     loginController.LoginBc.CashierLoginInfo(FindParentForm());
                     //验证用户协议
                     if (!VerifyUserProtocol())
