@@ -203,10 +203,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                     else
                     {
 
-                        string str1 = (string)jObject["error"];
+                        string responseError = (string)jObject["error"];
                         if (string.IsNullOrEmpty(errorMsg))
                         {
-                            string str2 = (string)jObject["message"];
+                            string responseMessage = (string)jObject["message"];
                             errorMsg = (string)jObject["error"];
                             if (IsHandleCreated && Visible)
                             {
@@ -234,10 +234,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             }
             else
             {
-                string str1 = (string)jObject["error"];
+                string responseError = (string)jObject["error"];
                 if (string.IsNullOrEmpty(errorMsg))
                 {
-                    string str2 = (string)jObject["message"];
+                    string responseMessage = (string)jObject["message"];
                     errorMsg = (string)jObject["error"];
                     if (IsHandleCreated && Visible)
                     {
