@@ -458,10 +458,10 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                     _log.Debug("已录入会员，会员ID" + CurrUserLogin.CurrSaleTradeInfo.VipID);
                     receivableOk = receivable > payOutMeony ? payOutMeony : receivable;
                     _MemberPay.Tag = receivableOk;
-                    var str3 = "原支付金额为：" + receivable + "， 录入会员后支付金额为：" + receivableOk + ",  本次支付金额为：" + receivableOk;
+                    var amountChangeMessage = "原支付金额为：" + receivable + "， 录入会员后支付金额为：" + receivableOk + ",  本次支付金额为：" + receivableOk;
                     CustomerDisplay.CustomDisplayOrderTotal((receivableOk).ToString("0.00"));
                     FrmNewConfirmDialog frmConfirmDialog3 = new FrmNewConfirmDialog(true, true);
-                    frmConfirmDialog3.SetInit(str3, false, false);
+                    frmConfirmDialog3.SetInit(amountChangeMessage, false, false);
                     frmConfirmDialog3.ShowDialog(_MemberPay.Visible ? _MemberPay : _mFrmNewPayOut.FindForm());
                     frmConfirmDialog3.Dispose();
                     return;
@@ -529,11 +529,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 // changed.
                 if (receivable != receivableNow)
                 {
-                    var str3 = "原支付金额为：" + receivable + "， 录入会员后支付金额为：" + receivableNow + ",  本次支付金额为：" + receivableNow;
+                    var amountChangeMessage = "原支付金额为：" + receivable + "， 录入会员后支付金额为：" + receivableNow + ",  本次支付金额为：" + receivableNow;
                     CustomerDisplay.CustomDisplayOrderTotal((receivableNow).ToString("0.00"));
 
                     FrmNewConfirmDialog frmConfirmDialog3 = new FrmNewConfirmDialog(true, true);
-                    frmConfirmDialog3.SetInit(str3, false, false);
+                    frmConfirmDialog3.SetInit(amountChangeMessage, false, false);
                     frmConfirmDialog3.ShowDialog(_MemberPay.Visible ? _MemberPay : _mFrmNewPayOut.FindForm());
                     frmConfirmDialog3.Dispose();
                 }
