@@ -928,8 +928,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                 // LsNo must have at least 8 characters, or Substring throws into the outer catch
                 // and the call returns false. The last 8 must be digits that fit in an int.
                 int i = CurrUserLogin.CurrSaleTradeInfo.LsNo.Length;
-                decimal num = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 4, 4));
-                decimal num1 = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 8, 8));
+                decimal lsNoLastFour = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 4, 4));
+                decimal lsNoLastEight = Convert.ToInt32(CurrUserLogin.CurrSaleTradeInfo.LsNo.Substring(i - 8, 8));
                 tmpPayInfo.Memo = deviceResult;
                 tmpPayInfo.LastUpdateAt = DateTime.Now;
                 #endregion
