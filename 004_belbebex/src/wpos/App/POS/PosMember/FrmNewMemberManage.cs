@@ -1118,8 +1118,8 @@ namespace belbebex.wpos.App.POS.PosMember
             try
             {
 
-                string str1 = PosApi.InitUserCard(sInPut, CurrUserLogin.AuthCard, posmember.id.ToString(), CurrUserLogin.SecretKey,"");
-                JObject job = JsonUtil.JsonToJObject(str1);
+                string initCardResponse = PosApi.InitUserCard(sInPut, CurrUserLogin.AuthCard, posmember.id.ToString(), CurrUserLogin.SecretKey,"");
+                JObject job = JsonUtil.JsonToJObject(initCardResponse);
                 if ((string)job["Result"] != "SUCCESS")
                 {
                     string wer = (string)job["Message"];
