@@ -1017,8 +1017,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
       int sheng = 21;
       if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.HZFPaymentMethod == 2)
         sheng = 50;
-      // A value one past the cap. Assigning it to num1 ends the loop at once and still satisfies
-      // `num1 >= sheng` below.
+      // A value one past the cap. Assigning it to queryCount ends the loop at once and still satisfies
+      // `queryCount >= sheng` below.
       int end = sheng + 1;
       // "0002" marks a payment that is still pending. Only pending or success replies are worth
       // polling. Any other reply is shown as a query failure with no retries.
@@ -1094,7 +1094,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
                   return;
                 this.metroLabel1.Visible = true;
                 this.labDetails.Visible = true;
-                // Seconds left, counted at 2 s per round. With sheng 21 and num1 1 this shows (21
+                // Seconds left, counted at 2 s per round. With sheng 21 and queryCount 1 this shows (21
                 // - 1) × 2 = 40.
                 this.metroLabel1.Text = string.IsNullOrEmpty(message) ? "正在自动查询支付结果..." : "倒计时：第" + ((sheng - Convert.ToInt32(queryCount)) * 2).ToString() + "秒！";
                 this.labDetails.Text = !string.IsNullOrEmpty(message) ? message : "";
@@ -2167,7 +2167,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.View
             message = (string) jObjectinfo["message"];
             this._isCancel = true;
             this.btnOk.Enabled = false;
-            // Shows the rounds left, not seconds. With expire 21 and num1 3 the label shows 10 - 3
+            // Shows the rounds left, not seconds. With expire 21 and queryCount 3 the label shows 10 - 3
             // = 7.
             this.labshowPaymentcode.Text = (string.IsNullOrEmpty(message) ? "" : message + ",") + "自动查询中倒计时：第" + (expire / 2 - Convert.ToInt32(queryCount)).ToString() + "次！";
           }
