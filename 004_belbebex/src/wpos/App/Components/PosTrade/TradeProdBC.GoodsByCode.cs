@@ -34,9 +34,9 @@ namespace belbebex.wpos.App.Components.PosTrade
 
 		public List<GoodTemp> GetGoodsByCode(string str_code, int limitCount = 45, bool isparentid = true, bool forYBZ = false)
 		{
-			List<GoodTemp> list = new List<GoodTemp>();
-			List<Item> list2 = new List<Item>();
-			List<Package> list3 = new List<Package>();
+			List<GoodTemp> goodTemps = new List<GoodTemp>();
+			List<Item> matchedItems = new List<Item>();
+			List<Package> matchedPackages = new List<Package>();
 			// Both lists start empty, so a search type outside 0 to 4 matches nothing and the
 			// method returns an empty list without throwing.
 			if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearch == 1)
@@ -57,7 +57,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 						// when there are more matches than limitCount. Barcode, code and name
 						// comparisons are case-sensitive here; only the mnemonic ignores case. A
 						// null mnemonic, or a null str_code reaching ToUpper, throws.
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
@@ -65,7 +65,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)) && a.parentid == 0
@@ -73,7 +73,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code))) && a.parentid == 0
@@ -81,7 +81,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())) && a.parentid == 0
@@ -91,7 +91,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					{
 						// Under type 4, a typed mnemonic finds only items with toweigh 1, but a
 						// barcode match returns any item, weighable or not.
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
@@ -100,7 +100,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 0)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodscode.Equals(str_code) || a.goodsname.Equals(str_code) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
@@ -108,7 +108,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.Equals(str_code)
@@ -116,7 +116,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code))
@@ -124,7 +124,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Equals(str_code.ToUpper())
@@ -132,7 +132,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Equals(str_code.ToUpper()) && a.toweigh == 1)
@@ -142,7 +142,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				{
 					// Bundles match against the same extra-barcode table by their own id. Their
 					// barCode is null-checked before use, but packagename and mnemonic are not.
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || o.packagename.Equals(str_code) || o.mnemonic.ToUpper().Equals(str_code.ToUpper())
@@ -150,7 +150,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || o.packagename.Equals(str_code)
@@ -158,7 +158,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code))
@@ -166,7 +166,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || o.mnemonic.ToUpper().Equals(str_code.ToUpper())
@@ -176,7 +176,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				{
 					// For bundles the weighable test is isWeigh rather than the toweigh flag that
 					// items use.
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (o.mnemonic.ToUpper().Equals(str_code.ToUpper()) && o.isWeigh == true)
@@ -195,7 +195,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					{
 						// Name and mnemonic are upper-cased on both sides, so they ignore case;
 						// barcode and code substrings stay case-sensitive.
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where (a.barcode.Contains(str_code) || (v != null && v.barCode.Contains(str_code)) || a.goodscode.Contains(str_code) || a.goodsname.ToUpper().Contains(str_code.ToUpper()) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
@@ -205,7 +205,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					{
 						// Type 1 here is exact on barcodes but substring on name, so typing part
 						// of a barcode finds nothing by barcode.
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
@@ -213,7 +213,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where (a.barcode.Contains(str_code) || (v != null && v.barCode.Contains(str_code))) && a.parentid == 0
@@ -221,7 +221,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())) && a.parentid == 0
@@ -229,7 +229,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 					}
 					else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
 					{
-						list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+						matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 						         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 						         from v in u.DefaultIfEmpty()
 						         where ((a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)) && a.parentid == 0
@@ -238,7 +238,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 0)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where a.barcode.Contains(str_code) || (v != null && v.barCode.Contains(str_code)) || a.goodscode.Contains(str_code) || a.goodsname.ToUpper().Contains(str_code.ToUpper()) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())
@@ -246,7 +246,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.goodsname.ToUpper().Contains(str_code.ToUpper())
@@ -254,7 +254,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where a.barcode.Contains(str_code) || (v != null && v.barCode.Contains(str_code))
@@ -262,7 +262,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || a.mnemonic.ToUpper().Contains(str_code.ToUpper())
@@ -270,7 +270,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
 				{
-					list2 = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
+					matchedItems = (from a in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on a.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (a.barcode != null && a.barcode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (a.mnemonic.ToUpper().Contains(str_code.ToUpper()) && a.toweigh == 1)
@@ -278,7 +278,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 0)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Contains(str_code)) || (v != null && v.barCode.Contains(str_code)) || o.packagename.ToUpper().Contains(str_code.ToUpper()) || o.mnemonic.ToUpper().Contains(str_code.ToUpper())
@@ -286,7 +286,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 1)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || o.packagename.ToUpper().Contains(str_code.ToUpper())
@@ -294,7 +294,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 2)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Contains(str_code)) || (v != null && v.barCode.Contains(str_code))
@@ -302,7 +302,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 3)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || o.mnemonic.ToUpper().Contains(str_code.ToUpper())
@@ -310,7 +310,7 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 				else if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.CashierPageGoodsSearchType == 4)
 				{
-					list3 = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
+					matchedPackages = (from o in CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages
 					         join oo in CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsBarCodeR on o.id equals oo.goodsId into u
 					         from v in u.DefaultIfEmpty()
 					         where (o.barCode != null && o.barCode.Equals(str_code)) || (v != null && v.barCode.Equals(str_code)) || (o.mnemonic.ToUpper().Contains(str_code.ToUpper()) && o.isWeigh == true)
@@ -318,9 +318,9 @@ namespace belbebex.wpos.App.Components.PosTrade
 				}
 			}
 			// Items are converted before bundles, so in the final list items always come first.
-			if (list2.Count > 0)
+			if (matchedItems.Count > 0)
 			{
-				foreach (Item item in list2)
+				foreach (Item item in matchedItems)
 				{
 					// A menu id of 0 or less means no menu is active, and every match is kept;
 					// otherwise CheckMenu decides whether the row stays.
@@ -334,22 +334,22 @@ namespace belbebex.wpos.App.Components.PosTrade
 						goodTemp.PromotionInfo = this.CheckPromotion(goodTemp.Id, !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.VipName), goodTemp.IsPackage, goodTemp.Toweigh == 1 && goodTemp.PriceType == 0, null, false);
 						// Only items get a unit name here; bundles keep whatever GoodTemp sets.
 						goodTemp.UnitName = item.goodsunitname;
-						list.Add(goodTemp);
+						goodTemps.Add(goodTemp);
 					}
 				}
 			}
 			// Bundles were limited on their own, so up to twice limitCount rows can be gathered
 			// before the final Take.
-			if (list3.Count > 0)
+			if (matchedPackages.Count > 0)
 			{
-				foreach (Package package in list3)
+				foreach (Package package in matchedPackages)
 				{
 					int menuId2 = CurrUserLogin.CurrReadAllOpt.MenuId;
 					if (menuId2 <= 0 || this.CheckMenu(package, true))
 					{
 						GoodTemp goodTemp2 = new GoodTemp(package);
 						goodTemp2.PromotionInfo = this.CheckPromotion(goodTemp2.Id, !string.IsNullOrEmpty(CurrUserLogin.CurrSaleTradeInfo.VipName), goodTemp2.IsPackage, goodTemp2.Toweigh == 1 && goodTemp2.PriceType == 0, null, false);
-						list.Add(goodTemp2);
+						goodTemps.Add(goodTemp2);
 					}
 				}
 			}
@@ -360,11 +360,11 @@ namespace belbebex.wpos.App.Components.PosTrade
 				// Removal happens before the final Take and after both lists were capped, so fewer
 				// than limitCount rows can be returned even when more qualifying rows exist in the
 				// data.
-				list.RemoveAll(x => x.Toweigh == 0 || (x.Toweigh == 1 && "0" == x.weightPlu));
+				goodTemps.RemoveAll(x => x.Toweigh == 0 || (x.Toweigh == 1 && "0" == x.weightPlu));
 			}
 			// The final cap favours items. With limitCount 45, 30 items and 30 bundles give all 30
 			// items plus the first 15 bundles.
-			return list.Take(limitCount).ToList<GoodTemp>();
+			return goodTemps.Take(limitCount).ToList<GoodTemp>();
 		}
 
 
