@@ -18,7 +18,7 @@ namespace belbebex.wpos.App.Components.PosWeb
         {
             // Category set taken before the sync; it is compared with the set taken at the end to
             // decide whether the goods area must be redrawn.
-            List<int> list = CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.Select(delegate (belbebex.pos.goods.models.Item x)
+            List<int> catIdsBefore = CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.Select(delegate (belbebex.pos.goods.models.Item x)
             {
                 return x.catid;
             }).Distinct().ToList();
@@ -26,16 +26,16 @@ namespace belbebex.wpos.App.Components.PosWeb
             {
                 // -9900 is added whenever any set meal is loaded; the same rule is applied after
                 // the sync so both sets are built alike.
-                list.Add(-9900);
+                catIdsBefore.Add(-9900);
             }
-            bool flag = false;
+            bool useMenuPrice = false;
             if (CurrUserLogin.CurrReadAllOpt.MenuId > 0)
             {
                 if (CurrUserLogin.CurrReadAllOpt.EffectPosMenu != null)
                 {
                     // Menu prices override item prices only when this is 1; isCustomPrice must not
                     // be null here or .Value throws.
-                    flag = (CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1);
+                    useMenuPrice = (CurrUserLogin.CurrReadAllOpt.EffectPosMenu.isCustomPrice.Value == 1);
                 }
                 // With no rows for the active menu in this batch, nothing is changed except the
                 // category comparison below.
@@ -50,7 +50,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                     });
                     // Only rows that are not deleted and are shown in the shop are kept;
                     // isShopShow must have a value on rows of the active menu.
-                    List<PosMenuGoods> list2 = menuGList.Where(delegate (PosMenuGoods x)
+                    List<PosMenuGoods> shownMenuRows = menuGList.Where(delegate (PosMenuGoods x)
                     {
                         if (x.menuid.HasValue)
                         {
@@ -61,7 +61,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                         }
                         return false;
                     }).ToList();
-                    CurrUserLogin.CurrReadAllOpt.PosMenuGoodses.AddRange(list2);
+                    CurrUserLogin.CurrReadAllOpt.PosMenuGoodses.AddRange(shownMenuRows);
                     // Every goods id the batch touches, deleted rows included, so deleted items
                     // can be removed from memory.
                     int[] array = (from x in menuGList
@@ -80,16 +80,16 @@ namespace belbebex.wpos.App.Components.PosWeb
                     {
 						// The join reads goodsid.Value on every row of the batch, so each row,
 						// whatever its menu, must carry a goods id.
-						var list3 = (from q in menuGList.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.goods.models.Item b) => b.id, (PosMenuGoods a, belbebex.pos.goods.models.Item b) => new { a, b })
+						var menuGoodsPairs = (from q in menuGList.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.goods.models.Item b) => b.id, (PosMenuGoods a, belbebex.pos.goods.models.Item b) => new { a, b })
                                                                 where q.a.menuid == CurrUserLogin.CurrReadAllOpt.MenuId
                                                                 select q).ToList();
-                        if (list3.Count > 0)
+                        if (menuGoodsPairs.Count > 0)
                         {
-                            if (flag)
+                            if (useMenuPrice)
                             {
                                 // Prices are written into the shared item objects; the first three
                                 // only when set, the last three always, nulls included.
-                                list3.Where(x => !x.a.isdeleted).ToList().ForEach(x =>
+                                menuGoodsPairs.Where(x => !x.a.isdeleted).ToList().ForEach(x =>
                                 {
                                     if (x.a.saleprice.HasValue)
                                     {
@@ -108,12 +108,12 @@ namespace belbebex.wpos.App.Components.PosWeb
                                     x.b.memPrice5 = x.a.vipPrice5;
                                 });
                             }
-                            List<belbebex.pos.goods.models.Item> list4 = (from x in list3
+                            List<belbebex.pos.goods.models.Item> touchedGoods = (from x in menuGoodsPairs
                                                                           select x.b).ToList();
-                            List<belbebex.pos.goods.models.Item> list5 = (from x in list3
+                            List<belbebex.pos.goods.models.Item> shownGoods = (from x in menuGoodsPairs
                                                                           where !x.a.isdeleted && x.a.isShopShow.Value == 1
                                                                           select x.b).ToList();
-                            int[] allGoodsIds = (from x in list4
+                            int[] allGoodsIds = (from x in touchedGoods
                                                  select x.id).Distinct().ToArray();
 							// All touched goods are removed and only the shown, live ones are
 							// added back, so hidden or deleted menu items drop out of sale.
@@ -125,7 +125,7 @@ namespace belbebex.wpos.App.Components.PosWeb
                             // with goods {1,2} gives {3}.
                             allPackageIds = array.Except(allGoodsIds).ToArray();
                             array4 = array2.Except(allGoodsIds).ToArray();
-							CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.AddRange(list5);
+							CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.AddRange(shownGoods);
 							CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsNeedReCacheCashierGoods = true;
                         }
                         else
@@ -150,12 +150,12 @@ namespace belbebex.wpos.App.Components.PosWeb
                         }
                         if (array7 != null && array7.Length != 0)
                         {
-                            List<belbebex.pos.model.cashierdb.table.Package> list6 = ReadAllOpt.ChangePackagePriceByMenu(array7);
-                            if (list6 != null && list6.Count > 0)
+                            List<belbebex.pos.model.cashierdb.table.Package> fetchedPackages = ReadAllOpt.ChangePackagePriceByMenu(array7);
+                            if (fetchedPackages != null && fetchedPackages.Count > 0)
                             {
 								//判断抛出来的特价商品价格是否与菜单商品中套餐价格不一致
 								//如果菜单已经设置了价格则返回的套餐价格做修改
-								list6.Join(CurrUserLogin.CurrReadAllOpt.PosMenuGoodses, (belbebex.pos.model.cashierdb.table.Package a) => (int?)a.id, (PosMenuGoods b) => b.goodsid, (belbebex.pos.model.cashierdb.table.Package a, PosMenuGoods b) => new { a, b }).Where(x =>
+								fetchedPackages.Join(CurrUserLogin.CurrReadAllOpt.PosMenuGoodses, (belbebex.pos.model.cashierdb.table.Package a) => (int?)a.id, (PosMenuGoods b) => b.goodsid, (belbebex.pos.model.cashierdb.table.Package a, PosMenuGoods b) => new { a, b }).Where(x =>
 								{
 									decimal saleprice2 = x.a.saleprice;
 									decimal? saleprice = x.b.saleprice;
@@ -208,16 +208,16 @@ namespace belbebex.wpos.App.Components.PosWeb
 								});
 								// Fetched set meals are added first so the join below can match
 								// them to menu rows.
-								CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(list6);
+								CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(fetchedPackages);
 							}
                         }
 						// Built from list2, so only shown, live rows take part.
-						var source = (from q in list2.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.model.cashierdb.table.Package b) => b.id, (PosMenuGoods a, belbebex.pos.model.cashierdb.table.Package b) => new { a, b })
+						var source = (from q in shownMenuRows.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.model.cashierdb.table.Package b) => b.id, (PosMenuGoods a, belbebex.pos.model.cashierdb.table.Package b) => new { a, b })
 																				   where q.a.menuid == CurrUserLogin.CurrReadAllOpt.MenuId
 																				   select q).ToList();
 						if (source.Any())
 						{
-							if (flag)
+							if (useMenuPrice)
 							{
 								source.ToList().ForEach(x =>
 								{
@@ -238,7 +238,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 									x.b.vipPrice5 = x.a.vipPrice5;
 								});
 							}
-							List<belbebex.pos.model.cashierdb.table.Package> list8 = (from x in source
+							List<belbebex.pos.model.cashierdb.table.Package> shownPackages = (from x in source
                                                                                      select x.b).ToList();
 							// All touched set meals, deleted ones included, are removed and only
 							// the shown ones added back.
@@ -246,7 +246,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 							{
 								return allPackageIds.Contains(x.id);
 							});
-							CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(list8);
+							CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(shownPackages);
 							CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsNeedReCacheCashierGoods = true;
 						}
 						else if (CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.RemoveAll(delegate (belbebex.pos.model.cashierdb.table.Package x)
@@ -273,16 +273,16 @@ namespace belbebex.wpos.App.Components.PosWeb
                 // must allow null.
                 CurrUserLogin.CurrReadAllOpt.PosMenuGoodses = null;
             }
-            List<int> list7 = CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.Select(delegate (belbebex.pos.goods.models.Item x)
+            List<int> catIdsAfter = CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective.Select(delegate (belbebex.pos.goods.models.Item x)
             {
                 return x.catid;
             }).Distinct().ToList();
             if (CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages != null && CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.Count > 0)
             {
-                list7.Add(-9900);
+                catIdsAfter.Add(-9900);
             }
-            HashSet<int> hashSet = new HashSet<int>(list);
-            HashSet<int> hashSet2 = new HashSet<int>(list7);
+            HashSet<int> hashSet = new HashSet<int>(catIdsBefore);
+            HashSet<int> hashSet2 = new HashSet<int>(catIdsAfter);
             // This flag is only ever set here, never cleared, so a pending refresh is kept.
             if (!CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsNeedAutoRefreshCashierGoodsArea)
             {
