@@ -16,7 +16,7 @@ namespace belbebex.wpos.App.POS
         /// </summary>
         private void FinishPayment(string payCode, decimal payOut, belbebex.pos.ui.UserControls.BtnEx btn)
         {
-            bool flag = false;
+            bool canCheckout = false;
             _log.Debug("点击了【 快捷支付 】支付金额" + payOut.ToString());
             belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
             belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayOrderTotal(payOut.ToString("0.00"), false);
@@ -49,17 +49,17 @@ namespace belbebex.wpos.App.POS
                 belbebex.wpos.App.Components.PosMain.FrmNewNumPutIn frmNewNumPutIn = new belbebex.wpos.App.Components.PosMain.FrmNewNumPutIn(4);
                 if (frmNewNumPutIn.ShowDialog(this.FindForm()) == DialogResult.OK)
                 {
-                    string text = frmNewNumPutIn.Tag as string;
-                    belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.DeskNo = text;
-                    flag = true;
+                    string deskNo = frmNewNumPutIn.Tag as string;
+                    belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.DeskNo = deskNo;
+                    canCheckout = true;
                 }
                 frmNewNumPutIn.Dispose();
             }
             else
             {
-                flag = true;
+                canCheckout = true;
             }
-            if (!flag)
+            if (!canCheckout)
             {
                 belbebex.wpos.App.Components.SystemSetting.CustomerDisplay.CustomerDisplay.CustomDisplayClear(false);
                 return;
@@ -79,8 +79,8 @@ namespace belbebex.wpos.App.POS
             {
                 belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrHistLsPayDetailEntityInfo.Clear();
             }
-            int num = 1;
-            decimal num2 = 0m;
+            int payLineOrder = 1;
+            decimal paidCouponTotal = 0m;
             foreach (belbebex.wpos.App.Components.PosTrade.Info.RetailProdInfo retailProdInfo in belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrRetailProdInfo)
             {
                 if (!retailProdInfo.IsRefund || belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.TradeFlag != "T")
@@ -94,7 +94,7 @@ namespace belbebex.wpos.App.POS
                         belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo histLsPayDetailEntityInfo = new belbebex.wpos.App.Components.PosPayOut.Info.HistLsPayDetailEntityInfo();
                         if (posPayment != null)
                         {
-                            histLsPayDetailEntityInfo.RecOrder = num;
+                            histLsPayDetailEntityInfo.RecOrder = payLineOrder;
                             histLsPayDetailEntityInfo.id = posPayment.id;
                             histLsPayDetailEntityInfo.PayType = posPayment.paymentcode;
                             histLsPayDetailEntityInfo.IsBalance = false;
@@ -127,7 +127,7 @@ namespace belbebex.wpos.App.POS
                             }
                             // num2 collects the coupon amounts that are already paid and is taken
                             // off the amount due later.
-                            num2 += retailProdInfo.CoupnSalePrice;
+                            paidCouponTotal += retailProdInfo.CoupnSalePrice;
                         }
                         else
                         {
@@ -137,7 +137,7 @@ namespace belbebex.wpos.App.POS
                         }
                         histLsPayDetailEntityInfo.LastUpdateAt = DateTime.Now;
                         belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrHistLsPayDetailEntityInfo.Add(histLsPayDetailEntityInfo);
-                        num++;
+                        payLineOrder++;
                     }
                 }
             }
@@ -191,20 +191,20 @@ namespace belbebex.wpos.App.POS
                     }
                     instance.GetPayInfo(payCode);
                     instance.frmNewPayOut1.labPaymentMethod.Tag = payCode;
-                    string text2 = this.txtCodeSaleView.Text.Trim();
+                    string scannedCode = this.txtCodeSaleView.Text.Trim();
                     // Payment-code check on the sale-view input: an 18-digit code starting 51 or
                     // 10–15, a 16–24 digit code starting 25–30, or a 19-digit code starting 62 or
                     // higher is passed on as the scanned code; anything else is cleared so the
                     // payment form gets an empty code. Convert.ToInt32 on the first two characters
                     // throws for non-numeric or one-character input, which lands in the outer
                     // catch and ends the payment.
-                    if ((text2.Length >= 16 && text2.Length == 18 && Convert.ToInt32(text2.Substring(0, 2)) == 51) || (text2.Length == 18 && Convert.ToInt32(text2.Substring(0, 2)) >= 10 && Convert.ToInt32(text2.Substring(0, 2)) <= 15) || (text2.Length >= 16 && text2.Length <= 24 && Convert.ToInt32(text2.Substring(0, 2)) >= 25 && Convert.ToInt32(text2.Substring(0, 2)) <= 30) || (text2.Length == 19 && Convert.ToInt32(text2.Substring(0, 2)) >= 62))
+                    if ((scannedCode.Length >= 16 && scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) == 51) || (scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 10 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 15) || (scannedCode.Length >= 16 && scannedCode.Length <= 24 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 25 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 30) || (scannedCode.Length == 19 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 62))
                     {
                         _log.Debug("录入窗体条码满足支付码条件");
                     }
                     else
                     {
-                        text2 = string.Empty;
+                        scannedCode = string.Empty;
                     }
                     // Snapshot the trade header and every product line before promotions are
                     // recalculated, so a failed payment can put the sale back exactly as it was.
@@ -237,13 +237,13 @@ namespace belbebex.wpos.App.POS
                     // Coupons booked above already count toward the paid total, so they are added
                     // to TotalPay and taken off the amount still due. Example: payOut 50.00 with
                     // one 12.00 coupon leaves 38.00 to charge.
-                    if (num2 > 0m)
+                    if (paidCouponTotal > 0m)
                     {
-                        belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.TotalPay += num2;
-                        payOut -= num2;
-                        _log.Debug("点击了【 快捷支付 】,扣除前置核销的金额" + num2.ToString() + "，还应支付" + payOut.ToString());
+                        belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.TotalPay += paidCouponTotal;
+                        payOut -= paidCouponTotal;
+                        _log.Debug("点击了【 快捷支付 】,扣除前置核销的金额" + paidCouponTotal.ToString() + "，还应支付" + payOut.ToString());
                     }
-                    if (instance.BtnFinishClick(payOut, true, btn.FindForm(), text2, false, "", false, false, null, false))
+                    if (instance.BtnFinishClick(payOut, true, btn.FindForm(), scannedCode, false, "", false, false, null, false))
                     {
                         this.SettlementRefresh();
                         WindowsControl.ShowTextWindows(this.FindForm(), "本单快捷支付完成");
