@@ -262,20 +262,20 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 					// counts as this goods. Normal quantity minus deleted and refunded quantity is
 					// floored first, then integer-divided. Example: others total 5, buynum 2,
 					// givenum 1 gives 5/2*1 = 2.
-					int num = Convert.ToInt32(Math.Floor(normal.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity) - del.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity) - refund.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity))) / Convert.ToInt32(posDietPromotionBuyGive.buynum) * Convert.ToInt32(posDietPromotionBuyGive.givenum);
+					int allowedGiftCount = Convert.ToInt32(Math.Floor(normal.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity) - del.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity) - refund.FindAll((RetailProdInfo mm) => mm.RetailLocalId != originalRetail.RetailLocalId).Sum((RetailProdInfo mm) => mm.Quantity))) / Convert.ToInt32(posDietPromotionBuyGive.buynum) * Convert.ToInt32(posDietPromotionBuyGive.givenum);
 					PosStackSell posStackSell = (from mm in CurrUserLogin.CurrReadAllOpt.PosStackList
 					where mm.goodsid == posDietPromotionBuyGive.givegoodsid && mm.created == DateTime.Now.ToString("yyyyMMdd")
 					select mm).LastOrDefault<PosStackSell>();
 					List<RetailProdInfo> giftRetails = CurrUserLogin.CurrRetailProdInfo.FindAll((RetailProdInfo mm) => mm.GoodsId == posDietPromotionBuyGive.givegoodsid && mm.FreeGoodsId == originalRetail.GoodsId && mm.IsFree && !mm.IsDel);
-					int num2 = 0;
+					int giftCountOnCart = 0;
 					if (giftRetails.Count > 0)
 					{
 						// These are gifts already on the cart, with refunded gift quantity
 						// subtracted. It is compared with the allowed count, and only an excess is
 						// trimmed.
-						num2 = Convert.ToInt32(giftRetails.FindAll((RetailProdInfo v) => !v.IsRefund).Sum((RetailProdInfo mm) => mm.Quantity) - giftRetails.FindAll((RetailProdInfo v) => v.IsRefund).Sum((RetailProdInfo mm) => mm.Quantity));
+						giftCountOnCart = Convert.ToInt32(giftRetails.FindAll((RetailProdInfo v) => !v.IsRefund).Sum((RetailProdInfo mm) => mm.Quantity) - giftRetails.FindAll((RetailProdInfo v) => v.IsRefund).Sum((RetailProdInfo mm) => mm.Quantity));
 					}
-					if (num < num2)
+					if (allowedGiftCount < giftCountOnCart)
 					{
 						RetailProdInfo retailProdInfo2 = giftRetails.LastOrDefault<RetailProdInfo>();
 						if (retailProdInfo2 != null)
@@ -286,13 +286,13 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 								// last gift line. That line is marked deleted if it equals the
 								// surplus exactly. If the surplus is larger than the line, nothing
 								// changes.
-								if (retailProdInfo2.Quantity == (decimal)(num2 - num))
+								if (retailProdInfo2.Quantity == (decimal)(giftCountOnCart - allowedGiftCount))
 								{
 									retailProdInfo2.IsDel = true;
 								}
-								else if (retailProdInfo2.Quantity > (decimal)(num2 - num))
+								else if (retailProdInfo2.Quantity > (decimal)(giftCountOnCart - allowedGiftCount))
 								{
-									retailProdInfo2.Quantity = retailProdInfo2.Quantity - (decimal)num2 + (decimal)num;
+									retailProdInfo2.Quantity = retailProdInfo2.Quantity - (decimal)giftCountOnCart + (decimal)allowedGiftCount;
 									retailProdInfo2.DscTotal = PosCalculate.Barcode13WeightCodeDeal(retailProdInfo2.PrimeSalePrice, retailProdInfo2.Quantity, retailProdInfo2.isWeightCode13, retailProdInfo2.isAmountCode, retailProdInfo2.Total);
 								}
 							}
@@ -300,15 +300,15 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 							{
 								// Outside table mode the last gift line is set straight to the
 								// allowed count.
-								retailProdInfo2.Quantity = (decimal)num;
-								retailProdInfo2.DscTotal = PosCalculate.Barcode13WeightCodeDeal(retailProdInfo2.PrimeSalePrice, (decimal)num, retailProdInfo2.isWeightCode13, retailProdInfo2.isAmountCode, retailProdInfo2.Total);
+								retailProdInfo2.Quantity = (decimal)allowedGiftCount;
+								retailProdInfo2.DscTotal = PosCalculate.Barcode13WeightCodeDeal(retailProdInfo2.PrimeSalePrice, (decimal)allowedGiftCount, retailProdInfo2.isWeightCode13, retailProdInfo2.isAmountCode, retailProdInfo2.Total);
 							}
 						}
 						if (posStackSell != null)
 						{
 							// The day's stock lock for the gift goods is released by the surplus.
 							// Example: lock 4, num2 3, num 1 gives 2.
-							posStackSell.lockquantity = posStackSell.lockquantity - (decimal)num2 + (decimal)num;
+							posStackSell.lockquantity = posStackSell.lockquantity - (decimal)giftCountOnCart + (decimal)allowedGiftCount;
 						}
 					}
 				}
@@ -316,10 +316,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 			else if (6 == promotionType && originalRetail.PromotionInfo.IsExistDetail)
 			{
 				PosDietPromotionDiscount posDietPromotionDiscount = originalRetail.PromotionInfo.GetEffectiveDetail<PosDietPromotionDiscount>(0m);
-				List<RetailProdInfo> list = CurrUserLogin.CurrRetailProdInfo.FindAll((RetailProdInfo mm) => mm.GoodsId == posDietPromotionDiscount.goodsid && mm.FreeGoodsId == originalRetail.GoodsId && !mm.IsDel && mm.ParentRetailLocalId == originalRetail.RetailLocalId);
-				if (list != null && list.Count > 0)
+				List<RetailProdInfo> discountChildLines = CurrUserLogin.CurrRetailProdInfo.FindAll((RetailProdInfo mm) => mm.GoodsId == posDietPromotionDiscount.goodsid && mm.FreeGoodsId == originalRetail.GoodsId && !mm.IsDel && mm.ParentRetailLocalId == originalRetail.RetailLocalId);
+				if (discountChildLines != null && discountChildLines.Count > 0)
 				{
-					CurrUserLogin.CurrRetailProdInfo.Remove(list[0]);
+					CurrUserLogin.CurrRetailProdInfo.Remove(discountChildLines[0]);
 				}
 			}
 			// Identity fields are replaced only after the promotion cleanup, because that cleanup
@@ -432,9 +432,9 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 			// Example: SalePrice 10, DscRate 90, flavour 1, qty 2 gives an actual price of 10.
 			// Total before discount is 22, DscTotal is 22 - 20 = 2, and the final Total is 20.
 			originalRetail.SalePriceActual = originalRetail.SalePrice * originalRetail.DscRate / 100m + originalRetail.flavor_price;
-			decimal num5 = Math.Abs(originalRetail.Quantity * originalRetail.SalePriceActual);
+			decimal actualTotal = Math.Abs(originalRetail.Quantity * originalRetail.SalePriceActual);
 			originalRetail.Total = (originalRetail.SalePrice + originalRetail.flavor_price) * originalRetail.Quantity;
-			originalRetail.DscTotal = originalRetail.Total - num5;
+			originalRetail.DscTotal = originalRetail.Total - actualTotal;
 			// Total is assigned twice on purpose. The first value is used only to derive DscTotal.
 			originalRetail.Total = originalRetail.SalePriceActual * originalRetail.Quantity;
 		}
