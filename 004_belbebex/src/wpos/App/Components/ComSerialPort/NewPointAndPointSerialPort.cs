@@ -1288,13 +1288,13 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                         // 10 hold the unit, which is compared with
                                                         // EndSymbol. If parsing fails, num10 is 0, and
                                                         // "0.000" is still sent on when the unit matches.
-                                                        string str5 = System.Text.Encoding.ASCII.GetString(bytes, 2, 7).Trim();
-                                                        if (!double.TryParse(str5.Replace(" ", ""), out double num10))
+                                                        string weightText = System.Text.Encoding.ASCII.GetString(bytes, 2, 7).Trim();
+                                                        if (!double.TryParse(weightText.Replace(" ", ""), out double parsedWeight))
                                                         {
-                                                            _log.Error("重量解析失败1: " + str5);
+                                                            _log.Error("重量解析失败1: " + weightText);
                                                         }
-                                                        string s = num10.ToString("0.000");
-                                                        string str8 = System.Text.Encoding.ASCII.GetString(bytes, 9, 2);
+                                                        string s = parsedWeight.ToString("0.000");
+                                                        string unitText = System.Text.Encoding.ASCII.GetString(bytes, 9, 2);
 
                                                         byte flags = bytes[11];
                                                         // Byte 11 holds status bits: 0x20 is sent as the
@@ -1307,15 +1307,15 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                         data = s + "/" + sBit.ToString() + "/" + zBit.ToString() + "/" + wBit.ToString();
 
 
-                                                        if (str8.Equals(mRequestParameters.EndSymbol))
+                                                        if (unitText.Equals(mRequestParameters.EndSymbol))
                                                         {
                                                             OnReviceMsg?.Invoke(_balanceType, data);
                                                         }
                                                         else
                                                         {
-                                                            string str = System.Text.Encoding.ASCII.GetString(bytes, 0, 14).Trim();
+                                                            string frameText = System.Text.Encoding.ASCII.GetString(bytes, 0, 14).Trim();
 
-                                                            _log.Debug("重量解析失败1: " + str);
+                                                            _log.Debug("重量解析失败1: " + frameText);
 
                                                             Thread.Sleep(200);
                                                             mQueueCacheByte = new Queue<byte>();
@@ -1328,25 +1328,25 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                         // a status letter where "S" sets the last flag,
                                                         // bytes 10 and 11 the unit, and byte 15 the status
                                                         // bits.
-                                                        string str = System.Text.Encoding.ASCII.GetString(bytes, 4, 6).Trim();
-                                                        if (!double.TryParse(str.Replace(" ", ""), out double num10))
+                                                        string weightText = System.Text.Encoding.ASCII.GetString(bytes, 4, 6).Trim();
+                                                        if (!double.TryParse(weightText.Replace(" ", ""), out double parsedWeight))
                                                         {
-                                                            _log.Error("重量解析失败1: " + str);
+                                                            _log.Error("重量解析失败1: " + weightText);
                                                         }
                                                         string f15 = System.Text.Encoding.ASCII.GetString(bytes, 3, 1);
                                                         string other = System.Text.Encoding.ASCII.GetString(bytes, 2, 1);
-                                                        string num = num10.ToString("0.000");
-                                                        string str8 = System.Text.Encoding.ASCII.GetString(bytes, 10, 2);
+                                                        string formattedWeight = parsedWeight.ToString("0.000");
+                                                        string unitText = System.Text.Encoding.ASCII.GetString(bytes, 10, 2);
 
                                                         byte flags = bytes[15];
                                                         bool sBit = (flags & 0x20) == 0x20;
                                                         bool isZero = (flags & 0x10) == 0x10;
                                                         bool isOld = (other == "S");
 
-                                                        data = f15 + num + "/" + sBit.ToString() + "/" + isZero.ToString() + "/" + isOld.ToString();
+                                                        data = f15 + formattedWeight + "/" + sBit.ToString() + "/" + isZero.ToString() + "/" + isOld.ToString();
 
 
-                                                        if (str8.Equals(mRequestParameters.EndSymbol))
+                                                        if (unitText.Equals(mRequestParameters.EndSymbol))
                                                         {
                                                             OnReviceMsg?.Invoke(_balanceType, data);
                                                         }
