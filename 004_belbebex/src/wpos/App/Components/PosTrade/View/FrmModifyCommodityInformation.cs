@@ -171,14 +171,14 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 {
                     // Card uses must be a whole number. Non-integer text throws and is logged by
                     // the outer catch, and the form stays open.
-                    int num = Convert.ToInt32(this.txtbox.Text.Trim());
-                    if (num > _numRemain)
+                    int deductCount = Convert.ToInt32(this.txtbox.Text.Trim());
+                    if (deductCount > _numRemain)
                     {
                         WindowsControl.ShowTextWindows(this, "扣减次数不允许超过最大：" + _numRemain + "次");
                         this.txtbox.Text = "";
                         return;
                     }
-                    if (num <= 0)
+                    if (deductCount <= 0)
                     {
                         WindowsControl.ShowTextWindows(this, "扣减次数不允许为0 ");
                         this.txtbox.Text = "";
@@ -540,8 +540,8 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     this.Retail.isAmountCode, this.Retail.Total) - this.Retail.VipDscPrice;
                 // num4 is the line total after the current discount rate. Total 40 at rate 90
                 // gives 36, and DscTotal becomes 4.
-                decimal num4 = Math.Round(Math.Abs(this.Retail.Total) * this.Retail.DscRate / 100, 2, MidpointRounding.AwayFromZero);
-                this.Retail.DscTotal = this.Retail.Total - num4;
+                decimal discountedTotal = Math.Round(Math.Abs(this.Retail.Total) * this.Retail.DscRate / 100, 2, MidpointRounding.AwayFromZero);
+                this.Retail.DscTotal = this.Retail.Total - discountedTotal;
 
                 this.Retail.BarcodeSingleWipeOutAmount = 0M;
                 // Auto rounding discount applies only to weighed items, when weight cut is
@@ -561,7 +561,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 }
                 else
                 {
-                    this.Retail.Total = num4;
+                    this.Retail.Total = discountedTotal;
                 }
 
                 this.Retail.MljTotal = 0M;
@@ -652,9 +652,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 // discount.
                 if (destotal.CompareTo(Dsc) < 0)
                 {
-                    string str0 = "优惠金额过大！";
+                    string overLimitMessage = "优惠金额过大！";
                     var frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
-                    frmNewConfirmDialog.SetInit(str0, false, false);
+                    frmNewConfirmDialog.SetInit(overLimitMessage, false, false);
                     frmNewConfirmDialog.ShowDialog(this);
                     return;
                 }
@@ -689,12 +689,12 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     string r = "金额小计:" + n.ToString("0.00");
                 }
 
-                string str1 = "商品单项优惠(" + prod.GoodsCode + "-" + prod.GoodsName + ")，优惠金额：" + Dsc.ToString("0.00");
+                string logText = "商品单项优惠(" + prod.GoodsCode + "-" + prod.GoodsName + ")，优惠金额：" + Dsc.ToString("0.00");
                 string cancelType = "100";
                 // Sale totals are recalculated over top-level lines only; package children are
                 // left out.
                 PosCalculate.CalTotal(true, CurrUserLogin.CurrRetailProdInfo.FindAll(v => !v.IsPackageRetail), true, false, true, true, false);
-                TradeProdBC.WritePosLog(str1, cancelType);
+                TradeProdBC.WritePosLog(logText, cancelType);
                 // Appends the "折" marker, which CancelProdDsc removes again.
                 if (Retail.SpecNotice == null)
                     Retail.SpecNotice = "折";
@@ -705,9 +705,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             catch (Exception ex)
             {
                 _log.Error("ProdDsc 错误", ex);
-                string str2 = "不能进行单品优惠，错误原因:！" + ex.Message;
+                string errorMessage = "不能进行单品优惠，错误原因:！" + ex.Message;
                 var frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false);
-                frmNewConfirmDialog.SetInit(str2, false, false);
+                frmNewConfirmDialog.SetInit(errorMessage, false, false);
                 frmNewConfirmDialog.ShowDialog(this);
             }
         }
