@@ -300,7 +300,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 		/// </summary>
 		private void PrintBillCustomize(BillModel billModel, PosCustomPrintAPI _customizePrintApi)
 		{
-			List<CustomizeSettlementTemplate> list = new List<CustomizeSettlementTemplate>();
+			List<CustomizeSettlementTemplate> printTemplates = new List<CustomizeSettlementTemplate>();
 			CustomizeSettlementTemplate item = new CustomizeSettlementTemplate
 			{
 				text = CurrUserLogin.BranchName,
@@ -311,7 +311,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				},
 				orderId = 0
 			};
-			list.Add(item);
+			printTemplates.Add(item);
 			CustomizeSettlementTemplate item2 = new CustomizeSettlementTemplate
 			{
 				text = GetBillTypeName(billModel.BillType),
@@ -323,7 +323,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				value = "",
 				orderId = 0
 			};
-			list.Add(item2);
+			printTemplates.Add(item2);
 			CustomizeSettlementTemplate item3 = new CustomizeSettlementTemplate
 			{
 				text = "单据号:",
@@ -331,7 +331,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				orderId = 1,
 				attrs = new Attrs()
 			};
-			list.Add(item3);
+			printTemplates.Add(item3);
 			CustomizeSettlementTemplate item4 = new CustomizeSettlementTemplate
 			{
 				text = "供应商:",
@@ -339,7 +339,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				orderId = 2,
 				attrs = new Attrs()
 			};
-			list.Add(item4);
+			printTemplates.Add(item4);
 			CustomizeSettlementTemplate item5 = new CustomizeSettlementTemplate
 			{
 				text = "状态:",
@@ -350,19 +350,19 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 					lineBottom = true
 				}
 			};
-			list.Add(item5);
+			printTemplates.Add(item5);
 			// The first PrintGoodsInfo is the column header row, and bill lines follow it.
-			List<PrintGoodsInfo> list2 = new List<PrintGoodsInfo>();
-			list2.Add(new PrintGoodsInfo
+			List<PrintGoodsInfo> goodsRows = new List<PrintGoodsInfo>();
+			goodsRows.Add(new PrintGoodsInfo
 			{
 				GoodsName = "商品",
 				GoodsPrice = "进价",
 				Count = "数量",
 				Subtotal = "金额"
 			});
-			list2.AddRange(GetPrintGoodsDetails(billModel.GoodsDetails, billModel.BillType));
-			List<CustomizeSettlementTemplate> list3 = new List<CustomizeSettlementTemplate>();
-			list3.Add(new CustomizeSettlementTemplate
+			goodsRows.AddRange(GetPrintGoodsDetails(billModel.GoodsDetails, billModel.BillType));
+			List<CustomizeSettlementTemplate> goodsColumns = new List<CustomizeSettlementTemplate>();
+			goodsColumns.Add(new CustomizeSettlementTemplate
 			{
 				name = "名称",
 				id = "dish-name",
@@ -374,7 +374,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				proportion = 1,
 				isOneLine = true
 			});
-			list3.Add(new CustomizeSettlementTemplate
+			goodsColumns.Add(new CustomizeSettlementTemplate
 			{
 				name = "数量",
 				id = "dish-count",
@@ -385,7 +385,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				show = true,
 				proportion = 1
 			});
-			list3.Add(new CustomizeSettlementTemplate
+			goodsColumns.Add(new CustomizeSettlementTemplate
 			{
 				name = "单价",
 				id = "dish-univalent",
@@ -396,7 +396,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				show = true,
 				proportion = 1
 			});
-			list3.Add(new CustomizeSettlementTemplate
+			goodsColumns.Add(new CustomizeSettlementTemplate
 			{
 				name = "小计",
 				id = "dish-actualPrice",
@@ -409,7 +409,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 			});
 			CustomizeSettlementTemplate item6 = new CustomizeSettlementTemplate
 			{
-				childs = list3,
+				childs = goodsColumns,
 				id = "dish-goods",
 				orderId = 5,
 				attrs = new Attrs
@@ -418,7 +418,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 					lineBottom1 = true
 				}
 			};
-			list.Add(item6);
+			printTemplates.Add(item6);
 			CustomizeSettlementTemplate item7 = new CustomizeSettlementTemplate
 			{
 				text = "制单人:",
@@ -426,7 +426,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				orderId = 6,
 				attrs = new Attrs()
 			};
-			list.Add(item7);
+			printTemplates.Add(item7);
 			CustomizeSettlementTemplate item8 = new CustomizeSettlementTemplate
 			{
 				text = "制单时间:",
@@ -434,7 +434,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 				orderId = 7,
 				attrs = new Attrs()
 			};
-			list.Add(item8);
+			printTemplates.Add(item8);
 			if (billModel.Bill.auditempid != 0)
 			{
 				CustomizeSettlementTemplate item9 = new CustomizeSettlementTemplate
@@ -444,7 +444,7 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 					orderId = 8,
 					attrs = new Attrs()
 				};
-				list.Add(item9);
+				printTemplates.Add(item9);
 				CustomizeSettlementTemplate item10 = new CustomizeSettlementTemplate
 				{
 					text = "审核时间:",
@@ -452,13 +452,13 @@ namespace belbebex.wpos.App.Components.PosStock.Services
 					orderId = 9,
 					attrs = new Attrs()
 				};
-				list.Add(item10);
+				printTemplates.Add(item10);
 			}
 			// Goods rows must be loaded before Print, because the dish-goods block draws from the
 			// loaded data.
-			_customizePrintApi.ReloadData(list2);
+			_customizePrintApi.ReloadData(goodsRows);
 			_customizePrintApi.IsFromAutoPrint = false;
-			_customizePrintApi.Print(null, list, true, false);
+			_customizePrintApi.Print(null, printTemplates, true, false);
 		}
 
 		public List<Item> GetGoodsInRange(BillModel billModel)
