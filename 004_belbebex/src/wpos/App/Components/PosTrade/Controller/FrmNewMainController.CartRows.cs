@@ -114,11 +114,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
 		public RetailProdInfo AddProd(GoodTemp goodTemp, bool isnew = false, Form ownerForm = null)
         {
-            int num = 0;
-            decimal num2 = decimal.Zero;
+            int recOrder = 0;
+            decimal price = decimal.Zero;
             decimal dsc = decimal.Zero;
             int isChange = 1;
-            RetailProdInfo p = this._tradeProdBc.AddEntity(isChange, goodTemp, "", isnew, num2, dsc, ref num, false, "","",decimal.Zero);
+            RetailProdInfo p = this._tradeProdBc.AddEntity(isChange, goodTemp, "", isnew, price, dsc, ref recOrder, false, "","",decimal.Zero);
             if (p != null)
             {
                 // AI learning is skipped for the uncoded placeholder goods. When no placeholder
@@ -407,11 +407,11 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             // The package children are collected before RemoveAll runs. After that they are only
             // reachable through list2, which is passed to SaveDelete_Detail together with the
             // deleted line.
-            List<RetailProdInfo> list2 = (from item in _retailProdInfo.FindAll(delegate (RetailProdInfo item)
+            List<RetailProdInfo> packageChildren = (from item in _retailProdInfo.FindAll(delegate (RetailProdInfo item)
             {
                 return (!item.IsDel && (item.ParentRetailLocalId == _rInfo.RetailLocalId));
             }) select item).ToList<RetailProdInfo>();
-            if ((list2 != null) && (list2.Count > 0))
+            if ((packageChildren != null) && (packageChildren.Count > 0))
             {
                 _retailProdInfo.RemoveAll(delegate (RetailProdInfo item)
                 {
@@ -434,9 +434,9 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             try
             {
                 delRetailProdInfo.Add(_rInfo);
-                if ((list2 != null) && (list2.Count > 0))
+                if ((packageChildren != null) && (packageChildren.Count > 0))
                 {
-                    delRetailProdInfo.AddRange(list2);
+                    delRetailProdInfo.AddRange(packageChildren);
                 }
                 // This runs under its own catch, so a failed backend save is only logged and the
                 // on-screen deletion still stands. delRetailProdInfo is cleared only when the save
