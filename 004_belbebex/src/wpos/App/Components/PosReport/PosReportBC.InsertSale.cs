@@ -366,15 +366,15 @@ namespace belbebex.wpos.App.Components.PosReport
                                                 });
                                             }
                                             PosPrintController mPosPrintController = new PosPrintController();
-                                            JObject obj1 = mPosPrintController.getIntegralChange(newPosSale.vipid.ToString(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), 0, newPosSale, tsaleDetailPrint, saPayList.DeepCopy(), false);
-                                            if (obj1 != null)
+                                            JObject integralResult = mPosPrintController.getIntegralChange(newPosSale.vipid.ToString(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), 0, newPosSale, tsaleDetailPrint, saPayList.DeepCopy(), false);
+                                            if (integralResult != null)
                                             {
-                                                integralBalance = (string)obj1["remainScore"];
-                                                integralChange = (string)obj1["addScore"];
+                                                integralBalance = (string)integralResult["remainScore"];
+                                                integralChange = (string)integralResult["addScore"];
                                                 //积分抵现时，销售加积分为0的取反
-                                                if (integralChange == "0" && obj1["costScore"].Obj2String("") != "0")
+                                                if (integralChange == "0" && integralResult["costScore"].Obj2String("") != "0")
                                                 {
-                                                    decimal integralChangeDecimal = Convert.ToDecimal(obj1["costScore"]) * -1;
+                                                    decimal integralChangeDecimal = Convert.ToDecimal(integralResult["costScore"]) * -1;
                                                     integralChange = integralChangeDecimal.ToString();
                                                 }
 
@@ -543,8 +543,8 @@ namespace belbebex.wpos.App.Components.PosReport
             {
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsOnlineMode && CurrUserLogin.CurrReadAllOpt.ConnectConfig.IsYunConnect)
                 {
-                    var obj = GetSaleCheck(newPosSale);
-                    string posSaleJson = JsonUtil.ObjectToJson(obj, "yyyy-MM-dd HH:mm:ss");
+                    var saleCheck = GetSaleCheck(newPosSale);
+                    string posSaleJson = JsonUtil.ObjectToJson(saleCheck, "yyyy-MM-dd HH:mm:ss");
                     _log.Debug("流水上传json=" + posSaleJson);
                     // The upload flag is set only when the cloud reply says isSuccess is true; any
                     // other reply leaves the receipt to be synced later.
