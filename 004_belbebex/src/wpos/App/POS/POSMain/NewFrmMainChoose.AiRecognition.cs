@@ -835,17 +835,17 @@ namespace belbebex.wpos.App.POS.POSMain
                     CurrUserLogin.CurrSaleTradeInfo.CustType = "2";
                     // The first line shows the name, then the masked phone, or otherwise the ID
                     // code, or otherwise the member code.
-                    string str1 = posMember.vipname + "  " + (!String.IsNullOrEmpty(posMember.phone1) ? PosFuncPub.GetVipEncryptPhone(posMember.phone1) :
+                    string memberLine = posMember.vipname + "  " + (!String.IsNullOrEmpty(posMember.phone1) ? PosFuncPub.GetVipEncryptPhone(posMember.phone1) :
                          (String.IsNullOrEmpty(posMember.idcode) ? posMember.vipcode : posMember.idcode)) + System.Environment.NewLine;
-                    string str2 = "余额:" + (posMember.vipstore == null ? "0" : posMember.vipstore.ToString()) +
+                    string balanceLine = "余额:" + (posMember.vipstore == null ? "0" : posMember.vipstore.ToString()) +
                         " 积分:" + Convert.ToInt32(posMember.remainingscore).ToString();
                     // Any text over 20 characters is cut to 19 characters plus "..", for 21 in
                     // all. For example, a 25-character string becomes 21.
-                    if (str2.Length > 20)
+                    if (balanceLine.Length > 20)
                     {
-                        str2 = str2.Substring(0, 19) + "..";
+                        balanceLine = balanceLine.Substring(0, 19) + "..";
                     }
-                    showText = str1 + str2;
+                    showText = memberLine + balanceLine;
                 }
             }
             return showText;
