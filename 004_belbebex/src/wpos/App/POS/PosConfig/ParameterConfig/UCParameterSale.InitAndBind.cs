@@ -436,10 +436,10 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                 {
                     // OfType only finds direct children of each top-level Panel; controls in
                     // nested containers or outside a Panel are not wired.
-                    var list = ((Panel)item).Controls.OfType<MetroComboBox>().ToList();
-                    if (list!=null)
+                    var comboBoxes = ((Panel)item).Controls.OfType<MetroComboBox>().ToList();
+                    if (comboBoxes!=null)
                     {
-						list.ForEach(x =>
+						comboBoxes.ForEach(x =>
 
                       {
                           // Removing before adding keeps one subscription per control if SetBind
@@ -451,10 +451,10 @@ namespace belbebex.wpos.App.POS.PosConfig.ParameterConfig
                     }                   
 
 
-                    var list2 = ((Panel)item).Controls.OfType<BtnSwitchNew>().ToList();
-                    if (list2!=null)
+                    var switchButtons = ((Panel)item).Controls.OfType<BtnSwitchNew>().ToList();
+                    if (switchButtons!=null)
                     {
-						list2.ForEach(x =>
+						switchButtons.ForEach(x =>
 
 						{
 							x.CheckedChanged -= mcb_SelectedIndexChanged;
