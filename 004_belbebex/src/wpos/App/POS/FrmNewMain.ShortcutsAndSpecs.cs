@@ -275,12 +275,12 @@ namespace belbebex.wpos.App.POS
                         return;
                     }
                 }
-                var list = GetGoodStandard.GetGoodsStandard(prod.GoodsId);
+                var specGoods = GetGoodStandard.GetGoodsStandard(prod.GoodsId);
                 // The dialog is offered only when the goods have at least two variants. A single
                 // variant gets a message instead.
-                if (list.Count >= 2)
+                if (specGoods.Count >= 2)
                 {
-                    var f = new FrmNewSpecifications(list, prod.GoodsId);
+                    var f = new FrmNewSpecifications(specGoods, prod.GoodsId);
                     if (f.ShowDialog(FindForm()) == DialogResult.OK)
                     {
                         GoodTemp goodTemp = f.Tag as GoodTemp;
@@ -359,9 +359,9 @@ namespace belbebex.wpos.App.POS
                         switch (prod.PromotionInfo.PromotionType)
                         {
                             case (int)PromotionType.BuyAndGive:
-                                List<PosDietPromotionBuyGive> list1 = new List<PosDietPromotionBuyGive>();
-                                list1.Add(prod.PromotionInfo.GetEffectiveDetail<PosDietPromotionBuyGive>(0));
-                                foreach (PosDietPromotionBuyGive buyGive in list1)
+                                List<PosDietPromotionBuyGive> buyGiveRules = new List<PosDietPromotionBuyGive>();
+                                buyGiveRules.Add(prod.PromotionInfo.GetEffectiveDetail<PosDietPromotionBuyGive>(0));
+                                foreach (PosDietPromotionBuyGive buyGive in buyGiveRules)
                                 {
                                     // Free quantity is earned in whole blocks through integer
                                     // division. For example, with buynum 2, givenum 1 and 5
