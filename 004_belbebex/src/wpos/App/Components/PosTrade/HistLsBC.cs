@@ -957,10 +957,10 @@ namespace belbebex.wpos.App.Components.PosTrade
 
 			try
 			{
-				var list = GetHzfRefundUponCancellationNotUpload(DateTime.Now);
-				if (list.Count > 0)
+				var refundRecords = GetHzfRefundUponCancellationNotUpload(DateTime.Now);
+				if (refundRecords.Count > 0)
 				{
-					foreach (var param in list)
+					foreach (var param in refundRecords)
 					{
 						var salesV = new belbebex.wpos.App.Components.PosPayOut.Controller.HZFSalePayAbnormal();
 						var abnormal = new belbebex.wpos.App.Components.PosPayOut.Controller.SalePayAbnormal()
@@ -975,10 +975,10 @@ namespace belbebex.wpos.App.Components.PosTrade
 							type = param.type,
 							goodsJson = param.goodsJson
 						};
-						var list1 = new List<belbebex.wpos.App.Components.PosPayOut.Controller.SalePayAbnormal>();
-						list1.Add(abnormal);
+						var payAbnormals = new List<belbebex.wpos.App.Components.PosPayOut.Controller.SalePayAbnormal>();
+						payAbnormals.Add(abnormal);
 
-						salesV.SalePayAbnormal = list1;
+						salesV.SalePayAbnormal = payAbnormals;
 						string sbsalesV = JsonUtil.ObjectToJson(salesV, "yyyy-MM-dd HH:mm:ss");
 
 						string postResult1 = PosApi.SaveJournalAccount(sbsalesV);
@@ -1062,11 +1062,11 @@ namespace belbebex.wpos.App.Components.PosTrade
 			{
 				// These records are re-sent one sale code at a time by HZFupLoad. Success handling
 				// and marking are done there.
-				var list = mPosReportBC.GetHZFAbnormalPaymentAllNotUp();
-				if (null != list && list.Count > 0)
+				var abnormalPayments = mPosReportBC.GetHZFAbnormalPaymentAllNotUp();
+				if (null != abnormalPayments && abnormalPayments.Count > 0)
 				{
 					var mHZFupLoad = new belbebex.wpos.App.Components.PosPayOut.View.HZFupLoad();
-					list.ForEach((item) => {
+					abnormalPayments.ForEach((item) => {
 						mHZFupLoad.ReSaveHZFAbnormalPaymentRecords(item.saleCode);
 					});
 				}
