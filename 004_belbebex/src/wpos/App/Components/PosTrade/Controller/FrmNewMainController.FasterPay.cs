@@ -179,7 +179,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             // payment can put the original prices back.
                             List<RetailProdInfo> memberRetailProdInfo = CurrUserLogin.CurrRetailProdInfo.DeepCopy();
 
-                            bool flag = false;
+                            bool hasVipCode = false;
                             string str = string.Empty;
                             // The current member fields are saved so the failure path can restore
                             // them after the member is cancelled.
@@ -191,7 +191,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             // path uses that to decide whether to cancel it.
                             if (CurrUserLogin.CurrSaleTradeInfo.VipID == 0)
                             {
-                                AfterVIPMember(posMemberUtil, ref str, ref flag);
+                                AfterVIPMember(posMemberUtil, ref str, ref hasVipCode);
                                 _topLeftView1.btnVip.BtnText = str;
                                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition == 0 && _newCommodity != null)
                                 {
@@ -403,7 +403,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         jHTGAmount = AddJHTGPayWhenFastPay();
                         CurrUserLogin.CurrSaleTradeInfo.TotalPay = jHTGAmount;
                     }
-                    var flag = false;
+                    var isMemberAccepted = false;
                     decimal VipStore = 0;
                     string uesrId = string.Empty;
                     List<RetailProdInfo> useRetailProdInfo = null;
@@ -437,7 +437,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             uesrId = (string)jmainFindVipByCodedata["payUserId"];
 
                             #region 显示会员窗体
-                            bool flag2 = false;
+                            bool hasVipCode = false;
                             string str = string.Empty;
                             // Total before member pricing, kept so the price change can be
                             // detected and shown.
@@ -447,10 +447,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             // yet, so a part-paid sale keeps its prices.
                             if (CurrUserLogin.CurrHistLsPayDetailEntityInfo.Count <= 0)
                             {
-                                AfterVIPMember(posMemberUtil, ref str, ref flag2);
+                                AfterVIPMember(posMemberUtil, ref str, ref hasVipCode);
                             }
                             #endregion
-                            flag = true;
+                            isMemberAccepted = true;
                             // With the prompt option on, the cashier is asked only when member
                             // pricing changed the total. Declining restores the saved lines,
                             // cancels the member, and flag is cleared so stored value is not
@@ -470,7 +470,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                         }
                                         else
                                         {
-                                            flag = false;
+                                            isMemberAccepted = false;
                                             CurrUserLogin.CurrRetailProdInfo = useRetailProdInfo;//快捷支付不要录入会员，应该恢复到原来操作环境;
                                             CancelVIPMember(false, null, false, false, false);
                                             RefreshBodyData();
@@ -578,7 +578,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                         // is on, and the spendable balance covers the unpaid amount, which already
                         // excludes the added amount. For example, with VipStore 70, Total 60 and TotalPay 0, the
                         // result is 10 >= 0, so HYQB is used. Otherwise HZF is used.
-                        if (flag && VipStore > 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.StoredPayFirst && (VipStore - (CurrUserLogin.CurrSaleTradeInfo.Total - CurrUserLogin.CurrSaleTradeInfo.TotalPay)) >= 0)
+                        if (isMemberAccepted && VipStore > 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.StoredPayFirst && (VipStore - (CurrUserLogin.CurrSaleTradeInfo.Total - CurrUserLogin.CurrSaleTradeInfo.TotalPay)) >= 0)
                         {
                             //5.将当前支付方式选择为指定的支付方式
                             mFrmMask.GetPayInfo("HYQB");
