@@ -43,7 +43,7 @@ namespace belbebex.wpos.App.POS
                 }
             }
             // A table number is asked for only when the option is on, none is set yet, and the
-            // business type is "1". Cancelling the dialog leaves flag false, which stops checkout.
+            // business type is "1". Cancelling the dialog leaves canCheckout false, which stops checkout.
             if (belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsNeedDeskNum != 0 && string.IsNullOrEmpty(belbebex.wpos.App.Components.PosTrade.CurrUserLogin.CurrSaleTradeInfo.DeskNo) && belbebex.wpos.App.Components.PosTrade.CurrUserLogin.Business == "1")
             {
                 belbebex.wpos.App.Components.PosMain.FrmNewNumPutIn frmNewNumPutIn = new belbebex.wpos.App.Components.PosMain.FrmNewNumPutIn(4);
@@ -125,14 +125,14 @@ namespace belbebex.wpos.App.POS
                             {
                                 histLsPayDetailEntityInfo.isvoucher = false;
                             }
-                            // num2 collects the coupon amounts that are already paid and is taken
+                            // paidCouponTotal collects the coupon amounts that are already paid and is taken
                             // off the amount due later.
                             paidCouponTotal += retailProdInfo.CoupnSalePrice;
                         }
                         else
                         {
                             // When no JHTG payment is configured, the line is still added, with
-                            // placeholder PayID "(无)" and no amount, so it is not counted in num2.
+                            // placeholder PayID "(无)" and no amount, so it is not counted in paidCouponTotal.
                             histLsPayDetailEntityInfo.PayID = "(无)";
                         }
                         histLsPayDetailEntityInfo.LastUpdateAt = DateTime.Now;

@@ -1286,7 +1286,7 @@ namespace belbebex.wpos.App.Components.ComSerialPort
                                                     {
                                                         // Bytes 2 to 8 hold the weight text, and bytes 9 and
                                                         // 10 hold the unit, which is compared with
-                                                        // EndSymbol. If parsing fails, num10 is 0, and
+                                                        // EndSymbol. If parsing fails, parsedWeight is 0, and
                                                         // "0.000" is still sent on when the unit matches.
                                                         string weightText = System.Text.Encoding.ASCII.GetString(bytes, 2, 7).Trim();
                                                         if (!double.TryParse(weightText.Replace(" ", ""), out double parsedWeight))

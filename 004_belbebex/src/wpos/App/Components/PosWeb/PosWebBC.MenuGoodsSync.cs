@@ -211,7 +211,7 @@ namespace belbebex.wpos.App.Components.PosWeb
 								CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.AddRange(fetchedPackages);
 							}
                         }
-						// Built from list2, so only shown, live rows take part.
+						// Built from shownMenuRows, so only shown, live rows take part.
 						var source = (from q in shownMenuRows.Join(CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages, (PosMenuGoods a) => a.goodsid.Value, (belbebex.pos.model.cashierdb.table.Package b) => b.id, (PosMenuGoods a, belbebex.pos.model.cashierdb.table.Package b) => new { a, b })
 																				   where q.a.menuid == CurrUserLogin.CurrReadAllOpt.MenuId
 																				   select q).ToList();

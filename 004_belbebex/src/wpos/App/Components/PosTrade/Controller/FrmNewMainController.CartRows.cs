@@ -405,7 +405,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 				ownerForm: ownerForm);
 
             // The package children are collected before RemoveAll runs. After that they are only
-            // reachable through list2, which is passed to SaveDelete_Detail together with the
+            // reachable through packageChildren, which is passed to SaveDelete_Detail together with the
             // deleted line.
             List<RetailProdInfo> packageChildren = (from item in _retailProdInfo.FindAll(delegate (RetailProdInfo item)
             {

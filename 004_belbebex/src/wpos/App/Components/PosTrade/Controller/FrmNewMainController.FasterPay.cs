@@ -453,7 +453,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                             isMemberAccepted = true;
                             // With the prompt option on, the cashier is asked only when member
                             // pricing changed the total. Declining restores the saved lines,
-                            // cancels the member, and flag is cleared so stored value is not
+                            // cancels the member, and isMemberAccepted is cleared so stored value is not
                             // chosen.
                             if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.FasterHZFPayIsFindVIP == (int)PosConstFasterHZFPayIsFindVIP.有提示)
                             {

@@ -282,7 +282,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 						{
 							if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable)
 							{
-								// In table mode only the surplus (num2 - num) is taken off the
+								// In table mode only the surplus (giftCountOnCart - allowedGiftCount) is taken off the
 								// last gift line. That line is marked deleted if it equals the
 								// surplus exactly. If the surplus is larger than the line, nothing
 								// changes.
@@ -307,7 +307,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 						if (posStackSell != null)
 						{
 							// The day's stock lock for the gift goods is released by the surplus.
-							// Example: lock 4, num2 3, num 1 gives 2.
+							// Example: lock 4, giftCountOnCart 3, allowedGiftCount 1 gives 2.
 							posStackSell.lockquantity = posStackSell.lockquantity - (decimal)giftCountOnCart + (decimal)allowedGiftCount;
 						}
 					}

@@ -538,7 +538,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
 
                 this.Retail.Total = PosCalculate.Barcode13WeightCodeDeal(this.Retail.PrimeSalePrice, this.Retail.Quantity, this.Retail.isWeightCode13,
                     this.Retail.isAmountCode, this.Retail.Total) - this.Retail.VipDscPrice;
-                // num4 is the line total after the current discount rate. Total 40 at rate 90
+                // discountedTotal is the line total after the current discount rate. Total 40 at rate 90
                 // gives 36, and DscTotal becomes 4.
                 decimal discountedTotal = Math.Round(Math.Abs(this.Retail.Total) * this.Retail.DscRate / 100, 2, MidpointRounding.AwayFromZero);
                 this.Retail.DscTotal = this.Retail.Total - discountedTotal;
