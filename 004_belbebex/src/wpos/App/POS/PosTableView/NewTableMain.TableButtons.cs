@@ -28,30 +28,30 @@ namespace belbebex.wpos.App.POS.PosTableView
 			{
 				// Usable width and height of the body panel after margins; the pager's height is
 				// reserved below the buttons.
-				int num = pBody.Width - 8;
-				int num2 = pBody.Height - 10 - numberUpDownPages1.Height;
+				int bodyWidth = pBody.Width - 8;
+				int bodyHeight = pBody.Height - 10 - numberUpDownPages1.Height;
 				// Column count grows with panel width. For example, width 1500 gives 8 columns and
 				// a button width of 1500 / 8 = 187.
-				int num3 = 5;
-				if (num > 1900)
+				int columnCount = 5;
+				if (bodyWidth > 1900)
 				{
-					num3 = 10;
+					columnCount = 10;
 				}
-				else if (num > 1300)
+				else if (bodyWidth > 1300)
 				{
-					num3 = 8;
+					columnCount = 8;
 				}
-				else if (num > 1200)
+				else if (bodyWidth > 1200)
 				{
-					num3 = 6;
+					columnCount = 6;
 				}
-				_bodyBtnW = num / num3;
-				int num4 = 0;
-				_log.Debug("bodyHLen = " + num2);
+				_bodyBtnW = bodyWidth / columnCount;
+				int rowCount = 0;
+				_log.Debug("bodyHLen = " + bodyHeight);
 				// Row count uses integer division. A panel shorter than BodyBtnH gives 0 rows, so
 				// body_pageSize is 0 and no buttons are drawn.
-				num4 = num2 / BodyBtnH;
-				body_pageSize = num3 * num4;
+				rowCount = bodyHeight / BodyBtnH;
+				body_pageSize = columnCount * rowCount;
 				if (_posTables != null)
 				{
 					body_nMax = _posTables.Count;
@@ -62,7 +62,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 				}
 				if (body_pageSize == 0)
 				{
-					_log.Debug("bodyWCount 为： " + num3 + ",bodyHCount 为： " + num4);
+					_log.Debug("bodyWCount 为： " + columnCount + ",bodyHCount 为： " + rowCount);
 					_log.Debug("body_pageSize 为 0,函数直接返回。 ");
 				}
 				else
@@ -78,7 +78,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 					// body_nCurrent is the index of the first table on the page being drawn. It is
 					// reset here and advanced by InitBtnbody for each table it places.
 					body_nCurrent = 0;
-					InitBtnbody(num3, num4, body_pageCurrent);
+					InitBtnbody(columnCount, rowCount, body_pageCurrent);
 				}
 			}
 			catch (Exception ex)
@@ -90,37 +90,37 @@ namespace belbebex.wpos.App.POS.PosTableView
 
 		private void InitBtnbody(int bodyWCount, int bodyHCount, int pageCurrent)
 		{
-			int num;
-			int num2;
+			int firstIndex;
+			int endIndex;
 			foreach (TableBtn item in (from c in pBody.Controls.OfType<TableBtn>()
 				select c).ToList())
 			{
 				pBody.Controls.Remove(item);
 			}
-			num = 0;
-			num2 = 0;
-			List<PosTableControl> list = new List<PosTableControl>();
+			firstIndex = 0;
+			endIndex = 0;
+			List<PosTableControl> pageTables = new List<PosTableControl>();
 			// The last page ends at the total table count, and every other page ends at pageSize *
 			// page. For example, page 2 of 12 per page covers indexes 12 to 23.
 			if (body_pageCurrent == body_pageCount)
 			{
-				num2 = body_nMax;
+				endIndex = body_nMax;
 			}
 			else
 			{
-				num2 = body_pageSize * body_pageCurrent;
+				endIndex = body_pageSize * body_pageCurrent;
 			}
-			num = body_nCurrent;
+			firstIndex = body_nCurrent;
 			if (_posTables.Count == 0)
 			{
 				return;
 			}
-			for (int i = num; i < num2; i++)
+			for (int i = firstIndex; i < endIndex; i++)
 			{
-				list.Add(_posTables[i]);
+				pageTables.Add(_posTables[i]);
 				body_nCurrent++;
 			}
-			int num3 = 0;
+			int tableIndex = 0;
 			TableBtn[,] array = new TableBtn[bodyHCount + 1, bodyWCount + 1];
 			// The rows run one past bodyHCount so that, once the page's tables are placed, the
 			// loop reaches the pager handling. A single page hides the pager and returns.
@@ -128,7 +128,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			{
 				for (int k = 0; k < bodyWCount; k++)
 				{
-					if (num3 == list.Count)
+					if (tableIndex == pageTables.Count)
 					{
 						if (body_pageCount != 1)
 						{
@@ -145,52 +145,52 @@ namespace belbebex.wpos.App.POS.PosTableView
 						return;
 					}
 					array[j, k] = new TableBtn();
-					string text;
-					int num4;
+					string shownName;
+					int nameLength;
 					try
 					{
-						num4 = list[num3].Name.Trim().Length;
+						nameLength = pageTables[tableIndex].Name.Trim().Length;
 					}
 					catch (Exception)
 					{
-						num4 = 0;
+						nameLength = 0;
 					}
 					// Names longer than FontCount keep only their last FontCount characters plus
 					// "*". For example, with FontCount 4, "Garden12" shows as "en12*".
-					if (num4 > FontCount)
+					if (nameLength > FontCount)
 					{
-						text = list[num3].Name.Substring(num4 - FontCount, FontCount) + "*";
+						shownName = pageTables[tableIndex].Name.Substring(nameLength - FontCount, FontCount) + "*";
 					}
 					else
 					{
-						text = list[num3].Name;
+						shownName = pageTables[tableIndex].Name;
 					}
 					array[j, k].ThemeColor = ThemeHelper.Str2ThemeColorEnum<string>(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect);
-					array[j, k].TableName = text;
-					array[j, k].TableCode = list[num3].Code;
-					array[j, k].Tag = list[num3];
-					array[j, k].IsShowPinTai = list[num3].IsOrderTogether;
-					array[j, k].NumberOfpeole = list[num3].Num.ToString();
+					array[j, k].TableName = shownName;
+					array[j, k].TableCode = pageTables[tableIndex].Code;
+					array[j, k].Tag = pageTables[tableIndex];
+					array[j, k].IsShowPinTai = pageTables[tableIndex].IsOrderTogether;
+					array[j, k].NumberOfpeole = pageTables[tableIndex].Num.ToString();
 					// Statuses 0 and 3 both show as an unopened table that can be opened.
-					if (list[num3].TableStatus == 0 || list[num3].TableStatus == 3)
+					if (pageTables[tableIndex].TableStatus == 0 || pageTables[tableIndex].TableStatus == 3)
 					{
 						array[j, k].ShowMode = TableShowModeEnum.Unopened_table;
 						array[j, k].BtnOpenTableClick += NewTableMain_BtnOpenTableClick;
 					}
-					else if (list[num3].TableStatus == 1)
+					else if (pageTables[tableIndex].TableStatus == 1)
 					{
 						array[j, k].ShowMode = TableShowModeEnum.Opened_table;
-						array[j, k].OpeningTime = list[num3].OpenTableAt;
-						array[j, k].TableAmount = Convert.ToDecimal(list[num3].total.ToString("0.##"));
-						array[j, k].NumberOfpeole = list[num3].TableAmount + "/" + list[num3].Num;
+						array[j, k].OpeningTime = pageTables[tableIndex].OpenTableAt;
+						array[j, k].TableAmount = Convert.ToDecimal(pageTables[tableIndex].total.ToString("0.##"));
+						array[j, k].NumberOfpeole = pageTables[tableIndex].TableAmount + "/" + pageTables[tableIndex].Num;
 						array[j, k].BtnOrderMealClick += NewTableMain_BtnOrderMealClick;
 						array[j, k].BtnSettlementClick += NewTableMain_BtnSettlementClick;
 						_posSaleOrders = new List<PosSaleOrder>();
 						// Unpaid, undeleted orders from the cached sale list that belong to this
 						// table.
-						List<PosSaleOrder> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder p) => p.tableid == Convert.ToInt32(list[num3].Id) && p.status == 0 && !p.isdeleted);
-						List<PosSaleOrder> waitingAllOrders = _posTableBc.GetWaitingAllOrders(list[num3]);
-						List<PosSaleOrder> emptyPosSaleOrders = _posTableBc.GetEmptyPosSaleOrders(list[num3], true);
+						List<PosSaleOrder> tableOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder p) => p.tableid == Convert.ToInt32(pageTables[tableIndex].Id) && p.status == 0 && !p.isdeleted);
+						List<PosSaleOrder> waitingAllOrders = _posTableBc.GetWaitingAllOrders(pageTables[tableIndex]);
+						List<PosSaleOrder> emptyPosSaleOrders = _posTableBc.GetEmptyPosSaleOrders(pageTables[tableIndex], true);
 						if ((emptyPosSaleOrders != null && emptyPosSaleOrders.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0))
 						{
 							// An empty order with orderstatus 1 switches the button to waiting
@@ -216,10 +216,10 @@ namespace belbebex.wpos.App.POS.PosTableView
 								_posSaleOrders.AddRange(waitingAllOrders);
 								// Waiting orders are already added above, so they are removed from
 								// list2 to avoid counting them twice.
-								list2.RemoveAll((PosSaleOrder x) => waitingAllOrders.Select((PosSaleOrder y) => y.id).Contains(x.id));
+								tableOrders.RemoveAll((PosSaleOrder x) => waitingAllOrders.Select((PosSaleOrder y) => y.id).Contains(x.id));
 							}
 						}
-						if (list2 != null && list2.Count > 0)
+						if (tableOrders != null && tableOrders.Count > 0)
 						{
 							// Status 3 is set only when the table has ordinary orders but no empty
 							// or waiting ones.
@@ -227,7 +227,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 							{
 								array[j, k].OpenTableStatus = 3;
 							}
-							_posSaleOrders.AddRange(list2);
+							_posSaleOrders.AddRange(tableOrders);
 						}
 						// With more than one order, the button offers an order list and shows the
 						// summed guests of all orders over the seat count.
@@ -235,27 +235,27 @@ namespace belbebex.wpos.App.POS.PosTableView
 						{
 							array[j, k].BtnViewOrdersClick += BodyButtonViewOrdersClick;
 							array[j, k].PlatterQuantity = _posSaleOrders.Count;
-							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + list[num3].Num;
+							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + pageTables[tableIndex].Num;
 						}
 					}
-					else if (list[num3].TableStatus == 2)
+					else if (pageTables[tableIndex].TableStatus == 2)
 					{
 						array[j, k].ShowMode = TableShowModeEnum.WaitClean_table;
-						array[j, k].NumberOfpeole = list[num3].TableAmount + "/" + list[num3].Num;
+						array[j, k].NumberOfpeole = pageTables[tableIndex].TableAmount + "/" + pageTables[tableIndex].Num;
 						array[j, k].BtnClearTableClick += NewTableMain_BtnClearTableClick;
-						_posSaleOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Where((PosSaleOrder p) => p.tableid == Convert.ToInt32(list[num3].Id) && p.status == 0 && !p.isdeleted).ToList();
+						_posSaleOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Where((PosSaleOrder p) => p.tableid == Convert.ToInt32(pageTables[tableIndex].Id) && p.status == 0 && !p.isdeleted).ToList();
 						if (_posSaleOrders != null && _posSaleOrders.Count > 1)
 						{
 							array[j, k].BtnViewOrdersClick += BodyButtonViewOrdersClick;
 							array[j, k].PlatterQuantity = _posSaleOrders.Count;
-							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + list[num3].Num;
+							array[j, k].NumberOfpeole = _posSaleOrders.Sum((PosSaleOrder p) => p.tableamount) + "/" + pageTables[tableIndex].Num;
 						}
 					}
 					array[j, k].Size = new Size(_bodyBtnW - TextSpaceW, BodyBtnH - TextSpaceH);
 					array[j, k].Location = new Point(k * _bodyBtnW + TextSpaceW, j * BodyBtnH + TextSpaceH);
 					array[j, k].BtnClick += BodyButtonClick;
 					// A table whose Status is 0 is drawn but cannot be clicked.
-					if (list[num3].Status == 0)
+					if (pageTables[tableIndex].Status == 0)
 					{
 						array[j, k].Enabled = false;
 					}
@@ -266,7 +266,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 						pBody.Controls.Add(array[j, k]);
 						pBody.ResumeLayout();
 					}));
-					num3++;
+					tableIndex++;
 				}
 			}
 		}
@@ -313,12 +313,12 @@ namespace belbebex.wpos.App.POS.PosTableView
 				{
 					using (FrmNewConfirmDialog frmNewConfirmDialog = new FrmNewConfirmDialog(true, true, false))
 					{
-						string text = ((posTableControl == null) ? "" : posTableControl.Name);
+						string tableName = ((posTableControl == null) ? "" : posTableControl.Name);
 						string salecode = posSaleOrder.salecode;
 						// With several orders, the prompt names the chosen one by the last two
 						// characters of its salecode, for example "-07".
-						string text2 = ((_posSaleOrders.Count <= 1) ? "" : ("-" + ((salecode.Length >= 2) ? salecode.Substring(salecode.Length - 2) : salecode)));
-						frmNewConfirmDialog.SetInit($"桌台{text}{text2}确认清台？", "提示", "确定", "取消", true, false, false, false);
+						string orderSuffix = ((_posSaleOrders.Count <= 1) ? "" : ("-" + ((salecode.Length >= 2) ? salecode.Substring(salecode.Length - 2) : salecode)));
+						frmNewConfirmDialog.SetInit($"桌台{tableName}{orderSuffix}确认清台？", "提示", "确定", "取消", true, false, false, false);
 						if (frmNewConfirmDialog.ShowDialog(FindForm()) != DialogResult.OK)
 						{
 							return;
@@ -341,17 +341,17 @@ namespace belbebex.wpos.App.POS.PosTableView
 						// a network hint if the message is empty.
 						if (!resultFlag && !"true".Equals((string)jObject["success"]))
 						{
-							string text3 = (string)jObject["msg"];
-							if (string.IsNullOrEmpty(text3))
+							string failMessage = (string)jObject["msg"];
+							if (string.IsNullOrEmpty(failMessage))
 							{
-								text3 = "清台失败，请检测网络";
+								failMessage = "清台失败，请检测网络";
 							}
-							WindowsControl.ShowTextWindows(FindForm(), text3);
+							WindowsControl.ShowTextWindows(FindForm(), failMessage);
 							RefreshTableShow(new List<PosTableControl> { posTableControl });
 							return;
 						}
-						string text4 = (string)jObject["msg"];
-						_log.Debug(text4);
+						string resultMessage = (string)jObject["msg"];
+						_log.Debug(resultMessage);
 					}
 					else
 					{
