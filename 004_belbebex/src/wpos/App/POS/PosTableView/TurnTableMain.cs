@@ -312,39 +312,39 @@ namespace belbebex.wpos.App.POS.PosTableView
 		private void InitBtnBig()
 		{
 			pBig.Controls.Clear();
-			int num = 0;
-			int num2 = 0;
-			List<belbebex.pos.model.cashierdb.table.PosArea> list = new List<belbebex.pos.model.cashierdb.table.PosArea>();
+			int firstIndex = 0;
+			int endIndex = 0;
+			List<belbebex.pos.model.cashierdb.table.PosArea> pageAreas = new List<belbebex.pos.model.cashierdb.table.PosArea>();
 			// The last page runs to the end of the list. Other pages stop at pageSize × page.
 			if (big_pageCurrent == big_pageCount)
 			{
-				num2 = big_nMax;
+				endIndex = big_nMax;
 			}
 			else
 			{
-				num2 = big_pageSize * big_pageCurrent;
+				endIndex = big_pageSize * big_pageCurrent;
 			}
-			num = big_nCurrent;
+			firstIndex = big_nCurrent;
 			// -999 marks "no area on this page". BigButtonClick ignores areas carrying that id.
 			_areaId = -999;
-			for (int i = num; i < num2; i++)
+			for (int i = firstIndex; i < endIndex; i++)
 			{
-				if (i == num)
+				if (i == firstIndex)
 				{
 					_areaId = Convert.ToInt32(_posAreas[i].id);
 					_bigName = _posAreas[i].name;
 				}
-				list.Add(_posAreas[i]);
+				pageAreas.Add(_posAreas[i]);
 				// big_nCurrent ends as the index after the last shown area. The paging handlers
 				// recompute it before calling here.
 				big_nCurrent++;
 			}
-			bool num3 = big_pageCount > 1;
-			if (num3)
+			bool hasPaging = big_pageCount > 1;
+			if (hasPaging)
 			{
 				pBig.Controls.Add(btnTableAreaPrePage);
 			}
-			for (int j = 0; j < list.Count; j++)
+			for (int j = 0; j < pageAreas.Count; j++)
 			{
 				belbebex.pos.ui.UserControls.BtnEx btn = new belbebex.pos.ui.UserControls.BtnEx();
 				btn.BtnType = BtnType.Category;
@@ -352,18 +352,18 @@ namespace belbebex.wpos.App.POS.PosTableView
 				btn.Size = new Size(ProdBtnW, ClsBigBtnH);
 				btn.IsAllowCheckd = true;
 				btn.IsClickCancel = false;
-				int length = list[j].name.Trim().Length;
-				btn.Text = list[j].name;
-				btn.Name = list[j].name;
+				int length = pageAreas[j].name.Trim().Length;
+				btn.Text = pageAreas[j].name;
+				btn.Name = pageAreas[j].name;
 				if (j == 0)
 				{
 					btn.IsChecked = true;
 				}
-				btn.Tag = list[j];
+				btn.Tag = pageAreas[j];
 				btn.Top = 10;
 				// When paging is shown, buttons start at 60, just right of the previous-page
 				// button at 10 with width 50.
-				btn.Left = ((j == 0) ? (num3 ? 60 : 10) : (num3 ? (j * ProdBtnW + 60) : (j * ProdBtnW + 10)));
+				btn.Left = ((j == 0) ? (hasPaging ? 60 : 10) : (hasPaging ? (j * ProdBtnW + 60) : (j * ProdBtnW + 10)));
 				btn.BtnClick += BigButtonClick;
 				pBig.Invoke(new MethodInvoker(delegate
 				{
@@ -372,9 +372,9 @@ namespace belbebex.wpos.App.POS.PosTableView
 					pBig.ResumeLayout();
 				}));
 			}
-			if (num3 && big_pageCount != big_pageCurrent)
+			if (hasPaging && big_pageCount != big_pageCurrent)
 			{
-				btnTableAreaNextPage.Left = list.Count * ProdBtnW + 60;
+				btnTableAreaNextPage.Left = pageAreas.Count * ProdBtnW + 60;
 				pBig.Controls.Add(btnTableAreaNextPage);
 			}
 		}
@@ -535,22 +535,22 @@ namespace belbebex.wpos.App.POS.PosTableView
 			// Example with the designer size: the width is 943 - 8 = 935, giving 5 columns of 187.
 			// The height is 529 - 10 - 60 = 459, giving 3 rows of 150. That makes 15 tables per
 			// page.
-			int num = pBody.Width - 8;
-			int num2 = pBody.Height - 10 - numberUpDownPages1.Height;
-			int num3 = 5;
-			if (num > 1300)
+			int bodyWidth = pBody.Width - 8;
+			int bodyHeight = pBody.Height - 10 - numberUpDownPages1.Height;
+			int columnCount = 5;
+			if (bodyWidth > 1300)
 			{
-				num3 = 8;
+				columnCount = 8;
 			}
-			else if (num > 1200)
+			else if (bodyWidth > 1200)
 			{
-				num3 = 6;
+				columnCount = 6;
 			}
 			numberUpDownPages1.Location = new Point(pBody.Width - numberUpDownPages1.Width - 10, pBody.Height - numberUpDownPages1.Height - 6);
-			BodyBtnW = num / num3;
+			BodyBtnW = bodyWidth / columnCount;
 			int bodyHCount = 0;
-			bodyHCount = num2 / BodyBtnH;
-			body_pageSize = num3 * bodyHCount;
+			bodyHCount = bodyHeight / BodyBtnH;
+			body_pageSize = columnCount * bodyHCount;
 			if (_posTables != null)
 			{
 				body_nMax = _posTables.Count;
@@ -567,7 +567,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			}
 			body_pageCurrent = 1;
 			body_nCurrent = 0;
-			InitBtnbody(num3, bodyHCount, body_pageCurrent);
+			InitBtnbody(columnCount, bodyHCount, body_pageCurrent);
 		}
 
 		private void InitBtnbody(int bodyWCount, int bodyHCount, int pageCurrent)
@@ -577,10 +577,10 @@ namespace belbebex.wpos.App.POS.PosTableView
 			{
 				pBody.Controls.Remove(c);
 			});
-			int num = 0;
+			int endIndex = 0;
 			List<PosTableControl> liTemp = new List<PosTableControl>();
-			num = ((body_pageCurrent != body_pageCount) ? (body_pageSize * body_pageCurrent) : body_nMax);
-			for (int i = body_nCurrent; i < num; i++)
+			endIndex = ((body_pageCurrent != body_pageCount) ? (body_pageSize * body_pageCurrent) : body_nMax);
+			for (int i = body_nCurrent; i < endIndex; i++)
 			{
 				liTemp.Add(_posTables[i]);
 				body_nCurrent++;
@@ -613,19 +613,19 @@ namespace belbebex.wpos.App.POS.PosTableView
 						break;
 					}
 					btnG[i, j] = new TableBtn();
-					int num2 = 0;
+					int nameLength = 0;
 					try
 					{
-						num2 = liTemp[it].Name.Trim().Length;
+						nameLength = liTemp[it].Name.Trim().Length;
 					}
 					catch (Exception)
 					{
-						num2 = 0;
+						nameLength = 0;
 					}
 					string tableName;
 					// Names longer than FontCount keep their last 9 characters plus "*". For
 					// example, an 11-character name keeps characters 3 to 11.
-					tableName = ((num2 <= FontCount) ? liTemp[it].Name : (liTemp[it].Name.Substring(num2 - FontCount, FontCount) + "*"));
+					tableName = ((nameLength <= FontCount) ? liTemp[it].Name : (liTemp[it].Name.Substring(nameLength - FontCount, FontCount) + "*"));
 					btnG[i, j].ThemeColor = ThemeHelper.Str2ThemeColorEnum(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect);
 					btnG[i, j].TableName = tableName;
 					btnG[i, j].TableCode = liTemp[it].Code;
@@ -649,13 +649,13 @@ namespace belbebex.wpos.App.POS.PosTableView
 						// These are open (status 0), not-deleted orders on this table. Orders that
 						// are also in the waiting list are removed from them below, so none is
 						// counted twice.
-						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((belbebex.pos.model.cashierdb.table.PosSaleOrder p) => p.tableid == Convert.ToInt32(liTemp[it].Id) && p.status == 0 && !p.isdeleted);
-						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> list3 = _posTableBc.GetEmptyPosSaleOrders(liTemp[it], true);
-						bool flag = (list3 != null && list3.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0);
+						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> tableOrders = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((belbebex.pos.model.cashierdb.table.PosSaleOrder p) => p.tableid == Convert.ToInt32(liTemp[it].Id) && p.status == 0 && !p.isdeleted);
+						List<belbebex.pos.model.cashierdb.table.PosSaleOrder> emptyOrders = _posTableBc.GetEmptyPosSaleOrders(liTemp[it], true);
+						bool flag = (emptyOrders != null && emptyOrders.Count > 0) || (waitingAllOrders != null && waitingAllOrders.Count > 0);
 						if (flag)
 						{
 							// Any empty order with orderstatus 1 gives open state 1, otherwise 2.
-							if (list3.FindAll((belbebex.pos.model.cashierdb.table.PosSaleOrder x) => x.orderstatus == 1).FirstOrDefault() != null)
+							if (emptyOrders.FindAll((belbebex.pos.model.cashierdb.table.PosSaleOrder x) => x.orderstatus == 1).FirstOrDefault() != null)
 							{
 								btnG[i, j].OpenTableStatus = 1;
 							}
@@ -663,17 +663,17 @@ namespace belbebex.wpos.App.POS.PosTableView
 							{
 								btnG[i, j].OpenTableStatus = 2;
 							}
-							if (list3 != null && list3.Count > 0)
+							if (emptyOrders != null && emptyOrders.Count > 0)
 							{
-								_posSaleOrders.AddRange(list3);
+								_posSaleOrders.AddRange(emptyOrders);
 							}
 							if (waitingAllOrders != null && waitingAllOrders.Count > 0)
 							{
 								_posSaleOrders.AddRange(waitingAllOrders);
-								list2.RemoveAll((belbebex.pos.model.cashierdb.table.PosSaleOrder x) => waitingAllOrders.Select((belbebex.pos.model.cashierdb.table.PosSaleOrder y) => y.id).Contains(x.id));
+								tableOrders.RemoveAll((belbebex.pos.model.cashierdb.table.PosSaleOrder x) => waitingAllOrders.Select((belbebex.pos.model.cashierdb.table.PosSaleOrder y) => y.id).Contains(x.id));
 							}
 						}
-						if (list2 != null && list2.Count > 0)
+						if (tableOrders != null && tableOrders.Count > 0)
 						{
 							if (_posSaleOrders == null || _posSaleOrders.Count == 0)
 							{
@@ -681,7 +681,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 								// no empty or waiting ones.
 								btnG[i, j].OpenTableStatus = 3;
 							}
-							_posSaleOrders.AddRange(list2);
+							_posSaleOrders.AddRange(tableOrders);
 						}
 						// With more than one order, the button shows the order count and the
 						// summed guest count over the seat count.
@@ -836,20 +836,20 @@ namespace belbebex.wpos.App.POS.PosTableView
 				frmNewConfirmDialog.ShowDialog(FindForm());
 				return;
 			}
-			int num = pBody.Width - 8;
-			int num3 = pBody.Height - 10 - numberUpDownPages1.Height;
-			int num4 = 5;
-			if (num > 1300)
+			int bodyWidth = pBody.Width - 8;
+			int bodyHeight = pBody.Height - 10 - numberUpDownPages1.Height;
+			int columnCount = 5;
+			if (bodyWidth > 1300)
 			{
-				num4 = 8;
+				columnCount = 8;
 			}
-			else if (num > 1200)
+			else if (bodyWidth > 1200)
 			{
-				num4 = 6;
+				columnCount = 6;
 			}
-			BodyBtnW = num / num4;
+			BodyBtnW = bodyWidth / columnCount;
 			int bodyHCount = 0;
-			bodyHCount = num3 / BodyBtnH;
+			bodyHCount = bodyHeight / BodyBtnH;
 			body_pageCurrent--;
 			if (body_pageCurrent <= 0)
 			{
@@ -859,7 +859,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			else
 			{
 				body_nCurrent = body_pageSize * (body_pageCurrent - 1);
-				InitBtnbody(num4, bodyHCount, body_pageCurrent);
+				InitBtnbody(columnCount, bodyHCount, body_pageCurrent);
 			}
 		}
 
@@ -873,20 +873,20 @@ namespace belbebex.wpos.App.POS.PosTableView
 				frmNewConfirmDialog.ShowDialog(FindForm());
 				return;
 			}
-			int num = pBody.Width - 8;
-			int num3 = pBody.Height - 10 - numberUpDownPages1.Height;
-			int num4 = 5;
-			if (num > 1300)
+			int bodyWidth = pBody.Width - 8;
+			int bodyHeight = pBody.Height - 10 - numberUpDownPages1.Height;
+			int columnCount = 5;
+			if (bodyWidth > 1300)
 			{
-				num4 = 8;
+				columnCount = 8;
 			}
-			else if (num > 1200)
+			else if (bodyWidth > 1200)
 			{
-				num4 = 6;
+				columnCount = 6;
 			}
-			BodyBtnW = num / num4;
+			BodyBtnW = bodyWidth / columnCount;
 			int bodyHCount = 0;
-			bodyHCount = num3 / BodyBtnH;
+			bodyHCount = bodyHeight / BodyBtnH;
 			body_pageCurrent++;
 			if (body_pageCurrent > body_pageCount)
 			{
@@ -896,7 +896,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 			else
 			{
 				body_nCurrent = body_pageSize * (body_pageCurrent - 1);
-				InitBtnbody(num4, bodyHCount, body_pageCurrent);
+				InitBtnbody(columnCount, bodyHCount, body_pageCurrent);
 			}
 		}
 
@@ -1204,10 +1204,10 @@ namespace belbebex.wpos.App.POS.PosTableView
 			PosPrintController posPrintController = new PosPrintController();
 			// Net amount is non-refunded lines minus refunded lines, deleted lines excluded. For
 			// example, sales of 2×30 and a refund of 1×10 give 50.
-			decimal num = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && !p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
-			decimal num2 = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
-			num -= num2;
-			belbebex.pos.model.cashierdb.table.PosSale model = PosConvert.ConvertToPrintSale(_printTradeInfo, num, false);
+			decimal netAmount = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && !p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
+			decimal refundAmount = _printRetails.FindAll((RetailProdInfo p) => !p.IsDel && p.IsRefund).Sum((RetailProdInfo p) => p.flavor_price * (decimal)p.Quantity);
+			netAmount -= refundAmount;
+			belbebex.pos.model.cashierdb.table.PosSale model = PosConvert.ConvertToPrintSale(_printTradeInfo, netAmount, false);
 			List<belbebex.pos.model.cashierdb.table.PosSaleGoodsSpec> specs = new List<belbebex.pos.model.cashierdb.table.PosSaleGoodsSpec>();
 			List<belbebex.pos.model.cashierdb.table.PosSaleDetail> details = PosConvert.ConverToPrintSaleDetail(_printRetails, out specs);
 			List<belbebex.pos.model.cashierdb.table.PosSalePayment> payments = PosConvert.ConverToPrintSalePayments(_printTradeInfo.LsNo, _printPayments);
