@@ -439,9 +439,9 @@ namespace belbebex.wpos.App.POS.PosTableView
             int pageCount;
             if (!_canClickUpdate)
             {
-                string text2 = "请稍后，正在进行数据更新！";
+                string updatingMessage = "请稍后，正在进行数据更新！";
                 FrmNewConfirmDialog dialog = new FrmNewConfirmDialog(true, true, false);
-                dialog.SetInit(text2, false, false);
+                dialog.SetInit(updatingMessage, false, false);
                 dialog.ShowDialog(this.FindForm());
                 dialog.Dispose();
                 return;
