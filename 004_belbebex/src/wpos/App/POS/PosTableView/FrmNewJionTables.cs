@@ -248,40 +248,40 @@ namespace belbebex.wpos.App.POS.PosTableView
             {
                 pBody.Controls.Remove(item);
             }
-            int num = 0;
-            int num2 = Convert.ToInt32(Math.Ceiling((decimal)_posSaleOrders.Count() / 2m));
-            TableBtn[,] btnG = new TableBtn[num2, bodyWCount];
+            int orderIndex = 0;
+            int rowCount = Convert.ToInt32(Math.Ceiling((decimal)_posSaleOrders.Count() / 2m));
+            TableBtn[,] btnG = new TableBtn[rowCount, bodyWCount];
             // The table is looked up from the first order's tableid, so every order passed to
             // SetInit is expected to belong to that table, and the list must hold at least one
             // order.
             PosTableControl posTableControl = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList.FindAll((PosTableControl x) => x.Id == _posSaleOrders.FirstOrDefault().tableid).FirstOrDefault();
             lblTableName.Text = posTableControl?.Name;
-            for (int i = 0; i < num2; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 // Full rows hold bodyWCount buttons, and the last row holds whatever is left. For
                 // example, 5 orders give 3 rows and the last row gets 5 - 2*2 = 1 button.
-                for (int j = 0; j < ((i == num2 - 1) ? (_posSaleOrders.Count() - i * bodyWCount) : bodyWCount); j++)
+                for (int j = 0; j < ((i == rowCount - 1) ? (_posSaleOrders.Count() - i * bodyWCount) : bodyWCount); j++)
                 {
                     btnG[i, j] = new TableBtn();
                     btnG[i, j].IsFullDisplay = false;
                     btnG[i, j].ThemeColor = ThemeHelper.Str2ThemeColorEnum(CurrUserLogin.CurrReadAllOpt.PosOptPrm.ThemeColor_Effect);
                     // The button caption is the table name plus the last three characters of
                     // salecode, so salecode must be at least three characters long.
-                    btnG[i, j].TableName = posTableControl?.Name + "-" + _posSaleOrders[num].salecode.Substring(_posSaleOrders[num].salecode.Length - 3);
+                    btnG[i, j].TableName = posTableControl?.Name + "-" + _posSaleOrders[orderIndex].salecode.Substring(_posSaleOrders[orderIndex].salecode.Length - 3);
                     btnG[i, j].TableCode = posTableControl?.Code;
-                    btnG[i, j].Tag = _posSaleOrders[num];
+                    btnG[i, j].Tag = _posSaleOrders[orderIndex];
                     btnG[i, j].IsShowPinTai = posTableControl?.IsOrderTogether == true;
                     btnG[i, j].NumberOfpeole = posTableControl?.Num.ToString();
                     // Orders waiting to be paid show only the wait-clean mode, with no time,
                     // amount or guest count.
-                    if (!_posSaleOrders[num].IsToPay)
+                    if (!_posSaleOrders[orderIndex].IsToPay)
                     {
                         btnG[i, j].ShowMode = TableShowModeEnum.Opened_table;
-                        btnG[i, j].OpeningTime = _posSaleOrders[num].tableopenat;
-                        btnG[i, j].TableAmount = _posSaleOrders[num].totalamount;
+                        btnG[i, j].OpeningTime = _posSaleOrders[orderIndex].tableopenat;
+                        btnG[i, j].TableAmount = _posSaleOrders[orderIndex].totalamount;
                         btnG[i, j].NumberOfpeole = posTableControl?.TableAmount + "/" + posTableControl?.Num;
-                        btnG[i, j].NumberOfpeole = _posSaleOrders[num].tableamount + "/" + posTableControl?.Num;
-                        if (_posSaleOrders[num].orderstatus == 1)
+                        btnG[i, j].NumberOfpeole = _posSaleOrders[orderIndex].tableamount + "/" + posTableControl?.Num;
+                        if (_posSaleOrders[orderIndex].orderstatus == 1)
                         {
                             btnG[i, j].OpenTableStatus = 1;
                         }
@@ -291,22 +291,22 @@ namespace belbebex.wpos.App.POS.PosTableView
                             // details in the cached sale data. If there is no live (not deleted)
                             // order with this salecode, or it has no such details, the state is 2.
                             // If it has any, the state is 3.
-                            PosSaleOrder posSaleOrder = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder x) => x.salecode == _posSaleOrders[num].salecode && !x.isdeleted).FirstOrDefault();
+                            PosSaleOrder posSaleOrder = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.FindAll((PosSaleOrder x) => x.salecode == _posSaleOrders[orderIndex].salecode && !x.isdeleted).FirstOrDefault();
                             if (posSaleOrder != null)
                             {
-                                List<PosSaleOrderDetail> list2 = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails.FindAll(delegate (PosSaleOrderDetail x)
+                                List<PosSaleOrderDetail> activeDetails = CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails.FindAll(delegate (PosSaleOrderDetail x)
                                 {
                                     if (x.saleid == posSaleOrder.id)
                                     {
                                         int? status = x.status;
-                                        int num4 = 0;
+                                        int excludedStatus = 0;
                                         // This keeps details whose status is not 0, and a null
                                         // status counts as not 0.
-                                        return !(status.GetValueOrDefault() == num4 && status.HasValue);
+                                        return !(status.GetValueOrDefault() == excludedStatus && status.HasValue);
                                     }
                                     return false;
                                 });
-                                if (list2 == null || list2.Count == 0)
+                                if (activeDetails == null || activeDetails.Count == 0)
                                 {
                                     btnG[i, j].OpenTableStatus = 2;
                                 }
@@ -321,7 +321,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                             }
                         }
                     }
-                    else if (_posSaleOrders[num].IsToPay)
+                    else if (_posSaleOrders[orderIndex].IsToPay)
                     {
                         btnG[i, j].ShowMode = TableShowModeEnum.WaitClean_table;
                     }
@@ -329,7 +329,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                     // The column comes from the parity of the running order index, and the row
                     // from i. Both use a 20px margin and 6px gaps, so the second column starts at
                     // x = 20 + 183 + 6 = 209.
-                    btnG[i, j].Location = new Point((num % 2 == 0) ? 20 : (20 + BodyBtnW + TextSpaceW), (i == 0) ? 20 : (20 + i * (BodyBtnH + TextSpaceH)));
+                    btnG[i, j].Location = new Point((orderIndex % 2 == 0) ? 20 : (20 + BodyBtnW + TextSpaceW), (i == 0) ? 20 : (20 + i * (BodyBtnH + TextSpaceH)));
                     btnG[i, j].BtnClick += BodyButtonClick;
                     // When the table status is 0, the buttons are still shown but cannot be
                     // picked.
@@ -345,7 +345,7 @@ namespace belbebex.wpos.App.POS.PosTableView
                         pBody.Controls.Add(btnG[i, j]);
                         pBody.ResumeLayout();
                     }));
-                    num++;
+                    orderIndex++;
                 }
             }
         }
