@@ -17,8 +17,8 @@ namespace belbebex.wpos.App.Components.PosTableView
         /// </summary>
         private void AddPackageDetails(List<RetailProdInfo> retailProdInfos, RetailProdInfo giftDetail, decimal giftPackQuantity, List<OrderDetail> orderProdInfos = null)
         {
-            bool flag = giftDetail.GoodTemps != null && giftDetail.GoodTemps.Count > 0;
-            if (flag)
+            bool hasComponents = giftDetail.GoodTemps != null && giftDetail.GoodTemps.Count > 0;
+            if (hasComponents)
             {
                 foreach (GoodTemp goodTemp in giftDetail.GoodTemps)
                 {
@@ -31,8 +31,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                         DetailOldId = giftDetail.DetailId,
                         IsPackageRetail = true
                     };
-                    bool flag2 = retailProdInfoItem.ParentRetailLocalId == null;
-                    if (flag2)
+                    bool hasNoParent = retailProdInfoItem.ParentRetailLocalId == null;
+                    if (hasNoParent)
                     {
                         retailProdInfoItem.ParentRetailLocalId = giftDetail.RetailLocalId;
                         goodTemp.ParterRetailLocalId = retailProdInfoItem.ParentRetailLocalId;
@@ -61,14 +61,14 @@ namespace belbebex.wpos.App.Components.PosTableView
                     retailProdInfoItem.Status = giftDetail.Status;
                     // This reads giftDetail.PromotionInfo and assumes it is not null whenever a
                     // component is free.
-                    bool flag3 = goodTemp.IsFree && giftDetail.PromotionInfo.PromotionType == 4;
-                    if (flag3)
+                    bool isPromotionFree = goodTemp.IsFree && giftDetail.PromotionInfo.PromotionType == 4;
+                    if (isPromotionFree)
                     {
                         retailProdInfoItem.FreeReasonString = "促销活动";
                     }
                     retailProdInfoItem.MljTotal = decimal.Zero;
-                    bool flag4 = orderProdInfos != null && orderProdInfos.Count > 0;
-                    if (flag4)
+                    bool hasOrderRows = orderProdInfos != null && orderProdInfos.Count > 0;
+                    if (hasOrderRows)
                     {
                         #region 订单套餐商品
                         // Convert.ToInt32 throws when goodsId is not numeric. Only the first
@@ -150,8 +150,8 @@ namespace belbebex.wpos.App.Components.PosTableView
             bool isPackage = retailProdInfo.IsPackage;
             if (isPackage)
             {
-                bool flag = retailProdInfoTemp.GoodTemps != null && retailProdInfoTemp.GoodTemps.Count > 0;
-                if (flag)
+                bool hasComponents = retailProdInfoTemp.GoodTemps != null && retailProdInfoTemp.GoodTemps.Count > 0;
+                if (hasComponents)
                 {
                     foreach (GoodTemp item in retailProdInfoTemp.GoodTemps)
                     {
@@ -216,8 +216,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                         }
                         break;
                     case 7:
-                        bool flag72 = obj != null;
-                        if (flag72)
+                        bool hasReductionAmount = obj != null;
+                        if (hasReductionAmount)
                         {
                             retailProdInfoTemp.MljTotal = (decimal)obj;
                             // Example: Quantity 2, SalePrice 10, DscRate 90, MljTotal 3,
@@ -254,13 +254,13 @@ namespace belbebex.wpos.App.Components.PosTableView
                         }
                         break;
                     case 11:
-                        bool flag81 = obj != null;
-                        if (flag81)
+                        bool hasSpecialPriceAmount = obj != null;
+                        if (hasSpecialPriceAmount)
                         {
                             // When the original Status is 2, the amount goes only to MljTotal and
                             // DscTotal stays zero.
-                            bool flag82 = retailProdInfo.Status != 2;
-                            if (flag82)
+                            bool appliesDscTotal = retailProdInfo.Status != 2;
+                            if (appliesDscTotal)
                             {
                                 retailProdInfoTemp.DscTotal = (decimal)obj;
                             }
@@ -298,8 +298,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                 temp.IsRefund = true;
                 temp.ParentRetailLocalId = retailProdInfoTemp.RetailLocalId;
                 GoodTemp item3 = retailProdInfoTemp.GoodTemps.FindAll((GoodTemp x) => x.Id == temp.GoodsId).FirstOrDefault();
-                bool flag3 = item3 != null;
-                if (flag3)
+                bool componentFound = item3 != null;
+                if (componentFound)
                 {
                     item3.corrRetailLocalId = Guid.NewGuid().ToString();
                     temp.corrRetailLocalId = item3.corrRetailLocalId;
