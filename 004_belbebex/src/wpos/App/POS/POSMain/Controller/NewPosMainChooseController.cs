@@ -1599,29 +1599,29 @@ namespace belbebex.wpos.App.POS.POSMain.Controller
             try
             {
                 //通过扫码枪加菜
-                int num0 = tempOrderInfos.Where(x => x.orderstatus == 1
+                int scanAddGoodsCount = tempOrderInfos.Where(x => x.orderstatus == 1
                  && CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstOrderResourceScanEnum.Contains(x.orderResource)).Count();
                 //小程序下单的订单
-                int num1 = tempOrderInfos.Where(x => x.orderstatus == 1
+                int miniProgramOrderCount = tempOrderInfos.Where(x => x.orderstatus == 1
                  && CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstOrderResourceMiniProEnum.Contains(x.orderResource)).Count();
                 //外卖下单的订单
-                int num2 = tempOrderInfos.Where(x => x.orderstatus == 1
+                int waiMaiOrderCount = tempOrderInfos.Where(x => x.orderstatus == 1
                  && CurrUserLogin.CurrReadAllOpt.PosOptPrm.LstOrderResourceWaiMaiEnum.Contains(x.orderResource)).Count();
 
                 if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_ModelType > 0)
                 {
-                    num0 = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_ScanAddGoods ? num0 : 0;
-                    num1 = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_MiniProgrmOrder ? num1 : 0;
-                    num2 = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_WaiMaiOrder ? num2 : 0;
+                    scanAddGoodsCount = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_ScanAddGoods ? scanAddGoodsCount : 0;
+                    miniProgramOrderCount = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_MiniProgrmOrder ? miniProgramOrderCount : 0;
+                    waiMaiOrderCount = CurrUserLogin.CurrReadAllOpt.PosOptPrm.Voice_WaiMaiOrder ? waiMaiOrderCount : 0;
                 }
                 else
                 {
-                    num0 = 0;
-                    num1 = 0;
-                    num2 = 0;
+                    scanAddGoodsCount = 0;
+                    miniProgramOrderCount = 0;
+                    waiMaiOrderCount = 0;
                 }
 
-                return num0 + num1 + num2;
+                return scanAddGoodsCount + miniProgramOrderCount + waiMaiOrderCount;
             }
             catch (Exception e)
             {
