@@ -384,22 +384,22 @@ namespace belbebex.wpos.App.POS.PosOrder.Controller
             {
                 // This is the zero-based start of the page. For example, page 3 at 100 per page
                 // starts at index 200.
-                int num1 = (nCurrPageNum - 1) * nCurrPageCount;
-                int num2 = 0;
+                int startIndex = (nCurrPageNum - 1) * nCurrPageCount;
+                int endIndex = 0;
 
 
                 // Only the last page runs to the end of the list. Every other page takes exactly
                 // nCurrPageCount items.
                 if (nCurrPageNum == nMaxPageNum)
                 {
-                    num2 = PosOrderInfos.Count;
+                    endIndex = PosOrderInfos.Count;
                 }
                 else
                 {
-                    num2 = nCurrPageCount + num1;
+                    endIndex = nCurrPageCount + startIndex;
                 }
 
-                for (int i = num1; i < num2; i++)
+                for (int i = startIndex; i < endIndex; i++)
                 {
                     list.Add(PosOrderInfos[i]);
                 }
