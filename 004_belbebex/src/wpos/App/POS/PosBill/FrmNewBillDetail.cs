@@ -330,8 +330,8 @@ namespace belbebex.wpos.App.POS.PosBill
                             //设置同一锅底菜品套餐取消标志
                             if (_posSaleDetails != null && _posSaleDetails.Count > 0)
                             {
-                                var flag = false;
-                                var flag1 = false;
+                                var inSameCodeRun = false;
+                                var sameCodeAsNext = false;
                                 // Walks adjacent pairs. Within a run of lines with the same
                                 // non-null DetailLocalCode, the first line keeps its ispackage
                                 // value and every later line gets ispackage set to null. A
@@ -343,25 +343,25 @@ namespace belbebex.wpos.App.POS.PosBill
                                         if (_posSaleDetails[i].DetailLocalCode
                                             == _posSaleDetails[i + 1].DetailLocalCode)
                                         {
-                                            flag1 = true;
+                                            sameCodeAsNext = true;
                                         }
                                         else
                                         {
-                                            flag = false;
-                                            flag1 = false;
+                                            inSameCodeRun = false;
+                                            sameCodeAsNext = false;
                                         }
 
-                                        if (flag1 && !flag)
+                                        if (sameCodeAsNext && !inSameCodeRun)
                                         {
-                                            flag = true;
+                                            inSameCodeRun = true;
                                         }
                                         // This changes the shared _posSaleDetails list, so the
                                         // grid data and any later reprint see the nulls too.
-                                        _posSaleDetails[i + 1].ispackage = flag ? (bool?)null : _posSaleDetails[i + 1].ispackage;
+                                        _posSaleDetails[i + 1].ispackage = inSameCodeRun ? (bool?)null : _posSaleDetails[i + 1].ispackage;
                                     }
                                     else
                                     {
-                                        flag = false;
+                                        inSameCodeRun = false;
                                     }
                                 }
                             }
