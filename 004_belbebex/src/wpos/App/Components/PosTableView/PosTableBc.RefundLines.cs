@@ -164,7 +164,7 @@ namespace belbebex.wpos.App.Components.PosTableView
                 }
                 RetailProdInfo packageTemp = null;
                 // Collects the component lines that share the original package's DetailLocalCode.
-                // This runs before line 147 gives the refund package a new code, so it matches the
+                // This runs before the refund package gets a new code below, so it matches the
                 // original components, not the refund ones.
                 foreach (RetailProdInfo item2 in _retailProdInfos.FindAll((RetailProdInfo v) => v.DetailLocalCode == retailProdInfoTemp.DetailLocalCode && v.IsPackageRetail).ToList())
                 {
@@ -176,8 +176,8 @@ namespace belbebex.wpos.App.Components.PosTableView
                     packageTemp.RecOrder = retailProdInfoTemp.RecOrder + _retailProdInfos.IndexOf(item2) + 1;
                     packages.Add(packageTemp);
                 }
-                // A new DetailLocalCode separates the refund package and its components (set at
-                // line 241) from the original package group.
+                // A new DetailLocalCode separates the refund package and its components (set on them in
+                // the loop further down) from the original package group.
                 retailProdInfoTemp.DetailLocalCode = Guid.NewGuid().ToString();
             }
             // A new promotion model is built from the original line's promotion id and goods id.

@@ -215,7 +215,7 @@ namespace belbebex.wpos.App.POS.PosTableView
 							{
 								_posSaleOrders.AddRange(waitingAllOrders);
 								// Waiting orders are already added above, so they are removed from
-								// list2 to avoid counting them twice.
+								// tableOrders to avoid counting them twice.
 								tableOrders.RemoveAll((PosSaleOrder x) => waitingAllOrders.Select((PosSaleOrder y) => y.id).Contains(x.id));
 							}
 						}
