@@ -22,7 +22,11 @@ namespace belbebex.tests.Security
         public void DelegatingEncoderRoutesByPrefix()
         {
             IPasswordEncoder encoder = PasswordEncoderFactories.CreateDelegatingPasswordEncoder();
-            Assert.Equal("{MD5}" + Md5Of123456, encoder.Encode("123456"));
+            string encoded = encoder.Encode("123456");
+            Assert.StartsWith("{bcrypt}$2", encoded);
+            Assert.NotEqual(encoded, encoder.Encode("123456"));
+            Assert.True(encoder.Matches("123456", encoded));
+            Assert.False(encoder.Matches("123457", encoded));
             Assert.True(encoder.Matches("123456", "{MD5}" + Md5Of123456));
             Assert.False(encoder.Matches("123457", "{MD5}" + Md5Of123456));
             Assert.True(encoder.Matches("123456", "{noop}123456"));
@@ -33,7 +37,7 @@ namespace belbebex.tests.Security
         public void DelegatingEncoderRefusesUnmappedOrMissingId()
         {
             IPasswordEncoder encoder = PasswordEncoderFactories.CreateDelegatingPasswordEncoder();
-            Assert.Throws<InvalidOperationException>(() => encoder.Matches("123456", "{bcrypt}" + Md5Of123456));
+            Assert.Throws<InvalidOperationException>(() => encoder.Matches("123456", "{sha256}" + Md5Of123456));
             Assert.Throws<InvalidOperationException>(() => encoder.Matches("123456", Md5Of123456));
         }
     }
