@@ -493,7 +493,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         else if (File.Exists(gzipPath))
                         {
                             byte[] res = wc.UploadFile(
-                                     "http://test.upload.example/gateway/log/console" + param, gzipPath);
+                                     "https://test.upload.example/gateway/log/console" + param, gzipPath);
                             string result = Encoding.UTF8.GetString(res);
                             _log.Debug("上传日志文件 " + item.FullName + "，返回信息" + result);
                             // bResult becomes true once any single file succeeds. Any later
@@ -537,7 +537,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                         try
                         {
                             byte[] res = wc.UploadFile(
-                                     "http://test.upload.example/gateway/log/console" + param, item.FullName);
+                                     "https://test.upload.example/gateway/log/console" + param, item.FullName);
                             string result = Encoding.UTF8.GetString(res);
                             _log.Debug("上传屏幕截图文件：" + item.FullName + "，返回信息" + result);
                             if ((string)JsonUtil.JsonToJObject(result)["Result"] == "SUCCESS")
@@ -581,7 +581,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 try
                 {
                     byte[] res = wc.UploadFile(
-                        "http://test.upload.example/gateway/log/console" + param, tempPathDb);
+                        "https://test.upload.example/gateway/log/console" + param, tempPathDb);
                     string result = Encoding.UTF8.GetString(res);
                     _log.Debug("上传数据库文件：" + pathDb + "，返回信息" + result);
                 }
@@ -611,7 +611,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 try
                 {
                     byte[] res = wc.UploadFile(
-                        "http://test.upload.example/gateway/log/console" + param, tempPathDb2);
+                        "https://test.upload.example/gateway/log/console" + param, tempPathDb2);
                     string result = Encoding.UTF8.GetString(res);
                     _log.Debug("上传订单数据库文件：" + pathDb2 + "，返回信息" + result);
                 }
