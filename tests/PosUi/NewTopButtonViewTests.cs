@@ -9,6 +9,7 @@ using belbebex.pos.constant;
 using belbebex.pos.ui.UserControls;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.View;
 using Xunit;
 
 namespace belbebex.tests.PosUi
@@ -55,6 +56,27 @@ namespace belbebex.tests.PosUi
                     Application.DoEvents();
                     Thread.Sleep(20);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 左上栏的挂单按钮在窗口显示前隐藏后再打开：窗口显示后挂单按钮和它的底行都在
+        /// </summary>
+        [Fact]
+        public void TheHoldOrderButtonShowsAgainAfterItWasHiddenBeforeTheWindowShowed()
+        {
+            DatabaseCreator.CreateIfMissing(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            using (var main = new Form { Text = "收银台" })
+            {
+                var view = new NewControlsTopLeftView();
+                main.Controls.Add(view);
+                view.btnDisbursementsVisible = false;
+                view.btnDisbursementsVisible = true;
+                main.Show();
+                Application.DoEvents();
+                Assert.True(view.btnDisbursements.Visible, "挂单按钮没有显示");
+                Assert.Equal(127, view.Height);
             }
         }
     }

@@ -281,9 +281,10 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             {
                 btnDisbursements.Visible = value;
                 // The bottom row is collapsed only when both the hold-order button and the table
-                // label are hidden. Height 77 is the 127 px designer height minus the 50 px bottom
-                // row.
-                if (!btnDisbursements.Visible && !labTable.Visible)
+                // label are hidden, and opened again when the button is shown. The check uses value
+                // because Visible reads false while the panel is not shown yet. Height 77 is the
+                // 127 px designer height minus the 50 px bottom row.
+                if (!value && !labTable.Visible)
                 {
                     panel3.Visible = false;
                     tableLayoutPanel1.RowCount = 1;
@@ -291,6 +292,13 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     // Mono's TableLayoutPanel still keeps a row for the hidden panel3 (its cell is row 1), which took
                     // the 50 px of its style and left the bill row squeezed under the title bar
                     tableLayoutPanel1.RowStyles[1].Height = 0;
+                }
+                else if (value && tableLayoutPanel1.RowCount == 1)
+                {
+                    panel3.Visible = true;
+                    tableLayoutPanel1.RowCount = 2;
+                    Height = 127;
+                    tableLayoutPanel1.RowStyles[1].Height = 50;
                 }
 
             }
