@@ -229,13 +229,19 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
         }
 
         /// <summary>
-        /// Reads the paper size and margins into fields before checking whether the printer name is
-        /// valid, so those fields are filled even when it returns false.
+        /// Checks the printer name first, then reads the paper size and margins into fields; an
+        /// invalid printer has no page settings to read.
         /// </summary>
         public bool CanFind(string p_port)
         {
             printd_pos.PrintController = new StandardPrintController();
             printd_pos.PrinterSettings.PrinterName = p_port;
+            if (!printd_pos.PrinterSettings.IsValid)
+            {
+                // Shows the message to the user itself, so callers only need to check the result.
+                WindowsControl.ShowTextWindows("未找到打印机，请重新设置打印机");
+                return false;
+            }
             var rectPrinter = printd_pos.PrinterSettings.DefaultPageSettings.PrintableArea;
             // PrintableArea is in hundredths of an inch, so dividing by 100 and multiplying by
             // 25.4 gives millimetres; for example, 315 becomes 80 mm.
@@ -245,12 +251,6 @@ namespace belbebex.wpos.App.Components.PosPrintUtil
             _rightMM = Convert.ToInt32(rectPrinter.Right / 100f * 25.4);//获取打印纸右边距
             //rectPrinter.Height=100(相当于25.4mm) 
             //rectPrinter.Width=100(相同于25.4mm)
-            if (!printd_pos.PrinterSettings.IsValid)
-            {
-                // Shows the message to the user itself, so callers only need to check the result.
-                WindowsControl.ShowTextWindows("未找到打印机，请重新设置打印机");
-                return false;
-            }
             return true;
         }
 
