@@ -1,7 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using belbebex.app.galvivio.application;
+using belbebex.pos.constant;
+using belbebex.pos.ui.Forms;
+using belbebex.pos.ui.UserControls;
+using belbebex.wpos.App.Components.PosOrder;
 using belbebex.wpos.App.Components.PosTableView;
+using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.PosOrder;
 using belbebex.wpos.App.POS.PosOrder;
@@ -85,6 +93,46 @@ namespace belbebex.tests.Cloud
                 Assert.Equal(40m, (decimal)footer["receivedAmount"]);
                 Assert.Equal(new[] { "ownOrder 微信 2 19.00 22.00", "meituan 美团 1 20.00 18.00" }, footer["takeOutIdentList"].Select(p =>
                     string.Join(" ", p["takeOutIdent"], p["takeOutName"], p["total"], p["totalAmount"], p["income"])));
+            }
+        }
+
+        /// <summary>
+        /// 配送方式选择 (FrmOrderSend, opened by the page's 配送): own delivery with no courier phone prompts for
+        /// it, and cancelling the dialog then leaves the delivery way as it was.
+        /// </summary>
+        [Fact]
+        public void CancellingTheDeliveryDialogAfterItsPromptKeepsTheDeliveryWay()
+        {
+            DatabaseCreator.CreateIfMissing(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.db"));
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay = "2";
+            MethodInfo click = typeof(BtnEx).GetMethod("lbl_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<Type, object, string, object> field = (t, o, n) => t.GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            using (var form = new FrmOrderSend())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                string prompt = null;
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        prompt = dialog.lblText.Text;
+                        dialog.btnOk.PerformClick();
+                    }
+                };
+                form.Shown += (s, e) =>
+                {
+                    timer.Start();
+                    click.Invoke(field(typeof(FrmOrderSend), form, "btnSelfdelivery"), new object[] { null, EventArgs.Empty });
+                    click.Invoke(field(typeof(BaseCornerDialog), form, "btnOK"), new object[] { null, EventArgs.Empty });
+                    timer.Stop();
+                    click.Invoke(field(typeof(BaseCornerDialog), form, "btnCancel"), new object[] { null, EventArgs.Empty });
+                };
+
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                Assert.Equal("请输入自配送配送员电话", prompt);
+                Assert.Equal("2", CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay);
             }
         }
     }

@@ -66,21 +66,22 @@ namespace belbebex.wpos.App.Components.PosOrder
 
         private void btnOK_BtnClick(object sender, EventArgs e)
         {
+            string sendWay = CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay;
             if (btnSelfdelivery.IsChecked)
             {
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay = "1";
+                sendWay = "1";
                 txtSenderName.Visible = true;
                 txtSenderTel.Visible = true;
             }
             else if (btnPlatformdelivery.IsChecked)
             {
-                CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay = "2";
+                sendWay = "2";
                 txtSenderName.Visible = false;
                 txtSenderTel.Visible = false;
             }
             // Own delivery ("1") needs both courier fields. The phone is checked first, so with
             // both empty only the phone prompt shows. Returning keeps the dialog open.
-            if (CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay == "1")
+            if (sendWay == "1")
             {
                 if (string.IsNullOrEmpty(txtSenderTel.Text))
                 {
@@ -99,12 +100,12 @@ namespace belbebex.wpos.App.Components.PosOrder
                     return;
                 }
             }
-            // SendWay is written to the shared settings before validation, so a rejected OK still
-            // leaves the in-memory value changed; comparing against the value captured at load
-            // means it is saved once the dialog finally succeeds.
-            if (_sendWay != CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay)
+            // SendWay reaches the shared settings only once the checks pass, so a rejected or
+            // cancelled dialog leaves the in-memory value as stored.
+            if (_sendWay != sendWay)
             {
-                _posConfigBc.SaveOpt("SendWay", CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay);
+                _posConfigBc.SaveOpt("SendWay", sendWay);
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.SendWay = sendWay;
             }
             // Name and phone are compared against the settings and only written when they differ.
             // The settings copy is updated after saving so the next open starts from the saved
