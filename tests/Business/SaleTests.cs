@@ -357,6 +357,20 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void SavingATableOrderWhoseGuideWasDeletedLeavesTheTillAbleToSaveAgain()
+        {
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable = true;
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsEnterGuide = true;
+            CurrUserLogin.CurrReadAllOpt.GuideList = new List<PosEmployee> { new PosEmployee { id = 7, isdeleted = true } };
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders = new List<PosSaleOrder> { new PosSaleOrder { id = Guid.NewGuid().ToString(), salecode = CurrUserLogin.CurrSaleTradeInfo.LsNo, guideId = 7 } };
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails = new List<PosSaleOrderDetail>();
+
+            // Sign 3 keeps the order open, as when its data is moved to another table.
+            Assert.True(PosCalculate.SaveSaleInfo(3, new List<RetailProdInfo>(), null));
+            Assert.True(PosCalculate.SaveSaleInfo(3, new List<RetailProdInfo>(), null));
+        }
+
+        [Fact]
         public void ThePartsOfAPackageFollowAQuantityChangedInTheLineDialogOnlyWhenItIsConfirmed()
         {
             var part = new RetailProdInfo { GoodsId = 1, IsPackageRetail = true, ParentRetailLocalId = "p", RetailLocalId = "c", Quantity = 2, PromotionInfo = new PromotionModel() };

@@ -297,10 +297,10 @@ namespace belbebex.wpos.App.POS.PosTrade
                 }
 
                 // A guide is restored only when it still exists and is not deleted. Otherwise
-                // CurrGuide is set to null by FirstOrDefault.
+                // no guide is selected.
                 if (_rSum[index].guideId != null && _rSum[index].guideId > 0)
                 {
-                    CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.Where(u => (u.id == _rSum[index].guideId) && u.isdeleted != true).FirstOrDefault();
+                    CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.Where(u => (u.id == _rSum[index].guideId) && u.isdeleted != true).FirstOrDefault() ?? new PosEmployee();
                 }
 
                 // The current goods list is rebuilt from scratch, so restored lines never mix with

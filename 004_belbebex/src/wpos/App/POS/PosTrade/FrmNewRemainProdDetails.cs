@@ -548,9 +548,9 @@ namespace belbebex.wpos.App.POS.PosTrade
                     }
                     #endregion
                     // Only a positive guideId replaces the current salesperson. A deleted or
-                    // unknown guide yields null.
+                    // unknown guide leaves no salesperson selected.
                     if (rsum.guideId > 0)
-                        CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.FirstOrDefault(u => u.id == rsum.guideId && u.isdeleted != true);
+                        CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.FirstOrDefault(u => u.id == rsum.guideId && u.isdeleted != true) ?? new PosEmployee();
                     //添加明细
                     CurrUserLogin.CurrRetailProdInfo.Clear();
                     foreach (var item in _rDetail)

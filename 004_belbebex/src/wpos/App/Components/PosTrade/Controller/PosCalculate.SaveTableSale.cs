@@ -244,11 +244,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
 
                                     // Restores the current guide from the order's guide only when
                                     // tables and guide entry are on and no guide is selected.
-                                    // Deleted guides are skipped, so CurrGuide can become null
-                                    // here.
+                                    // A deleted guide is skipped and leaves no guide selected.
                                     if (guideid > 0 && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable && CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsEnterGuide && CurrUserLogin.CurrReadAllOpt.CurrGuide.id <= 0)
                                     {
-                                        CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.Where(u => u.id.Equals(guideid) && !u.isdeleted.GetValueOrDefault()).FirstOrDefault();
+                                        CurrUserLogin.CurrReadAllOpt.CurrGuide = CurrUserLogin.CurrReadAllOpt.GuideList.Where(u => u.id.Equals(guideid) && !u.isdeleted.GetValueOrDefault()).FirstOrDefault() ?? new PosEmployee();
                                     }
 
                                     // Only payments with IsPay 1 are saved as payments. Entries
