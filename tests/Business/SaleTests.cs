@@ -371,6 +371,19 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void ReadingASaleOfAnotherTillIntoATemporaryTradeKeepsThisTillsCode()
+        {
+            string till = CurrUserLogin.PosCode;
+            var trade = new CurrTradeInfo();
+            var lines = new List<RetailProdInfo>();
+
+            PosCalculate.tempBindingData(new PosSaleOrder { salecode = "X092601010001", poscode = "X09" }, new List<PosSaleOrderDetail>(), ref trade, ref lines);
+
+            Assert.Equal("X092601010001", trade.LsNo);
+            Assert.Equal(till, CurrUserLogin.PosCode);
+        }
+
+        [Fact]
         public void ThePartsOfAPackageFollowAQuantityChangedInTheLineDialogOnlyWhenItIsConfirmed()
         {
             var part = new RetailProdInfo { GoodsId = 1, IsPackageRetail = true, ParentRetailLocalId = "p", RetailLocalId = "c", Quantity = 2, PromotionInfo = new PromotionModel() };

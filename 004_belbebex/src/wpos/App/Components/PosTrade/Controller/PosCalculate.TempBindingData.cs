@@ -43,10 +43,6 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                 //单据号码
                 tempCurrSaleTradeInfo.LsNo = posSaleOrder.salecode;
 
-                // This sets the till code in the global login state to the one on the saved sale,
-                // and that affects everything that reads it afterwards.
-                CurrUserLogin.PosCode = posSaleOrder.poscode;
-
                 //退货原因
                 tempCurrSaleTradeInfo.RetreatReasonSring = posSaleOrder.retreatreason;
                 tempCurrSaleTradeInfo.PosOrderId = posSaleOrder.posOrderid;
