@@ -456,5 +456,24 @@ namespace belbebex.tests.Business
             Xiaoshoubaobiao row = new PosReportBC().GetGoodsByTime(at.Date, at.Date.AddDays(1)).Single();
             Assert.Equal((6m, 1m, 5m), (row.total, row.dsctotal, row.recivedtotal));
         }
+
+        [Fact]
+        public void TheCashierReportTakesARefundOffWhatWasReceived()
+        {
+            var at = new DateTime(2026, 3, 1, 9, 0, 0);
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.PosEmployee.InsertOnSubmit(new PosEmployee { localid = Guid.NewGuid().ToString(), id = 4101, code = "4101", name = "小王", isdeleted = false });
+                // A sale of 10.00 with 1.00 off, then 4.00 given back on a refund.
+                dc.PosSale.InsertOnSubmit(new PosSale { id = Guid.NewGuid().ToString(), salecode = "0900", poscode = "001", cashier = 4101, createat = at, checkoutat = at, receivedamount = 10m, discountamount = 1m });
+                dc.PosSale.InsertOnSubmit(new PosSale { id = Guid.NewGuid().ToString(), salecode = "0901", poscode = "001", cashier = 4101, createat = at, checkoutat = at, receivedamount = 4m, isrefund = true });
+                dc.SubmitChanges();
+            }
+
+            Xiaoshoubaobiao row = new PosReportBC().GetCashierByTime(at.Date, at.Date.AddDays(1)).Single();
+            Assert.Equal((11m, 4m, 1m, 6m), (row.total, row.refundtotal, row.dsctotal, row.recivedtotal));
+        }
     }
 }

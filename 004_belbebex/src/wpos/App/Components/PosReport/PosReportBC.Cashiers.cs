@@ -97,12 +97,13 @@ namespace belbebex.wpos.App.Components.PosReport
                         xs.bar = bar.code;
                         xs.goodsname = bar.name;
                         // Each total re-runs the span query, loads the sales into memory and sums
-                        // only this cashier's rows.
-                        xs.recivedtotal = Convert.ToDecimal(xiaoshoubaobiao.ToList<PosSale>().FindAll(poss => poss.cashier == p.cashier).Sum(poss => poss.receivedamount));
+                        // only this cashier's rows. A refund sale keeps its amount positive, so it is
+                        // taken off what was received and counted as the refund total.
+                        xs.recivedtotal = Convert.ToDecimal(xiaoshoubaobiao.ToList<PosSale>().FindAll(poss => poss.cashier == p.cashier).Sum(poss => poss.isrefund ? -poss.receivedamount : poss.receivedamount));
                         // The discount total per sale is the discount, give and truncation amounts
                         // added together.
                         xs.dsctotal = Convert.ToDecimal(xiaoshoubaobiao.ToList<PosSale>().FindAll(poss => poss.cashier == p.cashier).Sum(poss => { return poss.discountamount + poss.giveamount + poss.truncamount; }));
-                        xs.refundtotal = Convert.ToDecimal(xiaoshoubaobiao.ToList<PosSale>().FindAll(poss => poss.cashier == p.cashier).Sum(poss => poss.receivedamount));
+                        xs.refundtotal = Convert.ToDecimal(xiaoshoubaobiao.ToList<PosSale>().FindAll(poss => poss.cashier == p.cashier && poss.isrefund).Sum(poss => poss.receivedamount));
                         // The total is the sum of the three fields above. For example, 100 + 6 +
                         // 20 gives 126.
                         xs.total = xs.recivedtotal + xs.dsctotal + xs.refundtotal;
