@@ -458,6 +458,32 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void TheSalesReportCountsOnlyReturnedLinesAsRefunds()
+        {
+            var at = new DateTime(2026, 3, 1, 9, 0, 0);
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.Goods.InsertOnSubmit(new Goods { localid = Guid.NewGuid().ToString(), id = 7, goodsname = "可乐", barcode = "", saleprice = 3m });
+                var sale = new PosSale { id = Guid.NewGuid().ToString(), salecode = "0900", poscode = "001", createat = at, checkoutat = at };
+                dc.PosSale.InsertOnSubmit(sale);
+                // Two sold for 5.00, then one of them returned for 2.50.
+                foreach (var refund in new[] { false, true })
+                {
+                    dc.PosSaleDetail.InsertOnSubmit(new PosSaleDetail
+                    {
+                        localid = Guid.NewGuid().ToString(), saleid = sale.id, goodsid = 7, quantity = refund ? 1m : 2m, saleprice = 3m, salepriceactual = 2.5m,
+                        totalamount = refund ? 2.5m : 5m, receivedamount = refund ? 2.5m : 5m, ispackage = false, isrefund = refund, createat = at
+                    });
+                }
+                dc.SubmitChanges();
+            }
+
+            Assert.Equal(2.5m, new PosReportBC().GetGoodsByTime(at.Date, at.Date.AddDays(1)).Single().refundtotal);
+        }
+
+        [Fact]
         public void TheCashierReportTakesARefundOffWhatWasReceived()
         {
             var at = new DateTime(2026, 3, 1, 9, 0, 0);

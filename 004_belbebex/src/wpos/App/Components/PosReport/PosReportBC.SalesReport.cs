@@ -115,7 +115,7 @@ namespace belbebex.wpos.App.Components.PosReport
                                 //优惠总计
                                 baobiao.dsctotal = baobiao.total - Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.receivedamount));
                                 //退款
-                                baobiao.refundtotal = Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.receivedamount));
+                                baobiao.refundtotal = Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid && poss.isrefund == true).Sum(poss => poss.receivedamount));
 
                                 //实收
                                 baobiao.recivedtotal = Convert.ToDecimal(pss.ToList().FindAll(poss => poss.goodsid == p.goodsid).Sum(poss => poss.receivedamount));
