@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
+using System.Reflection;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.tests.Startup;
 using belbebex.wpos.App.Components.PosPayOut.Info;
+using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using Xunit;
@@ -101,6 +103,24 @@ namespace belbebex.tests.Business
             Assert.Equal(2m, line.Quantity);
             Assert.Equal(2m, line.MljTotal);
             Assert.Equal(5m, line.SalePriceActual);
+        }
+
+        [Fact]
+        public void ATableRefundThatDropsTheGoodsBelowTheAmountGivesTheReductionBack()
+        {
+            RetailProdInfo line = Sell(102, 6.00m);
+            line = Sell(102, 6.00m);
+            Assert.Equal(2m, line.MljTotal);
+            // The ordered table line comes back from the cloud order with one piece left.
+            line.Status = 1;
+            line.Quantity = 1m;
+
+            typeof(PosTableBc).GetMethod("GetReturnRetailProdInfo", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(new PosTableBc(), new object[] { line, 1m, CurrUserLogin.CurrRetailProdInfo, false });
+
+            RetailProdInfo refund = CurrUserLogin.CurrRetailProdInfo.Single(x => x.IsRefund);
+            Assert.Equal(2m, refund.MljTotal);
+            Assert.Equal(4m, refund.SalePriceActual);
         }
 
         [Fact]

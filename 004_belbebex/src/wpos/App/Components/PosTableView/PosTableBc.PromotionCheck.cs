@@ -49,19 +49,20 @@ namespace belbebex.wpos.App.Components.PosTableView
 				// goods must have a matching full-reduction row when the promotion type is 7.
 				if (satisfyReduce.satisfy != 0m)
 				{
-					PosPromotion promotion = CurrUserLogin.CurrReadAllOpt.TradePromotion.PosPromotions.Where(pp =>
-						(pp.forcustomertype == customerType || pp.forcustomertype == 0)
+					PosPromotion promotion = CurrUserLogin.CurrReadAllOpt.TradePromotion.PosPromotions.Where(pp => pp.id == satisfyReduce.dietpromotionid
+						&& (pp.forcustomertype == customerType || pp.forcustomertype == 0)
 						&& pp.promotionstatus == 0 && !Convert.ToBoolean(pp.isdeleted) && pp.promotiontype == 7
 						&& pp.forscopetype != 2).FirstOrDefault();
 					if (promotion != null)
 					{
-						// Rule 1 sets reduceAmount and actualReduce to the same value, so the
-						// check below returns nothing; only rule 2 can leave reduceAmount above
-						// actualReduce.
+						// reduceAmount is the reduction the live paid lines of this goods already
+						// carry, actualReduce what their quantity still earns under the rule; the
+						// excess is returned so the refund line gives it back.
+						reduceAmount = _retailProdInfos.FindAll((RetailProdInfo p) => p.GoodsId == tempRetailProInfo.GoodsId && !p.IsRefund && !p.IsFree && p.Status != 0).Sum((RetailProdInfo p) => p.MljTotal);
 						if (promotion.effectrule == 1)
 						{
-							reduceAmount = Convert.ToDecimal(satisfyReduce.reduction);
-							actualReduce = Convert.ToDecimal(satisfyReduce.reduction);
+							// Rule 1 reduces once, and only while the goods still reach the threshold.
+							actualReduce = _retailProdInfos.FindAll((RetailProdInfo p) => p.GoodsId == tempRetailProInfo.GoodsId && !p.IsRefund && !p.IsFree && p.Status != 0).Sum((RetailProdInfo p) => p.Quantity) * tempRetailProInfo.SalePrice >= Convert.ToDecimal(satisfyReduce.satisfy) ? Convert.ToDecimal(satisfyReduce.reduction) : 0m;
 						}
 						else if (promotion.effectrule == 2)
 						{
