@@ -1,5 +1,8 @@
+using System.Reflection;
+using belbebex.pos.equipments.ic;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosWeb;
+using belbebex.wpos.App.Components.SystemSetting;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -52,6 +55,25 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("SUCCESS", (string) Card(PosApi.VipRefundCard("8800000001", "", "90"))["result"]);
                 Assert.Equal("FAILURE", (string) Card(PosApi.VerifyUserCard("8800000001", CurrUserLogin.SecretKey))["Result"]);
                 Assert.Equal("FAILURE", (string) Card(PosApi.QryVipById("60001"))["result"]);
+            }
+        }
+
+        private class JunkPrefixReader : ICard
+        {
+            public bool ReadCard(string password, ref string cardNo, bool isCustomConfig, string sector, string piece, string cardNoLength)
+            {
+                cardNo = "\u0002;8800000001";
+                return true;
+            }
+        }
+
+        [Fact]
+        public void TheIcReaderDropsEveryLeadingCharacterThatIsNoLetterOrDigit()
+        {
+            using (var worker = new IcCardReadingWorker(null, new IcCardOptions { ReaderType = "Urf_R330" }))
+            {
+                typeof(IcCardReadingWorker).GetField("_reader", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(worker, new JunkPrefixReader());
+                Assert.Equal("8800000001", typeof(IcCardReadingWorker).GetMethod("ReadCardNo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, null));
             }
         }
     }

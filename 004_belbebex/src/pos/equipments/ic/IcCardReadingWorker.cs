@@ -159,13 +159,7 @@ namespace belbebex.pos.equipments.ic
                                                                (c >= 'A' && c <= 'Z') ||
                                                                (c >= 'a' && c <= 'z')
                                                               )).Count();
-                // One of those leading characters is kept: for "##A12", i is 2, becomes 1, and
-                // "#A12" is returned.
-                if (i > 0)
-                {
-                    i -= 1;
-                }
-
+                // All of those leading characters are dropped: for "##A12", "A12" is returned.
                 return cardNoInfo.Substring(i);
             }
             
