@@ -1,8 +1,12 @@
 using System.Drawing;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using belbebex.pos.ui;
 using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;
+using belbebex.wpos.App.Components.PosMain;
+using belbebex.wpos.App.Components.PosTrade;
 using Xunit;
 
 namespace belbebex.tests.PosUi
@@ -79,6 +83,33 @@ namespace belbebex.tests.PosUi
             ControlBaseTheme theme = new ControlBaseTheme(themeColor);
             Assert.Equal(default(Color), theme.FillColor);
             Assert.Equal(default(Color), theme.RectColor);
+        }
+
+        /// <summary>
+        /// 日结报表的行在白色和默认主题以外的主题下，文字和行底色不能是同一种颜色
+        /// </summary>
+        [Fact]
+        public void DailySettlementRow_UnderAnotherTheme_KeepsTextAndBackgroundApart()
+        {
+            ReadAllOpt before = CurrUserLogin.CurrReadAllOpt;
+            ReadAllOpt opt = (ReadAllOpt)FormatterServices.GetUninitializedObject(typeof(ReadAllOpt));
+            opt.PosOptPrm.ThemeColor = "GreenTheme";
+            CurrUserLogin.CurrReadAllOpt = opt;
+            try
+            {
+                using (NewFrmDailySettlement frm = new NewFrmDailySettlement())
+                {
+                    typeof(NewFrmDailySettlement).GetMethod("CreatePanel", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { "销售额", "", "10.00元", false });
+                    Control rows = (Control)typeof(NewFrmDailySettlement).GetField("flpCenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    Control row = rows.Controls[rows.Controls.Count - 1];
+                    Assert.NotEqual(row.BackColor.ToArgb(), row.Controls[0].ForeColor.ToArgb());
+                }
+            }
+            finally
+            {
+                CurrUserLogin.CurrReadAllOpt = before;
+            }
         }
 
         private class PressableImageButton : ImageButton

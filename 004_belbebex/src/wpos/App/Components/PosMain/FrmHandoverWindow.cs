@@ -228,7 +228,7 @@ namespace belbebex.wpos.App.Components.PosMain
                 lblTime.ForeColor = themeInfo.TxtTheme.ForeColorInput;
             }
             #region LblLocationSize
-            if(themeInfo.ThemeColor != "WhiteTheme")
+            if(themeInfo.IsDefaultTheme)
             {
                 panelTitle.BackColor = themeInfo.TxtTheme.ForeColorInput;
             }

@@ -514,9 +514,9 @@ namespace belbebex.wpos.App.Components.PosMain
                 this.lblTitle.ForeColor = themeInfo.TxtTheme.ForeColorInput;
             }
 
-            // Every theme except WhiteTheme fills the row background with the theme's input text
-            // colour.
-            if (themeInfo.ThemeColor != "WhiteTheme")
+            // Only the default theme fills the row background with the theme's input text colour;
+            // the themes above use that colour for the text.
+            if (themeInfo.IsDefaultTheme)
             {
                 pnlTitle.BackColor = themeInfo.TxtTheme.ForeColorInput;
             }
