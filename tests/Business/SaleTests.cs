@@ -415,6 +415,22 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void ReloadingTheGoodsTakesTheFlavourGroupRelationsTheSyncStored()
+        {
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR = new List<GoodsSpecGroupR> { new GoodsSpecGroupR { localid = "before", goodsId = 1, groupId = 1 } };
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.GoodsSpecGroupR.InsertOnSubmit(new GoodsSpecGroupR { localid = "synced", goodsId = 1, groupId = 2 });
+                dc.SubmitChanges();
+                ReadAllOpt.ReadGoodsInfo(dc);
+            }
+
+            Assert.Equal(2, CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR.Single().groupId);
+        }
+
+        [Fact]
         public void TheBillPageCountsTheSalesOfItsDateRange()
         {
             using (var conn = ReadAllOpt.GetConnectionNew())

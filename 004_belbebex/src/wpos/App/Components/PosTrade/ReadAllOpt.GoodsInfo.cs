@@ -302,13 +302,7 @@ namespace belbebex.wpos.App.Components.PosTrade
                 #region 口味和口味组
 
                 _log.Debug("口味和口味组");
-                // Spec-group relations are loaded only when none are cached yet, so later reloads
-                // keep the first set.
-                if (CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR == null ||
-                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR.Count == 0)
-                {
-                    CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR = cashierData.GoodsSpecGroupR.ToList();
-                }
+                CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecGroupR = cashierData.GoodsSpecGroupR.ToList();
 
                 CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsSpecs =
                     cashierData.GoodsSpec.Where(x => x.isdeleted == false).ToList();
