@@ -60,6 +60,28 @@ namespace belbebex.tests.Cloud
             }
         }
 
+        /// <summary>Runs <paramref name="job"/> while the database refuses to commit any transaction, as when it stays locked past its timeout.</summary>
+        private static T WithCommitsRefused<T>(Func<T> job)
+        {
+            SQLiteConnectionEventHandler refuse = (sender, e) =>
+            {
+                if (e.EventType == SQLiteConnectionEventType.NewTransaction)
+                {
+                    ((SQLiteTransaction) e.Transaction).Connection.Commit += (s, c) => c.AbortTransaction = true;
+                }
+            };
+            SQLiteConnection.Changed += refuse;
+            try
+            {
+                return job();
+            }
+            finally
+            {
+                SQLiteConnection.Changed -= refuse;
+                SQLiteConnection.ClearAllPools();
+            }
+        }
+
         /// <summary>A finished cash sale (or return of <paramref name="original"/>) of 可乐 lines, as the till stores it.</summary>
         private static PosSale Sale(string saleCode, string original, params decimal[] quantities)
         {
@@ -358,6 +380,19 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SetRedis(PosConvert.ConvertToConfig()))["result"]);
                 var kept = JObject.Parse((string) till.Store()["tenants"][0]["cache"]["PRINTERINFOwT100101"]);
                 Assert.Equal("0", (string) kept["Opt"].Single(o => (string) o["name"] == "CUTDEGREE")["value"]);
+            }
+        }
+
+        [Fact]
+        public void ASettingsBackupTheDatabaseCouldNotCommitIsNotTakenAsRestored()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                var backup = JsonUtil.JsonToJObject(PosApi.GetRedis());
+                Assert.False(WithCommitsRefused(() => ReadAllOpt.InitParam(((string) backup["data"]).JsonToObject<RedisConfig>(), null)));
             }
         }
 

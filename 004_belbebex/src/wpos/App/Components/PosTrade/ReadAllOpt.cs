@@ -304,7 +304,7 @@ namespace belbebex.wpos.App.Components.PosTrade
         /// <summary>
         /// Writes the server configuration into BasicInfor.db in one transaction. Then, whatever
         /// the outcome, it calls the InitParam(owner) overload. Returns true only when the
-        /// transaction body ran to the commit.
+        /// transaction committed.
         /// </summary>
         public static bool InitParam(RedisConfig redisConfig, Form owner)
         {
@@ -526,10 +526,8 @@ namespace belbebex.wpos.App.Components.PosTrade
 
                                 _log.Info("开始提交");
 
-                                // Set before Commit, so a failure inside Commit still leaves
-                                // success as true.
-                                success = true;
                                 tran.Commit();
+                                success = true;
                             }
                             catch (Exception ex)
                             {
