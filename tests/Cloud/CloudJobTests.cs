@@ -397,6 +397,27 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void AParameterBackupTheDatabaseCouldNotCommitIsNotReportedAsRestored()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+
+                var machineSetting = File.ReadAllBytes(SystemFilePath.FilePathMachineConfigSetting);
+                var bc = new PosConfigBC();
+                try
+                {
+                    Assert.False(WithCommitsRefused(() => bc.setAllParameterConfig(JsonUtil.JsonToJObject(bc.getAllParameterConfig()))));
+                }
+                finally
+                {
+                    File.WriteAllBytes(SystemFilePath.FilePathMachineConfigSetting, machineSetting);
+                }
+            }
+        }
+
+        [Fact]
         public void AParameterBackupRestoresThePrintPlansPaperAndTheCategoryOfItsGoods()
         {
             using (var till = new CloudTill())

@@ -1936,7 +1936,7 @@ namespace belbebex.wpos.App.Components.PosConfig
         {
             // Stays false unless every table write, the device settings file write and the
             // customer display refresh all finish. A caller therefore gets true only for a restore
-            // that reached the commit.
+            // that committed.
             bool reusult = false;
             lock (ReadAllOpt._dbLock)
             {
@@ -2307,8 +2307,8 @@ namespace belbebex.wpos.App.Components.PosConfig
                                     XmlConfigurationHelper.SaveMachineSetting(ServiceLocator.MachineSetting, SystemFilePath.FilePathMachineConfigSetting);
                                     //同步销显
                                     SystemSetting.CustomerDisplay.CustomerDisplay.IntiVar();
-                                    reusult = true;
                                     dbTransaction.Commit();
+                                    reusult = true;
                                 }
                                 catch (Exception ex)
                                 {
