@@ -132,5 +132,22 @@ namespace belbebex.tests.Startup
             Assert.Equal(0L, Scalar(basic, "select count(*) from sqlite_master where name='User_ShortCut'"));
             Assert.Equal(0L, Scalar(basic, "select count(*) from pragma_table_info('Pos_Sale') where name='SaleCategory'"));
         }
+
+        [Fact]
+        public void TheExportAndImportRepairRebuildsTheCashierDatabaseWithItsRows()
+        {
+            string basic = FirstStartDatabase.Basic;
+            FirstStartDatabase.PutInPlace();
+            Scalar(basic, "insert into PosOpt (Ftype, OptName, OptValue) values ('1', 'Client_Id', 'abc')");
+            var repair = typeof(DatabaseMaintenance).GetMethod("TryExportImportRepair", BindingFlags.Static | BindingFlags.NonPublic);
+
+            Assert.True((bool) repair.Invoke(null, new object[] { basic }));
+
+            Assert.Equal(1L, Scalar(basic, "select count(*) from PosOpt where OptName='Client_Id'"));
+            foreach (var export in Directory.GetFiles(Path.GetDirectoryName(basic), "export_*.db"))
+            {
+                File.Delete(export);
+            }
+        }
     }
 }

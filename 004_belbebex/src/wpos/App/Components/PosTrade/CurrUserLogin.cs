@@ -1318,32 +1318,29 @@ namespace belbebex.wpos.App.Components.PosTrade
                 // 使用独立连接导出
                 string exportFile = Path.Combine(
                     Path.GetDirectoryName(dbPath),
-                    $"export_{DateTime.Now:yyyyMMddHHmmss}.sql");
+                    $"export_{DateTime.Now:yyyyMMddHHmmss}.db");
 
                 using (var conn = new SQLiteConnection(ReadAllOpt.BasicInforConnStr))
                 {
                     conn.Open();
-                    // The text sent to SQLite includes .output and .dump; any throw here is caught
-                    // below and makes this step return false.
-                    using (var cmd = new SQLiteCommand(
-                        "BEGIN IMMEDIATE; .output " + exportFile + " .dump COMMIT;",
-                        conn))
+                    // VACUUM INTO writes every table and index afresh into exportFile; any throw
+                    // here is caught below and makes this step return false.
+                    using (var cmd = new SQLiteCommand("VACUUM INTO @exportFile;", conn))
                     {
+                        cmd.Parameters.AddWithValue("@exportFile", exportFile);
                         cmd.ExecuteNonQuery();
                     }
                 }
 
                 // 重建新建库
-                File.Delete(dbPath);
+                // The backup overwrites every page of the database through SQLite instead of
+                // deleting the file, so pooled connections and the WAL see the rebuilt copy.
                 using (var conn = new SQLiteConnection(ReadAllOpt.BasicInforConnStr))
+                using (var export = new SQLiteConnection($"Data Source=\"{exportFile}\""))
                 {
                     conn.Open();
-                    using (var cmd = new SQLiteCommand(
-                        "BEGIN IMMEDIATE; .read " + exportFile + " COMMIT;",
-                        conn))
-                    {
-                        cmd.ExecuteNonQuery();
-                    }
+                    export.Open();
+                    export.BackupDatabase(conn, "main", "main", -1, null, 0);
                 }
 
                 return VerifyDatabaseIntegrity();
