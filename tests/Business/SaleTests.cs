@@ -431,6 +431,17 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void ReadingMoreThan999SetMealsKeepsTheSetMealsAlreadyLoaded()
+        {
+            var loaded = new Package { id = 1 };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages = new List<Package> { loaded };
+
+            ReadAllOpt.ChangePackagePriceByMenu(Enumerable.Range(2, 1000).ToArray());
+
+            Assert.Same(loaded, CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages.Single());
+        }
+
+        [Fact]
         public void TheBillPageCountsTheSalesOfItsDateRange()
         {
             using (var conn = ReadAllOpt.GetConnectionNew())

@@ -163,9 +163,6 @@ namespace belbebex.wpos.App.Components.PosTrade
                     {
                         int pageSize = packageIds.Length / 999;
                         if (packageIds.Length % 999 > 0) pageSize++;
-                        // The shared package list is replaced with an empty one, but only on the
-                        // chunked path, and the result is returned rather than stored there.
-                        CurrUserLogin.CurrReadAllOpt.GoodsInfo.Packages = new List<Package>();
                         for (int i = 0; i < pageSize; i++)
                         {
                             int[] pageIds = packageIds.Skip(i * 999).Take(999).ToArray();
