@@ -7,6 +7,7 @@ using belbebex.pos.ui.Controls;
 using belbebex.pos.ui.themes;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.View;
 using Xunit;
 
 namespace belbebex.tests.PosUi
@@ -104,6 +105,32 @@ namespace belbebex.tests.PosUi
                     Control rows = (Control)typeof(NewFrmDailySettlement).GetField("flpCenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
                     Control row = rows.Controls[rows.Controls.Count - 1];
                     Assert.NotEqual(row.BackColor.ToArgb(), row.Controls[0].ForeColor.ToArgb());
+                }
+            }
+            finally
+            {
+                CurrUserLogin.CurrReadAllOpt = before;
+            }
+        }
+
+        /// <summary>
+        /// 新版程序(ProgramVersion 为 New)的翻页控件加载后换成紧凑布局：115 x 62，两个 52 x 52 的翻页按钮
+        /// </summary>
+        [Fact]
+        public void SaleCountNinfoView_UnderTheNewVersion_TakesTheCompactLayoutWhenLoaded()
+        {
+            ReadAllOpt before = CurrUserLogin.CurrReadAllOpt;
+            ReadAllOpt opt = (ReadAllOpt)FormatterServices.GetUninitializedObject(typeof(ReadAllOpt));
+            opt.PosOptPrm.ProgramVersion = "New";
+            CurrUserLogin.CurrReadAllOpt = opt;
+            try
+            {
+                using (SaleCountNinfoView view = new SaleCountNinfoView())
+                {
+                    view.CreateControl();
+                    Assert.Equal(new Size(115, 62), view.Size);
+                    Assert.Equal(new Size(52, 52), view.btnUp.Size);
+                    Assert.Equal(new Size(52, 52), view.btnDown.Size);
                 }
             }
             finally

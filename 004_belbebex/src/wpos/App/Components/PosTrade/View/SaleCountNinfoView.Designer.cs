@@ -88,6 +88,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             this.Name = "SaleCountNinfoView";
             this.Padding = new System.Windows.Forms.Padding(1, 3, 1, 0);
             this.Size = new System.Drawing.Size(320, 30);
+            this.Load += new System.EventHandler(this.SaleCountNinfoView_Load);
             this.ResumeLayout(false);
 
         }
