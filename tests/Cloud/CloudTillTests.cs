@@ -237,6 +237,25 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void AnUpdateOfTheQrOrderingSettingsReplacesThemAndKeepsTheEmployeesRights()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                Download("Employee", "Res");
+                string rights = Scalar("select count(*) from Pos_Employee_r");
+                Scalar("insert into QrFoodOrderSet (OptName, OptValue) values ('allowPosFoodOrder', '0')");
+
+                // The main window's background update of a changed table.
+                DowloadBaseData.PagingDownloadTableThen2Local2Memory("QrFoodOrderSet", "2014-01-01 00:00:00");
+
+                Assert.NotEqual("0", rights);
+                Assert.Equal(rights, Scalar("select count(*) from Pos_Employee_r"));
+                Assert.Equal("0", Scalar("select count(*) from QrFoodOrderSet where OptValue='0'"));
+            }
+        }
+
+        [Fact]
         public void CheckoutIsRefusedOnlyWhenTheStockKeptFallsShortAndTheBranchSellsNoneBelowZero()
         {
             using (var till = new CloudTill())

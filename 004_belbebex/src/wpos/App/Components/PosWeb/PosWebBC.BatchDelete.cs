@@ -362,9 +362,9 @@ namespace belbebex.wpos.App.Components.PosWeb
                                 break;
                             case "QrFoodOrderSet":
 
-                                // This is the same direct statement as the "Res" case and uses the
-                                // same PosEmployeer type, but its text is not logged first.
-                                var listVs36 = CashierDataHelper.GetBatchDeleteSql<PosEmployeer>();
+                                // This is the same kind of direct statement as the "Res" case, for the
+                                // QrFoodOrderSet type, but its text is not logged first.
+                                var listVs36 = CashierDataHelper.GetBatchDeleteSql<QrFoodOrderSet>();
 
                                 db.ExecuteCommand(listVs36);
 
