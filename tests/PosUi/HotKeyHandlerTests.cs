@@ -33,5 +33,17 @@ namespace belbebex.tests.PosUi
             Assert.True(HotKeyHandler.VerifyKey("suoping", new KeyEventArgs(Keys.Shift | Keys.F2)));
             Assert.False(HotKeyHandler.VerifyKey("suoping", new KeyEventArgs(Keys.F2)));
         }
+
+        /// <summary>
+        /// 会员退出(VipLogOut，56 号)也是收银界面的功能键：改成锁屏的 Shift+F2 时查出与锁屏冲突
+        /// </summary>
+        [Fact]
+        public void TheMemberLogOutKeyClashesWithTheLockScreenKey()
+        {
+            ShortCutUtil clash = CurrUserLogin.ShortCuts.CheckShortCut("VipLogOut", 56, "Shift+F2");
+
+            Assert.NotNull(clash);
+            Assert.Equal("suoping", clash.Name);
+        }
     }
 }
