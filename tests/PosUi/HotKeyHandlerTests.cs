@@ -1,10 +1,13 @@
 using System;
 using System.Data.SQLite;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
+using belbebex.pos.ui.UserControls;
 using belbebex.tests.Startup;
 using belbebex.wpos.App.Components;
 using belbebex.wpos.App.Components.Handlers;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.POS.PosConfig.ShortCutSetting;
 using Xunit;
 
 namespace belbebex.tests.PosUi
@@ -44,6 +47,33 @@ namespace belbebex.tests.PosUi
 
             Assert.NotNull(clash);
             Assert.Equal("suoping", clash.Name);
+        }
+
+        /// <summary>
+        /// 快捷功能设置里“切换取重方式”按钮不显示规格(GuiGe)的快捷键
+        /// </summary>
+        [Fact]
+        public void TheWeightMethodButtonShowsNotTheSpecificationKey()
+        {
+            ReadAllOpt before = CurrUserLogin.CurrReadAllOpt;
+            ReadAllOpt opt = (ReadAllOpt)FormatterServices.GetUninitializedObject(typeof(ReadAllOpt));
+            opt.PosOptPrm.IsShowShortKeyValue = true;
+            CurrUserLogin.CurrReadAllOpt = opt;
+            try
+            {
+                using (NewFrmShortCutSettings frm = new NewFrmShortCutSettings())
+                {
+                    BtnEx spec = (BtnEx)frm.Controls.Find("btnSpecification", true)[0];
+                    BtnEx weight = (BtnEx)frm.Controls.Find("btnWeightMethod", true)[0];
+
+                    Assert.Equal("规格 X", spec.Text);
+                    Assert.Equal("切换取重方式", weight.Text);
+                }
+            }
+            finally
+            {
+                CurrUserLogin.CurrReadAllOpt = before;
+            }
         }
     }
 }

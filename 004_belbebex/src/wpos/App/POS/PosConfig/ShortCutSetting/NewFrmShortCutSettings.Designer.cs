@@ -1085,7 +1085,7 @@ namespace belbebex.wpos.App.POS.PosConfig.ShortCutSetting
             this.btnWeightMethod.BtnText = "切换取重方式";
             this.btnWeightMethod.BtnType = belbebex.pos.ui.themes.BtnType.Img;
             this.btnWeightMethod.ConerRadius = 15;
-            this.btnWeightMethod.CtlName = "GuiGe";
+            this.btnWeightMethod.CtlName = null;
             this.btnWeightMethod.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnWeightMethod.FillColor = System.Drawing.Color.Transparent;
             this.btnWeightMethod.ImgBtn_TransFillColor = true;
