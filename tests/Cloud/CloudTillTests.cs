@@ -252,6 +252,7 @@ namespace belbebex.tests.Cloud
                 Assert.NotEqual("0", rights);
                 Assert.Equal(rights, Scalar("select count(*) from Pos_Employee_r"));
                 Assert.Equal("0", Scalar("select count(*) from QrFoodOrderSet where OptValue='0'"));
+                Assert.Equal("True", Scalar("select OptValue from QrFoodOrderSet where OptName='allowPosFoodOrder'"));
             }
         }
 

@@ -1022,7 +1022,7 @@ namespace belbebex.wpos.App.Components.PosWeb.Util.DownloadData
 						_posWebBc.SavePromotionSupplier2Local(supps);
 						break;
 					case "QrFoodOrderSet":
-						var posOpts = PosPublic.PosJsonPub.GetEntitiesFromJArray<QrFoodOrderSet>(jArray);
+						var posOpts = PosPublic.PosJsonPub.GetQrFoodOrderSetFromJArray(jArray);
 						_posWebBc.SaveQrFoodOrderSet2Local(posOpts);
 						break;
 
