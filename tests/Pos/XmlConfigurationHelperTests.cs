@@ -69,6 +69,22 @@ namespace belbebex.tests.Pos
         }
 
         [Fact]
+        public void SavedCustomSettingLoadsBackUnderItsRoot()
+        {
+            string path = Path.Combine(_dir, "CustomSetting.xml");
+            File.Copy(SystemFilePath.FilePathCustomSetting, path);
+
+            var custom = XmlConfigurationHelper.LoadCustomSetting(path);
+            custom.CashierSetting.Priceline = 12;
+            custom.CashierSetting.BussinessRemark = "欢迎光临";
+            XmlConfigurationHelper.SaveCustomSetting(custom, path);
+
+            var again = XmlConfigurationHelper.LoadCustomSetting(path);
+            Assert.Equal(12, again.CashierSetting.Priceline);
+            Assert.Equal("欢迎光临", again.CashierSetting.BussinessRemark);
+        }
+
+        [Fact]
         public void AFileWithAnotherRootIsRefused()
         {
             // LoadConfiguration logs and rethrows: a settings file of the wrong kind must not load.

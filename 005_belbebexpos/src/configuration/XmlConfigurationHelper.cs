@@ -62,13 +62,13 @@ namespace belbebex.pos.configuration
         }
 
         /// <summary>
-        /// 保存系统设置文件信息
+        /// 保存自定义配置文件信息
         /// </summary>
-        /// <param name="settings">系统参数设置信息</param>
+        /// <param name="settings">自定义信息</param>
         /// <param name="filePath">配置文件路径</param>
-        public static void SaveCustomSetting(SystemSettingsInfo settings, string filePath)
+        public static void SaveCustomSetting(CustomSettingInfo settings, string filePath)
         {
-            string xml = XmlUtil.XmlSerialize<SystemSettingsInfo>(settings, "CustomSetting");
+            string xml = XmlUtil.XmlSerialize<CustomSettingInfo>(settings, "CustomSetting");
             SaveXml(xml, filePath);
         }
 
