@@ -3,6 +3,7 @@ using System.Security.Authentication;
 using belbebex.core.security;
 using belbebex.core.security.authentication;
 using belbebex.core.security.authentication.dao;
+using belbebex.core.security.authority;
 using belbebex.core.security.context;
 using belbebex.core.security.crypto.password;
 using belbebex.core.security.exception;
@@ -32,6 +33,10 @@ namespace belbebex.tests.Security
                         return new CashierUser("cashier01", md5Of123456, UserState.Enabled, new[] { "CASHIER" });
                     case "cashier02":
                         return new CashierUser("cashier02", md5Of123456, UserState.Blocked, new[] { "CASHIER" });
+                    case "boss01":
+                        return new TenantUser("boss01", md5Of123456, new List<IGrantedAuthority> { new RoleGrantedAuthority("TENANT") });
+                    case "clerk01":
+                        return new EmployeeUser("clerk01", md5Of123456, new List<IGrantedAuthority> { new RoleGrantedAuthority("CLERK") });
                     default:
                         throw new UsernameNotFoundException("用户不存在：" + username);
                 }
@@ -73,6 +78,18 @@ namespace belbebex.tests.Security
             Assert.IsType<CashierUser>(SecurityUtil.CurrentUser);
             Assert.Equal("cashier01", SecurityUtil.CurrentUsername);
             Assert.Equal(new HashSet<string> { "CASHIER" }, SecurityUtil.CurrentRoles);
+        }
+
+        [Fact]
+        public void TenantAndEmployeeSignInAsTheirOwnUserType()
+        {
+            Login("boss01", "123456");
+            Assert.Null(_handlers.Failed);
+            Assert.Equal(UserType.Tenant, ((PosUser)SecurityUtil.CurrentUser).UserType);
+
+            Login("clerk01", "123456");
+            Assert.Null(_handlers.Failed);
+            Assert.Equal(UserType.Employee, ((PosUser)SecurityUtil.CurrentUser).UserType);
         }
 
         [Fact]

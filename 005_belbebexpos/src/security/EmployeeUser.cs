@@ -21,6 +21,7 @@ namespace belbebex.pos.security
                 UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
+            UserType = UserType.Employee;
         }
 
         /// <summary>
@@ -34,6 +35,7 @@ namespace belbebex.pos.security
                 UserState.Enabled,
                 authorities)
         {
+            UserType = UserType.Employee;
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace belbebex.pos.security
         public string DeviceId { get; set; }
         public string PosCode { get; set; }
         /// <summary>
-        /// Each subclass fixes this, and only some of its constructors assign it.
+        /// Each subclass fixes this in its constructors.
         /// </summary>
         public abstract UserType UserType { get; }
     }

@@ -12,8 +12,7 @@ namespace belbebex.pos.security
     public class TenantUser : PosUser
     {
         /// <summary>
-        /// Like the other overloads except the optional-argument, role-name and copy ones, this
-        /// one leaves UserType at its default.
+        /// Marks the user as Tenant, as the other overloads except the copy one do.
         /// </summary>
         public TenantUser()
             : base(default(string),
@@ -21,6 +20,7 @@ namespace belbebex.pos.security
                 UserState.Enabled,
                 (ICollection<IGrantedAuthority>)null)
         {
+            UserType = UserType.Tenant;
         }
 
         public TenantUser(string username,
@@ -31,6 +31,7 @@ namespace belbebex.pos.security
                 UserState.Enabled,
                 authorities)
         {
+            UserType = UserType.Tenant;
         }
 
         public TenantUser(string username,
@@ -65,7 +66,7 @@ namespace belbebex.pos.security
         public TenantUser(TenantUser that)
             : base(that)
         {
-            // The copy keeps the source's type, even when that type was never set.
+            // The copy keeps the source's type.
             UserType = that.UserType;
         }
 
