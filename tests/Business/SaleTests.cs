@@ -333,6 +333,53 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void DeletingABoughtLineTakesItsGiftPackageAndThePackagesParts()
+        {
+            CurrUserLogin.Mstep = "交易";
+            CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.hangqing);
+            ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
+            CurrUserLogin.CurrReadAllOpt.TradePromotion.PromotionPlanV4 = new List<PromotionPlanV4>();
+            // The gift's promotion label names its goods.
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                ReadAllOpt.ReadGoodsInfo(dc);
+            }
+            var buyGive = new PosPromotion
+            {
+                id = 601, promotiontype = 4, promotionstatus = 0, startdate = "2026-01-01 00:00:00", enddate = "2099-12-31 23:59:59", starttime = "00:00", endtime = "23:59:59"
+            };
+            EventHandler confirm = (sender, e) => Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible)?.Close();
+            Application.Idle += confirm;
+            try
+            {
+                using (var main = new FrmNewMain())
+                {
+                    main._tradeProdBC = TradeProdBC.Instance;
+                    main.setint();
+                    var cart = main._frmMainController;
+                    RetailProdInfo bought = cart.AddProd(Goods(1, 1));
+                    bought.PromotionInfo = new PromotionModel(buyGive, new PosDietPromotionBuyGive { dietpromotionid = 601, goodsid = 1, givegoodsid = 900, buynum = 1, givenum = 1 });
+                    // The gift package and its parts as the buy-and-get promotion puts them in the cart.
+                    CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = 900, IsPackage = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = bought.PromotionInfo });
+                    foreach (int part in new[] { 11, 12 })
+                    {
+                        CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = part, IsPackageRetail = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = new PromotionModel() });
+                    }
+
+                    cart.DeleteRow(null);
+
+                    Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+                }
+            }
+            finally
+            {
+                Application.Idle -= confirm;
+            }
+        }
+
+        [Fact]
         public void TakingUpAParkedSaleByItsIdTakesThatSalesGuide()
         {
             var second = new RSum { ID = Guid.NewGuid().ToString(), RNo = 2, CustType = "1", guideId = 5, OrderNo = "0002" };

@@ -317,7 +317,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             _rInfo.TradeFlag = "D";
             _rInfo.IsChange = true;
             // For buy-and-get-gift lines, the gift line linked through ParentRetailLocalId is deleted
-            // too. If the gift is a package, its package members go with it.
+            // too. If the gift is a package, its package members, which share its DetailLocalCode,
+            // go with it.
             if (_rInfo.PromotionInfo.PromotionType == 4)
             {
                 RetailProdInfo info = (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.ParentRetailLocalId == _rInfo.RetailLocalId) select item).FirstOrDefault<RetailProdInfo>();
@@ -332,7 +333,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                     info.IsChange = true;
                     if (info.IsPackage)
                     {
-                        (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.ParentRetailLocalId == info.RetailLocalId) select item).ToList().ForEach(delegate (RetailProdInfo item)
+                        (from item in CurrUserLogin.CurrRetailProdInfo where (!item.IsDel && item.DetailLocalCode == info.DetailLocalCode) select item).ToList().ForEach(delegate (RetailProdInfo item)
                         {
                             item.IsDel = true;
                             if (item.DetailId > 0)
