@@ -20,6 +20,7 @@ using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.View;
 using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosReport.ReportModel;
+using belbebex.wpos.App.Components.PosTableView.PosTableModel;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -415,6 +416,20 @@ namespace belbebex.tests.Business
             // Sign 3 keeps the order open, as when its data is moved to another table.
             Assert.True(PosCalculate.SaveSaleInfo(3, new List<RetailProdInfo>(), null));
             Assert.True(PosCalculate.SaveSaleInfo(3, new List<RetailProdInfo>(), null));
+        }
+
+        [Fact]
+        public void CheckingOutAnOpenOrderWhoseTableIsNotOpenIsSaved()
+        {
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable = true;
+            // The order's table waits to be cleared (status 2), as after an earlier checkout on it.
+            CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList = new List<PosTableControl> { new PosTableControl { Id = 5, TableStatus = 2 } };
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders = new List<PosSaleOrder> { new PosSaleOrder { id = Guid.NewGuid().ToString(), salecode = CurrUserLogin.CurrSaleTradeInfo.LsNo, tableid = 5 } };
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails = new List<PosSaleOrderDetail>();
+
+            // Sign 0 is a checkout.
+            Assert.True(PosCalculate.SaveSaleInfo(0, new List<RetailProdInfo>(), null));
+            Assert.Empty(CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders);
         }
 
         [Fact]

@@ -213,9 +213,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                             guideid = posSaleOrderExistsOne.guideId != null ? Convert.ToInt32(posSaleOrderExistsOne.guideId) : 0;
                                             PosSaleOpt = JsonUtil.CopyToT(posSaleOrderExistsOne, new PosSaleOrder());
                                             // The table is looked up only among tables with
-                                            // TableStatus 1 that hold this order.
+                                            // TableStatus 1 that hold this order. With no such
+                                            // table the writes below change no listed table.
                                             var posTable = CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList
-                                                .FindAll(p => p.TableStatus == 1 && p.Id == posSaleOrderExistsOne.tableid).FirstOrDefault();
+                                                .FindAll(p => p.TableStatus == 1 && p.Id == posSaleOrderExistsOne.tableid).FirstOrDefault() ?? new PosTableControl();
                                             // Clearing sets the table to status 3 with no amount
                                             // and drops the order from the cache. Keeping it sets
                                             // status 2 and records the paid total on both the
