@@ -456,6 +456,50 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void AParameterBackupKeepsAPrintPlansAutoAddPageLayoutAndExtraProperties()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    dc.PosPrintPlan.InsertOnSubmit(new PosPrintPlan
+                    {
+                        localid = "plan-tags", planname = "价签", plantype = 3, isAutoAddPaint = 0, ExtraProperties = "{\"EnableKGConvert\":true}",
+                        IsCustomizeRowAndColumn = true, PageColumn = 3, PageColumnDistance = 2, PageRow = 8, PageRowDistance = 1, isPrintByCategory = 1
+                    });
+                    dc.SubmitChanges();
+                }
+
+                var machineSetting = File.ReadAllBytes(SystemFilePath.FilePathMachineConfigSetting);
+                var bc = new PosConfigBC();
+                try
+                {
+                    Assert.True(bc.setAllParameterConfig(JsonUtil.JsonToJObject(bc.getAllParameterConfig())));
+                }
+                finally
+                {
+                    File.WriteAllBytes(SystemFilePath.FilePathMachineConfigSetting, machineSetting);
+                }
+
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var dc = new CashierDataContext(conn))
+                {
+                    dc.Connection.Open();
+                    var plan = dc.PosPrintPlan.Single(p => p.localid == "plan-tags");
+                    Assert.Equal((sbyte?) 0, plan.isAutoAddPaint);
+                    Assert.Equal("{\"EnableKGConvert\":true}", plan.ExtraProperties);
+                    Assert.Equal(true, plan.IsCustomizeRowAndColumn);
+                    Assert.Equal(new int?[] { 3, 2, 8, 1 }, new[] { plan.PageColumn, plan.PageColumnDistance, plan.PageRow, plan.PageRowDistance });
+                    Assert.Equal(1, plan.isPrintByCategory);
+                }
+            }
+        }
+
+        [Fact]
         public void RenewalIsRefusedWithAReasonTheTillShows()
         {
             using (var till = new CloudTill())

@@ -1762,6 +1762,14 @@ namespace belbebex.wpos.App.Components.PosConfig
                         obj.Add("lableHeight", !item.lableHeight.HasValue ? "" : item.lableHeight.ToString());
                         obj.Add("columnDiatance", !item.columnDiatance.HasValue ? "" : item.columnDiatance.ToString());
                         obj.Add("columnCount", !item.columnCount.HasValue ? "" : item.columnCount.ToString());
+                        obj.Add("isAutoAddPaint", !item.isAutoAddPaint.HasValue ? "" : item.isAutoAddPaint.ToString());
+                        obj.Add("ExtraProperties", item.ExtraProperties == null ? "" : item.ExtraProperties);
+                        obj.Add("IsCustomizeRowAndColumn", !item.IsCustomizeRowAndColumn.HasValue ? "" : item.IsCustomizeRowAndColumn.ToString());
+                        obj.Add("PageColumn", !item.PageColumn.HasValue ? "" : item.PageColumn.ToString());
+                        obj.Add("PageColumnDistance", !item.PageColumnDistance.HasValue ? "" : item.PageColumnDistance.ToString());
+                        obj.Add("PageRow", !item.PageRow.HasValue ? "" : item.PageRow.ToString());
+                        obj.Add("PageRowDistance", !item.PageRowDistance.HasValue ? "" : item.PageRowDistance.ToString());
+                        obj.Add("isPrintByCategory", item.isPrintByCategory.ToString());
 
                         PosPrintTagConfigArray.Add(obj);
                     }
@@ -2044,6 +2052,16 @@ namespace belbebex.wpos.App.Components.PosConfig
                                         pos.lableHeight = (obj["lableHeight"] == null || obj["lableHeight"].ToString() == "") ? 0 : Convert.ToInt32(obj["lableHeight"].ToString());
                                         pos.columnDiatance = (obj["columnDiatance"] == null || obj["columnDiatance"].ToString() == "") ? 0 : Convert.ToInt32(obj["columnDiatance"].ToString());
                                         pos.columnCount = (obj["columnCount"] == null || obj["columnCount"].ToString() == "") ? 0 : Convert.ToInt32(obj["columnCount"].ToString());
+                                        // Backups made before these fields were exported lack them; such a
+                                        // plan keeps them unset (isPrintByCategory 0), as before.
+                                        pos.isAutoAddPaint = (obj["isAutoAddPaint"] == null || obj["isAutoAddPaint"].ToString() == "") ? (sbyte?)null : Convert.ToSByte(obj["isAutoAddPaint"].ToString());
+                                        pos.ExtraProperties = (obj["ExtraProperties"] == null || obj["ExtraProperties"].ToString() == "") ? null : obj["ExtraProperties"].ToString();
+                                        pos.IsCustomizeRowAndColumn = (obj["IsCustomizeRowAndColumn"] == null || obj["IsCustomizeRowAndColumn"].ToString() == "") ? (bool?)null : Convert.ToBoolean(obj["IsCustomizeRowAndColumn"].ToString());
+                                        pos.PageColumn = (obj["PageColumn"] == null || obj["PageColumn"].ToString() == "") ? (int?)null : Convert.ToInt32(obj["PageColumn"].ToString());
+                                        pos.PageColumnDistance = (obj["PageColumnDistance"] == null || obj["PageColumnDistance"].ToString() == "") ? (int?)null : Convert.ToInt32(obj["PageColumnDistance"].ToString());
+                                        pos.PageRow = (obj["PageRow"] == null || obj["PageRow"].ToString() == "") ? (int?)null : Convert.ToInt32(obj["PageRow"].ToString());
+                                        pos.PageRowDistance = (obj["PageRowDistance"] == null || obj["PageRowDistance"].ToString() == "") ? (int?)null : Convert.ToInt32(obj["PageRowDistance"].ToString());
+                                        pos.isPrintByCategory = (obj["isPrintByCategory"] == null || obj["isPrintByCategory"].ToString() == "") ? 0 : Convert.ToInt32(obj["isPrintByCategory"].ToString());
 
                                         // Each row is submitted at once. A failure therefore stops
                                         // at that row and rolls back everything written before it
