@@ -1,5 +1,8 @@
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosPayOut.UCControls;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb;
@@ -47,6 +50,31 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("该卡券尚未使用!", (string) JsonUtil.JsonToJObject(PosApi.backupCard("9100000001", out _))["message"]);
                 Assert.Equal(new[] { "9100000001", "9100000002" }, CouponsOfZhangSan());
                 Assert.True(Ok(PosApi.useCardForCt("9100000001", 10.8m)));
+            }
+        }
+
+        [Fact]
+        public void ShowingTheCouponsOfAMemberWithoutAnyAfterZhangSansDropsHisCardsAndSaysThereAreNone()
+        {
+            using (MemberTests.AuthorisedTill())
+            using (var form = new Form())
+            {
+                // 会员 → 优惠券 shows the coupons only (JustShow), first 张三's two, then 李四's none.
+                var coupons = new UCSelectCoupon { Dock = DockStyle.Fill, JustShow = true };
+                form.Controls.Add(coupons);
+                form.Show();
+                var list = coupons.Controls.Find("ucCouponList", true).Single();
+                var noCoupons = (Control) typeof(UCCouponList).GetField("lblNoCoupons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                var load = typeof(UCSelectCoupon).GetMethod("LoadCoupons", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                load.Invoke(coupons, new object[] { 0, 60001L, 0, 20m });
+                Application.DoEvents();
+                Assert.Equal(2, list.Controls.Find("pnlMain", true).Single().Controls.OfType<CCCouponCard>().Count());
+
+                load.Invoke(coupons, new object[] { 0, 60002L, 0, 20m });
+                Application.DoEvents();
+                Assert.Empty(list.Controls.Find("pnlMain", true).Single().Controls.OfType<CCCouponCard>());
+                Assert.True(noCoupons.Visible);
             }
         }
 

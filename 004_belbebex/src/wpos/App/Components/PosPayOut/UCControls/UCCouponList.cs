@@ -50,16 +50,21 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
         internal void LoadCouponControls(List<CouponModel> coupons)
         {
             DataSource = coupons;
-            // The old cards are disposed before Clear. This also disposes the "no coupons" label
-            // held in pnlMain.
-            foreach (Control ctrl in pnlMain.Controls.Cast<Control>().ToList())
+            // The old cards are disposed before Clear. The "no coupons" label held in pnlMain is
+            // only taken out, so a later empty list can show it again.
+            foreach (Control ctrl in pnlMain.Controls.OfType<CCCouponCard>().ToList())
                 ctrl.Dispose();
 
             this.pnlMain.Controls.Clear();
-            // A null or empty list leaves the panel empty, and the "no coupons" label is not shown
-            // here.
+            // A null or empty list leaves only the "no coupons" label in the panel, shown, and
+            // hides the last list's paging buttons.
             if (coupons == null || coupons.Count == 0)
+            {
+                this.pnlMain.Controls.Add(this.lblNoCoupons);
+                ShowNoCouponsLbl(true);
+                ShowBtnPage(0);
                 return;
+            }
 
             ShowNoCouponsLbl(false);
 

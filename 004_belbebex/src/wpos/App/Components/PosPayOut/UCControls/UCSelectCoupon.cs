@@ -157,7 +157,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
                 else
                 {
                     // With no coupons the property is used, so the screen switches to input
-                    // through SwitchShow with open type 0.
+                    // through SwitchShow with open type 0; the list drops the last member's cards.
+                    this.ucCouponList.LoadCouponControls(coupons);
                     this.ShowMode = ShowMode.Input;
                 }
             }
@@ -283,12 +284,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.UCControls
             {
                 this.ucCouponInput.Visible = false;
                 this.ucCouponList.Visible = true;
-                // The list is refreshed before loading, and an empty or missing list shows the
-                // no-coupons label instead.
+                // The list is refreshed before loading. A loaded list, even an empty one, replaces
+                // the cards shown; a plain switch (no list) keeps them and shows the no-coupons
+                // label only where no cards are.
                 this.ucCouponList.CorrectRect();
                 this.btnExchange.LeftSelected = true;
 
-                if (coupons != null && coupons.Count > 0)
+                if (coupons != null)
                 {
                     this.ucCouponList.LoadCouponControls(coupons);
                 }
