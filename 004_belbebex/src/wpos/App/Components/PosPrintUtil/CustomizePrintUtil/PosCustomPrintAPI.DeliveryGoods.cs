@@ -186,16 +186,13 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.CustomizePrintUtil
                         //加上商品规格加价
                         if ((_posOrderDetails[i].specAddAmount > 0m) && (!_posOrderDetails[i].ispackage))
                         {
-                            var quantity = _posOrderDetails[i].quantity.GetValueOrDefault();
-                            // Spec surcharge is stored per line, so it is divided by quantity to
-                            // get a per-unit amount, e.g. 6 over quantity 3 gives 2. Quantity 0
-                            // divides by 1 instead, so it never throws.
-                            mys += _posOrderDetails[i].specAddAmount / (quantity == 0m ? 1m : quantity);
+                            // Spec surcharge is stored per line, so it is taken whole, e.g. 6 for
+                            // quantity 3.
+                            mys += _posOrderDetails[i].specAddAmount;
                         }
 
-                        // A free item's subtotal is only the per-unit spec surcharge, not
-                        // multiplied by quantity; with no surcharge it prints 0, and the same
-                        // amount goes into the total.
+                        // A free item's subtotal is only the line's spec surcharge; with no
+                        // surcharge it prints 0, and the same amount goes into the total.
                         currGoodsInfo.Subtotal = mys.ToString("0.##");
                         sumSalePrice += mys;
 
