@@ -90,9 +90,9 @@ namespace belbebex.wpos.App.Components.PosPrintUtil.PosPrintClassApi
                             tuihuosale += posSaleDetails.FindAll(p => Convert.ToBoolean(p.isrefund) && p.saleid.Equals(sale.salecode)).Sum(p => p.totalamount);
                     }
                 }
-                // The sales heading is printed only when normal tickets contain returned items.
-                // With no returns, the whole section is skipped.
-                if (tuihuosale > 0)
+                // The sales heading is printed whenever there are normal tickets, with or without
+                // returned items on them. With none, the whole section is skipped.
+                if (posSales.Exists(p => p.isrefund == false))
                 {
                     strTemp = "销售额";
                     PrintStr(strTemp, teRecords, isPrint);
