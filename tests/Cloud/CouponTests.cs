@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using belbebex.pos.utils;
+using belbebex.wpos.App.Components.PosPayOut.Controller;
+using belbebex.wpos.App.Components.PosPayOut.Info;
 using belbebex.wpos.App.Components.PosPayOut.UCControls;
 using belbebex.wpos.App.Components.PosTrade;
 using belbebex.wpos.App.Components.PosTrade.Info;
@@ -50,6 +53,27 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("该卡券尚未使用!", (string) JsonUtil.JsonToJObject(PosApi.backupCard("9100000001", out _))["message"]);
                 Assert.Equal(new[] { "9100000001", "9100000002" }, CouponsOfZhangSan());
                 Assert.True(Ok(PosApi.useCardForCt("9100000001", 10.8m)));
+            }
+        }
+
+        /// <summary>
+        /// Cancelling a sale paid in part with coupons (NewPayOutController.BackICInfo, as PosCalculate.TradeCancle runs it)
+        /// reports success only when the cloud has taken every coupon back.
+        /// </summary>
+        [Fact]
+        public void CancellingASaleFailsWhenTheCloudDoesNotTakeACouponBack()
+        {
+            using (MemberTests.AuthorisedTill())
+            {
+                CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { LsNo = "0012612140003", TradeFlag = "T" };
+                Assert.True(Ok(PosApi.useCardForCt("9100000001", 10.8m)));
+
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<HistLsPayDetailEntityInfo> { new HistLsPayDetailEntityInfo { PayType = "YHQ", YHQCode = "9100000001", PayTotal = 5m } };
+                Assert.True(NewPayOutController.BackICInfo());
+                Assert.Equal(new[] { "9100000001", "9100000002" }, CouponsOfZhangSan());
+
+                CurrUserLogin.CurrHistLsPayDetailEntityInfo = new List<HistLsPayDetailEntityInfo> { new HistLsPayDetailEntityInfo { PayType = "YHQ", YHQCode = "9100000009", PayTotal = 5m } };
+                Assert.False(NewPayOutController.BackICInfo());
             }
         }
 

@@ -44,10 +44,8 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
             try
             {
                 // Walks every payment recorded for the sale and reverses it by PayType. A failed
-                // card reversal returns from inside the loop, so any payment listed after that
-                // "CRD" entry is never reversed. Only "CRD" results decide
-                // the return value; the wallet, coupon and voucher branches just log, so true can
-                // come back while some of them failed.
+                // reversal of any kind returns false from inside the loop, so any payment listed
+                // after that entry is never reversed.
                 foreach (HistLsPayDetailEntityInfo tfvhs in CurrUserLogin.CurrHistLsPayDetailEntityInfo)
                 {
                     #region 储蓄卡,信用卡退款
@@ -97,17 +95,21 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                     if (tfvhs.PayType == "ZFB")
                     {
                         // The wallet's trade number is passed as both arguments, and the amount as
-                        // a two-decimal string such as "12.30". The outcome is not checked, so a
-                        // failed wallet refund still lets the loop go on.
-                        PosApi.AlipayRefund(tfvhs.OutTradeNo, tfvhs.OutTradeNo, tfvhs.PayTotal.ToString("0.00"), out bool? rsp);
+                        // a two-decimal string such as "12.30". Only a "SUCCESS" result counts.
+                        JObject resultJo = JsonUtil.JsonToJObject(PosApi.AlipayRefund(tfvhs.OutTradeNo, tfvhs.OutTradeNo, tfvhs.PayTotal.ToString("0.00"), out bool? rsp));
+                        if (!"SUCCESS".Equals((string)resultJo["result"]))
+                            return false;
                     }
                     #endregion
 
                     #region 微信退款
                     if (tfvhs.PayType == "WX")
                     {
-                        // The scan payment is reversed by trade number and the result is ignored.
-                        Components.PosWeb.PosApi.WxPayScanReverse(tfvhs.OutTradeNo, 0);
+                        // The scan payment is reversed by trade number; only a "SUCCESS" result
+                        // counts.
+                        JObject resultJo = JsonUtil.JsonToJObject(Components.PosWeb.PosApi.WxPayScanReverse(tfvhs.OutTradeNo, 0));
+                        if (!"SUCCESS".Equals((string)resultJo["result"]))
+                            return false;
                     }
                     #endregion
 
@@ -116,8 +118,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                     {
                         JObject resultJo = JsonUtil.JsonToJObject(PosApi.backupCard(tfvhs.YHQCode, out bool? rsp));
                         // A coupon that the server reports as never used counts as successfully
-                        // returned, because there is nothing to undo. Either way the result is
-                        // only logged and does not change the return value.
+                        // returned, because there is nothing to undo.
                         if ("True".Equals((string)resultJo["isSuccess"])
                             || "该卡券尚未使用!".Equals((string)resultJo["message"])
                             )
@@ -127,6 +128,7 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                         else
                         {
                             _log.Debug("卡券回退失败，券号为：" + tfvhs.YHQCode);
+                            return false;
                         }
                     }
                     #endregion
@@ -150,11 +152,13 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                             else
                             {
                                 _log.Debug("抖音券回退失败，券号为：" + tfvhs.YHQCode + "原因：" + dydata["description"]);
+                                return false;
                             }
                         }
                         else
                         {
                             _log.Debug("抖音券回退失败，券号为：" + tfvhs.YHQCode);
+                            return false;
                         }
                     }
                     #endregion
@@ -176,17 +180,19 @@ namespace belbebex.wpos.App.Components.PosPayOut.Controller
                             else
                             {
                                 _log.Debug("聚合团购回退失败，券号为：" + tfvhs.belbebexChannel + "原因：" + jhdata["message"]);
+                                return false;
                             }
                         }
                         else
                         {
                             _log.Debug("聚合团购回退失败，券号为：" + tfvhs.belbebexChannel);
+                            return false;
                         }
                     }
                     #endregion
                 }
 
-                // Reached when every "CRD" reversal succeeded or no "CRD" payment was found.
+                // Reached when every payment was reversed or needed no reversal.
                 return true;
             }
             catch (System.Exception e)
