@@ -447,7 +447,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                 }
                 dataObj = (JObject)resJObj["data"];
             }
-            if (dataObj["status"].ToString().ToLower() == "success")
+            if (dataObj["status"]?.ToString().ToLower() == "success")
             {
                 isContinue = false;
                 FrmNewConfirmDialog frm = new FrmNewConfirmDialog(true, true, false);
