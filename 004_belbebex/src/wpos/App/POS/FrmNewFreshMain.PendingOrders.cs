@@ -125,6 +125,7 @@ namespace belbebex.wpos.App.POS
                             FrmSelectt.Dispose();
                             return;
                         }
+                        currentSum = remainSum;
                         // The last cart line drives the scale and price panels after the order is
                         // loaded.
                         _frmMainController.UpdatePlu(_retailProdInfo.LastOrDefault(), false, false, false, true, true, "", false, this.FindForm(), false, false);
@@ -146,11 +147,8 @@ namespace belbebex.wpos.App.POS
                     }
                     finally
                     {
-                        // currentSum follows the clicked order whenever the form was constructed,
-                        // whether or not InitPage succeeded.
                         if (frmRemainProd != null)
                         {
-                            currentSum = remainSum;
                             frmRemainProd.Dispose();
                         }
                     }
