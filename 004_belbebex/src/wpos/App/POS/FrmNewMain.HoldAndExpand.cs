@@ -297,9 +297,8 @@ namespace belbebex.wpos.App.POS
                         // Both views are passed in so the recalled lines fill whichever layout is
                         // active.
                         frmRemain = new FrmNewRemainProd(newCommodity1, newRetailstProdView1, tag.ID, tag);
-                        // If InitPage fails, the error is shown and the method returns early. The
-                        // finally block still runs, and because frmRemain exists it sets
-                        // currentSum to tag and disposes the form.
+                        // If InitPage fails, the error is shown and the method returns early,
+                        // leaving currentSum as it was. The finally block still disposes the form.
                         if (!frmRemain.InitPage(out var error, false))
                         {
                             FrmNewConfirmDialog frmNCD1 = new FrmNewConfirmDialog(true, true, false);
@@ -308,6 +307,7 @@ namespace belbebex.wpos.App.POS
                             frmNCD1.Dispose();
                             return;
                         }
+                        currentSum = tag;
 
                         // UpdatePlu is run on the last recalled line so the item panel reflects
                         // the restored cart.
@@ -328,9 +328,6 @@ namespace belbebex.wpos.App.POS
                     {
                         if (frmRemain != null)
                         {
-                            // currentSum is set only when the dialog object was created. A
-                            // constructor failure leaves the previous currentSum in place.
-                            currentSum = tag;
                             frmRemain.Dispose();
                         }
                     }
