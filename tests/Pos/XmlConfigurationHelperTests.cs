@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
+using belbebex.pos.settings.update;
 using Xunit;
 
 namespace belbebex.tests.Pos
@@ -92,6 +93,16 @@ namespace belbebex.tests.Pos
             File.Copy(SystemFilePath.FilePathMachineConfigSetting, path);
 
             Assert.Throws<InvalidOperationException>(() => XmlConfigurationHelper.LoadSystemConfig(path));
+        }
+
+        [Fact]
+        public void UpdateFilesForDataAndSqlKeepTheirFileName()
+        {
+            var logo = new LiveUpdateFileInfo { FileName = "LOGO.jpg", TargetFolder = LiveUpdateFolderType.Data };
+            var script = new LiveUpdateFileInfo { FileName = "BasicInfor.sql", TargetFolder = LiveUpdateFolderType.SQL };
+
+            Assert.Equal(Path.Combine(SystemFilePath.DirData, "LOGO.jpg"), logo.LocalFilePath);
+            Assert.Equal(Path.Combine(SystemFilePath.DirBin, "Database", "BasicInfor.sql"), script.LocalFilePath);
         }
     }
 }

@@ -102,6 +102,15 @@ namespace belbebex.pos.settings.update
             {
                 result = Path.Combine(SystemFilePath.DirTemplate, FileName);
             }
+            else if (LiveUpdateFolderType.Data == TargetFolder)
+            {
+                result = Path.Combine(SystemFilePath.DirData, FileName);
+            }
+            else if (LiveUpdateFolderType.SQL == TargetFolder)
+            {
+                // SQL scripts go where the till keeps its databases and their scripts (Database).
+                result = Path.Combine(SystemFilePath.DirBin, "Database", FileName);
+            }
 
             return result;
         }
