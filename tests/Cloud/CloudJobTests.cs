@@ -384,6 +384,23 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void TheSettingsBackupKeepsTheShortcutKeyDisplayOptionNotTheWeChatOrderOne()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                // 快捷键设置: 显示快捷键 on, while WeChat orders are not received
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsShowShortKeyValue = true;
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.ReceviceWxOrder = 0;
+
+                Assert.Equal("SUCCESS", (string) JsonUtil.JsonToJObject(PosApi.SetRedis(PosConvert.ConvertToConfig()))["result"]);
+                var kept = JObject.Parse((string) till.Store()["tenants"][0]["cache"]["PRINTERINFOwT100101"]);
+                Assert.Equal("True", (string) kept["Opt"].Single(o => (string) o["name"] == "IsShowShortKeyValue")["value"]);
+            }
+        }
+
+        [Fact]
         public void ASettingsBackupTheDatabaseCouldNotCommitIsNotTakenAsRestored()
         {
             using (var till = new CloudTill())

@@ -1043,7 +1043,7 @@ namespace belbebex.wpos.App.Components.PosWeb
             RedisConfigOpts.Add(ReceiveAppOrder);
             RedisConfigOpt ReceiveWxOrder = new RedisConfigOpt { name = "ReceiveWxOrder", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ReceviceWxOrder.ToString() };
             RedisConfigOpts.Add(ReceiveWxOrder);
-            RedisConfigOpt IsShowShortKeyValue = new RedisConfigOpt { name = "IsShowShortKeyValue", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.ReceviceWxOrder.ToString() };
+            RedisConfigOpt IsShowShortKeyValue = new RedisConfigOpt { name = "IsShowShortKeyValue", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsShowShortKeyValue.ToString() };
             RedisConfigOpts.Add(IsShowShortKeyValue);
             RedisConfigOpt IsAutoUpdate = new RedisConfigOpt { name = "IsAutoUpdate", value = CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsAutoUpdate.ToString() };
             RedisConfigOpts.Add(IsAutoUpdate);
