@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
+using belbebex.pos.constant;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.tests.Startup;
@@ -35,6 +37,20 @@ namespace belbebex.tests.Weighing
             Assert.Contains("设备:127.0.0.1 连接不通", rongDa);
             Assert.Contains("DJ1", dingJian);
             Assert.Contains("AclasSDK", dingJian);
+        }
+
+        /// <summary>条码秤下发 to a 太航 FBa scale: goods sold in 两 at 2.00 go out at 40.00, the scale's price per kilogram.</summary>
+        [Fact]
+        public void AScaleIsSentThePricePerKilogramOfGoodsSoldIn两()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            var tea = new Item { id = 105, goodsname = "茶叶", goodscode = "000105", barcode = "000105", weighplu = "2", toweigh = 1, saleprice = 2m, goodsunitname = "两" };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses = new List<Item> { tea };
+            CurrCache.ReCachingPrePack(null, CurrUserLogin.CurrReadAllOpt.GoodsInfo.PLUGoodses);
+
+            new BarcodeScaleIndexService().DownPlu(new BarcodeScaleConfig { Name = "TH1", BarcodeScaleType = "太航 FBa", Ips = new List<string> { "127.0.0.1" }, GoodsIds = "105" }, "0");
+
+            Assert.Equal("40.00", File.ReadAllText(Path.Combine(SystemFilePath.DirBin, "TH_FBa_PLU.txt")).Split(',')[3]);
         }
 
         /// <summary>条码秤 → 删除 of a scale saved offline takes its goods range with it, in the cache and the database.</summary>

@@ -34,8 +34,6 @@ namespace belbebex.wpos.App.Common.PosPublic
                 {
                     return returnprice;
                 }
-                // 两 is not handled here, so a 两 price stays in kilograms while the weight methods
-                // below convert 两.
                 if (unit.Equals("斤"))
                 {
                     returnprice = returnprice * 2;
@@ -43,6 +41,10 @@ namespace belbebex.wpos.App.Common.PosPublic
                 else if (unit.Equals("g"))
                 {
                     returnprice = returnprice * 1000;
+                }
+                else if (unit.Equals("两"))
+                {
+                    returnprice = returnprice * 20;
                 }
                 return returnprice;
             }
