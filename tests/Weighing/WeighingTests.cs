@@ -93,5 +93,27 @@ namespace belbebex.tests.Weighing
                 weighing.Dispose();
             }
         }
+
+        [Fact]
+        public void AScaleReadingForGoodsSoldIn两IsShownIn两()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.BalanceType = "无电子秤";
+            CurrUserLogin.CurrentUserRight = new CashierRight();
+            var weighing = new FrmNewTwoNumPutIn();
+            try
+            {
+                weighing.SetInit(3.50M, 1, "两");
+                weighing.Show();
+                typeof(FrmNewTwoNumPutIn).GetMethod("Instance_ReceiveWeightChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(weighing, new object[] { "0.5" });
+                Application.DoEvents();
+                Assert.Equal(10M, decimal.Parse(weighing.txt.Text));
+            }
+            finally
+            {
+                if (!weighing.IsDisposed) weighing.Close();
+                weighing.Dispose();
+            }
+        }
     }
 }

@@ -130,13 +130,15 @@ namespace belbebex.wpos.App.Components.PosMain
                 decimal.TryParse(weight, out weightpsm);
                 #region 计算商品称出的重量
                 // The scale reading is taken as kilograms and converted to the goods' unit. For
-                // example, a reading of 1.25 shows as 2.50 for 斤 and 1250 for g. Any other unit
-                // shows the reading unchanged. _unit must be set by SetInit before the first
+                // example, a reading of 1.25 shows as 2.50 for 斤, 1250 for g and 25 for 两. Any other
+                // unit shows the reading unchanged. _unit must be set by SetInit before the first
                 // reading, or Equals throws on null.
                 if (_unit.Equals("斤"))
                     weightpsm = weightpsm * 2;
                 else if (_unit.Equals("g"))
                     weightpsm = weightpsm * 1000;
+                else if (_unit.Equals("两"))
+                    weightpsm = weightpsm * 20;
                 #endregion
 
                 // Setting Text raises txt_TextChanged, which recomputes the amount. A converted
