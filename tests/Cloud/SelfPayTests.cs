@@ -129,5 +129,30 @@ namespace belbebex.tests.Cloud
                 Assert.Equal("0012601010001120000", (string) kept["body"]["payInfo"][0]["orderCode"]);
             }
         }
+
+        /// <summary>
+        /// A refund's 抹零 spread over two weighed lines without trade rounding: the first line takes all of it and
+        /// the second none, so the lines' write-offs add up to the refund's.
+        /// </summary>
+        [Fact]
+        public void ARefundsWriteOffIsTakenOnceOverItsWeighedLines()
+        {
+            using (TillWithASale())
+            {
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.RoundRange = 0;
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.isAmountCode = false;
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.WeightnCutDegree = 1;
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.WeightnAutoCut = 1;
+                var trade = new CurrTradeInfo { LsNo = "0012601010001", TradeFlag = "R", Total = 4.00m, AutoDscTotal = -0.30m };
+                var lines = new[] { "2000001002005", "2000002002002" }.Select(code => new RetailProdInfo
+                {
+                    RetailLocalId = Guid.NewGuid().ToString(), GoodsId = 100, BarCode = code, Isweigh = "1", isTiWeight = true,
+                    Quantity = 1, PrimeSalePrice = 2.00m, SalePrice = 2.00m, DscRate = 100, Total = 2.00m
+                }).ToList();
+                new HZFupLoad().SaveHZFAbnormalPaymentRecords(trade, lines, null, 0, 0, 1, "");
+
+                Assert.Equal(new[] { -0.30m, 0m }, lines.Select(x => x.BarcodeSingleWipeOutAmount).ToArray());
+            }
+        }
     }
 }

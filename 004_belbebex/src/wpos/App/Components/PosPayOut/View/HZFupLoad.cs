@@ -569,11 +569,11 @@ namespace belbebex.wpos.App.Components.PosPayOut.View {
                         else {
                             if (Math.Abs(AutoDscTotal) > decimal.Zero) {
                                 BarcodeSingleWipeOutAmount = (retailProdInfos.Count == 1) ? AutoDscTotal : (AutoDscTotal <= mGoodsInfo.receivedAmount ? AutoDscTotal : mGoodsInfo.receivedAmount);
-                                // On a refund the running AutoDscTotal grows instead of shrinking,
-                                // and the product's write-off is reduced.
+                                // On a refund too the running AutoDscTotal shrinks by the share
+                                // taken, and the product's write-off grows by it.
                                 if (trade.TradeFlag == "R") {
-                                    AutoDscTotal += BarcodeSingleWipeOutAmount;
-                                    p.BarcodeSingleWipeOutAmount = p.BarcodeSingleWipeOutAmount - BarcodeSingleWipeOutAmount;
+                                    AutoDscTotal -= BarcodeSingleWipeOutAmount;
+                                    p.BarcodeSingleWipeOutAmount = p.BarcodeSingleWipeOutAmount + BarcodeSingleWipeOutAmount;
                                 }
                                 else {
                                     AutoDscTotal -= BarcodeSingleWipeOutAmount;
