@@ -11,11 +11,13 @@ using belbebex.pos.context;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.ui.Forms;
+using belbebex.pos.ui.UserControls;
 using belbebex.tests.Cloud;
 using belbebex.tests.Mqtt;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosMain;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.Controller;
 using belbebex.wpos.App.Components.PosTrade.Info;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.POS;
@@ -174,6 +176,55 @@ namespace belbebex.tests.MainWindow
                     main.Close();
                     main.Dispose();
                     FrmMainMenu.DisposeInstance();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 快捷支付 on the fresh page with 16 letters left in the sale-view box: they are no payment code, so the payment
+        /// goes on without one. 银行卡, set up as a 1.00 voucher, refuses the 2.00 sale, and the line is open again.
+        /// </summary>
+        [Fact]
+        public void AQuickPayWithLettersInTheSaleViewBoxReachesThePaymentAndReopensTheLineWhenRefused()
+        {
+            using (var broker = new MosquittoBroker())
+            using (var till = new CloudTill())
+            {
+                LetterKeyTests.LogIn(till, broker, "0001", "123456", "Employee", "Goods", "GoodsBarCodeR", "Payment");
+                CurrUserLogin.CurrReadAllOpt.PosOptPrm.SaleEdition = 1;
+                var card = CurrUserLogin.CurrReadAllOpt.PayInfoList.Single(x => x.paymentcode == "CRD");
+                card.isvoucher = 1;
+                card.fixvalue = 1.00m;
+                var shown = new List<string>();
+                EventHandler answer = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
+                    if (dialog == null)
+                        return;
+                    shown.Add(dialog.Controls.Find("lblText", true).Single().Text);
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                var main = new NewFrmMainChoose();
+                try
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var page = main._frmNewFreshMain;
+                    int rec = 0;
+                    TradeProdBC.Instance.AddEntity(1, PosCalculate.GetGoodTemp("100", null), "6900000000017", false, 2.00m, 1, ref rec);
+                    CurrUserLogin.CurrSaleTradeInfo.Total = 2.00m;
+                    Find<Control>(page, "txtCodeSaleView").Text = "abcdefghijklmnop";
+                    Application.Idle += answer;
+                    typeof(FrmNewFreshMain).GetMethod("FinishPayment", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(page, new object[] { "CRD", 2.00m, Find<BtnEx>(page, "btnExpressPaymentOne") });
+                    Assert.Equal(new[] { "当前支付金额大于代金券固定额度，无法支付！", "本单快捷支付失败，请重新选择支付！" }, shown);
+                    Assert.Equal(new[] { 0 }, CurrUserLogin.CurrRetailProdInfo.Select(x => x.Status).ToArray());
+                }
+                finally
+                {
+                    Application.Idle -= answer;
+                    LetterKeyTests.CloseConnected(main);
+                    main.Dispose();
                 }
             }
         }

@@ -194,11 +194,10 @@ namespace belbebex.wpos.App.POS
                     string scannedCode = this.txtCodeSaleView.Text.Trim();
                     // Payment-code check on the sale-view input: an 18-digit code starting 51 or
                     // 10–15, a 16–24 digit code starting 25–30, or a 19-digit code starting 62 or
-                    // higher is passed on as the scanned code; anything else is cleared so the
-                    // payment form gets an empty code. Convert.ToInt32 on the first two characters
-                    // throws for non-numeric or one-character input, which lands in the outer
-                    // catch and ends the payment.
-                    if ((scannedCode.Length >= 16 && scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) == 51) || (scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 10 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 15) || (scannedCode.Length >= 16 && scannedCode.Length <= 24 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 25 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 30) || (scannedCode.Length == 19 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 62))
+                    // higher is passed on as the scanned code; anything else, also a code whose
+                    // first two characters are not a number, is cleared so the payment form gets
+                    // an empty code.
+                    if (scannedCode.Length >= 16 && int.TryParse(scannedCode.Substring(0, 2), out _) && ((scannedCode.Length >= 16 && scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) == 51) || (scannedCode.Length == 18 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 10 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 15) || (scannedCode.Length >= 16 && scannedCode.Length <= 24 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 25 && Convert.ToInt32(scannedCode.Substring(0, 2)) <= 30) || (scannedCode.Length == 19 && Convert.ToInt32(scannedCode.Substring(0, 2)) >= 62)))
                     {
                         _log.Debug("录入窗体条码满足支付码条件");
                     }
