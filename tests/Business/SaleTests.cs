@@ -381,6 +381,27 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void APriceChangeTheLineDoesNotAllowKeepsItsDiscount()
+        {
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<belbebex.pos.goods.models.Item>();
+            // Two at 10.00 with 10% off, on a line whose price may not be changed.
+            var line = new RetailProdInfo
+            {
+                GoodsId = 1, Quantity = 2, SalePrice = 10m, PrimeSalePrice = 10m, SalePriceActual = 9m, Total = 18m, DscTotal = 2m, DscRate = 90,
+                IsDsc = true, IsPriceOpen = false, PromotionInfo = new PromotionModel()
+            };
+            CurrUserLogin.CurrRetailProdInfo.Add(line);
+            using (var dialog = new FrmModifyCommodityInformation(null, line))
+            {
+                dialog.SetInit(3);
+                dialog.txtbox.Text = "8";
+                dialog.ChangeGoods();
+            }
+
+            Assert.Equal((90m, 18m, 2m), (line.DscRate, line.Total, line.DscTotal));
+        }
+
+        [Fact]
         public void TakingUpAParkedSaleByItsIdTakesThatSalesGuide()
         {
             var second = new RSum { ID = Guid.NewGuid().ToString(), RNo = 2, CustType = "1", guideId = 5, OrderNo = "0002" };

@@ -472,9 +472,6 @@ namespace belbebex.wpos.App.Components.PosTrade.View
             }
             else if (3 == this.state)
             {
-                // A price change first removes any discount, so DscRate is back at 100 before
-                // totals are rebuilt.
-                this.CancelProdDsc();
                 decimal d3 = 0m;
                 if (!this.Retail.IsPriceOpen)//价格不允许输入
                 {
@@ -496,6 +493,9 @@ namespace belbebex.wpos.App.Components.PosTrade.View
                     this.Close();
                     return;
                 }
+                // A price change that goes ahead first removes any discount, so DscRate is back
+                // at 100 before totals are rebuilt.
+                this.CancelProdDsc();
                 d3 = d1;
 
                 var specTotal = GetCurrRetailAddSpecPriceTotal();
