@@ -381,6 +381,61 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void CancellingThePriceAfterASpecChangeLeavesTheLineAtTheNewSpecsPrice()
+        {
+            using (var main = new FrmNewMain())
+            {
+                main._tradeProdBC = TradeProdBC.Instance;
+                main.setint();
+                Assert.Equal((2, 24.00m), SpecChangedWithThePriceCancelled(main._frmMainController, main.btnSpecification_Click));
+            }
+        }
+
+        /// <summary>
+        /// Two of goods 1 (10.00) are switched to its spec goods 2 (12.00, price asked on entry) through the page's 规格
+        /// button; the cashier cancels the price dialog.
+        /// </summary>
+        private static (int, decimal) SpecChangedWithThePriceCancelled(FrmNewMainController cart, EventHandler specButton)
+        {
+            CurrUserLogin.Mstep = "交易";
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.showCurrentGood = true;
+            CurrUserLogin.CurrReadAllOpt.TradePromotion.PromotionPlanV4 = new List<PromotionPlanV4>();
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<belbebex.pos.goods.models.Item>
+            {
+                new belbebex.pos.goods.models.Item { id = 1, goodsname = "米饭", saleprice = 10m, ischangeprice = true },
+                new belbebex.pos.goods.models.Item { id = 2, parentid = 1, goodsname = "米饭", standardname = "大", saleprice = 12m, ischangeprice = true },
+            };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.GoodsesEffective = CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses;
+            EventHandler answer = (sender, e) =>
+            {
+                var specs = Application.OpenForms.OfType<FrmNewSpecifications>().FirstOrDefault(x => x.Visible);
+                if (specs != null)
+                {
+                    specs.Tag = ((List<GoodTemp>) typeof(FrmNewSpecifications).GetField("_listGoods", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(specs)).Single(g => g.Id == 2);
+                    specs.DialogResult = DialogResult.OK;
+                }
+                var price = Application.OpenForms.OfType<belbebex.wpos.App.Components.PosMain.FrmNewPricePutIn>().FirstOrDefault(x => x.Visible);
+                if (price != null)
+                {
+                    price.DialogResult = DialogResult.Cancel;
+                }
+            };
+            GoodTemp goods = Goods(1, 10m);
+            goods.Quantity = 2;
+            RetailProdInfo line = cart.AddProd(goods);
+            Application.Idle += answer;
+            try
+            {
+                specButton(null, EventArgs.Empty);
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+            return (line.GoodsId, line.Total);
+        }
+
+        [Fact]
         public void APriceChangeTheLineDoesNotAllowKeepsItsDiscount()
         {
             CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<belbebex.pos.goods.models.Item>();

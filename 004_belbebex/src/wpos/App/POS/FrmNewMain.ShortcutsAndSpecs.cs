@@ -501,11 +501,9 @@ namespace belbebex.wpos.App.POS
                                     }
                                     else
                                     {
-                                        // Cancel returns before UpdatePlu. The fields already
-                                        // copied from the new variant stay on prod, but the line
-                                        // is not recalculated or pushed.
+                                        // Cancel keeps the new variant's own price. The line
+                                        // is still recalculated and pushed below.
                                         prod.VipPrice = vipPrice;
-                                        return;
                                     }
                                 }
                             }
