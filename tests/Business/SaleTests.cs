@@ -391,6 +391,17 @@ namespace belbebex.tests.Business
             }
         }
 
+        [Fact]
+        public void CancellingThePriceAfterASpecChangeLeavesTheLineAtTheNewSpecsPriceInTheFreshEdition()
+        {
+            using (var main = new FrmNewFreshMain())
+            {
+                main._tradeProdBC = TradeProdBC.Instance;
+                main.SetInit();
+                Assert.Equal((2, 24.00m), SpecChangedWithThePriceCancelled(main._frmMainController, main.btnSpecification_Click));
+            }
+        }
+
         /// <summary>
         /// Two of goods 1 (10.00) are switched to its spec goods 2 (12.00, price asked on entry) through the page's 规格
         /// button; the cashier cancels the price dialog.

@@ -315,10 +315,9 @@ namespace belbebex.wpos.App.POS
                                     else
                                     {
                                         obj.VipPrice = oldVal;
-                                        // Cancelling restores the old member price and exits
-                                        // before totals are recalculated and before UpdatePlu
-                                        // runs.
-                                        return;
+                                        // Cancelling restores the old member price and keeps
+                                        // the new spec's own price, so totals are still
+                                        // recalculated and UpdatePlu still runs.
                                     }
                                 }
                             }
