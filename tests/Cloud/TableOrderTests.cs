@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
+using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTableView.PosTableModel;
@@ -70,6 +72,22 @@ namespace belbebex.tests.Cloud
 
                 Assert.Equal(5.00m, Assert.Single(lines).Total);
             }
+        }
+
+        [Fact]
+        public void ARequiredItemPerGuestIsOrderedForEveryGuestAsFarAsTheStockGoes()
+        {
+            CurrUserLogin.CurrReadAllOpt = new ReadAllOpt();
+            CurrUserLogin.CurrSaleTradeInfo = new CurrTradeInfo { PeopleAmount = 4 };
+            // 米饭: 2 a guest, required at every opening, with 5 left of its sell-out limit.
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.Goodses = new List<Item> { new Item { id = 100, goodsname = "米饭" } };
+            CurrUserLogin.CurrReadAllOpt.GoodsInfo.OrderingGoods = new List<OrderingGoods>
+            {
+                new OrderingGoods { goodsId = 100, goodsName = "米饭", required = true, requiredMode = 2, perRatio = 2 }
+            };
+            CurrUserLogin.CurrReadAllOpt.PosStackList.Add(new PosStackSell { goodsid = 100, quantity = 5 });
+
+            Assert.Equal(5, Assert.Single(new PosTableBc().GetOrderingGoods(null)).Value);
         }
 
         private static IEnumerable<string> OpenOrders(string tableCode)

@@ -113,10 +113,9 @@ namespace belbebex.wpos.App.Components.PosTableView
                     if (guTempCount > 0)
                     {
                         // For goods with a sell-out limit, the count becomes the smaller of
-                        // perRatio and the stock left. This replaces any per-person total worked
-                        // out above. Example: perRatio 2 with 5 left gives 2; with 1 left it gives
-                        // 1.
-                        count = guTempCount > m.perRatio ? m.perRatio : guTempCount;
+                        // the count worked out above and the stock left. Example: perRatio 2 per
+                        // person with 4 guests and 5 left gives 5; with 9 left it gives 8.
+                        count = guTempCount > count ? count : guTempCount;
                     }
                     else
                     {
