@@ -462,7 +462,10 @@ namespace belbebex.wpos.App.Components.PosTableView
                                                     ReadAllOpt.isScanOrder_local = false;
                                                     // On failure the new online order already exists but
                                                     // the local copy is not deleted, because the break
-                                                    // skips the deletes below.
+                                                    // skips the deletes below. Its online id alone is
+                                                    // stored, so the next pass cancels that order
+                                                    // before uploading the local one again.
+                                                    cashierDb.ExecuteCommand("UPDATE Pos_Sale_Order SET pos_Order_id = {0} WHERE id = {1}", newPosOrderId, localOrder.id);
                                                     break;
                                                 }
                                             }
