@@ -297,14 +297,16 @@ namespace belbebex.tests.Business
             }
         }
 
-        [Fact]
-        public void DeletingANewLineTakesThatLineAloneUntilTheCartIsEmpty()
+        /// <summary>
+        /// Runs use on the cart of a cashier screen in the trade step, where the cashier may delete
+        /// lines and confirms the till's "商品删除成功".
+        /// </summary>
+        private static void OnCashierScreen(Action<FrmNewMainController> use)
         {
             CurrUserLogin.Mstep = "交易";
             CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.hangqing);
             // The pay button of an emptied cart reads the guest display setting.
             ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
-            // The cashier confirms the till's "商品删除成功".
             EventHandler confirm = (sender, e) => Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible)?.Close();
             Application.Idle += confirm;
             try
@@ -313,18 +315,7 @@ namespace belbebex.tests.Business
                 {
                     main._tradeProdBC = TradeProdBC.Instance;
                     main.setint();
-                    var cart = main._frmMainController;
-                    foreach (int id in new[] { 1, 2, 3 })
-                    {
-                        cart.AddProd(Goods(id, id));
-                    }
-
-                    // The line just added is the selected one.
-                    cart.DeleteRow(null);
-                    Assert.Equal(new[] { 1, 2 }, CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
-                    cart.DeleteRow(null);
-                    cart.DeleteRow(null);
-                    Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel));
+                    use(main._frmMainController);
                 }
             }
             finally
@@ -334,11 +325,27 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void DeletingANewLineTakesThatLineAloneUntilTheCartIsEmpty()
+        {
+            OnCashierScreen(cart =>
+            {
+                foreach (int id in new[] { 1, 2, 3 })
+                {
+                    cart.AddProd(Goods(id, id));
+                }
+
+                // The line just added is the selected one.
+                cart.DeleteRow(null);
+                Assert.Equal(new[] { 1, 2 }, CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+                cart.DeleteRow(null);
+                cart.DeleteRow(null);
+                Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel));
+            });
+        }
+
+        [Fact]
         public void DeletingABoughtLineTakesItsGiftPackageAndThePackagesParts()
         {
-            CurrUserLogin.Mstep = "交易";
-            CurrUserLogin.CurrentUserRight.Authority.Add(AuthorityRight.hangqing);
-            ServiceLocator.MachineSetting = XmlConfigurationHelper.LoadMachineSetting(SystemFilePath.FilePathMachineConfigSetting);
             CurrUserLogin.CurrReadAllOpt.TradePromotion.PromotionPlanV4 = new List<PromotionPlanV4>();
             // The gift's promotion label names its goods.
             using (var conn = ReadAllOpt.GetConnectionNew())
@@ -351,33 +358,39 @@ namespace belbebex.tests.Business
             {
                 id = 601, promotiontype = 4, promotionstatus = 0, startdate = "2026-01-01 00:00:00", enddate = "2099-12-31 23:59:59", starttime = "00:00", endtime = "23:59:59"
             };
-            EventHandler confirm = (sender, e) => Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible)?.Close();
-            Application.Idle += confirm;
-            try
+            OnCashierScreen(cart =>
             {
-                using (var main = new FrmNewMain())
+                RetailProdInfo bought = cart.AddProd(Goods(1, 1));
+                bought.PromotionInfo = new PromotionModel(buyGive, new PosDietPromotionBuyGive { dietpromotionid = 601, goodsid = 1, givegoodsid = 900, buynum = 1, givenum = 1 });
+                // The gift package and its parts as the buy-and-get promotion puts them in the cart.
+                CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = 900, IsPackage = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = bought.PromotionInfo });
+                foreach (int part in new[] { 11, 12 })
                 {
-                    main._tradeProdBC = TradeProdBC.Instance;
-                    main.setint();
-                    var cart = main._frmMainController;
-                    RetailProdInfo bought = cart.AddProd(Goods(1, 1));
-                    bought.PromotionInfo = new PromotionModel(buyGive, new PosDietPromotionBuyGive { dietpromotionid = 601, goodsid = 1, givegoodsid = 900, buynum = 1, givenum = 1 });
-                    // The gift package and its parts as the buy-and-get promotion puts them in the cart.
-                    CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = 900, IsPackage = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = bought.PromotionInfo });
-                    foreach (int part in new[] { 11, 12 })
-                    {
-                        CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = part, IsPackageRetail = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = new PromotionModel() });
-                    }
-
-                    cart.DeleteRow(null);
-
-                    Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+                    CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = part, IsPackageRetail = true, IsFree = true, FreeGoodsId = 1, Quantity = 1, RetailLocalId = "gift", ParentRetailLocalId = bought.RetailLocalId, DetailLocalCode = "giftpack", PromotionInfo = new PromotionModel() });
                 }
-            }
-            finally
+
+                cart.DeleteRow(null);
+
+                Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+            });
+        }
+
+        [Fact]
+        public void DeletingAPackageLineTakesItsParts()
+        {
+            OnCashierScreen(cart =>
             {
-                Application.Idle -= confirm;
-            }
+                RetailProdInfo package = cart.AddProd(Goods(900, 20));
+                package.IsPackage = true;
+                foreach (int part in new[] { 11, 12 })
+                {
+                    CurrUserLogin.CurrRetailProdInfo.Add(new RetailProdInfo { GoodsId = part, IsPackageRetail = true, Quantity = 1, RetailLocalId = "part" + part, ParentRetailLocalId = package.RetailLocalId, PromotionInfo = new PromotionModel() });
+                }
+
+                cart.DeleteRow(null);
+
+                Assert.Empty(CurrUserLogin.CurrRetailProdInfo.Where(l => !l.IsDel).Select(l => l.GoodsId));
+            });
         }
 
         [Fact]

@@ -416,7 +416,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
             {
                 _retailProdInfo.RemoveAll(delegate (RetailProdInfo item)
                 {
-                    return (item.IsDel && (item.ParentRetailLocalId == _rInfo.RetailLocalId));
+                    return (!item.IsDel && (item.ParentRetailLocalId == _rInfo.RetailLocalId));
                 });
             }
             if (_rInfo.IsPackage)
