@@ -519,6 +519,19 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void SavingATableOrderWithAPackageLineOfNoQuantityIsSaved()
+        {
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable = true;
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders = new List<PosSaleOrder>();
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails = new List<PosSaleOrderDetail>();
+            var parts = new List<GoodTemp> { new GoodTemp { Id = 1, ProdName = "商品1", Quantity = 1, SalePrice = 10m } };
+            var package = new RetailProdInfo { GoodsId = 900, GoodsName = "套餐", IsPackage = true, Quantity = 0, SalePrice = 10m, PromotionInfo = new PromotionModel(), GoodTemps = parts };
+
+            // Sign 3 keeps the order open and its lines of no quantity, as when its data is moved to another table.
+            Assert.True(PosCalculate.SaveSaleInfo(3, new List<RetailProdInfo> { package }, null));
+        }
+
+        [Fact]
         public void CheckingOutAnOpenOrderWhoseTableIsNotOpenIsSaved()
         {
             CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable = true;

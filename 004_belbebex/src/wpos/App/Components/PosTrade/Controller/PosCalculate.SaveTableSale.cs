@@ -1017,7 +1017,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                         // 36.00 with no flavour give 10/40*36 = 9.00 and
                                                         // 30/40*36 = 27.00. When the parts total 0, only the
                                                         // flavour term is left.
-                                                        decimal temp = totaldecimal != 0 ? Convert.ToDecimal(g.SalePrice) / totaldecimal * Convert.ToDecimal(posSaleDetail.receivedamount - totalFlavorPrice) / (posSaleDetail.quantity == 0 ? 1 : posSaleDetail.quantity) + Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * posSaleDetail.quantity) : Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * posSaleDetail.quantity);
+                                                        decimal temp = totaldecimal != 0 ? Convert.ToDecimal(g.SalePrice) / totaldecimal * Convert.ToDecimal(posSaleDetail.receivedamount - totalFlavorPrice) / (posSaleDetail.quantity == 0 ? 1 : posSaleDetail.quantity) + Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * (posSaleDetail.quantity == 0 ? 1 : posSaleDetail.quantity)) : Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * (posSaleDetail.quantity == 0 ? 1 : posSaleDetail.quantity));
                                                         // Floored to whole cents, not rounded, so the parts
                                                         // never claim more than the package received. The
                                                         // gap is settled after the loop by adding the
@@ -1026,7 +1026,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                                         // List unit price of the part, taken as its price
                                                         // share of the package list price. For example,
                                                         // 10/40 of a package priced 40 gives 10.
-                                                        decimal rrrr = totaldecimal != 0 ? Convert.ToDecimal(g.SalePrice) / totaldecimal * Convert.ToDecimal(posSaleDetail.primeSaleprice) : Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * posSaleDetail.quantity);
+                                                        decimal rrrr = totaldecimal != 0 ? Convert.ToDecimal(g.SalePrice) / totaldecimal * Convert.ToDecimal(posSaleDetail.primeSaleprice) : Convert.ToDecimal(posSaleDetailTemp.flavorprice) / ((g.Quantity == 0 ? 1 : g.Quantity) * (posSaleDetail.quantity == 0 ? 1 : posSaleDetail.quantity));
                                                         posSaleDetailTemp.primeSaleprice = rrrr;
 
                                                         posSaleDetailTemp.saleprice = Math.Floor(rrrr * 100) / 100;
@@ -1871,8 +1871,10 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     {
                                         _log.Error("事务回滚失败", exRollback);
                                     }
+                                    _posTableBc.ReadPosSaleInfo();
                                     _log.Error("插入或更新商品信息失败", ex);
-                                    // On any failure the whole save is rolled back and false is
+                                    // On any failure the whole save is rolled back, the cached
+                                    // orders are read again from the database, and false is
                                     // returned, before any queued work or uploads are started.
                                     return false;
                                 }
