@@ -546,6 +546,31 @@ namespace belbebex.tests.Business
         }
 
         [Fact]
+        public void ATableCheckoutThatFailsToSaveLeavesItsOrderOpenInTheTill()
+        {
+            CurrUserLogin.CurrReadAllOpt.PosOptPrm.IsLaunchTable = true;
+            CurrUserLogin.CurrReadAllOpt.PosTableInfo.PosTableList = new List<PosTableControl> { new PosTableControl { Id = 5, TableStatus = 1 } };
+            var order = new PosSaleOrder { id = Guid.NewGuid().ToString(), salecode = CurrUserLogin.CurrSaleTradeInfo.LsNo, tableid = 5, poscode = "001", status = 0, isdeleted = false };
+            using (var conn = ReadAllOpt.GetConnectionNew())
+            using (var dc = new CashierDataContext(conn))
+            {
+                dc.Connection.Open();
+                dc.PosSaleOrder.InsertOnSubmit(order);
+                dc.SubmitChanges();
+            }
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders = new List<PosSaleOrder> { order };
+            CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrderDetails = new List<PosSaleOrderDetail>();
+            // The sale row cannot be written, as when the disk is full.
+            Scalar("create trigger disk_full before insert on Pos_Sale begin select raise(abort, 'disk full'); end");
+
+            foreach (bool directBill in new[] { true, false })
+            {
+                Assert.False(PosCalculate.SaveSaleInfo(0, new List<RetailProdInfo>(), null, directBill));
+                Assert.Equal(order.id, CurrUserLogin.CurrReadAllOpt.PosSaleInfo.PosSaleOrders.Single(o => o.salecode == order.salecode).id);
+            }
+        }
+
+        [Fact]
         public void ReadingASaleOfAnotherTillIntoATemporaryTradeKeepsThisTillsCode()
         {
             string till = CurrUserLogin.PosCode;

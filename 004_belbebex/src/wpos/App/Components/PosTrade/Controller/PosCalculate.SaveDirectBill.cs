@@ -1568,8 +1568,8 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     // 回滚事务
                                     try
                                     {
-                                        // Rollback undoes the database writes, but in-memory table
-                                        // and order changes made above stay in place.
+                                        // Rollback undoes the database writes; the cached orders
+                                        // changed above are then read again from the database.
                                         dbc.Rollback();
                                         _log.Info("事务已回滚");
                                     }
@@ -1577,6 +1577,7 @@ namespace belbebex.wpos.App.Components.PosTrade.Controller
                                     {
                                         _log.Error("事务回滚失败", rollbackEx);
                                     }
+                                    _posTableBc.ReadPosSaleInfo();
 
                                     _log.Error("插入或更新商品信息失败", ex);
                                     return false;
