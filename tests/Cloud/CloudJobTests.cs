@@ -414,6 +414,15 @@ namespace belbebex.tests.Cloud
         }
 
         [Fact]
+        public void ARegistrationTheDatabaseCouldNotCommitIsNotReportedAsDone()
+        {
+            using (var till = new CloudTill())
+            {
+                Assert.NotEqual("", WithCommitsRefused(() => till.Register()));
+            }
+        }
+
+        [Fact]
         public void AParameterBackupTheDatabaseCouldNotCommitIsNotReportedAsRestored()
         {
             using (var till = new CloudTill())

@@ -554,6 +554,7 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
                                     }
 
                                     _log.Error($@"插入或更新商品信息失败", ex);
+                                    result = "注册失败，原因：" + ex.Message;
                                 }
                             }
 
@@ -563,6 +564,7 @@ namespace belbebex.wpos.App.Components.PosLogin.Controller
                 catch (Exception ex)
                 {
                     _log.Error("SavePosRegisterInfo", ex);
+                    result = "注册失败，原因：" + ex.Message;
                 }
 
                 return result;
