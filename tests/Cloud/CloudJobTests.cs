@@ -4,12 +4,15 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using belbebex.pos.constant;
 using belbebex.pos.context;
 using belbebex.pos.goods.models;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.settings.user;
+using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
@@ -20,8 +23,10 @@ using belbebex.wpos.App.Components.PosPrintUtil.PosPrintModel;
 using belbebex.wpos.App.Components.PosReport;
 using belbebex.wpos.App.Components.PosTableView;
 using belbebex.wpos.App.Components.PosTrade;
+using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
+using belbebex.wpos.App.POS.PosTrade;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -410,6 +415,36 @@ namespace belbebex.tests.Cloud
 
                 var backup = JsonUtil.JsonToJObject(PosApi.GetRedis());
                 Assert.False(WithCommitsRefused(() => ReadAllOpt.InitParam(((string) backup["data"]).JsonToObject<RedisConfig>(), null)));
+            }
+        }
+
+        /// <summary>新增分类 while automatic updating runs: the dialog confirms and closes, and takes its loading overlay with it.</summary>
+        [Fact]
+        public void ACategoryCreatedWhileAutomaticUpdatingRunsLeavesNoLoadingOverlay()
+        {
+            using (var till = new CloudTill())
+            using (var form = new FrmCreateCategory())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                Assert.Equal("", till.Register());
+                CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsAutoUpdating = true;
+                try
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault()?.btnOk.PerformClick();
+                    form.Shown += (s, e) =>
+                    {
+                        timer.Start();
+                        ((Control) typeof(FrmCreateCategory).GetField("txtCategoryName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = "文具";
+                        typeof(FrmCreateCategory).GetMethod("btnOK_BtnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    };
+
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    Assert.Empty(Application.OpenForms.OfType<FrmLoading>());
+                }
+                finally
+                {
+                    CurrUserLogin.GetInstance().AutoUpdateModelInfo.IsAutoUpdating = false;
+                }
             }
         }
 

@@ -212,6 +212,7 @@ namespace belbebex.wpos.App.POS.PosTrade
                                     //直接提示成功
                                     InvokeMethod(() =>
                                     {
+                                        FrmHelper.GetInstance().LoadingClose();
                                         FrmHelper.ShowOkDialog(this, "新增分类成功,正在执行自动更新，数据无需手动更新！");
                                     });
 
