@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using belbebex.pos.utils;
@@ -30,6 +31,19 @@ namespace belbebex.tests.Cloud
 
                 Assert.Equal(DialogResult.None, grant.DialogResult);
                 Assert.True((bool) typeof(FrmNewGrant).GetField("isContinue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grant));
+            }
+        }
+
+        [Fact]
+        public void EscapeOnTheQrCodePageStopsThePoll()
+        {
+            using (MemberTests.AuthorisedTill())
+            using (var grant = new FrmNewGrant("Goods"))
+            {
+                typeof(FrmNewGrant).GetMethod("lblShowQRCode_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grant, new object[] { null, EventArgs.Empty });
+                typeof(FrmNewGrant).GetMethod("FrmNewGrant_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grant, new object[] { grant, new KeyEventArgs(Keys.Escape) });
+
+                Assert.False((bool) typeof(FrmNewGrant).GetField("isContinue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grant));
             }
         }
     }

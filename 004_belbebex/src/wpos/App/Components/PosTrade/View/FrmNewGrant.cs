@@ -191,6 +191,7 @@ namespace belbebex.wpos.App.Components.PosTrade.View
         {
             if (e.KeyCode == Keys.Escape)
             {
+                isContinue = false;
                 this.Close();
             }
         }
