@@ -1613,8 +1613,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
@@ -1635,7 +1635,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     {
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).First().Id == ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).First().Isshow = ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow = ChangePrice.Isshow);
                         }
                     }
                     else
@@ -1659,8 +1659,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
@@ -1710,8 +1710,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
@@ -1732,7 +1732,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     {
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).First().Id == ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).First().Isshow = ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow = ChangePrice.Isshow);
                         }
                     }
                     else
@@ -1761,8 +1761,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
@@ -2320,6 +2320,9 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                 currRow.Cells["is_show"].Value = "关";
             }
 
+            // Visibility belongs to the goods, so its pending entry from the other kind of category
+            // takes it too; else that entry, saved after this one, would put the old value back.
+            _changePriceAndSort.Where(x => x.Id == id).ToList().ForEach(x => x.Isshow = isShow);
             var iGoods = GetExistChangeModel(id, _c_cat_id);
             if (iGoods != null)
             {
@@ -2397,6 +2400,10 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                 };
                                 _changePriceAndSort.Add(changeModel);
                             }
+                            // The price belongs to the goods, so its pending entry from the other
+                            // kind of category takes it too; else that entry, saved after this
+                            // one, would put the old price back.
+                            _changePriceAndSort.Where(x => x.Id == goodsId).ToList().ForEach(x => x.Price = Convert.ToString(frm.Tag));
 
                             currRow.Cells["change_price"].Value = Convert.ToString(frm.Tag);
                         }
@@ -2494,8 +2501,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
@@ -2540,8 +2547,8 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                         if (_changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Id ==
                             ChangePrice.Id)
                         {
-                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().First().Isshow =
-                                ChangePrice.Isshow;
+                            _changePriceAndSort.Where(p => p.Id == ChangePrice.Id).ToList().ForEach(x => x.Isshow =
+                                ChangePrice.Isshow);
                         }
                     }
                     else
