@@ -1,6 +1,10 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using belbebex.pos.configuration;
 using belbebex.pos.constant;
 using belbebex.pos.context;
@@ -75,6 +79,41 @@ namespace belbebex.tests.Cloud
             var store = Store();
             store["mqtt"]["port"] = port;
             File.WriteAllText(Cloud.StorePath, store.ToString());
+        }
+
+        /// <summary>
+        /// Until the listener is closed, the till's cloud calls are answered by a web page, as when a
+        /// gateway or a captive portal answers in the cloud's place: status 200, HTML with a style block.
+        /// </summary>
+        public HttpListener AnsweredByAWebPage()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint) free.LocalEndpoint).Port;
+            free.Stop();
+            var page = new HttpListener();
+            page.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            page.Start();
+            new Thread(() =>
+            {
+                byte[] body = Encoding.UTF8.GetBytes("<html><head><style>body{margin:0}</style></head><body>网关错误</body></html>");
+                try
+                {
+                    while (true)
+                    {
+                        var context = page.GetContext();
+                        context.Response.ContentType = "text/html; charset=utf-8";
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // closed
+                }
+            }) { IsBackground = true }.Start();
+            PosServiceConfig.PosServicePort = ":" + port;
+            return page;
         }
 
         public void Dispose()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using belbebex.wpos.App.Components.PosLogin.Controller;
 using belbebex.wpos.App.Components.PosMember;
 using belbebex.wpos.App.Components.PosMember.Until;
@@ -14,6 +15,7 @@ using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
+using belbebex.pos.ui.Forms;
 using belbebex.pos.utils;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -188,6 +190,39 @@ namespace belbebex.tests.Cloud
                 Assert.True((bool) JsonUtil.JsonToJObject(PosApi.UpdateOrRefundCheckTimesCard(Use(2), "2", ""))["isSuccess"]);
 
                 Assert.Equal(3, (int) JsonUtil.JsonToJObject(PosApi.FromVipCheckTimesCard("60001", "", "4", ""))["data"]["rows"].Single(c => (string) c["id"] == (string) card["id"])["tmRemainTimes"]);
+            }
+        }
+
+        /// <summary>FrmNewMemberConsumerCard's 确定 when a web page answers in the cloud's place: the cashier is told the use failed.</summary>
+        [Fact]
+        public void ATimesCardUseTheCloudAnsweredWithAWebPageIsReportedToTheCashier()
+        {
+            using (var till = AuthorisedTill())
+            using (var form = new FrmNewMemberConsumerCard { VipId = 60001 })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var uses = (Dictionary<string, List<FrmNewMemberConsumerCard.DataRecord>>) typeof(FrmNewMemberConsumerCard)
+                    .GetField("_timesCardInformation", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                uses["1"] = new List<FrmNewMemberConsumerCard.DataRecord> { new FrmNewMemberConsumerCard.DataRecord() };
+                string told = null;
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
+                    told = dialog?.lblText.Text ?? told;
+                    dialog?.btnOk.PerformClick();
+                };
+                form.Shown += (s, e) =>
+                {
+                    timer.Start();
+                    typeof(FrmNewMemberConsumerCard).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                };
+
+                using (till.AnsweredByAWebPage())
+                {
+                    form.ShowDialog();
+                }
+                Assert.StartsWith("次卡核销异常", told);
             }
         }
 

@@ -364,7 +364,12 @@ namespace belbebex.wpos.App.Components.PosMember.View
             }
             catch (Exception err)
             {
-                _log.Info(err);
+                _log.Error("次卡核销异常", err);
+                using (var frmDialog = new FrmNewConfirmDialog(true, true))
+                {
+                    frmDialog.SetInit($"次卡核销异常：{err.Message}");
+                    frmDialog.ShowDialog(this);
+                }
             }
             finally
             {
