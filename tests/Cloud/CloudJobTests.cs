@@ -448,6 +448,43 @@ namespace belbebex.tests.Cloud
             }
         }
 
+        /// <summary>新增分类 when a web page answers in the cloud's place: the cashier is told it failed, and no loading overlay stays.</summary>
+        [Fact]
+        public void ACategoryTheCloudAnsweredWithAWebPageIsReportedAsNotAdded()
+        {
+            using (var till = new CloudTill())
+            using (var form = new FrmCreateCategory())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                Assert.Equal("", till.Register());
+                string told = null;
+                int ticks = 0;
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<FrmNewConfirmDialog>().FirstOrDefault(x => x.Visible);
+                    told = dialog?.lblText.Text ?? told;
+                    dialog?.btnOk.PerformClick();
+                    if (dialog != null || ++ticks == 150)
+                    {
+                        form.Close();
+                    }
+                };
+                form.Shown += (s, e) =>
+                {
+                    timer.Start();
+                    ((Control) typeof(FrmCreateCategory).GetField("txtCategoryName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = "文具";
+                    typeof(FrmCreateCategory).GetMethod("btnOK_BtnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                };
+
+                using (till.AnsweredByAWebPage())
+                {
+                    form.ShowDialog();
+                }
+                Assert.StartsWith("添加分类失败", told);
+                Assert.Empty(Application.OpenForms.OfType<FrmLoading>());
+            }
+        }
+
         [Fact]
         public void ARegistrationTheDatabaseCouldNotCommitIsNotReportedAsDone()
         {

@@ -122,9 +122,8 @@ namespace belbebex.wpos.App.POS.PosTrade
             }
             else
             {
-                // Clicking the current button again only flips its checked state and leaves
-                // _currentSelectedCategory set, so a visually unchecked button still counts as the
-                // chosen parent.
+                // The button has already flipped its own checked state; flipping it back keeps the
+                // chosen parent checked, so what is shown and _currentSelectedCategory agree.
                 btn.IsChecked = btn.IsChecked ? false : true;
             }
         }
@@ -248,9 +247,13 @@ namespace belbebex.wpos.App.POS.PosTrade
                 }
                 catch (Exception ex)
                 {
-                    // Failures are only logged, so the dialog stays open with no message to the
-                    // cashier.
+                    // The dialog stays open, so the cashier can correct the name or try again.
                     _log.Error("新增分类提交分类信息时出错", ex);
+                    InvokeMethod(() =>
+                    {
+                        FrmHelper.GetInstance().LoadingClose();
+                        FrmHelper.ShowOkDialog(this, $"添加分类失败：{ex.Message}");
+                    });
                 }
                 _log.DebugFormat("Thread end: '{0}'", nameof(btnOK_BtnClick));
             })
