@@ -13,6 +13,7 @@ using belbebex.pos.model.cashierdb;
 using belbebex.pos.model.cashierdb.table;
 using belbebex.pos.settings.user;
 using belbebex.pos.ui.Forms;
+using belbebex.pos.ui.UserControls;
 using belbebex.pos.utils;
 using belbebex.wpos.App.Components.PosConfig;
 using belbebex.wpos.App.Components.PosConfig.PosConfigUtil;
@@ -27,6 +28,7 @@ using belbebex.wpos.App.Components.PosTrade.View;
 using belbebex.wpos.App.Components.PosWeb;
 using belbebex.wpos.App.Components.PosWeb.Util.DownloadData;
 using belbebex.wpos.App.POS.PosTrade;
+using belbebex.wpos.App.POS.PosTrade.Controller;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -482,6 +484,32 @@ namespace belbebex.tests.Cloud
                 }
                 Assert.StartsWith("添加分类失败", told);
                 Assert.Empty(Application.OpenForms.OfType<FrmLoading>());
+            }
+        }
+
+        /// <summary>快速调价 → 饮料: 可乐 moved to the top, set 常用 (which also pends it for 常用分类), then switched off; the save keeps it off.</summary>
+        [Fact]
+        public void AGoodsSwitchedOffInItsCategoryStaysOffThoughItWasAlsoMadeFrequentlySold()
+        {
+            using (var till = new CloudTill())
+            using (var screen = new FrmNewChangePrice())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                screen.setpostion();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+                var controller = typeof(FrmNewChangePrice).GetField("_FrmNewChangePriceController", flags).GetValue(screen);
+                object Field(string name) => typeof(FrmNewChangePriceController).GetField(name, flags).GetValue(controller);
+                void Call(string method, params object[] args) => typeof(FrmNewChangePriceController).GetMethod(method, flags).Invoke(controller, args);
+                DataGridViewRow Cola() => ((DataGridView) Field("_dataGridView1")).Rows.Cast<DataGridViewRow>().Single(r => (int) r.Cells["id"].Value == 101);
+
+                Call("BigAndSmallButtonClick", ((Panel) Field("_pBig")).Controls.OfType<BtnEx>().Single(b => b.Name == "饮料"), EventArgs.Empty);
+                Call("EditToTop", Cola());
+                Call("EditFrequentlySold", Cola());
+                Call("EditIsShow", Cola());
+                Call("DoGoodses", Field("_changePriceAndSort"));
+
+                Assert.Equal("False", Scalar("select is_show from Goods where id = 101"));
             }
         }
 
