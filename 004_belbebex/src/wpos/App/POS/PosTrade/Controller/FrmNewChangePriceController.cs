@@ -1349,8 +1349,9 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                 bool isShow;
                 bool isFrequentlySold;
                 // A pending edit for this goods in the current kind of category wins over the
-                // loaded price and flags.
-                var iGoods = GetExistChangeModel(item.Id, _c_cat_id);
+                // loaded price and flags; else one from the other kind does, so an entry made from
+                // this row does not carry the loaded values over a newer edit.
+                var iGoods = GetExistChangeModel(item.Id, _c_cat_id) ?? _changePriceAndSort.FirstOrDefault(x => x.Id == item.Id);
                 if (iGoods != null)
                 {
                     price = iGoods.Price;
@@ -2210,11 +2211,14 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                 // category's order is written on save.
                 if (iGoodsText == null)
                 {
+                    // Price and visibility come from the goods' entry of the other kind of
+                    // category, where there is one, as that holds the newer values.
+                    var other = _changePriceAndSort.FirstOrDefault(x => x.Id == liTemp[j].Id);
                     ChangePriceAndSort ChangePrice = new ChangePriceAndSort
                     {
                         Id = liTemp[j].Id,
-                        Price = liTemp[j].SalePrice.ToString(),
-                        Isshow = liTemp[j].Isshow,
+                        Price = other?.Price ?? liTemp[j].SalePrice.ToString(),
+                        Isshow = other?.Isshow ?? liTemp[j].Isshow,
                         Weightplu = liTemp[j].weightPlu,
                         IsFrequentlySold = liTemp[j].IsFrequentlySold,
                         New_orderid = j + 1
@@ -2617,13 +2621,15 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                     decimal price;
                     bool isShow;
                     bool isFrequentlySold;
-                    // Search edits the ordinary-category entry, never the frequently-sold one.
+                    // Search edits the ordinary-category entry, never the frequently-sold one. It shows
+                    // the frequently-sold one where it has no ordinary one.
                     var iGoods = _changePriceAndSort.FirstOrDefault(x => x.Id == goodtemp.Id && !x.IsFrequentlyCategory);
-                    if (iGoods != null)
+                    var shown = iGoods ?? _changePriceAndSort.FirstOrDefault(x => x.Id == goodtemp.Id);
+                    if (shown != null)
                     {
-                        price = iGoods.Price.Obj2Decimal();
-                        isShow = iGoods.Isshow;
-                        isFrequentlySold = iGoods.IsFrequentlySold;
+                        price = shown.Price.Obj2Decimal();
+                        isShow = shown.Isshow;
+                        isFrequentlySold = shown.IsFrequentlySold;
                     }
                     else
                     {
@@ -2677,6 +2683,14 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                     {
                                         AddFrequentlyCategoryChange(iGoods);
                                     }
+                                    // The goods' frequently-sold-category entry takes the price and
+                                    // visibility too; else, saved after this one, it would put the
+                                    // old ones back.
+                                    _changePriceAndSort.Where(x => x.Id == goodtemp.Id).ToList().ForEach(x =>
+                                    {
+                                        x.Price = iGoods.Price;
+                                        x.Isshow = iGoods.Isshow;
+                                    });
                                 }
                             }
                             else
@@ -2686,7 +2700,7 @@ namespace belbebex.wpos.App.POS.PosTrade.Controller
                                     ChangePriceAndSort ChangeSort = new ChangePriceAndSort()
                                     {
                                         Id = goodtemp.Id,
-                                        Price = vmodel.Price != price ? vmodel.Price.ToString() : goodtemp.SalePrice.ToString(),
+                                        Price = vmodel.Price != price ? vmodel.Price.ToString() : shown?.Price ?? goodtemp.SalePrice.ToString(),
                                         New_orderid = (long)goodtemp.Orderid,
                                         Isshow = vmodel.IsShow,
                                         IsFrequentlySold = vmodel.IsFrequentlySold
