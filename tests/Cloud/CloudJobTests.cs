@@ -513,6 +513,46 @@ namespace belbebex.tests.Cloud
             }
         }
 
+        /// <summary>快速调价: 可乐, saved as 常用, switched off in 常用分类, then moved to the bottom in 饮料; the save keeps it off.</summary>
+        [Fact]
+        public void AGoodsSwitchedOffAmongTheFrequentlySoldStaysOffThoughItIsThenMovedInItsCategory()
+        {
+            using (var till = new CloudTill())
+            using (var screen = new FrmNewChangePrice())
+            {
+                Assert.Equal("", till.Register());
+                LogIn();
+                screen.setpostion();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+                var controller = typeof(FrmNewChangePrice).GetField("_FrmNewChangePriceController", flags).GetValue(screen);
+                object Field(string name) => typeof(FrmNewChangePriceController).GetField(name, flags).GetValue(controller);
+                void Call(string method, params object[] args) => typeof(FrmNewChangePriceController).GetMethod(method, flags).Invoke(controller, args);
+                DataGridViewRow Cola() => ((DataGridView) Field("_dataGridView1")).Rows.Cast<DataGridViewRow>().Single(r => (int) r.Cells["id"].Value == 101);
+                void Select(string category) => Call("BigAndSmallButtonClick", ((Panel) Field("_pBig")).Controls.OfType<BtnEx>().Single(b => b.Name == category), EventArgs.Empty);
+
+                Select("饮料");
+                Call("EditFrequentlySold", Cola());
+                Call("DoGoodses", Field("_changePriceAndSort"));
+                Call("UpdateGoodsFrequentlySold", Field("_changePriceAndSort"));
+                using (var conn = ReadAllOpt.GetConnectionNew())
+                using (var db = new CashierDataContext(conn))
+                {
+                    db.Connection.Open();
+                    ReadAllOpt.ReadGoodsInfo(db);
+                }
+                ((List<ChangePriceAndSort>) Field("_changePriceAndSort")).Clear();
+                Call("InitpCenterRight1");
+
+                Select("常用分类");
+                Call("EditIsShow", Cola());
+                Select("饮料");
+                Call("EditToBottom", Cola());
+                Call("DoGoodses", Field("_changePriceAndSort"));
+
+                Assert.Equal("False", Scalar("select is_show from Goods where id = 101"));
+            }
+        }
+
         [Fact]
         public void ARegistrationTheDatabaseCouldNotCommitIsNotReportedAsDone()
         {
